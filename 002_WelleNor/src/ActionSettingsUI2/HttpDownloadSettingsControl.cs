@@ -1,0 +1,66 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using WelleNor.Actions;
+using WelleNor.Shared;
+
+namespace WelleNor.ActionSettingsUI2
+{
+    internal sealed partial class HttpDownloadSettingsControl : ActionSettingsControl
+    {
+        public HttpDownloadSettingsControl()
+        {
+            InitializeComponent();
+        }
+
+        public override string GetName()
+        {
+            return Strings.GetString("ActionHttpDownload");
+        }
+
+        public override void UpdateSettingsFromUI()
+        {
+            // The cast gives null for any other target type, and the next line would then throw.
+            var a = ActionSettingsTarget as HttpDownloadFile;
+            a.EnableScript = CommonHelpers.GetValue(ceDisableScript);
+            a.URL = CommonHelpers.GetValue(dfURL);
+            a.Username = CommonHelpers.GetValue(dfUsername);
+            a.Password = CommonHelpers.GetValue(dfPassword);
+            a.FileName = CommonHelpers.GetValue(dfFileName);
+        }
+
+        public override void UpdateUIFromSettings()
+        {
+            var a = ActionSettingsTarget as HttpDownloadFile;
+            CommonHelpers.SetValue(ceDisableScript, a.EnableScript);
+            CommonHelpers.SetValue(dfURL, a.URL);
+            CommonHelpers.SetValue(dfUsername, a.Username);
+            CommonHelpers.SetValue(dfPassword, a.Password);
+            CommonHelpers.SetValue(dfFileName, a.FileName);
+
+            // Called after the values are loaded so the inputs match the loaded switch state. If
+            // the CheckedChanged event does not fire because the value is unchanged, nothing else
+            // would refresh them.
+            HandleDisableChange();
+        }
+
+        /// <summary>
+        /// Enables the four inputs only while ceDisableScript is checked. The checkbox's caption
+        /// reads as "disable", but its Checked value is what gets written to EnableScript.
+        /// </summary>
+        void HandleDisableChange()
+        {
+            var enabled = ceDisableScript.Checked;
+
+            dfURL.Enabled = enabled;
+            dfUsername.Enabled = enabled;
+            dfPassword.Enabled = enabled;
+            dfFileName.Enabled = enabled;
+        }
+
+        void ceDisableScript_CheckedChanged(object sender, EventArgs e)
+        {
+            HandleDisableChange();
+        }
+    }
+}

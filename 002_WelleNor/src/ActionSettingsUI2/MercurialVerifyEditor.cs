@@ -1,0 +1,36 @@
+namespace WelleNor.ActionSettingsUI2
+{
+    sealed partial class MercurialVerifyEditor : ActionSettingsControl
+    {
+        public MercurialVerifyEditor()
+        {
+            InitializeComponent();
+        }
+
+        public override string GetName()
+        {
+            return global::WelleNor.Properties.Resources.Actions_ActivePerlUI_MercurialVerify;
+        }
+
+        /// <summary>
+        /// Assumes ActionSettingsTarget is a MercurialVerify; the "as" cast gives null otherwise,
+        /// and reading TextExecutable then throws.
+        /// </summary>
+        public override void UpdateUIFromSettings()
+        {
+            WelleNor.Actions.MercurialVerify a = this.ActionSettingsTarget as WelleNor.Actions.MercurialVerify;
+
+            CommonHelpers.SetValue(this.tbExecutable, a.TextExecutable);
+        }
+
+        /// <summary>
+        /// Writes the path back through CommonHelpers, the same helper pair used to load it.
+        /// </summary>
+        public override void UpdateSettingsFromUI()
+        {
+            WelleNor.Actions.MercurialVerify a = this.ActionSettingsTarget as WelleNor.Actions.MercurialVerify;
+
+            a.TextExecutable = CommonHelpers.GetValue(this.tbExecutable);
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+
+namespace WelleNor.ActionSettingsUI2
+{
+	internal sealed class PropertyBinding : VariableSetting
+	{
+		internal PropertyInfo Target;
+		internal bool HasIndex;
+		internal bool IsEncrypted;
+		internal bool IsReadOnly;
+
+		internal PropertyBinding(PropertyInfo info, bool isString)
+		{
+			Target = info;
+			HasIndex = isString;
+			// A property with no public setter is treated as read-only, and WriteValue refuses it.
+			IsReadOnly = info.GetSetMethod(false) == null;
+
+			var referenceToVariable = CommonHelpers.GetCustomAttribute<HelpAttribute>(info);
+			if(referenceToVariable != null)
+				IsEncrypted = true;
+
+			//Nactu popisek prametry.
+			var categoryAttribute = CommonHelpers.GetCustomAttribute<System.ComponentModel.CategoryAttribute>(info.DeclaringType);
+			if(categoryAttribute != null)
+				Caption = categoryAttribute.Category;
+			else
+				Caption = string.Concat(info.DeclaringType.Name, StringTable.ReadString(100928));
+		}
+
+		internal override object ReadValue(object a, string b)
+		{
+			// While a debugger is attached, properties marked with HelpAttribute return a
+			// placeholder instead of their value.
+			if(Debugger.IsAttached && IsEncrypted)
+				return "<unknown>";
+
+			// When HasIndex is set, b is passed as the single indexer argument; otherwise the
+			// property is read without an index.
+			return Target.GetValue(a, HasIndex ? new object[] { b } : null);
+		}
+
+		internal override void WriteValue(object a, object b, string c)
+		{
+			if(IsReadOnly)
+				throw new InvalidOperationException("This variable cannot be changed because it is marked as read-only.");
+
+			// The value is converted to the variable type before assignment, so SetValue receives
+			// a compatible type.
+			var type = CommonHelpers.GetVariableType(Target.PropertyType);
+			b = ActionRegistry.ActiveManager.ConvertValue(b, type);
+			Target.SetValue(a, b, HasIndex ? new object[] { c } : null);
+		}
+	}
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using WelleNor.Properties;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+using WelleNor.LogFileUIDisplay;
+
+namespace WelleNor.Actions
+{
+    /// <summary>
+    /// Groups of actions let you organize your actions more
+    /// clearly.  Groups don't do anything other than execute the
+    /// actions you list in them, but are nice to help organize your
+    /// actions.
+    /// </summary>
+    public sealed class ActionGroup : ActionWithChildren
+    {
+        public ActionGroup()
+        {
+            
+        }
+
+        internal override string GetDescription()
+        {
+            return Resources.Build_Manipulation__Folder;
+        }
+
+        internal override string GetDisplayName()
+        {
+            return Resources.Action_Group_Title;
+        }
+
+        internal override System.Drawing.Image GetIcon()
+        {
+            return Resources.Action_Group_Icon;
+        }
+
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int firstNewPage)
+        {
+            base.AddSettingsPages(pages, ref firstNewPage);
+            pages.Add(new ActionGroupSettingsControl());
+        }
+
+        internal override bool Execute()
+        {
+            // Logs the group at its own log level before its children are checked.
+            GetLogger().MechanicalAction("Action Group: ", this.LogLevel);
+            // always check since sub-actions might need to be postpone-checked.
+            CheckApplicableActions(true);
+            // Always reports success; the group itself does no work beyond its children.
+            return true;
+        }
+    }
+}

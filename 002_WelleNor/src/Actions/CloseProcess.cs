@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Xml;
+
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+
+using Image = System.Drawing.Image;
+
+namespace WelleNor.Actions {
+	/// <summary>
+	/// A class that sends a WM_CLOSE to a process, or kills it
+	/// </summary>
+	public sealed class CloseProcess : Action {
+
+		/// <summary>
+		/// Holds the process id, name or file name
+		/// </summary>
+		internal string ProcessIdentifier;
+
+		/// <summary>
+		/// Holds the way the process is looked up
+		/// </summary>
+		internal ProcessFindMode FindMode;
+
+		/// <summary>
+		/// Default constructor
+		/// </summary>
+		public CloseProcess() {}
+
+		/// <summary>
+		/// Gets the name of the action
+		/// </summary>
+		/// <returns></returns>
+		internal override string GetActionName() {
+			return "Close Process";
+		}
+
+		/// <summary>
+		/// Gets the summary of the action
+		/// </summary>
+		/// <returns></returns>
+		internal override string GetSummary() {
+			string s = "Sends a WM_CLOSE to the process with the id, name or filename \"{0}\"";
+			return CommonHelpers.Format(s, new object[] {ProcessIdentifier});
+		}
+
+		/// <summary>
+		/// Gets the image when you select an action in the list
+		/// </summary>
+		/// <returns></returns>
+		internal override Image GetIcon() { return WelleNor.Properties.Resources.cross_script;}
+
+		/// <summary>
+		/// Gets the group name of the action
+		/// </summary>
+		/// <returns></returns>
+		internal override string GetGroupName() {
+			return "Closes a given process";
+		}
+
+		/// <summary>
+		/// Gets or sets the process id, name or file name
+		/// </summary>
+		public string ProcessIdOrNameOrFile {
+			get { return ProcessIdentifier; }
+			set { ProcessIdentifier = value; }
+		}
+
+		/// <summary>
+		/// Gets or sets the way the process is looked up
+		/// </summary>
+		public ProcessFindMode ProcessFindMode {
+			get { return FindMode; }
+			set { FindMode = value; }
+		}
+
+		/// <summary>
+		/// Executes the action
+		/// </summary>
+		/// <returns></returns>
+		internal override bool Execute() {
+			// In id mode the identifier is parsed exactly as stored, without variable expansion.
+			int ProcessId = 0;
+			if(FindMode == WelleNor.Actions.ProcessFindMode.ById) {
+				try {
+					ProcessId = Parent.ParseInt(ProcessIdentifier);
+					Log("No errors" + ProcessId.ToString());
+				} catch (Exception exc) {
+					return SetLastError("Cant convert input to int." + CommonHelpers.FlattenExceptionMessages(exc));
+				}
+			} else {
+				ProcessIdentifier = Parent.ExpandVariables(ProcessIdentifier);
+				Log("No errors" + ProcessIdentifier);
+			}
+			// Find the process
+			Process p = null;
+			foreach(Process processByIterator in Process.GetProcesses()) {
+				if(FindMode == WelleNor.Actions.ProcessFindMode.ById) {
+					if(processByIterator.Id == ProcessId) {p = processByIterator; break;}
+				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByName) {
+					if(processByIterator.ProcessName == ProcessIdentifier) {p = processByIterator; break;}
+				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByFileName) {
+					try {
+						if(processByIterator.MainModule.FileName.Contains(ProcessIdentifier)) {p = processByIterator; break;}
+					} catch {}
+	
+				}
+			}
+
+			// Close the process
+			if(p != null) {
+				try {
+					Log(CommonHelpers.Format("Process {0} with id {1} exists and it's titled {2} and it's on the filename {3}", new object[] {Environment.NewLine, p.Id, p.ProcessName, p.MainModule.FileName}));
+				} catch {}
+				Log("Closed process");
+				// This only asks the main window to close. It returns false for a process with no
+				// main window, and the result is not checked. Whether the process really ended is
+				// only found out by the wait below.
+				bool closeRequested = p.CloseMainWindow();
+				// Without Wait, the action reports success right after the request, whether or not
+				// the process exits.
+				if(this.Wait) {
+					uint waitUntil = 0;
+					try {
+						// WaitTime is parsed only when waiting is on, so a bad timeout fails the
+						// action only in that case.
+						waitUntil = Parent.ParseUInt(WaitTime);
+					} catch (Exception exc) {
+						return SetLastError("Error: Cant convert timeout input to uint." + CommonHelpers.FlattenExceptionMessages(exc));
+					}
+					// The timeout is in milliseconds; 5000 waits 5 seconds. The uint is cast to
+					// int, so 4294967295 becomes -1 (wait forever), and other values above
+					// int.MaxValue turn negative.
+					if(p.WaitForExit((int)waitUntil) == false) {
+						Log(CommonHelpers.Format("Timeout of process reached ({0}). Killing it instead of closing it!", new object[] {waitUntil}));
+						// Kill ends the process at once without giving it a chance to save.
+						p.Kill(); // kill instead, because we want the process to stop as well
+						Log("The process was killed");
+					} else
+						Log("The process closed nicely");
+				}
+				// Returns true whether the process closed by itself or was killed. Not finding the
+				// process is an error here, unlike in ProcessExists.
+				return true;
+			} else
+				return SetLastError("The process doesn't seem to exist.");
+		}
+
+		/// <summary>
+		/// Collect all pages that's included in the vistaframe for the action
+		/// </summary>
+		/// <param name="list"></param>
+		/// <param name="x"></param>
+		internal override void AddSettingsPages(List<IActionSettingsPage>list, ref int x) {
+			base.AddSettingsPages(list, ref x);
+			list.Add(new CloseProcessSettingsEditor());
+		}
+
+		/// <summary>
+		/// Saves the action to an xmlnode
+		/// </summary>
+		/// <param name="node"></param>
+		internal override void WriteXml(XmlNode node) {
+			base.WriteXml(node);
+			XmlAttribute pi = CommonHelpers.SetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");
+			XmlAttribute pm = CommonHelpers.SetAttribute<ProcessFindMode>(node, FindMode, "ProcessFindMode");
+		}
+
+		/// <summary>
+		/// Loads the action from an xmlnode
+		/// </summary>
+		/// <param name="node"></param>
+		internal override void ReadXml(XmlNode node) {
+			base.ReadXml(node);
+			this.ProcessIdentifier = CommonHelpers.GetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");
+			this.FindMode = CommonHelpers.GetAttribute<ProcessFindMode>(node, FindMode, "ProcessFindMode");
+		}
+
+		/// <summary>
+		/// Copies the settings from a
+		/// </summary>
+		/// <param name="a"></param>
+		internal override void CopyFrom(Action a) {
+			base.CopyFrom(a);
+			CloseProcess copy = a as CloseProcess;
+			 FindMode = copy.FindMode;
+			 ProcessIdentifier = copy.ProcessIdentifier;
+		}
+	}
+}

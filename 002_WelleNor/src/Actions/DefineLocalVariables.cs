@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+
+namespace WelleNor.Actions
+{
+    public sealed class DefineLocalVariables : Action
+    {
+        public DefineLocalVariables()
+        {
+        }
+
+        internal override string GetCategoryName()
+        {
+            return "com.cyleto.core.variables";
+        }
+
+        internal override string GetDisplayName()
+        {
+            return "com.cyleto.core.variables/shared";
+        }
+
+        internal override string GetDescription()
+        {
+            string g = "Local variable(s) \"{0}\" = [{1}]";
+            // Lists the names only when variables exist, otherwise an empty bracket pair is shown.
+            return string.Format(g, GetDisplayName(), (HasVariables() ? CommonHelpers.JoinWithSeparator(GetVariables().GetNames(), ',') : ""));
+        }
+
+        internal override System.Drawing.Image GetIcon()
+        {
+            return Resources.Images.variable_16;
+        }
+
+        internal override void AddSettingsPages(List<IActionSettingsPage> p, ref int i)
+        {
+            base.AddSettingsPages(p, ref i);
+
+            //where the values are
+            p.Add(new DefineLocalVariablesEditor());
+        }
+
+        internal override bool Execute()
+        {
+            // Publishes this action's local variable declarations under the fixed key "X"; each
+            // run replaces whatever that key held before.
+            Globals.SetProperty("X", m_localVariables);
+
+            //done
+            return true;
+        }
+    }
+}

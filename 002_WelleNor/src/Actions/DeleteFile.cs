@@ -1,0 +1,140 @@
+using WelleNor.ActionSettingsUI2;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
+
+namespace WelleNor.Actions
+{
+    /// <summary>
+    /// Deletes each listed file. When a file is missing, it either logs a warning or stops with an
+    /// error, depending on FailIfNotExist.
+    /// </summary>
+    public sealed class DeleteFile : Action
+    {
+        internal bool failIfNotExist;
+        internal List<string> files = new List<string>();
+        internal List<string> foundFiles = new List<string>();
+        internal List<string> deletedFiles = new List<string>();
+
+        public DeleteFile()
+        {
+        }
+
+        internal override void AddSettingsPages(List<ActionSettingsUI.IActionSettingsPage> settingsPages, ref int counter)
+        {
+            base.AddSettingsPages(settingsPages, ref counter);
+            settingsPages.Add(new ActionSettingsUI2.DeleteFile());
+        }
+
+        internal override void CopyFrom(Action action)
+        {
+            base.CopyFrom(action);
+
+            var restored = (DeleteFile)action;
+            // Empty entries are skipped when copying, and the names are appended to this list
+            // rather than replacing it.
+            CommonHelpers.AddNonEmptyRange(this.files, restored.files);
+            this.failIfNotExist = restored.failIfNotExist;
+        }
+
+        /// <summary>
+        /// Determines whether to fail the operation if the file does not exist.
+        /// </summary>
+        public bool FailIfNotExist
+        {
+            get { return failIfNotExist; }
+            set { failIfNotExist = value; }
+        }
+
+        internal override bool Execute()
+        {
+            for (int i = 0; i < files.Count; i++)
+            {
+                var filename = Context.ReplaceVariables(this, files[i]);
+                // Each entry is overwritten with its expanded name, so after a run the list holds
+                // expanded paths.
+                files[i] = filename;
+
+                LogTestRun("Deleting '{0}'".FormatWith(filename));
+
+                if (File.Exists(filename))
+                {
+                    // A file that exists is recorded in foundFiles before deletion, and in
+                    // deletedFiles only after the delete succeeds. A file whose delete throws
+                    // therefore appears only in foundFiles.
+                    foundFiles.Add(filename);
+                    File.Delete(filename);
+                    deletedFiles.Add(filename);
+
+                    LogText("File deleted");
+                }
+                else
+                {
+                    Log("'{0}' does not exist", failIfNotExist ? LogMessageType.Error : LogMessageType.Warning);
+                    // Returning here leaves the remaining files untouched. When the flag is off,
+                    // the loop just moves on to the next file.
+                    if (failIfNotExist)
+                        return false;
+                }
+            }
+            return true;
+        }
+
+        internal override void ReadXml(XmlNode action)
+        {
+            base.ReadXml(action);
+
+            this.failIfNotExist = action.GetAttribute(this.failIfNotExist, "FailIfNotExist");
+            action.CollectXmlValues(this.files, "File", "Settings");
+        }
+
+        internal override void WriteXml(XmlNode action)
+        {
+            base.WriteXml(action);
+
+            var attrFailIfNotExist = action.SetAttribute(failIfNotExist, "FailIfNotExist");
+            // Each file is written under the "Settings" element as a "File" item, which is the
+            // same layout that ReadXml collects from.
+            action.SetXmlAttributes(this.files, "File", "Settings");
+        }
+
+        internal override string GetGroupName()
+        {
+            return "57464080-ebb0-4cea-83de-d615dce938c2";
+        }
+
+        internal override string GetName()
+        {
+            return "DeleteFile";
+        }
+
+        internal override System.Drawing.Image GetIcon()
+        {
+            return Res.ImgDelete();
+        }
+
+        [Setting]
+        public List<string> Files
+        {
+            get { return files; }
+        }
+
+        [Setting]
+        public List<string> FoundFiles
+        {
+            get { return foundFiles; }
+        }
+
+        [Setting]
+        public List<string> DeletedFiles
+        {
+            get { return deletedFiles; }
+        }
+
+        internal override string GetDescription()
+        {
+            return CommonHelpers.JoinWithConjunction(files, "'");
+        }
+    }
+}

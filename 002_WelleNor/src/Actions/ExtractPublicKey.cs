@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using System.Windows.Forms;
+using System.IO;
+using WelleNor.Properties;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+
+namespace WelleNor.Actions
+{
+    /// <summary>
+    /// Build action that extracts a public key from an assembly, key container or key file, and
+    /// writes it to an output file.
+    /// </summary>
+    public sealed class ExtractPublicKey : DotNetToolAction
+    {
+        internal string KeyFileOrContainer;
+        internal bool QuietMode = false;
+        internal string OutputPath;
+        /// <summary>
+        /// Defaults to extracting from a key file when no Mode attribute is read.
+        /// </summary>
+        internal PublciKeyExtractionMode KeyExtractionMode = PublciKeyExtractionMode.FromKeyFile;
+
+        public ExtractPublicKey()
+        {
+            
+        }
+
+        internal override string GetDescription()
+        {
+            return Properties.Resources.NET_Framework_Folder;
+        }
+
+        public string AssemblyOrContainerNameOrKeyFile
+        {
+            get { return KeyFileOrContainer; }
+            set { KeyFileOrContainer = value; }
+        }
+
+        public bool Quiet
+        {
+            get { return QuietMode; }
+            set { QuietMode = value; }
+        }
+
+        public PublciKeyExtractionMode Mode
+        {
+            get { return KeyExtractionMode; }
+            set { KeyExtractionMode = value; }
+        }
+
+        public string OutputFile
+        {
+            get { return OutputPath; }
+            set { OutputPath = value; }
+        }
+
+
+        internal override string GetDisplayName()
+        {
+            return Resources.Extract_Public_Key_Title;
+        }
+
+        internal override string BuildCommandLine()
+        {
+            // The format string gets the display name, the key source and the output path, in that
+            // order.
+            string res = Resources.Extract_Public_Key_Description_Format;
+            return String.Format(res, GetDisplayName(), KeyFileOrContainer, OutputPath);
+        }
+
+        internal override System.Drawing.Image GetIcon()
+        {
+            return Resources.Extract_Public_Key_Icon;
+        }
+
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int firstNewPage)
+        {
+            base.AddSettingsPages(pages, ref firstNewPage);
+            pages.Add(new ExtractPublicKeyPanel());
+        }
+
+        /// <summary>
+        /// Fails before any setting is resolved if the assembly cannot be located in the Global
+        /// Assembly Cache.
+        /// </summary>
+        internal override void Prepare()
+        {
+            // resolve GAC paths
+            gacAssemblyPath = GacInstall.Default.Path(netExecutablePath, gacAssemblyPathAndPublicKeyToken);
+            if (string.IsNullOrEmpty(gacAssemblyPath))
+            {
+                throw new CustomActionVerificationException(string.Format("Unable to locate assembly '{0}' in the Global Assembly Cache. Install the missing assembly or specify path explicitly.", gacAssemblyPathAndPublicKeyToken));
+            }
+
+            WarnBadSettingToolParameterBool("Quiet", Quiet);
+
+            // All three modes resolve macros in the same source field; a mode outside these three
+            // leaves it unresolved.
+            if (KeyExtractionMode == PublciKeyExtractionMode.FromAssembly)
+            {
+                AssemblyOrContainerNameOrKeyFile = ResolveMacrosInPath("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
+            }
+            else if (KeyExtractionMode == PublciKeyExtractionMode.FromContainer)
+            {
+                AssemblyOrContainerNameOrKeyFile = ResolveMacrosInPath("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
+            }
+            else if (KeyExtractionMode == PublciKeyExtractionMode.FromKeyFile)
+            {
+                AssemblyOrContainerNameOrKeyFile = ResolveMacrosInPath("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
+            }
+
+            // The output path is resolved after the source and before the base preparation runs.
+            OutputFile = ResolveMacrosInPath(OutputPath);
+
+            base.Prepare();
+        }
+
+
+        internal override void WriteXml(XmlNode node)
+        {
+            base.WriteXml(node);
+            // Attribute names here must match those read in ReadXml, or saved settings are lost on
+            // reload.
+            XmlAttribute assemblyOrContainerNameOrKeyFileAttr = CommonHelpers.SetAttribute(node, KeyFileOrContainer, "AssemblyOrContainerNameOrKeyFile"), 
+                    quietAttr = CommonHelpers.SetAttribute(node, QuietMode, "Quiet"),
+                    outputFileAttr = CommonHelpers.SetAttribute(node, OutputPath, "OutputFile"),
+                    modeAttr = CommonHelpers.SetAttribute<PublciKeyExtractionMode>(node, KeyExtractionMode, "Mode");
+        }
+
+        internal override void ReadXml(XmlNode node)
+        {
+            base.ReadXml(node);
+            // Each current field value is passed as the fallback, so a missing attribute keeps
+            // what the field already held.
+            KeyFileOrContainer = CommonHelpers.GetAttribute(node, KeyFileOrContainer, "AssemblyOrContainerNameOrKeyFile");
+            QuietMode = CommonHelpers.GetAttribute(node, QuietMode, "Quiet");
+            OutputPath = CommonHelpers.GetAttribute(node, OutputPath, "OutputFile");
+            KeyExtractionMode = CommonHelpers.GetAttribute<PublciKeyExtractionMode>(node, KeyExtractionMode, "Mode");
+        }
+
+        internal override void CopyFrom(Action original)
+        {
+            base.CopyFrom(original);
+            // The cast yields null for any other action type, and the next line would then throw;
+            // the caller must pass an ExtractPublicKey.
+            ExtractPublicKey typedOriginal = original as ExtractPublicKey;
+            KeyFileOrContainer = typedOriginal.KeyFileOrContainer;
+            QuietMode = typedOriginal.QuietMode;
+            KeyExtractionMode = typedOriginal.KeyExtractionMode;
+            OutputPath = typedOriginal.OutputPath;
+        }
+    }
+}

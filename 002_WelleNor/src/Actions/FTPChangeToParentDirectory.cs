@@ -1,0 +1,157 @@
+using System;
+using System.Xml;
+using System.Xml.Schema;
+using System.Drawing;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime;
+using WelleNor;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+
+namespace WelleNor.Actions {
+/// <summary>
+///  Class representing an FTP Change directory to the parent of the current
+/// directory
+/// </summary>
+public sealed class FTPChangeToParentDirectory : Action {
+	/// <summary>The FTP connection to use</summary>
+	internal string ftpConnectionId;
+	/// <summary>Whether to enable logging for the connection</summary>
+	internal bool loggingEnabled = true;
+
+	public FTPChangeToParentDirectory() {
+	}
+
+	/// <summary>
+	/// Function that is implemented by sub-classes to return the help page
+	/// address of the task
+	/// </summary>
+	/// <returns>Help page address</returns>
+	internal override string GetTitle() {
+		return "Actions/Ftp/FTPChangeDirectoryLogicalStructure.htm";
+	}
+
+	/// <summary>
+	/// Function that is implemented by sub-classes to return the category
+	/// of the task
+	/// </summary>
+	/// <returns>Category name</returns>
+	internal override string GetCategory() {
+		return "FTP";
+	}
+
+	/// <summary>
+	/// Function that is implemented by sub-classes to return the friendly
+	/// description to display in automation tasks
+	/// </summary>
+	/// <returns>String to display in tasks</returns>
+	internal override string GetDescription() {
+		return String.Format(
+			"FTP Change to Parent Directory under {0}",
+			FormatHelper.GetSetting(ftpConnectionId));
+	}
+
+	/// <summary>
+	/// Function that is implemented by sub-classes to return the icon image
+	/// to display against the task
+	/// </summary>
+	/// <returns>Image to display</returns>
+	internal override Image GetIcon() {
+		return ImageResources.FTPDirParent;
+	}
+
+	/// <summary>
+	/// Override of copy function to copy this action's settings
+	/// </summary>
+	internal override void CopyFrom(Action action) {
+		base.CopyFrom(action);
+
+		// Any other action type casts to null and the copy then throws.
+		FTPChangeToParentDirectory supplied = action as FTPChangeToParentDirectory;
+
+		ftpConnectionId = supplied.ftpConnectionId;
+		loggingEnabled = supplied.loggingEnabled;
+	}
+
+	/// <summary>
+	/// Function to read XML data
+	/// </summary>
+	/// <param name="node">XML node to read</param>
+	internal override void LoadFromXml(XmlNode node) {
+		base.LoadFromXml(node);
+
+		// Missing attributes keep the current values, so logging defaults to on.
+		this.ftpConnectionId = CommonHelpers.GetAttribute(node, this.ftpConnectionId, "connection");
+		this.loggingEnabled = CommonHelpers.GetAttribute(node, this.loggingEnabled, "logging");
+	}
+
+	/// <summary>
+	/// Function to write XML data
+	/// </summary>
+	/// <param name="node">XML node to write</param>
+	internal override void SaveToXml(XmlNode node) {
+		base.SaveToXml(node);
+
+		XmlAttribute attr;
+		// Attribute names must match those read in LoadFromXml.
+		attr = CommonHelpers.SetAttribute(node, ftpConnectionId, "connection");
+		attr = CommonHelpers.SetAttribute(node, loggingEnabled, "logging");
+	}
+
+	/// <summary>
+	/// Function that is implemented by sub-classes to add the
+	/// ActionSettingsPages which allow the user to configure this task
+	/// </summary>
+	internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int imageKey) {
+		base.AddSettingsPages(pages, ref imageKey);
+
+		pages.Add(new ChangeToParentDirectoryEditor());
+	}
+
+	/// <summary>
+	/// The FTP connection ID to use
+	/// </summary>
+	public string FtpConnectionID {
+		get { return this.ftpConnectionId; }
+		set { this.ftpConnectionId = value; }
+	}
+
+	/// <summary>
+	/// Whether logging is enabled for the FTP Connection
+	/// </summary>
+	public bool LoggingEnabled {
+		get { return this.loggingEnabled; }
+		set { this.loggingEnabled = value; }
+	}
+
+	/// <summary>
+	/// Function that is implemented by sub-classes to do their task
+	/// </summary>
+	/// <returns>Success</returns>
+	internal override bool Execute() {
+		// Retrieve the file settings
+		FTPDefineConnection def = ConnectionLookup.FTPConnection<FTPDefineConnection>(
+			ftpConnectionId);
+
+		// Error if not found
+		if(def == null) {
+			// Fails the step before connecting if the connection id is unknown.
+			return Error("The specified connection wasn't found");
+		}
+
+		// Uses the same lock as the other steps on this connection, keeping the move to the parent
+		// atomic with respect to them.
+		lock(def) {
+			// Open Connection
+			def.Connect(this.loggingEnabled, this);
+
+			// Go to the parent directory
+			def.ftpClient.ChangeDirectory("..");
+		}
+
+		// Return success
+		return true;
+	}
+}
+}

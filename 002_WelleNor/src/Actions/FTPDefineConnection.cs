@@ -1,0 +1,307 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Xml;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+using Rebex.Net;
+
+namespace WelleNor.Actions
+{
+	/// <summary>
+	/// This class holds one FTP connection that later upload and download actions reuse. Its
+	/// settings are persisted as XML attributes whose names match the public properties.
+	/// </summary>
+	public sealed class FTPDefineConnection : Action
+	{
+		// Normal Settings
+		internal bool passive = true;
+		internal string serverName;
+		internal int portNumber = 21;
+		internal string userName;
+		internal string passwordText;
+		internal FtpTransferMode transferMode = FtpTransferMode.Binary;
+		internal bool loggingEnabled = true;
+
+		// Proxy settings
+		internal bool useProxy;
+		internal string proxyServerName;
+		internal int proxyPortNumber;
+		internal string proxyUserName;
+		internal string proxyPasswordText;
+		internal ProxyType proxyType = ProxyType.Socks4;
+
+		// SSL Settings
+		internal bool useSsl;
+
+		// Connection 
+		internal Rebex.Net.Ftp ftpClient;
+		internal bool logEnabled = true;
+		internal Action logTarget;
+
+		internal override string Name()
+		{
+			return "Defines a connection to an FTP server for use in upload or download actions.";
+		}
+
+		internal override string Description()
+		{
+			return "Define FTP Connection";
+		}
+
+		internal override string Summary()
+		{
+			return string.Format("Define connection to {0}", this.serverName);
+		}
+
+		internal override Image GetIcon()
+		{
+			return IconResources2.Create();
+		}
+
+		/// <summary>
+		/// The argument must be an FTPDefineConnection, or the cast throws. The live client and the
+		/// log state are not copied, so the copy connects on its own.
+		/// </summary>
+		internal override void CopyFrom(Action a)
+		{
+			base.CopyFrom(a);
+
+			var actionx = (FTPDefineConnection)a;
+			this.passive = actionx.passive;
+			this.serverName = actionx.serverName;
+			this.portNumber = actionx.portNumber;
+			this.userName = actionx.userName;
+			this.passwordText = actionx.passwordText;
+
+			this.useProxy = actionx.useProxy;
+			this.proxyServerName = actionx.proxyServerName;
+			this.proxyPortNumber = actionx.proxyPortNumber;
+			this.proxyUserName = actionx.proxyUserName;
+			this.proxyPasswordText = actionx.proxyPasswordText;
+			this.proxyType = actionx.proxyType;
+			this.transferMode = actionx.transferMode;
+			this.loggingEnabled = actionx.loggingEnabled;
+
+			this.useSsl = actionx.useSsl;
+		}
+
+		/// <summary>
+		/// Each attribute falls back to the field's current value when it is absent, so older XML
+		/// without, for example, UseSSL keeps the defaults.
+		/// </summary>
+		internal override void ReadXml(XmlNode a)
+		{
+			base.ReadXml(a);
+			this.passive = CommonHelpers.GetAttribute(a, this.passive, "Passive");
+			this.serverName = CommonHelpers.GetAttribute(a, this.serverName, "Server");
+			this.portNumber = CommonHelpers.GetAttribute(a, this.portNumber, "Port");
+			this.userName = CommonHelpers.GetAttribute(a, this.userName, "Username");
+			this.passwordText = CommonHelpers.GetAttribute(a, this.passwordText, "Password");
+			this.useProxy = CommonHelpers.GetAttribute(a, this.useProxy, "UseProxy");
+			this.proxyServerName = CommonHelpers.GetAttribute(a, this.proxyServerName, "ProxyServer");
+			this.proxyPortNumber = CommonHelpers.GetAttribute(a, this.proxyPortNumber, "ProxyPort");
+			this.proxyUserName = CommonHelpers.GetAttribute(a, this.proxyUserName, "ProxyUsername");
+			this.proxyPasswordText = CommonHelpers.GetAttribute(a, this.proxyPasswordText, "ProxyPassword");
+			this.proxyType = CommonHelpers.GetAttribute<ProxyType>(a, this.proxyType, "ProxyType");
+			this.transferMode = CommonHelpers.GetAttribute<FtpTransferMode>(a, this.transferMode, "TransferMode");
+			this.loggingEnabled = CommonHelpers.GetAttribute(a, this.loggingEnabled, "LoggingEnabled");
+			this.useSsl = CommonHelpers.GetAttribute(a, this.useSsl, "UseSSL");
+		}
+
+		internal override void WriteXml(XmlNode a)
+		{
+			base.WriteXml(a);
+			XmlAttribute xmlAttribute = CommonHelpers.SetAttribute(a, this.passive, "Passive");
+			XmlAttribute xmlAttribute2 = CommonHelpers.SetAttribute(a, this.serverName, "Server");
+			XmlAttribute xmlAttribute3 = CommonHelpers.SetAttribute(a, this.portNumber, "Port");
+			XmlAttribute xmlAttribute4 = CommonHelpers.SetAttribute(a, this.userName, "Username");
+			XmlAttribute xmlAttribute5 = CommonHelpers.SetAttribute(a, this.passwordText, "Password");
+			XmlAttribute xmlAttribute6 = CommonHelpers.SetAttribute(a, this.proxyServerName, "ProxyServer");
+			XmlAttribute xmlAttribute7 = CommonHelpers.SetAttribute(a, this.proxyPortNumber, "ProxyPort");
+			XmlAttribute xmlAttribute8 = CommonHelpers.SetAttribute(a, this.proxyUserName, "ProxyUsername");
+			XmlAttribute xmlAttribute9 = CommonHelpers.SetAttribute(a, this.proxyPasswordText, "ProxyPassword");
+			XmlAttribute xmlAttribute10 = CommonHelpers.SetAttribute<ProxyType>(a, this.proxyType, "ProxyType");
+			XmlAttribute xmlAttribute11 = CommonHelpers.SetAttribute<FtpTransferMode>(a, this.transferMode, "TransferMode");
+			XmlAttribute xmlAttribute12 = CommonHelpers.SetAttribute(a, this.loggingEnabled, "LoggingEnabled");
+			XmlAttribute xmlAttribute13 = CommonHelpers.SetAttribute(a, this.useSsl, "UseSSL");
+			XmlAttribute xmlAttribute14 = CommonHelpers.SetAttribute(a, this.useProxy, "UseProxy");
+		}
+
+		internal override void AddSettingsPages(List<IActionSettingsPage> a, ref int b)
+		{
+			base.AddSettingsPages(a, ref b);
+
+			DataBinder.Invoke(a, new FtpConnectionSettingsPanel());
+			// b is set to the index of the connection page just added, one less than the page
+			// count after adding it, before the editor page is appended.
+			b = (SingletonHolder0252.Invoke(a) - 1);
+
+			DataBinder.Invoke(a, new FtpConnectionEditor());
+		}
+
+		//Properties
+		public bool Passive { get => this.passive; set => this.passive = value; }
+		public string Server { get => this.serverName; set => this.serverName = value; }
+		public int Port { get => this.portNumber; set => this.portNumber = value; }
+		public string Password { get => this.passwordText; set => this.passwordText = value; }
+		public string Username { get => this.userName; set => this.userName = value; }
+		public FtpTransferMode TransferMode { get => this.transferMode; set => this.transferMode = value; }
+		public bool LoggingEnabled { get => this.loggingEnabled; set => this.loggingEnabled = value; }
+		public bool UseProxy { get => this.useProxy; set => this.useProxy = value; }
+		public string ProxyServer { get => this.proxyServerName; set => this.proxyServerName = value; }
+		public int ProxyPort { get => this.proxyPortNumber; set => this.proxyPortNumber = value; }
+		public string ProxyPassword { get => this.proxyPasswordText; set => this.proxyPasswordText = value; }
+		public string ProxyUsername { get => this.proxyUserName; set => this.proxyUserName = value; }
+		public ProxyType ProxyType { get => this.proxyType; set => this.proxyType = value; }
+		public bool UseSSL { get => this.useSsl; set => this.useSsl = value; }
+
+		internal override bool Execute()
+		{
+			// Connect stores the logging flag and log target and then calls EnsureConnected
+			// itself. This second call therefore does nothing unless the client has fallen back to
+			// Disconnected in between.
+			this.Connect(this.loggingEnabled, this);
+			this.EnsureConnected();
+			return true;
+		}
+
+		/// <summary>
+		/// Callers use this to choose whether commands and responses are logged and which action
+		/// receives the log lines and progress. After that it connects if needed.
+		/// </summary>
+		internal void Connect(bool a, Action b)
+		{
+			this.logEnabled = a;
+			this.logTarget = b;
+			this.EnsureConnected();
+		}
+
+		internal void EnsureConnected()
+		{
+			// The client and its four event handlers are created once per instance. Disconnect
+			// clears the field, so the next call builds a new client and attaches its handlers
+			// again.
+			if (this.ftpClient == null)
+			{
+				this.ftpClient = InstanceHolder31.Create();
+				StaticHolder043.Invoke(this.ftpClient, new FtpTransferProgressEventHandler(this.OnTransferProgress));
+				SingletonHolder1422.Invoke(this.ftpClient, new FtpCommandSentEventHandler(this.OnCommandSent));
+				ResponseReadEvents.Invoke(this.ftpClient, new FtpResponseReadEventHandler(this.OnResponseRead));
+				StaticHolder075.Invoke(this.ftpClient, new FtpStateChangedEventHandler(this.OnStateChanged));
+			}
+
+			// All connection setup runs only while the client is Disconnected. A client that is
+			// already connected or logged in is reused as it is, and setting changes made since
+			// then take no effect until Disconnect.
+			if (ClientStateReader.Invoke(this.ftpClient) == FtpState.Disconnected)
+			{
+				if (this.useProxy)
+				{
+					FallbackHolder25.Invoke(ClientHandle.Invoke(this.ftpClient), this.proxyType);
+					this.proxyServerName = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.proxyServerName);
+					// Variable expansion writes the result back into the field, so the expanded
+					// value replaces the raw setting. A later save or copy keeps the expanded
+					// text, not the original variables.
+					this.proxyUserName = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.proxyUserName);
+					this.proxyPasswordText = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.proxyPasswordText);
+
+					KrillRegistry.Invoke(ClientHandle.Invoke(this.ftpClient), this.proxyServerName);
+					CultureSelector.Invoke(ClientHandle.Invoke(this.ftpClient), this.proxyUserName);
+					Token053.Invoke(ClientHandle.Invoke(this.ftpClient), this.proxyPasswordText);
+					ProxyPortSetter.Invoke(ClientHandle.Invoke(this.ftpClient), this.proxyPortNumber);
+				}
+
+				// Host and credentials are expanded and stored back in their fields, so a value
+				// expanded once will not expand again on a later reconnect.
+				this.serverName = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.serverName);
+				this.userName = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.userName);
+				this.passwordText = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.passwordText);
+
+				TlsParameters tlsParameters = null;
+				tlsParameters = TlsParametersFactory.Create();
+				SingletonHolder0462.Invoke(tlsParameters, CertificateVerifier.Default);
+
+				// Passive and transfer mode are applied on every connect, before the connection
+				// opens, so a changed setting takes effect when the client reconnects.
+				VideoProfiles.Invoke(this.ftpClient, this.passive);
+				WindowLayoutStore.Invoke(this.ftpClient, this.transferMode);
+
+				if (this.useSsl)
+				{
+					// With SSL on, the TLS parameters built above are used and TLS is negotiated
+					// as soon as the socket opens (implicit), not by a later command on a plain
+					// connection.
+					var ftpResponse = SecureConnector.Invoke(this.ftpClient, this.serverName, this.portNumber, tlsParameters, FtpSecurity.Implicit);
+				}
+				else
+				{
+					var ftpResponse2 = ResourceLoader.Invoke(this.ftpClient, this.serverName, this.portNumber);
+				}
+
+				var ftpResponse3 = LoginSetter.Invoke(this.ftpClient, this.userName, this.passwordText);
+			}
+		}
+
+		/// <summary>
+		/// Calling this more than once is harmless. The null check skips the call when no client
+		/// exists.
+		/// </summary>
+		internal void Disconnect()
+		{
+			if (this.ftpClient != null)
+			{
+				var ftpResponse = ClientDisposer.Invoke(this.ftpClient);
+				this.ftpClient = null;
+			}
+		}
+
+		//  ------------------ -//
+		//      EVENTS        -//
+		// ------------------ -//
+		private void OnResponseRead(object a, FtpResponseReadEventArgs b)
+		{
+			if (this.logEnabled)
+			{
+				StaticHolder067.Invoke(this.logTarget, SingletonHolder0842.Create("[FTP] data=ReadResponse divider=||| message={0}", StaticHolder105.Invoke(b)), LogMessageType.Detail);
+			}
+		}
+
+		private void OnStateChanged(object a, FtpStateChangedEventArgs b)
+		{
+
+		}
+
+		private void OnCommandSent(object a, FtpCommandSentEventArgs b)
+		{
+			if (this.logEnabled)
+			{
+				StaticHolder067.Invoke(this.logTarget, SingletonHolder0842.Create("[FTP] data=SentCommand divider=||| message={0}", CommandArgsAccessor.Invoke(b)), LogMessageType.Detail);
+			}
+		}
+
+		private void OnTransferProgress(object a, FtpTransferProgressEventArgs b)
+		{
+			// Progress events come from the client while a transfer is running. Without a log
+			// target, neither the stop check nor progress reporting happens.
+			if (this.logTarget != null)
+			{
+				try
+				{
+					// Checking here lets a stop request interrupt a running transfer instead of
+					// waiting for it to finish. The client call runs before the exception is
+					// rethrown, so the caller still sees ActionStopException.
+					this.logTarget.CheckForStop();
+				}
+				catch (ActionStopException)
+				{
+					StaticHolder048.Invoke(this.ftpClient);
+					throw;
+				}
+
+				// The progress value is cast to int before it is passed on.
+				StaticHolder102.Invoke(this.logTarget, (int)ProgressArgsAccessor.Invoke(b));
+			}
+		}
+	}
+}

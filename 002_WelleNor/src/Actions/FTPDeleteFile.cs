@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Xml;
+using WelleNor;
+using System.Windows.Forms;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+using Rebex.Net;
+using System.Runtime.CompilerServices;
+
+namespace WelleNor.Actions {
+	/// <summary>
+	/// Build action that deletes one file on the FTP server of a connection defined elsewhere in
+	/// the build, found by its connection id.
+	/// </summary>
+	public sealed class FTPDeleteFile : Action {
+		#region implementation
+
+        internal string FtpConnectionIdValue;
+        internal string RemoteFilePathValue;
+        internal bool FailIfMissingValue;
+        internal bool LoggingEnabledValue = true;
+	
+		public FTPDeleteFile () : base () {}
+
+		internal override string GetName () {
+			return StringTable.ReadString (20406);
+		}
+
+		internal override string GetCategory () {
+			return StringTable.ReadString (109866);
+		}
+		
+		internal override string GetSummary () {
+			return CommonHelpers.Format (StringTable.ReadString (65981), new object[] {
+					FormatHelper.TakeFirstWord (FtpConnectionIdValue),
+					RemoteFilePathValue });
+		}
+
+		internal override Image GetImage () {
+			return Gui.TreeImageList.Images.FTPDelete;
+		}
+	
+		/// <summary>
+		/// The cast result is not checked, so the source must be an FTPDeleteFile; any other action
+		/// type makes fda null and the next line throws.
+		/// </summary>
+		internal override void CopyFrom (Action a) {
+			base.CopyFrom (a);
+			FTPDeleteFile fda = a as FTPDeleteFile;
+			FtpConnectionIdValue = fda.FtpConnectionIdValue;
+			RemoteFilePathValue = fda.RemoteFilePathValue;
+			LoggingEnabledValue = fda.LoggingEnabledValue;
+            FailIfMissingValue = fda.FailIfMissingValue;
+		}
+
+		internal override void LoadFromXml (XmlNode node) {
+			base.LoadFromXml (node);
+			// Each attribute falls back to the current field value when it is absent, so older
+			// project files keep the defaults, such as logging on.
+			FtpConnectionIdValue = CommonHelpers.GetAttribute (node, FtpConnectionIdValue, "ftpConnectionId");
+			RemoteFilePathValue = CommonHelpers.GetAttribute (node, RemoteFilePathValue, "remoteFile");
+			LoggingEnabledValue = CommonHelpers.GetAttribute (node, LoggingEnabledValue, "loggingEnabled");
+            FailIfMissingValue = CommonHelpers.GetAttribute(node, FailIfMissingValue, "failIfDoesNotExist");
+		}
+
+		internal override void SaveToXml (XmlNode node) {
+			base.SaveToXml (node);
+			XmlAttribute a;
+			a = CommonHelpers.SetAttribute (node, FtpConnectionIdValue, "ftpConnectionId");
+			a = CommonHelpers.SetAttribute (node, RemoteFilePathValue, "remoteFile");
+			a = CommonHelpers.SetAttribute (node, LoggingEnabledValue, "loggingEnabled");
+            a = CommonHelpers.SetAttribute(node, FailIfMissingValue, "failIfDoesNotExist");
+		}
+
+		internal override void AddSettingsPages (List<IActionSettingsPage> pages, ref int activePageIndex) {
+			base.AddSettingsPages (pages, ref activePageIndex);
+			pages.Add (new FtpDeleteFileSettingsUI ());
+		}
+
+		public string FtpConnectionID {
+			get { return FtpConnectionIdValue; }
+			set { FtpConnectionIdValue = value; }
+		}
+
+		public bool LoggingEnabled {
+			get { return LoggingEnabledValue; }
+			set { LoggingEnabledValue = value; }
+		}
+
+		public string RemoteFile {
+			get { return RemoteFilePathValue; }
+			set { RemoteFilePathValue = value; }
+		}
+
+        public bool FailIfDoesNotExist
+        {
+            get { return FailIfMissingValue; }
+            set { FailIfMissingValue = value; }
+        }
+
+        internal override bool Execute()
+        {
+            FTPDefineConnection ConnectionReference;
+            ConnectionReference = ConnectionLookup.Find<FTPDefineConnection>(FtpConnectionIdValue);
+            if (ConnectionReference == null)
+                return ReportError(StringTable.ReadString(67410));
+
+            // Other actions may share the same connection object, so the connect, path resolution
+            // and delete run under its lock as one step.
+            lock (ConnectionReference)
+            {
+                // Open the connection if not already open
+                ConnectionReference.Connect(LoggingEnabledValue, this);
+                // Resolves the path against the current working directory and writes it back into
+                // the field, so the resolved path is what gets logged and deleted.
+                RemoteFilePathValue = CommonHelpers.SolidPathName(CurrentWorkingDirectory, RemoteFilePathValue);
+                LogMessage(string.Format(StringTable.ReadString(109897), RemoteFilePathValue));
+
+                // FTP - Delete file
+                try
+                {
+                    ConnectionReference.ftpClient.DeleteFile(RemoteFilePathValue);
+                }
+                catch (Rebex.Net.FtpException e)
+                {
+                    // Ftp reply group 5: 'file not found' or 'unable to delete'
+                    if (e.Response.Group != 5)
+                        throw;
+                    // Only reply group 5 reaches here; other FTP errors are rethrown. With
+                    // FailIfDoesNotExist off, a missing file counts as success.
+                    if (FailIfMissingValue)
+                        return (false);
+                    // Ignore not-found error when file not required to exist
+                }
+            }
+
+            return (true);
+        }
+	}
+		#endregion // implemetation
+}

@@ -1,0 +1,159 @@
+using System;
+using System.Xml;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Collections.Generic;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+
+namespace WelleNor.Actions
+{
+    /// <summary>
+    /// Settings are persisted as XML attributes and cloned through CopyFrom, so a new field must be
+    /// added to CopyFrom, LoadFromXml and SaveToXml together.
+    /// </summary>
+    public sealed class FTPDownloadFile : Action
+    {
+        internal string ftpConnectionId = null;
+        internal string localFile = null, remoteFile = null;
+        internal bool loggingEnabled = true;
+        internal ExistingFileHandlingMode overwriteMode = ExistingFileHandlingMode.Overwrite;
+
+        internal override string GetName()
+        {
+            return "FTP Download File";
+        }
+
+        internal override string GetCategory()
+        {
+            return Constants.CATEGORY_IO;
+        }
+
+        internal override string FormatDescription()
+        {
+            return "Download {0} from FTP {1}".FormatInvariant(FormatHelper.GetFTPName(ftpConnectionId), remoteFile);
+        }
+
+        internal override Image GetIcon()
+        {
+            return Resources.FTP;
+        }
+
+        internal override void CopyFrom(Action a)
+        {
+            base.CopyFrom(a);
+            // Assumes the caller passes another FTPDownloadFile; any other type gives a null cast
+            // and the next line throws.
+            var action = a as FTPDownloadFile;
+            this.ftpConnectionId = action.ftpConnectionId;
+            this.localFile = action.localFile;
+            this.remoteFile = action.remoteFile;
+            this.loggingEnabled = action.loggingEnabled;
+            this.overwriteMode = action.overwriteMode;
+        }
+
+        internal override void LoadFromXml(XmlNode NodeElement)
+        {
+            base.LoadFromXml(NodeElement);
+            // Each load passes the current field value as the fallback, so an attribute missing
+            // from the XML keeps the field default.
+            this.ftpConnectionId = CommonHelpers.GetAttribute(NodeElement, this.ftpConnectionId, "FtpConnectionID");
+            this.localFile = CommonHelpers.GetAttribute(NodeElement, this.localFile, "LocalFile");
+            this.remoteFile = CommonHelpers.GetAttribute(NodeElement, this.remoteFile, "RemoteFile");
+            this.loggingEnabled = CommonHelpers.GetAttribute(NodeElement, this.loggingEnabled, "LoggingEnabled");
+            this.overwriteMode = CommonHelpers.GetAttribute<ExistingFileHandlingMode>(NodeElement, this.overwriteMode, "OverwriteMode");
+        }
+
+        internal override void SaveToXml(XmlNode Parent)
+        {
+            base.SaveToXml(Parent);
+            XmlAttribute connectionID = CommonHelpers.SetAttribute(Parent, this.ftpConnectionId, "FtpConnectionID");
+            XmlAttribute localFileAttribute = CommonHelpers.SetAttribute(Parent, this.localFile, "LocalFile");
+            XmlAttribute remoteFileAttribute = CommonHelpers.SetAttribute(Parent, this.remoteFile, "RemoteFile");
+            XmlAttribute loggingEnabledAttribute = CommonHelpers.SetAttribute(Parent, this.loggingEnabled, "LoggingEnabled");
+            XmlAttribute overwriteModeAttribute = CommonHelpers.SetAttribute<ExistingFileHandlingMode>(Parent, this.overwriteMode, "OverwriteMode");
+        }
+
+        internal override void AddSettingsPages(List<IActionSettingsPage> ActionSettingsPages, ref int order)
+        {
+            base.AddSettingsPages(ActionSettingsPages, ref order);
+            Add(ActionSettingsPages, new FtpDownloadFileSettings());
+        }
+
+        public string FtpConnectionID
+        {
+            get { return ftpConnectionId; }
+            set { ftpConnectionId = value; }
+        }
+
+        public bool LoggingEnabled
+        {
+            get { return loggingEnabled; }
+            set { loggingEnabled = value; }
+        }
+
+        public string LocalFile 
+        {
+            get { return localFile; }
+            set { localFile = value; }
+        }
+
+        public string RemoteFile
+        {
+            get { return remoteFile; }
+            set { remoteFile = value; }
+        }
+
+        public ExistingFileHandlingMode OverwriteMode
+        {
+            get { return overwriteMode; }
+            set { overwriteMode = value; }
+        }
+
+        internal override bool Execute()
+        {
+            // Connections are defined by another action and looked up by id; a missing or unknown
+            // id fails here before any network work.
+            var info = ConnectionLookup.GetItem<FTPDefineConnection>(ftpConnectionId);
+            if (info == null)
+                return ErrorAndResultFail("Connection name not specified");
+            // The connection object is shared by every action using the same id, so connecting and
+            // transferring under its lock keeps concurrent actions from interleaving commands on
+            // one client.
+            lock (info)
+            {
+                info.Connect(loggingEnabled, this);
+                // The preprocessed paths are written back into the fields, so a later SaveToXml or
+                // CopyFrom sees the resolved paths, not what the user typed.
+                remoteFile = FileSystemHelpers.PreprocessLocalFileLocation(this.ScriptEditor, remoteFile);
+                localFile = FileSystemHelpers.PreprocessLocalFileLocation(this.ScriptEditor, localFile);
+
+                Debug("Remote file" + remoteFile);
+                Debug("Local  file" + localFile);
+
+                // This relies on the enum's declared order: every mode at or after
+                // Overwrite_with_newer_file takes this branch and downloads without checking the
+                // local file.
+                if (overwriteMode >= ExistingFileHandlingMode.Overwrite_with_newer_file)
+                {
+                    long returnCode = info.ftpClient.GetFile(remoteFile, localFile);
+                }
+                else if (overwriteMode == ExistingFileHandlingMode.Skip)
+                {
+                    // Skip mode leaves an existing local file untouched and still reports success.
+                    if (!FileSystemHelpers.LocalFileExists(localFile))
+                    {
+                        long returnCode = info.ftpClient.GetFile(remoteFile, localFile);
+                    }
+                }
+                else if (overwriteMode == ExistingFileHandlingMode.Overwrite)
+                {
+                    if (FileSystemHelpers.LocalFileExists(localFile))
+                        return false;
+                }
+            }
+            // Reached for every branch that did not return early, whatever the transfer returned.
+            return true;
+        }
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Xml;
+using WelleNor;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+using System.Windows.Forms;
+
+namespace WelleNor.Actions {
+	/// <summary>
+	/// Build action that logs how many items a file/folder set holds, then logs each item on its
+	/// own line.
+	/// </summary>
+	public sealed class FileFolderSetLogItems : Action {
+		#region implementation
+  
+		#region data members
+		
+		internal string FileFolderSetIdValue;
+
+        #endregion // data members
+
+		public FileFolderSetLogItems () : base () {}
+
+		#region behaviour
+
+		internal override string GetCategory () {
+			return StringTable.ReadString (109938);
+		}
+
+		internal override string GetSummary () {
+			return CommonHelpers.Format (StringTable.ReadString (109989), new object[] { FormatHelper.TakeFirstWord (FileFolderSetIdValue) });
+		}
+
+		internal override System.Drawing.Image GetImage () {
+			return Gui.TreeImageList.Images.FileFolderSetTaskImageIndex;
+		}
+
+		internal override string GetName () {
+			return StringTable.ReadString (20383);
+		}
+
+		internal override void AddSettingsPages (List<IActionSettingsPage> pages, ref int activePageIndex) {
+			base.AddSettingsPages (pages, ref activePageIndex);
+			pages.Add (new FileFolderSetLogItemsPanel ());
+		}
+
+		public string FileFolderSetID {
+			get { return FileFolderSetIdValue; }
+			set { FileFolderSetIdValue = value; }
+		}
+
+        internal override bool Execute()
+        {
+            FileFolderSetDefine FileFolderSetReference;
+            FileFolderSetReference = ConnectionLookup.Find<FileFolderSetDefine>(FileFolderSetIdValue);
+            if (FileFolderSetReference == null)
+                return ReportError(StringTable.ReadString(41236));
+
+            // The set may be shared with other actions, so enumeration and reading its items
+            // happen under its lock to keep the count and the listed keys consistent.
+            lock (FileFolderSetReference)
+            {
+                // Enumeration must run before Items is read; the count and the keys below come
+                // from this call.
+                FileFolderSetReference.InitEnumeration();
+
+                LogMessage(string.Format(StringTable.ReadString(110030), FileFolderSetReference.Items.Count));
+                foreach (string EnumeratedItem in FileFolderSetReference.Items.Keys)
+                    LogMessage(EnumeratedItem);
+            }
+
+            return (true);
+        }
+
+		internal override void SaveToXml (XmlNode node) {
+			base.SaveToXml (node);
+			XmlAttribute a = CommonHelpers.SetAttribute (node, FileFolderSetIdValue, "fileFolderSetID");
+		}
+
+		internal override void LoadFromXml (XmlNode node) {
+			base.LoadFromXml (node);
+			FileFolderSetIdValue = CommonHelpers.GetAttribute (node, FileFolderSetIdValue, "fileFolderSetID");
+		}
+
+		/// <summary>
+		/// The source must be a FileFolderSetLogItems, because the unchecked cast would leave fda
+		/// null and the copy would throw.
+		/// </summary>
+		internal override void CopyFrom (Action a) {
+			base.CopyFrom (a);
+			FileFolderSetLogItems fda = a as FileFolderSetLogItems;
+			FileFolderSetIdValue = fda.FileFolderSetIdValue;
+		}
+
+		#endregion // behaviour
+		#endregion // implemetation
+	}
+}

@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+using System.Drawing;
+
+namespace WelleNor.Actions
+{
+    public sealed class FileFolderSetRefresh : Action
+    {
+        internal string fileFolderSetId;
+
+        public FileFolderSetRefresh()
+        {
+        }
+
+        internal override string GetDisplayName()
+        {
+            return "com.cyleto.files.fileset.refresh";
+        }
+
+        internal override string GetDescription()
+        {
+            return string.Format("Refresh file/folder set \"{0}\"", FormatHelper.EncodeValueFormattable(fileFolderSetId));
+        }
+
+        internal override Image GetIcon()
+        {
+            return Resources.Images.reload_16;
+        }
+
+        internal override string GetCategoryName()
+        {
+            return "com.cyleto.files.fileset/basic";
+        }
+
+        internal override void AddSettingsPages(List<IActionSettingsPage> p, ref int i)
+        {
+            base.AddSettingsPages(p, ref i);
+
+            //here's everything there is to know about the file and folder set definition
+            p.Add(new FileFolderSetSettingsPanel());
+        }
+
+        public string FileFolderSetID
+        {
+            get { return fileFolderSetId; }
+            set { fileFolderSetId = value; }
+        }
+
+        internal override bool Execute()
+        {
+            // Looks up the set by its stored id each run, so renaming or removing the set
+            // definition is noticed here rather than at load time.
+            FileFolderSetDefine ffsd = ConnectionLookup.GetFileFolderSet<FileFolderSetDefine>(fileFolderSetId);
+
+            if (ffsd == null) { return ErrorFFSDNotFound("Cannot be \"Undefined\""); }
+
+            // Locks the set definition so that other work locking the same object does not see a
+            // half-refreshed selection.
+            lock (ffsd)
+            {
+                MonitorMessage("Refreshing File/Folder set");
+
+                ffsd.PerformSelection();
+
+                // The count comes from the selection that was just computed, still inside the
+                // lock.
+                LogMessage("FFSD_Result" + ffsd.SelectedFilesAndFolders.Count);
+            }
+
+            return true;
+        }
+
+        internal override void SaveSettingsToXml(XmlNode x)
+        {
+            base.SaveSettingsToXml(x);
+            CommonHelpers.SetAttribute(x, fileFolderSetId, "FFSID");
+        }
+
+        internal override void LoadSettingsFromXml(XmlNode x)
+        {
+            base.LoadSettingsFromXml(x);
+            // The current id is passed as the default, so a missing attribute keeps whatever value
+            // was already set.
+            fileFolderSetId = CommonHelpers.GetAttribute(x, fileFolderSetId, "FFSID");
+        }
+
+        internal override void CopyFrom(Action o)
+        {
+            base.CopyFrom(o);
+
+            // Assumes the source is the same action type; any other type makes the cast null and
+            // the next line throws.
+            FileFolderSetRefresh a = o as FileFolderSetRefresh;
+
+            fileFolderSetId = a.fileFolderSetId;
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using WelleNor.ActionSettingsUI2;
+
+namespace WelleNor.Actions
+{
+    /// <summary>
+    /// Runs the contained steps once per combination of the values that each variable's script
+    /// expression yields.
+    /// </summary>
+    public sealed class IterateOverVariables : MultiVariableIterator
+    {
+        public IterateOverVariables() : base()
+        {
+        }
+
+        internal override string GetCategoryName()
+        {
+            return StringTable.ReadString(20413);
+        }
+
+        internal override string GetSummary()
+        {
+            string s = StringTable.ReadString(26121);
+            object[] args = new object[2];
+            args[0] = GetCategory();
+            args[1] = CommonHelpers.JoinWithSeparator(VariablesToIterate().GetNames(), ',');
+            return string.Format(s, args);
+        }
+
+        internal override string GetCategory()
+        {
+            return StringTable.ReadString(129634);
+        }
+
+        internal override System.Drawing.Image GetImage()
+        {
+            return ActionImageProvider.GetIterateOverVariablesImage();
+        }
+
+        internal override void WriteSettings(System.Xml.XmlNode node)
+        {
+            base.WriteSettings(node);
+        }
+
+        /// <summary>
+        /// When Initialize fails, the action reports success without running any iteration.
+        /// </summary>
+        internal override bool Execute()
+        {
+            if (!Initialize())
+            {
+                return true;
+            }
+
+            foreach (VariableSetting variable in VariablesToIterate().GetVariables())
+            {
+                // Each variable value is run as a script expression, and its result must be
+                // enumerable.
+                object o = Owner.StartScriptMethodThreadSafe(variable.Value as string);
+
+                System.Collections.IEnumerable enumerable = o as System.Collections.IEnumerable;
+                if (enumerable == null)
+                {
+                    // One variable whose result is not enumerable stops the whole action, and
+                    // columns already filled are left as they are.
+                    return Log(StringTable.ReadString(129679), variable);
+                }
+
+                // The items are copied into a list so iteration gets a fixed, editable column
+                // whatever collection the script returned.
+                System.Collections.Generic.List<object> nonReadOnlyObjects =
+                    new System.Collections.Generic.List<object>();
+
+                foreach (object literal in enumerable)
+                {
+                    nonReadOnlyObjects.Add(literal);
+                }
+                // Columns are added in the order of the variables, one per variable.
+                columns.Add(nonReadOnlyObjects);
+            }
+            return ExecuteIterations();
+
+        }
+
+        internal override void AddSettingsPages(System.Collections.Generic.List<WelleNor.ActionSettingsUI.IActionSettingsPage> Pages, ref int iPosition)
+        {
+            base.AddSettingsPages(Pages, ref iPosition);
+            Pages.Add(new IterateOverVariablesEditor());
+        }
+    }
+}

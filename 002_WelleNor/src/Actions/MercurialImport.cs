@@ -1,0 +1,182 @@
+namespace WelleNor.Actions
+{
+    #region Using Directives
+
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+
+    using WelleNor.ActionSettingsUI2;
+
+    #endregion
+
+    #region Action: MercurialImport
+    /// <summary>
+    /// Contains the information about Mercurial repository import action.
+    /// </summary>
+    public sealed class MercurialImport : MercurialAction
+    {
+        #region Public Properties
+
+        /// <summary>
+        /// Plain fields, not properties: the editor page and the Load/Save and Copy methods read
+        /// and write them directly, so a new setting must be added in all of those places.
+        /// </summary>
+        internal bool Force;
+        internal bool NoCommit;
+        internal bool Verify;
+        internal bool Quiet;
+        internal bool Overwrite;
+        internal string SourcePath;
+        internal string ImportDirectory;
+        internal string TargetPath;
+        internal string Branch;
+        internal string Message;
+        internal string Remote;
+
+        #endregion
+
+        #region Functionality
+
+        //default constructor
+        public MercurialImport()
+        {
+        }
+
+        internal override string GetDisplayName()
+        {
+            return StringTable.ReadString(136186);
+        }
+
+        internal override string FormatCommand()
+        {
+            // The summary format receives three arguments in this order: display name, destination
+            // folder, remote.
+            string info = StringTable.ReadString(136219);
+
+            return CommonHelpers.FormatString(info, new object[] { GetDisplayName(),
+                destinationFolder,
+                Remote });
+        }
+
+        public override void InitDefaults()
+        {
+            // Branch is set after the shared defaults so the Mercurial default branch always wins
+            // over whatever ApplyDefaults assigned.
+            DefaultsHelper.ApplyDefaults(this);
+            
+            Branch = MercurialAction.DefaultState.Branch;
+        }
+        #endregion
+
+        #region Copy
+
+        internal override void CopyFrom(Action action)
+        {
+            base.CopyFrom(action);
+
+            // The cast with "as" yields null for any other action type, and the next line would
+            // then throw; callers must pass a MercurialImport.
+            MercurialImport mercurialImportAction = action as MercurialImport;
+
+            Force = mercurialImportAction.Force;
+            NoCommit = mercurialImportAction.NoCommit;
+            Verify = mercurialImportAction.Verify;
+            Quiet = mercurialImportAction.Quiet;
+            Overwrite = mercurialImportAction.Overwrite;
+            SourcePath = mercurialImportAction.SourcePath;
+            ImportDirectory = mercurialImportAction.ImportDirectory;
+            TargetPath = mercurialImportAction.TargetPath;
+            Branch = mercurialImportAction.Branch;
+            Message = mercurialImportAction.Message;
+            Remote = mercurialImportAction.Remote;
+        }
+
+        #endregion
+
+        #region Load/Save
+
+        /// <summary>
+        /// Each attribute read passes the field's current value as the fallback, so a missing
+        /// attribute keeps the default rather than clearing it.
+        /// </summary>
+        internal override void ReadXml(System.Xml.XmlNode actionNode)
+        {
+            base.ReadXml(actionNode);
+
+            // Attribute names must match the ones used in WriteXml exactly, or saved settings will
+            // not load back.
+            Force = CommonHelpers.GetAttribute(actionNode, Force, StringTable.ReadString(23631));
+            NoCommit = CommonHelpers.GetAttribute(actionNode, NoCommit, StringTable.ReadString(136260));
+            Verify = CommonHelpers.GetAttribute(actionNode, Verify, StringTable.ReadString(89921));
+            // Quiet is stored and copied but never added to the command line below.
+            Quiet = CommonHelpers.GetAttribute(actionNode, Quiet, StringTable.ReadString(89968));
+            Overwrite = CommonHelpers.GetAttribute(actionNode, Overwrite, StringTable.ReadString(136277));
+            SourcePath = CommonHelpers.GetAttribute(actionNode, SourcePath, StringTable.ReadString(27146));
+            ImportDirectory = CommonHelpers.GetAttribute(actionNode, ImportDirectory, StringTable.ReadString(80569));
+            TargetPath = CommonHelpers.GetAttribute(actionNode, TargetPath, StringTable.ReadString(12361));
+            Branch = CommonHelpers.GetAttribute(actionNode, Branch, StringTable.ReadString(24187));
+            Message = CommonHelpers.GetAttribute(actionNode, Message, StringTable.ReadString(136302));
+            Remote = CommonHelpers.GetAttribute(actionNode, Remote, StringTable.ReadString(136323));
+        }
+
+        internal override void WriteXml(System.Xml.XmlNode actionNode)
+        {
+            base.WriteXml(actionNode);
+
+            // The returned attributes are not used; only the side effect of writing them to the
+            // node matters.
+            System.Xml.XmlAttribute forceAttr = CommonHelpers.SetAttribute(actionNode, Force, StringTable.ReadString(23631));
+            System.Xml.XmlAttribute noCommitAttr = CommonHelpers.SetAttribute(actionNode, NoCommit, StringTable.ReadString(136260));
+            System.Xml.XmlAttribute verifyAttr = CommonHelpers.SetAttribute(actionNode, Verify, StringTable.ReadString(89921));
+            System.Xml.XmlAttribute quietAttr = CommonHelpers.SetAttribute(actionNode, Quiet, StringTable.ReadString(89968));
+            System.Xml.XmlAttribute overwriteAttr = CommonHelpers.SetAttribute(actionNode, Overwrite, StringTable.ReadString(136277));
+            System.Xml.XmlAttribute sourceAttr = CommonHelpers.SetAttribute(actionNode, SourcePath, StringTable.ReadString(27146));
+            System.Xml.XmlAttribute importDirAttr = CommonHelpers.SetAttribute(actionNode, ImportDirectory, StringTable.ReadString(80569));
+            System.Xml.XmlAttribute targetAttr = CommonHelpers.SetAttribute(actionNode, TargetPath, StringTable.ReadString(12361));
+            System.Xml.XmlAttribute branchAttr = CommonHelpers.SetAttribute(actionNode, Branch, StringTable.ReadString(24187));
+            System.Xml.XmlAttribute msgAttr = CommonHelpers.SetAttribute(actionNode, Message, StringTable.ReadString(136302));
+            System.Xml.XmlAttribute remoteAttr = CommonHelpers.SetAttribute(actionNode, Remote, StringTable.ReadString(136323));
+        }
+
+        #endregion
+
+        #region Execute
+
+        internal override void InitializeSettings()
+        {
+            base.InitializeSettings();
+
+            StartCommand();
+            // Argument order matters: the subcommand comes first, then flags, then optional valued
+            // options, and the remote last as the positional argument.
+            AppendQuoted(StringTable.ReadString(101345));
+            AppendIf(StringTable.ReadString(29062), this.Force);
+            AppendIf(StringTable.ReadString(136342), this.NoCommit);
+            AppendIf(StringTable.ReadString(136365), this.Verify);
+            AppendIf(StringTable.ReadString(136384), this.Overwrite);
+            // Options with empty values are left out entirely, so the tool's own defaults apply.
+            AppendQuotedIfNotEmpty(StringTable.ReadString(80517), this.SourcePath);
+            AppendQuotedIfNotEmpty(StringTable.ReadString(80522), this.ImportDirectory);
+            AppendQuotedIfNotEmpty(StringTable.ReadString(29255), this.TargetPath);
+            AppendQuotedIfNotEmpty(StringTable.ReadString(69033), this.Branch);
+            AppendQuotedIfNotEmpty(StringTable.ReadString(136415), this.Message);
+            // Remote is always appended, even when empty, unlike the optional values above.
+            AppendQuoted(this.Remote);
+        }
+
+        #endregion
+
+        #region Editor UI
+        internal override void AddSettingsPages(List<WelleNor.ActionSettingsUI.IActionSettingsPage> pages, ref int indx)
+        {
+            base.AddSettingsPages(pages, ref indx);
+            // Base pages are added first so the import page follows the common Mercurial pages in
+            // the editor.
+            DataBinder.WritePageForEditor(pages, new MercurialImportSettingsControl());
+        }
+
+        #endregion
+    }
+    #endregion
+}

@@ -1,0 +1,93 @@
+using System.Collections.Generic;
+using System.Xml;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+
+namespace WelleNor.Actions
+{
+	/// <summary>
+	/// Merges the repository
+	/// </summary>
+	public sealed class MercurialMerge : MercurialAction
+	{
+		internal bool ForceMerge;
+
+		internal string MergeBranch;
+
+		internal bool CloseBranch;
+
+		internal string MergeTool;
+
+		public MercurialMerge()
+			:
+			base() {}
+
+		internal override string GetActionName()
+		{
+			return StringTable.ReadString(110346);
+		}
+
+		internal override string BuildCommandLine()
+		{
+			return string.Format(StringTable.ReadString(26197), GetActionName(), RepositoryPath);
+		}
+
+		internal override void CopyFrom(Action action)
+		{
+			base.CopyFrom(action);
+
+			// The cast gives null when the source is not a MercurialMerge, so the copies below
+			// assume both steps are of the same type.
+			var otherAction = action as MercurialMerge;
+			ForceMerge = otherAction.ForceMerge;
+			MergeBranch = otherAction.MergeBranch;
+			CloseBranch = otherAction.CloseBranch;
+			MergeTool = otherAction.MergeTool;
+		}
+
+		internal override void ReadXml(XmlNode xmlMessageNode)
+		{
+			base.ReadXml(xmlMessageNode);
+
+			// Each current field value is passed as the fallback, so a missing attribute keeps
+			// what the step already held.
+			ForceMerge = CommonHelpers.GetAttribute(xmlMessageNode, ForceMerge, StringTable.ReadString(23631));
+			MergeBranch = CommonHelpers.GetAttribute(xmlMessageNode, MergeBranch, StringTable.ReadString(27001));
+			CloseBranch = CommonHelpers.GetAttribute(xmlMessageNode, CloseBranch, StringTable.ReadString(97189));
+			MergeTool = CommonHelpers.GetAttribute(xmlMessageNode, MergeTool, StringTable.ReadString(110377));
+		}
+
+		internal override void WriteXml(XmlNode xmlNode)
+		{
+			base.WriteXml(xmlNode);
+
+			// These attribute names must match the ones ReadXml uses, or saved settings will not
+			// load back.
+			XmlAttribute attrib = CommonHelpers.SetAttribute(xmlNode, ForceMerge, StringTable.ReadString(23631));
+			XmlAttribute attrib1 = CommonHelpers.SetAttribute(xmlNode, MergeBranch, StringTable.ReadString(27001));
+			XmlAttribute attrib2 = CommonHelpers.SetAttribute(xmlNode, CloseBranch, StringTable.ReadString(97189));
+			XmlAttribute attrib3 = CommonHelpers.SetAttribute(xmlNode, MergeTool, StringTable.ReadString(110377));
+		}
+
+		internal override void Initialize()
+		{
+			base.Initialize();
+
+			// Arguments are cleared first so running Initialize again does not repeat options.
+			ClearArguments();
+			string command = AppendQuoted(StringTable.ReadString(110396));
+			AppendIf(StringTable.ReadString(29062), ForceMerge);
+			AppendIf(StringTable.ReadString(110407), CloseBranch);
+			// The branch and tool options are added only when their text is not empty.
+			string branch = AppendQuotedIfNotEmpty(StringTable.ReadString(29057), MergeBranch);
+			string tool = AppendQuotedIfNotEmpty(StringTable.ReadString(68859), MergeTool);
+		}
+
+		internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int index)
+		{
+			base.AddSettingsPages(pages, ref index);
+
+			pages.Add(new MercurialMergeSettingsControl());
+		}
+	}
+}

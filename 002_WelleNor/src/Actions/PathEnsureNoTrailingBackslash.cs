@@ -1,0 +1,47 @@
+using System;
+using System.Linq;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+
+namespace WelleNor.Actions
+{
+	/// <summary>
+	/// Build step that outputs the expanded input with any trailing backslash removed.
+	/// </summary>
+	public sealed class PathEnsureNoTrailingBackslash : PathAction
+	{
+		public PathEnsureNoTrailingBackslash()
+		{
+		}
+
+		internal override string GetTitle()
+		{
+			return StringTable.ReadString(122855);
+		}
+
+		internal override string GetDescription()
+		{
+			return CommonHelpers.Format(StringTable.ReadString(122922), new object[] { InputText });
+		}
+
+		internal override bool Run()
+		{
+			InputText = Context.Expand(InputText);
+
+			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, InputText));
+
+			Output = InputText;
+
+			// Null becomes empty before the helper is called.
+			if (InputText == null)
+				InputText = "";
+
+			// Example: "C:\a\" gives "C:\a".
+			Output = CommonHelpers.EnsureNoTrailingBackslash(InputText);
+
+			Log(String.Concat(StringTable.ReadString(121927), Environment.NewLine, Output));
+
+			return true;
+		}
+	}
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Linq;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+
+namespace WelleNor.Actions
+{
+	/// <summary>
+	/// Build step that outputs the expanded input ending in a backslash.
+	/// </summary>
+	public sealed class PathEnsureTrailingBackslash : PathAction
+	{
+		public PathEnsureTrailingBackslash()
+		{
+		}
+
+		internal override string GetTitle()
+		{
+			return StringTable.ReadString(122715);
+		}
+
+		internal override string GetDescription()
+		{
+			return CommonHelpers.Format(StringTable.ReadString(122776), new object[] { InputText });
+		}
+
+		internal override bool Run()
+		{
+			InputText = Context.Expand(InputText);
+
+			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, InputText));
+
+			Output = InputText;
+
+			// Null becomes empty before the helper is called.
+			if (InputText == null)
+				InputText = "";
+
+			// Example: "C:\a" gives "C:\a\".
+			Output = CommonHelpers.EnsureTrailingBackslash(InputText);
+
+			Log(String.Concat(StringTable.ReadString(121927), Environment.NewLine, Output));
+
+			return true;
+		}
+	}
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Linq;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI.ActionSettingsControls;
+using WelleNor.ActionSettingsUI2;
+using System.IO;
+
+namespace WelleNor.Actions
+{
+	/// <summary>
+	/// Build step that expands the input path and outputs the folder part of it.
+	/// </summary>
+	public sealed class PathGetDirectoryName : PathAction
+	{
+		public PathGetDirectoryName()
+		{
+		}
+
+		internal override string GetTitle()
+		{
+			return StringTable.ReadString(122155);
+		}
+
+		internal override string GetDescription()
+		{
+			return CommonHelpers.Format(StringTable.ReadString(122192), new object[] { InputText });
+		}
+
+		internal override bool Run()
+		{
+			InputText = Context.Expand(InputText);
+
+			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, InputText));
+
+			Output = InputText;
+
+			// Null becomes empty before the call; .NET Framework's Path.GetDirectoryName throws on
+			// an empty string.
+			if (InputText == null)
+				InputText = "";
+			// Example: "C:\a\b.txt" gives "C:\a"; a root such as "C:\" gives null.
+			Output = Path.GetDirectoryName(InputText);
+
+			Log(String.Concat(StringTable.ReadString(122247), Environment.NewLine, Output));
+
+			return true;
+		}
+	}
+}

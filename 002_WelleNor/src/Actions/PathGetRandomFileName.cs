@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI.ActionSettingsControls;
+using WelleNor.ActionSettingsUI2;
+using System.IO;
+
+namespace WelleNor.Actions
+{
+	/// <summary>
+	/// Build step that outputs a random name without creating any file.
+	/// </summary>
+	public sealed class PathGetRandomFileName : PathAction
+	{
+		public PathGetRandomFileName()
+		{
+		}
+
+		internal override string GetTitle()
+		{
+			return StringTable.ReadString(122575);
+		}
+
+		internal override bool Run()
+		{
+			// Example form: "xk3v1q2m.4ab", eight characters, a dot and three more.
+			Output = Path.GetRandomFileName();
+
+			Log(String.Concat(StringTable.ReadString(122614), Environment.NewLine, Output));
+
+			return true;
+		}
+
+		internal override void AddSettingsPages(List<ActionSettingsUI.IActionSettingsPage> a, ref int index)
+		{
+			base.AddSettingsPages(a, ref index);
+
+			// Drops the page the base added last, since this step reads no input.
+			a.RemoveAt(a.Count - 1);
+		}
+	}
+}

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Xml;
+
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+
+using Image = System.Drawing.Image;
+
+namespace WelleNor.Actions {
+	/// <summary>
+	/// Action that checks if a process exists
+	/// </summary>
+	public sealed class ProcessExists : ConditionAction {
+
+		/// <summary>
+		/// Holds the process id, name or file name
+		/// </summary>
+		internal string ProcessIdentifier;
+
+		/// <summary>
+		/// Holds the way the process is looked up
+		/// </summary>
+		internal ProcessFindMode FindMode;
+
+		/// <summary>
+		/// Default constructor
+		/// </summary>
+		public ProcessExists() {}
+
+		/// <summary>
+		/// Gets the name of the action
+		/// </summary>
+		/// <returns></returns>
+		internal override string GetActionName() {
+			return "Check Process";
+		}
+
+		/// <summary>
+		/// Gets the image when you select an action in the list
+		/// </summary>
+		/// <returns></returns>
+		internal override Image GetIcon() { return WelleNor.Properties.Resources.bullet_wrench;}
+
+		/// <summary>
+		/// Gets the summary of the action
+		/// </summary>
+		/// <returns></returns>
+		internal override string GetSummary() {
+			string s = "Check if the process with the id, name or filename \"{0}\" exists";
+			return CommonHelpers.Format(s, new object[] {ProcessIdentifier});
+		}
+
+		/// <summary>
+		/// Executes the action
+		/// </summary>
+		/// <returns></returns>
+		internal override bool Execute() {
+			// Variables are expanded before the id is parsed, so the id can come from a build
+			// variable. The expanded text replaces the stored identifier.
+			ProcessIdentifier = Parent.ExpandVariables(ProcessIdentifier);
+			int ProcessId = 0;
+			if(FindMode == WelleNor.Actions.ProcessFindMode.ById) {
+				try {
+					ProcessId = Parent.ParseInt(ProcessIdentifier);
+					Log("No errors" + ProcessId.ToString());
+				} catch (Exception exc) {
+					return SetLastError("Cant convert input to int." + CommonHelpers.FlattenExceptionMessages(exc));
+				}
+			} else {
+				ProcessIdentifier = Parent.ExpandVariables(ProcessIdentifier);
+				Log("No errors" + ProcessIdentifier);
+			}
+			// Try to find the process
+			Process p = null;
+			// The first match wins. If several processes share a name or path fragment, which one
+			// gets reported depends on the order the system lists them.
+			foreach(Process processByIterator in Process.GetProcesses()) {
+				if(FindMode == WelleNor.Actions.ProcessFindMode.ById) {
+					if(processByIterator.Id == ProcessId) {
+						p = processByIterator; break;
+					}
+				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByName) {
+					// The name comparison is exact and case-sensitive, and ProcessName has no
+					// ".exe" extension.
+					if(processByIterator.ProcessName == ProcessIdentifier) {
+						p = processByIterator; break;
+					}
+				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByFileName) {
+					try {
+						// Matches any process whose main module path contains the identifier
+						// anywhere in it. Reading MainModule throws for processes that cannot be
+						// inspected, and those are skipped so they don't fail the whole check.
+						if(processByIterator.MainModule.FileName.Contains(ProcessIdentifier)) {
+							p = processByIterator; break;
+						}
+					} catch {}
+
+				}
+			}
+
+			if(p != null) {
+				// Building this log line reads MainModule again and can throw. The process still
+				// counts as found when it does.
+				try {
+					Log(CommonHelpers.Format("The process {0} with id {1} exists and it's title is {2} and it's filename {3}", new object[] {Environment.NewLine, p.Id, p.ProcessName, p.MainModule.FileName}));
+				} catch {}
+				// This is a condition action, so a missing process is a normal false result and
+				// not an error.
+				return true;
+			}
+			Log("The process doesn't seem to exist.");
+			return false;
+		}
+
+		/// <summary>
+		/// Collect all pages that's included in the vistaframe for the action
+		/// </summary>
+		/// <param name="list"></param>
+		/// <param name="x"></param>
+		internal override void AddSettingsPages(List<IActionSettingsPage>list, ref int x) {
+			base.AddSettingsPages(list, ref x);
+			list.Add(new ProcessExistsPanel());
+		}
+
+		/// <summary>
+		/// Saves the action to an xmlnode
+		/// </summary>
+		/// <param name="node"></param>
+		internal override void WriteXml(XmlNode node) {
+			base.WriteXml(node);
+			// These attribute names are the saved format. Renaming them stops older project files
+			// from loading these settings.
+			XmlAttribute pi = CommonHelpers.SetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");
+			XmlAttribute pm = CommonHelpers.SetAttribute<ProcessFindMode>(node, FindMode, "ProcessFindMode");
+		}
+
+		/// <summary>
+		/// Loads the action from an xmlnode
+		/// </summary>
+		/// <param name="node"></param>
+		internal override void ReadXml(XmlNode node) {
+			base.ReadXml(node);
+			// The current field values are passed as defaults, so a missing attribute leaves the
+			// field as it was.
+			this.ProcessIdentifier = CommonHelpers.GetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");
+			this.FindMode = CommonHelpers.GetAttribute<ProcessFindMode>(node, FindMode, "ProcessFindMode");
+		}
+
+		/// <summary>
+		/// Copies the settings from a
+		/// </summary>
+		/// <param name="a"></param>
+		internal override void CopyFrom(Action a) {
+			base.CopyFrom(a);
+			// Precondition: a is a ProcessExists.
+			ProcessExists copy = a as ProcessExists;
+			FindMode = copy.FindMode;
+			ProcessIdentifier = copy.ProcessIdentifier;
+		}
+	}
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using WelleNor.ActionSettingsUI.ActionSettingsControls;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+using Microsoft.Win32;
+
+namespace WelleNor.Actions
+{
+	/// <summary>
+	/// Build step that creates a subkey, with all missing parent keys, under the chosen hive.
+	/// </summary>
+	public sealed class RegistryCreateKey : RegistryAction
+	{
+		public RegistryCreateKey()
+		{
+		}
+
+		internal override string GetTitle()
+		{
+			return StringTable.ReadString(123007);
+		}
+
+		internal override bool Run()
+		{
+			SubKey = Context.Expand(SubKey);
+
+			// An empty subkey would open the hive itself, so the step stops with an error first.
+			if (CommonHelpers.IsNullOrEmpty(SubKey))
+				return Error(StringTable.ReadString(66421));
+
+			RegistryKey k;
+			k = GetRegistryKey();
+
+			// CreateSubKey opens the key if it already exists, so running twice still succeeds.
+			RegistryKey newKey = k.CreateSubKey(SubKey);
+			try
+			{
+				if (newKey == null)
+					return Error(String.Format(StringTable.ReadString(66474), CommonHelpers.Combine(SubKey, k)));
+
+				Log(String.Format(StringTable.ReadString(123046), newKey.Name));
+			}
+			finally
+			{
+				// Closes the handle on every path, including the early error return.
+				if (newKey != null) newKey.Close();
+			}
+
+			return true;
+		}
+
+		internal override void AddSettingsPages(List<IActionSettingsPage> a, ref int index)
+		{
+			base.AddSettingsPages(a, ref index);
+
+			a.Add(new RegistryActionPanel());
+		}
+
+		internal override string GetDescription()
+		{
+			return CommonHelpers.Format(StringTable.ReadString(123073), new object[] { CommonHelpers.EnumToString(HiveKey), SubKey });
+		}
+	}
+}

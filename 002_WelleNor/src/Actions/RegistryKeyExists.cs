@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Win32;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+#pragma warning disable 1591
+
+namespace WelleNor.Actions
+{
+    /// <summary>
+    /// RegistryKeyExists Action, tells whether the given registry key exists.
+    /// </summary>
+    public sealed class RegistryKeyExists : RegistryCondition
+    {
+        #region Constructor
+        /// <summary>
+        /// Represents a RegistryKeyExists Action.
+        /// </summary>
+        public RegistryKeyExists()
+        {
+        }
+        #endregion
+
+        #region Action members
+
+        internal override string GetName()
+        {
+            return StringTable.ReadString(113373);
+        }
+
+        internal override string GetSummary()
+        {
+            string returnString = StringTable.ReadString(113412);
+            // The hive is shown through its root name and the sub-key as stored, before any
+            // expansion.
+            return CommonHelpers.BuildFormattedString(returnString, new object[] { CommonHelpers.GetStringRegRoot(hive), subKeyPath });
+        }
+
+        /// <summary>
+        /// Checks whether the key exists.
+        /// </summary>
+        internal override bool Evaluate()
+        {
+            // The field is overwritten with the expanded path. Later summaries show the expanded
+            // form, and each evaluation expands it again.
+            subKeyPath = ZinniaStore.VariableAwareExpandEnvironmentVariables(InstanceHolder020.GetData(this), subKeyPath);
+            // A null key counts as "does not exist". A key that opens is closed at once, because
+            // only its existence matters.
+            RegistryKey regKey = RegistryOpener.GetRegistryKey(OpenBaseKey(), subKeyPath, false);
+            if (regKey != null)
+            {
+                SingletonHolder1253.CloseRegistryKey(regKey);
+                return true;
+            }
+            else return false;
+        }
+
+        #endregion Action members
+
+        internal override void AddSettingsPages(List<IActionSettingsPage> actionSettingsPages, ref int calledPageCountForOneAction)
+        {
+            base.AddSettingsPages(actionSettingsPages, ref calledPageCountForOneAction);
+            DataBinder.Add(actionSettingsPages, new RegistryConditionSettingsControl());
+        }
+    }
+}

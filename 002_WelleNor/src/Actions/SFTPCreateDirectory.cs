@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+using System.Runtime.InteropServices;
+using System.Drawing;
+using Rebex.Net;
+using System.Windows.Forms;
+
+namespace WelleNor.Actions
+{
+    [ComVisible(true)]
+    public sealed class SFTPCreateDirectory : WelleNor.Action
+    {
+        // settings
+        internal string sftpConnectionId;
+        internal string remoteDirectory;
+        internal bool failIfDirectoryExists;
+        /// <summary>
+        /// Logging is on unless the saved settings turn it off.
+        /// </summary>
+        internal bool loggingEnabled = true;
+
+        public SFTPCreateDirectory()
+        {
+        }
+
+        internal override string GetName()
+        {
+            return "SFTP Create Directory";
+        }
+
+        internal override string GetDescription()
+        {
+            return "Create a directory on server using SFTP";
+        }
+
+        internal override string GetSummary()
+        {
+            return string.Format("Sucesfully create directory '{0}' on host '{1}'", FormatHelper.GetDisplayForConnectionID((sftpConnectionId)), remoteDirectory);
+        }
+
+        internal override Image GetIcon()
+        {
+            return Resource48.createdir;
+        }
+
+        /// <summary>
+        /// Every setting has to be copied here as well as saved and loaded. A new field left out of
+        /// any of these is lost.
+        /// </summary>
+        internal override void CopyFrom(Action a)
+        {
+            base.CopyFrom(a);
+            SFTPCreateDirectory x = a as SFTPCreateDirectory;
+            sftpConnectionId = x.sftpConnectionId;
+           remoteDirectory = x.remoteDirectory;
+           loggingEnabled = x.loggingEnabled;
+           failIfDirectoryExists = x.failIfDirectoryExists;
+        }
+
+        internal override void LoadXml(XmlNode actionNode)
+        {
+            base.LoadXml(actionNode);
+            // These attribute names must match SaveXml. The current field value is passed as the
+            // default, so an absent attribute keeps it; for example, LoggingEnabled stays true.
+            sftpConnectionId = CommonHelpers.GetAttribute(actionNode, sftpConnectionId, "SFtpConnectionID");
+            remoteDirectory = CommonHelpers.GetAttribute(actionNode, remoteDirectory, "RemoteDirectory");
+            loggingEnabled = CommonHelpers.GetAttribute(actionNode, loggingEnabled, "LoggingEnabled");
+            failIfDirectoryExists = CommonHelpers.GetAttribute(actionNode, failIfDirectoryExists, "FailIfDirectoryExists");
+        }
+
+        internal override void SaveXml(XmlNode actionNode)
+        {
+            base.SaveXml(actionNode);
+            // These attribute names must stay identical to the ones read in LoadXml.
+            XmlAttribute sFTPConnectionAttrib = CommonHelpers.SetAttribute(actionNode, sftpConnectionId, "SFtpConnectionID");
+            XmlAttribute remoteDirectoryAttrib = CommonHelpers.SetAttribute(actionNode, remoteDirectory, "RemoteDirectory");
+            XmlAttribute loggingEnabledAttrib = CommonHelpers.SetAttribute(actionNode, loggingEnabled, "LoggingEnabled");
+            XmlAttribute failIfDirExistsAttrib = CommonHelpers.SetAttribute(actionNode, failIfDirectoryExists, "FailIfDirectoryExists");
+        }
+
+
+        override internal void AddSettingsPages(List<IActionSettingsPage> coll, ref int defaultTab)
+        {
+            base.AddSettingsPages(coll, ref defaultTab);
+            coll.Add(new SftpCreateDirectoryPanel());
+        }
+
+        public string SFtpConnectionID
+        {
+            get
+            {               
+                return sftpConnectionId;
+            }
+            set
+            {
+                sftpConnectionId = value;
+            }
+        }
+
+        public bool LoggingEnabled
+        {
+            get
+            {
+                return loggingEnabled;
+            }
+            set
+            {
+                loggingEnabled = value;
+            }
+        }
+
+        public string RemoteDirectory
+        {
+            get
+            {
+                return remoteDirectory;
+            }
+            set
+            {
+                remoteDirectory = value;
+            }
+        }
+
+        public bool FailIfDirectoryExists
+        {
+            get
+            {
+                return failIfDirectoryExists;
+            }
+            set
+            {
+                failIfDirectoryExists = value;
+            }
+        }
+
+        internal override bool Run()
+        {
+            SFTPDefineConnection cp =  ConnectionLookup.GetSSLModule<SFTPDefineConnection>(sftpConnectionId);
+            // A missing connection id, or one that is not an SFTP connection, fails the step
+            // before any network work.
+            if (cp == null)
+                return LogErrorAndTellUser("Action can't be used because SFTP information is invalid or not defined");
+            // This starts false so the finally block closes the session only when this run opened
+            // it. A connection that was already open is left open.
+            bool weConnected = false;
+            try
+            {
+                // Connect reports through weConnected whether this call opened the session.
+                cp.Connect(out weConnected);
+                
+                cp.SetCallback(loggingEnabled, this, true);
+                // Variables are expanded at run time. The expanded path is what is checked,
+                // created and logged.
+                remoteDirectory = Variables.Expand(remoteDirectory);
+                LogMessage(string.Format("Getting legal remote path {0}", remoteDirectory));
+                // An existing directory counts as success unless failIfDirectoryExists is set.
+                // Either way the early return skips CreateDirectory, and the finally block still
+                // disconnects.
+                if (cp.sftpClient.DirectoryExists(remoteDirectory))
+                {
+                    if (failIfDirectoryExists == true)
+                        return LogErrorAndTellUser("Remote directory already exists => not created");
+                    else
+                        return true;
+                }
+                cp.sftpClient.CreateDirectory(remoteDirectory);
+            }
+            finally
+            {
+                if (weConnected == true)
+                    cp.Disconnect();
+            }
+ 
+            return true;
+        }
+    }
+}

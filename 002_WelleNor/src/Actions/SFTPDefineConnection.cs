@@ -1,0 +1,405 @@
+using System;
+using System.Drawing;
+using System.Xml;
+using System.Collections.Generic;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+	
+namespace WelleNor.Actions
+{
+	/// <summary>
+	/// Build step that holds SFTP connection settings, persists them as attributes of the project
+	/// node and opens a Rebex session from them; other actions can reuse this instance through
+	/// SetCallback.
+	/// </summary>
+	public sealed class SFTPDefineConnection : Action
+	{
+		/// <summary>
+		/// Sets the inherited timeout to 60000; it is only used when useTimeout is on.
+		/// </summary>
+		public SFTPDefineConnection ()
+		{
+			timeout = 60000;
+		}
+
+		internal override string GetTitle ()
+		{
+			return StringTable.ReadString (20476);
+		}
+
+		internal override string GetCategory ()
+		{
+			return StringTable.ReadString (21400);
+		}
+
+		internal override string GetDescription ()
+		{
+			return CommonHelpers.FormatString (
+				StringTable.ReadString (21445),
+				new object[] {
+					serverHost
+				}
+			);
+		}
+
+		internal override Image GetIcon ()
+		{
+			return StaticHolder026.Create ();
+		}
+		
+		/// <summary>
+		/// The cast result is used without a check, so the source must be an SFTPDefineConnection
+		/// or the first field copy throws NullReferenceException.
+		/// </summary>
+		internal override void CopyFrom (Action a)
+		{
+			base.CopyFrom (a);
+			var oa = a as SFTPDefineConnection;
+			serverHost = oa.serverHost;
+			portNumber = oa.portNumber;
+			loginUsername = oa.loginUsername;
+			loginPassword = oa.loginPassword;
+			proxyHost = oa.proxyHost;
+			proxyPortNumber = oa.proxyPortNumber;
+			proxyLoginUsername = oa.proxyLoginUsername;
+			proxyLoginPassword = oa.proxyLoginPassword;
+			proxyKind = oa.proxyKind;
+			loggingEnabled = oa.loggingEnabled;
+			privateKeyPath = oa.privateKeyPath;
+			serverFingerprint = oa.serverFingerprint;
+			authMode = oa.authMode;
+			useProxyFlag = oa.useProxyFlag;
+		}
+		
+		/// <summary>
+		/// Each attribute falls back to the current field value when absent, so defaults such as
+		/// port 22 survive older project files.
+		/// </summary>
+		internal override void LoadFromXml (XmlNode n)
+		{
+			base.LoadFromXml (n);
+			serverHost = CommonHelpers.GetAttribute (
+				n,
+				serverHost,
+				StringTable.ReadString (21508)
+			);
+			portNumber = CommonHelpers.GetAttribute (
+				n,
+				portNumber,
+				StringTable.ReadString (21521)
+			);
+			loginUsername = CommonHelpers.GetAttribute (
+				n,
+				loginUsername,
+				StringTable.ReadString (21530)
+			);
+			loginPassword = CommonHelpers.GetAttribute (
+				n,
+				loginPassword,
+				StringTable.ReadString (21547)
+			);
+			proxyHost = CommonHelpers.GetAttribute (
+				n,
+				proxyHost,
+				StringTable.ReadString (21564)
+			);
+			proxyPortNumber = CommonHelpers.GetAttribute (
+				n,
+				proxyPortNumber,
+				StringTable.ReadString (21587)
+			);
+			proxyLoginUsername = CommonHelpers.GetAttribute (
+				n,
+				proxyLoginUsername,
+				StringTable.ReadString (21606)
+			);
+			proxyLoginPassword = CommonHelpers.GetAttribute (
+				n,
+				proxyLoginPassword,
+				StringTable.ReadString (21633)
+			);
+			proxyKind = CommonHelpers.GetAttribute<ProxyType> (
+				n,
+				proxyKind,
+				StringTable.ReadString (21660)
+			);
+			loggingEnabled = CommonHelpers.GetAttribute (
+				n,
+				loggingEnabled,
+				StringTable.ReadString (21679)
+			);
+			privateKeyPath = CommonHelpers.GetAttribute (
+				n,
+				privateKeyPath,
+				StringTable.ReadString (21708)
+			);
+			serverFingerprint = CommonHelpers.GetAttribute (
+				n,
+				serverFingerprint,
+				StringTable.ReadString (21737)
+			);
+			authMode = CommonHelpers.GetAttribute<SFTPAuthenticationMode> (
+				n,
+				authMode,
+				StringTable.ReadString (21778)
+			);
+			// This attribute name is a literal instead of a string-table entry; it must stay in
+			// step with SaveToXml.
+			useProxyFlag = CommonHelpers.GetAttribute (
+				n,
+				useProxyFlag,
+				"UseProxy"
+			);
+		}
+
+		/// <summary>
+		/// Attribute names must match those read in LoadFromXml, or saved settings are lost on
+		/// reload.
+		/// </summary>
+		internal override void SaveToXml (XmlNode n)
+		{
+			base.SaveToXml (n);
+			XmlAttribute srv = CommonHelpers.SetAttribute (
+				n, serverHost, StringTable.ReadString (21508)
+			);
+			System.Xml.XmlAttribute port = CommonHelpers.SetAttribute (
+				n, portNumber, StringTable.ReadString (21521)
+			);
+			XmlAttribute un = CommonHelpers.SetAttribute (
+				n, loginUsername, StringTable.ReadString (21530)
+			);
+			XmlAttribute pwd = CommonHelpers.SetAttribute (
+				n, loginPassword, StringTable.ReadString (21547)
+			);
+			XmlAttribute psrv = CommonHelpers.SetAttribute (
+				n, proxyHost, StringTable.ReadString (21564)
+			);
+			XmlAttribute pport = CommonHelpers.SetAttribute (
+				n, proxyPortNumber, StringTable.ReadString (21587)
+			);
+			XmlAttribute pun = CommonHelpers.SetAttribute (
+				n, proxyLoginUsername, StringTable.ReadString (21606)
+			);
+			XmlAttribute ppwd = CommonHelpers.SetAttribute (
+				n, proxyLoginPassword, StringTable.ReadString (21633)
+			);
+			XmlAttribute ptype = CommonHelpers.SetAttribute<ProxyType> (
+				n, proxyKind, StringTable.ReadString (21660)
+			);
+			XmlAttribute log = CommonHelpers.SetAttribute (
+				n, loggingEnabled, StringTable.ReadString (21679)
+			);
+			XmlAttribute pk = CommonHelpers.SetAttribute (
+				n, privateKeyPath, StringTable.ReadString (21708)
+			);
+			XmlAttribute fpr = CommonHelpers.SetAttribute (
+				n, serverFingerprint, StringTable.ReadString (21737)
+			);
+			XmlAttribute amod = CommonHelpers.SetAttribute<SFTPAuthenticationMode> (
+				n, authMode, StringTable.ReadString (21778)
+			);
+			XmlAttribute uprx = CommonHelpers.SetAttribute (
+				n, useProxyFlag, "UseProxy"
+			);
+		}
+
+		internal override void AddSettingsPages (List<IActionSettingsPage> pages, ref int activePageIndex)
+		{
+			base.AddSettingsPages (pages, ref activePageIndex);
+			DataBinder.Invoke (
+				pages, new SftpConnectionPanel ()
+			);
+			// Makes the connection panel just added the page shown first.
+			activePageIndex = SingletonHolder0252.Invoke (pages) - 1;
+			DataBinder.Invoke (
+				pages, new SftpDefineConnectionControl ()
+			);
+		}
+		
+		/// <summary>
+		/// Port 22 applies until the project supplies one; proxyPortNumber starts at 0.
+		/// </summary>
+		internal int portNumber = 22;
+		internal string serverHost;
+		internal string loginUsername;
+		internal string loginPassword;
+		internal bool useProxyFlag;
+		internal string proxyHost;
+		internal int proxyPortNumber;
+		internal string proxyLoginUsername;
+		internal string proxyLoginPassword;
+		internal bool loggingEnabled = true;
+		internal ProxyType proxyKind = ProxyType.Socks4;
+		internal string privateKeyPath;
+		internal string serverFingerprint;
+		internal SFTPAuthenticationMode authMode;
+		internal Rebex.Net.Sftp sftpClient;
+		internal Action progressCallback;
+		internal bool logResponses = true;
+
+		public string Server { get { return serverHost; } set { serverHost = value; } }
+		public int Port { get { return portNumber; } set { portNumber = value; } }
+		public string Password { get { return loginPassword; } set { loginPassword = value; } }
+		public string Username { get { return loginUsername; } set { loginUsername = value; } }
+		public bool LoggingEnabled { get { return loggingEnabled; } set { loggingEnabled = value; } }
+		public bool UseProxy { get { return useProxyFlag; } set { useProxyFlag = value; } }
+		public string ProxyServer { get { return proxyHost; } set { proxyHost = value; } }
+		public int ProxyPort { get { return proxyPortNumber; } set { proxyPortNumber = value; } }
+		public string ProxyPassword { get { return proxyLoginPassword; } set { proxyLoginPassword = value; } }
+		public string ProxyUsername { get { return proxyLoginUsername; } set { proxyLoginUsername = value; } }
+		public ProxyType ProxyType { get { return proxyKind; } set { proxyKind = value; } }
+		public string ServerMD5Fingerprint { get { return serverFingerprint; } set { serverFingerprint = value; } }
+		public string PrivateKeyFile { get { return privateKeyPath; } set { privateKeyPath = value; } }
+		public SFTPAuthenticationMode AuthenticationMode { get { return authMode; } set { authMode = value; } }
+		
+		internal override bool Run ()
+		{
+			// Logs through this action itself and always connects; the step reports success once
+			// Connect returns without throwing.
+			SetCallback (loggingEnabled, this, true);
+			return true;
+		}
+		
+		/// <summary>
+		/// Sets the log flag and the action that receives log and progress output; reinit set to
+		/// true also connects.
+		/// </summary>
+		internal void SetCallback (bool logging, Action az, bool reinit)
+		{
+			logResponses = logging;
+			progressCallback = az;
+			
+			if (reinit)
+				Connect ();
+		}
+
+		internal void Connect ()
+		{
+			// Handlers are attached only when the client is created, so a reused client does not
+			// receive duplicate event subscriptions.
+			if (sftpClient == null) {
+				sftpClient = SingletonHolder056.Create ();
+
+				FallbackHolder48.Invoke (sftpClient, new Rebex.Net.SftpTransferProgressEventHandler (OnTransferProgress));
+				CommandSentBinder.Invoke (sftpClient, new Rebex.Net.SftpCommandSentEventHandler (OnCommandSent));
+				ResponseReadBinder.Invoke (sftpClient, new Rebex.Net.SftpResponseReadEventHandler (OnResponseRead));
+				SingletonHolder062.Invoke (sftpClient, new Rebex.Net.SftpStateChangedEventHandler (OnStateChanged));
+				MenuStyles.Invoke (sftpClient, new Rebex.Net.SshFingerprintEventHandler (OnFingerprintCheck));
+			}
+			
+			// Settings are only applied while the client is disconnected, so calling Connect on an
+			// open session leaves it as it is and does not reconnect.
+			if (CategoryTree.Invoke (sftpClient) == Rebex.Net.SftpState.Disconnected) {
+				if (useProxyFlag) {
+					ProviderHolder14.Invoke (SingletonHolder0533.Invoke (sftpClient), proxyKind);
+					proxyHost = ZinniaStore.Invoke (InstanceHolder020.Create (this), proxyHost);
+					proxyLoginUsername = ZinniaStore.Invoke (InstanceHolder020.Create (this), proxyLoginUsername);
+					proxyLoginPassword = ZinniaStore.Invoke (InstanceHolder020.Create (this), proxyLoginPassword);
+					
+					SingletonHolder054.Invoke (SingletonHolder0533.Invoke (sftpClient), proxyHost);
+					SingletonHolder0732.Invoke (SingletonHolder0533.Invoke (sftpClient), proxyLoginUsername);
+					SingletonHolder098.Invoke (SingletonHolder0533.Invoke (sftpClient), proxyLoginPassword);
+					ProxyPortSetter2.Invoke (SingletonHolder0533.Invoke (sftpClient), proxyPortNumber);
+				}
+				
+				// Host and credentials are passed through ZinniaStore before use and the results
+				// overwrite the fields, so the stored values change after the first connect.
+				serverHost = ZinniaStore.Invoke (InstanceHolder020.Create (this), serverHost);
+				loginUsername = ZinniaStore.Invoke (InstanceHolder020.Create (this), loginUsername);
+				loginPassword = ZinniaStore.Invoke (InstanceHolder020.Create (this), loginPassword);
+				
+				// Stays 0 when useTimeout is off, and 0 is what the client then receives.
+				uint mtu = 0;
+				if (useTimeout)
+					try {
+						mtu = InstanceHolder020.Create (this).GetTimeout (timeout);
+					}
+					catch (Exception e) {
+						// A failure while reading the timeout is rethrown with message 21815 and
+						// the flattened messages of the original exception.
+						throw ExceptionFactory.Create (SingletonHolder0842.Create (StringTable.ReadString (21815), CommonHelpers.FlattenExceptionMessages (e)));
+					}
+				SingletonHolder1222.Invoke (sftpClient, (int)mtu);
+				
+				Flag3.Invoke (sftpClient, serverHost, portNumber);
+				// Any mode other than Password falls through to key-file login, so a new enum
+				// value would be treated as key authentication.
+				if (authMode == SFTPAuthenticationMode.Password)
+					Token125.Invoke (sftpClient, loginUsername, loginPassword);
+				else {
+					privateKeyPath = ZinniaStore.Invoke (InstanceHolder020.Create (this), privateKeyPath);
+				
+					// The key file is loaded with a null passphrase, so the file must not require
+					// one.
+					Rebex.Net.SshPrivateKey pk = PrivateKeyLoader.Create (privateKeyPath, null);
+					ProviderHolder28.Invoke (sftpClient, loginUsername, pk);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Accepts the host key only when its MD5 fingerprint matches serverFingerprint, compared
+		/// case-insensitively after removing string 21876 from both sides.
+		/// </summary>
+		private void OnFingerprintCheck (object s, Rebex.Net.SshFingerprintEventArgs e)
+		{
+			string hstcrt = SingletonHolder0102.Invoke (
+				FingerprintGetter.Invoke (
+					HostKeyGetter.Invoke (e),
+					Rebex.Security.Certificates.SignatureHashAlgorithm.MD5
+				),
+				StringTable.ReadString (21876), "");
+			serverFingerprint = ZinniaStore.Invoke (InstanceHolder020.Create (this), serverFingerprint);
+			// A null stored fingerprint is left null and so never matches, which rejects the
+			// server.
+			if (serverFingerprint != null)
+				serverFingerprint = SingletonHolder0102.Invoke (
+					serverFingerprint,
+					StringTable.ReadString (21876), ""
+				);
+			SingletonHolder0203.Invoke (e,
+				StringComparisonHelper.Create (hstcrt, serverFingerprint, true) == 0);
+		}
+
+		void OnStateChanged (object s, Rebex.Net.SftpStateChangedEventArgs e)
+		{
+		}
+
+		private void OnResponseRead (object s, Rebex.Net.SftpResponseReadEventArgs e)
+		{
+			if (logResponses)
+				StaticHolder067.Invoke (progressCallback, SingletonHolder0842.Create (StringTable.ReadString (21879), ResponseLogFormatter.Invoke (e)), LogMessageType.Detail);
+		}
+
+		private void OnCommandSent (object s, Rebex.Net.SftpCommandSentEventArgs e)
+		{
+			if (logResponses)
+				StaticHolder067.Invoke (progressCallback, SingletonHolder0842.Create (StringTable.ReadString (21890), InstanceHolder066.Invoke (e)), LogMessageType.Detail);
+		}
+
+		private void OnTransferProgress (object s, Rebex.Net.SftpTransferProgressEventArgs e)
+		{
+			// Without a callback no progress is reported and no stop request is checked.
+			if (progressCallback != null) {
+				try {
+					progressCallback.CheckStop ();
+				} catch (ActionStopException) {
+					SftpConnectionCloser.Invoke (sftpClient);
+					throw;
+				}
+				StaticHolder102.Invoke (progressCallback, (int)NettleRegistry.Invoke (e));
+			}
+		}
+
+		/// <summary>
+		/// Setting the field to null makes the next Connect build and wire a new client.
+		/// </summary>
+		internal void Disconnect ()
+		{
+			if (sftpClient != null) {
+				HeathStore.Invoke (sftpClient);
+				sftpClient = null;
+			}
+		}
+	}
+}

@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+using System.Drawing;
+using WelleNor.Properties;
+using Rebex.Net;
+using System.IO;
+using WelleNor.NetworkOperations;
+
+namespace WelleNor.Actions
+{
+    public sealed class SFTPDownloadFile : Action
+    {
+        public SFTPDownloadFile()
+        {
+        }
+
+        internal override String Title()
+        {
+            return "Download File";
+        }
+        internal override String Category()
+        {
+            return "Securely download a file from an SFTP/SCP computer";
+        }
+        internal override String GetSummary()
+        {
+            string s = @"Securely download the remote file ({0}) to {1}";
+            return String.Format(s, FormatHelper.Describe(sftpConnectionId), remoteFile);
+        }
+        internal override Image GetIcon()
+        {
+            return Resources.download_ftp_1_;
+        }
+
+
+
+
+        internal override void CopyFrom(Action source)
+        {
+            base.CopyFrom(source);
+
+            // Assumes source is an SFTPDownloadFile; another type gives null and the next line
+            // throws.
+            SFTPDownloadFile src = source as SFTPDownloadFile;
+
+            localFile = src.localFile;
+            remoteFile = src.remoteFile;
+            sftpConnectionId = src.sftpConnectionId;
+
+            loggingEnabled = src.loggingEnabled;
+            overwriteMode = src.overwriteMode;
+        }
+
+
+
+
+        internal override void LoadFromXml(XmlNode element)
+        {
+            base.LoadFromXml(element);
+
+            // Each current field value is passed in as the fallback for when its attribute is
+            // missing.
+            sftpConnectionId = CommonHelpers.GetAttribute(element, sftpConnectionId, "SftpConnectionID");
+            localFile = CommonHelpers.GetAttribute(element, localFile, "LocalFile");
+            remoteFile = CommonHelpers.GetAttribute(element, remoteFile, "RemoteFile");
+
+            loggingEnabled = CommonHelpers.GetAttribute(element, loggingEnabled, "LoggingEnabled");
+            overwriteMode = CommonHelpers.GetAttribute<ExistingFileHandlingMode>(element, overwriteMode, "OverwriteMode");
+        }
+        internal override void SaveToXml(XmlNode element)
+        {
+            base.SaveToXml(element);
+
+            XmlAttribute _sftpConnectionID = CommonHelpers.SetAttribute(element, sftpConnectionId, "SftpConnectionID");
+            XmlAttribute _localFile = CommonHelpers.SetAttribute(element, localFile, "LocalFile");
+            XmlAttribute _remoteFile = CommonHelpers.SetAttribute(element, remoteFile, "RemoteFile");
+
+            XmlAttribute _loggingEnabled = CommonHelpers.SetAttribute(element, loggingEnabled, "LoggingEnabled");
+            // The attribute names must match the ones LoadFromXml reads.
+            XmlAttribute _overwriteMode = CommonHelpers.SetAttribute<ExistingFileHandlingMode>(element, overwriteMode, "OverwriteMode");
+        }
+
+
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int index)
+        {
+            base.AddSettingsPages(pages, ref index);
+            pages.Add(new SftpDownloadSettingsControl());
+        }
+
+
+        internal String localFile, remoteFile, sftpConnectionId;
+        internal bool loggingEnabled = true;
+        /// <summary>
+        /// New actions overwrite by default and have logging on.
+        /// </summary>
+        internal ExistingFileHandlingMode overwriteMode = ExistingFileHandlingMode.Overwrite;
+
+
+        public String SftpConnectionID
+        {
+            get
+            {
+                return sftpConnectionId;
+            }
+            set
+            {
+                sftpConnectionId = value;
+            }
+        }
+
+        public bool LoggingEnabled
+        {
+            get
+            {
+                return loggingEnabled;
+            }
+            set
+            {
+                loggingEnabled = value;
+            }
+        }
+
+        public String LocalFile
+        {
+            get
+            {
+                return localFile;
+            }
+            set
+            {
+                localFile = value;
+            }
+        }
+
+        public String RemoteFile
+        {
+            get
+            {
+                return remoteFile;
+            }
+            set
+            {
+                remoteFile = value;
+            }
+        }
+
+        public ExistingFileHandlingMode OverwriteMode
+        {
+            get
+            {
+                return overwriteMode;
+            }
+            set
+            {
+                overwriteMode = value;
+            }
+        }
+
+
+        override internal bool Execute()
+        {
+            // The connection is looked up by id at run time, so a deleted or renamed connection
+            // only fails here.
+            SFTPDefineConnection x = ConnectionLookup.Find<SFTPDefineConnection>(sftpConnectionId);
+            if (x == null)
+                return ReportError("The SFTP/SCP connection does not exist.");
+
+            // Locking the shared connection keeps two actions from setting its callback or
+            // transferring over it at the same time.
+            lock (x)
+            {
+                // Logging is attached to this action before any transfer, so the messages from
+                // this download go to it.
+                x.SetCallback(loggingEnabled, this, true);
+
+                // Both paths are expanded in place, so the stored fields keep the expanded text
+                // after the first run.
+                remoteFile = ZinniaStore.Apply(InstanceHolder020.Invoke(this), remoteFile);
+                localFile = ZinniaStore.Apply(InstanceHolder020.Invoke(this), localFile);
+
+                ToolbarBuilder.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(93613), remoteFile));
+
+                ToolbarBuilder.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(93640), localFile));
+
+                // Overwrite and any mode ordered above it download without checking the local
+                // file. This relies on the enum order, so adding or reordering members changes
+                // which branch runs.
+                if (overwriteMode >= ExistingFileHandlingMode.Overwrite)
+                {
+                    Int64 filesize = x.sftpClient.GetFile(remoteFile, localFile);
+                }
+                else if (overwriteMode == ExistingFileHandlingMode.Skip)
+                {
+                    // In Skip mode an existing local file is left untouched and the step still
+                    // reports success.
+                    if (!File.Exists(localFile))
+                    {
+                        Int64 filesize = x.sftpClient.GetFile(remoteFile, localFile);
+                    }
+                }
+                else if (overwriteMode == ExistingFileHandlingMode.EmitError)
+                {
+                    bool client_exists;
+                    client_exists = File.Exists(localFile);
+                    if (client_exists)
+                    {
+                        // In EmitError mode an existing local file makes the step fail with no
+                        // error message and no download.
+                        return false;
+                    }
+                    Int64 filesize = x.sftpClient.GetFile(remoteFile, localFile);
+                }
+            }
+            return true;
+        }
+    }
+}

@@ -1,0 +1,104 @@
+namespace WelleNor.Actions
+{
+    using System.Collections.Generic;
+    using System.Drawing;
+    using WelleNor.ActionSettingsUI;
+    using WelleNor.ActionSettingsUI2;
+    using System.Xml;
+    
+    /// <summary>
+    /// Build action that changes the title of the running build shown on the main form.
+    /// </summary>
+    public sealed class SetBuildTitle : Action
+    {
+        internal string BuildTitle;
+
+        public SetBuildTitle()
+        {
+        }
+
+        internal override string GetName()
+        {
+            return "SetBuildTitle";
+        }
+
+        internal override string GetDescription()
+        {
+            string b = "Set the build title to \'{0}\'.";
+            object[] a = new object[1];
+            // The title is cut to 100 characters only for this description text. Execute applies
+            // the full title.
+            a[0] = CommonHelpers.Truncate(this.BuildTitle, 100);
+            return string.Format(b, a);
+        }
+
+        internal override System.Drawing.Image GetIcon()
+        {
+            return LogMessageIconProvider.Invoke();
+        }
+
+        internal override string GetCategory()
+        {
+            return "Sets the title of the current build shown in the WelleNor title bar.";
+        }
+
+        public string Title
+        {
+            get
+            {
+                return this.BuildTitle;
+            }
+
+            set
+            {
+                this.BuildTitle = value;
+            }
+        }
+
+        internal override bool Execute()
+        {
+            // The stored title is replaced by its processed form before logging, so the log line
+            // and the applied title are the same text.
+            this.BuildTitle =
+                ZinniaStore.Invoke(
+                    InstanceHolder020.Invoke(this),
+                    this.BuildTitle);
+            StaticHolder132.Invoke(
+                this,
+                "Setting build title to " + this.BuildTitle);
+            // Applies the title to the main form.
+            ThumbnailCache.Invoke(ConnectionLookup.MainForm, this.BuildTitle);
+            return true;
+        }
+
+        internal override void AddSettingsPages(List<IActionSettingsPage> a, ref int b)
+        {
+            base.AddSettingsPages(a, ref b);
+            a.Add(new SetBuildTitleForm());
+        }
+
+        internal override void SaveSettings(XmlNode a)
+        {
+            base.SaveSettings(a);
+            // "title" must match the attribute that LoadSettings reads.
+            System.Xml.XmlAttribute e = CommonHelpers.SetAttribute(
+                a, this.BuildTitle, "title");
+        }
+
+        internal override void LoadSettings(XmlNode a)
+        {
+            base.LoadSettings(a);
+            this.BuildTitle =
+                CommonHelpers.GetAttribute(a, this.BuildTitle, "title");
+        }
+
+        internal override void CopyFrom(Action a)
+        {
+            base.CopyFrom(a);
+            // The source must be a SetBuildTitle. Otherwise the cast gives null and the copy
+            // throws.
+            SetBuildTitle b = a as SetBuildTitle;
+            this.BuildTitle = b.BuildTitle;
+        }
+    }
+}

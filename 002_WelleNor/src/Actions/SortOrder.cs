@@ -1,0 +1,12 @@
+namespace WelleNor.Actions
+{
+    /// <summary>
+    /// Direction applied after the chosen SortType comparison.
+    /// </summary>
+    public enum SortOrder
+    {
+        Ascending,
+
+        Descending
+    }
+}

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+
+namespace WelleNor.Actions
+{
+  ///<summary>
+  /// Inserts a string into <see cref="WelleNor.Actions.Setting"/> of type <see cref="String"/>
+  ///</summary>
+  public sealed class StringConcat : StringAction
+  {
+    #region ctor
+    ///<summary>Default constructor for stringconcat action</summary>
+    public StringConcat() { }
+    #endregion
+    #region properties
+    internal Int32 insertAt;
+    ///<summary>The index where to insert the new string</summary>
+    public Int32 InsertIndex
+    {
+      get { return this.insertAt; }
+      set { this.insertAt = value; }
+    }
+    internal String insertText;
+    ///<summary>String to insert</summary>
+    public String StringToInsert
+    {
+      get { return this.insertText; }
+      set { this.insertText = value; }
+    }
+    #endregion
+    #region method overrides
+    ///<summary>Name of the action</summary>
+    internal override String GetActionName()
+    {
+      return "StringConcat";
+    }
+
+    /// <summary>Title of the action</summary>
+    internal override String GetDescription()
+    {
+      String title = "String insert (at {0}, '{1}')";
+      // Arguments are the inserted text and the input, in that order, filling "at {0}" and '{1}'.
+      return String.Format(title, this.insertText, InputText);
+    }
+    ///<summary>Evaluation method (does the actual action)</summary>
+    internal override Boolean Execute()
+    {
+      //Expand things in setting 
+      InputText = ExpandEnvVars(InputText);
+      UpdateLog("String value (expanded) - '{0}'", InputText);
+      // Expanding overwrites the stored insert text, so the expanded form is what later saves and
+      // copies see.
+      this.insertText = ExpandEnvVars(this.insertText);
+      UpdateLog(StringTable.ReadString(138378), this.insertText);
+      // Value is set to the expanded input first, so it already holds it before the insert.
+      SetNewValue(InputText);
+
+      if(InputText == null)
+        InputText = "";
+
+      if(this.insertText == null)
+        this.insertText = "";
+
+      // Example: with input "abc", index 1 gives "aXbc"; index 3 or any index above 3 or below 0
+      // appends, giving "abcX".
+      Int32 calcInsertIndex = this.insertAt;
+      // -1 if invalid
+      if(calcInsertIndex > InputText.Length) calcInsertIndex = -1;
+      // Append if less than 0
+      if(calcInsertIndex < 0) calcInsertIndex = InputText.Length;
+
+      // insert..
+      SetNewValue(InputText.Insert(calcInsertIndex, this.insertText));
+      UpdateLog("    New string value = '{0}'", Value);
+      return true;
+    }
+    internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref Int32 counter)
+    {
+      base.AddSettingsPages(pages, ref counter);
+      pages.Add(new StringConcatSettingsPanel());
+    }
+    internal override void WriteXml(XmlNode actionNode)
+    {
+      base.WriteXml(actionNode);
+      XmlAttribute xinsertIndex = CommonHelpers.SetAttribute(actionNode, this.insertAt, "InsertIndex");
+      XmlNode insertString = CommonHelpers.SetCDataChild(actionNode, "StringToInsert", this.insertText);
+    }
+    internal override void ReadXml(XmlNode actionNode)
+    {
+      base.ReadXml(actionNode);
+      this.insertAt = CommonHelpers.GetAttribute(actionNode, this.insertAt, "InsertIndex");
+      // The insert text is kept in a CDATA child rather than an attribute, so it can hold markup
+      // characters.
+      this.insertText = CommonHelpers.GetCDataValue(actionNode, "StringToInsert", this.insertText);
+    }
+    internal override void CopyFrom(Action target)
+    {
+      base.CopyFrom(target);
+      // target must be a StringConcat; another type makes copyTarget null and the next line
+      // throws.
+      StringConcat copyTarget = target as StringConcat;
+      this.insertAt = copyTarget.insertAt;
+      this.insertText = copyTarget.insertText;
+    }
+    #endregion
+  }
+}

@@ -1,0 +1,11 @@
+namespace WelleNor.Actions
+{
+    /// <summary>
+    /// Side of the string that receives padding characters.
+    /// </summary>
+    public enum StringPaddingMode
+    {
+        Left,
+        Right
+    }
+}

@@ -1,0 +1,11 @@
+namespace WelleNor.Actions
+{
+    /// <summary>
+    /// Quote character wrapped around a string value.
+    /// </summary>
+    public enum StringQuotingType
+    {
+        SingleQuotes,
+        DoubleQuotes
+    }
+}

@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using System.Drawing;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+
+namespace WelleNor.Actions
+{
+    /// <summary>
+    /// Build step that trims leading and/or trailing characters from its input text and publishes
+    /// the result.
+    /// </summary>
+    public sealed class StringTrimming : StringAction
+    {
+        public StringTrimming()
+        {
+        }
+
+        internal override string GetDisplayName()
+        {
+            return "String Trimming";
+        }
+
+        internal override string GetSummary()
+        {
+            return string.Format("Trims String", InputText);
+        }
+
+        public bool TrimStart
+        {
+            get { return trimStart; }
+            set { trimStart = value; }
+        }
+        public bool TrimEnd
+        {
+            get { return trimEnd; }
+            set { trimEnd = value; }
+        }
+
+        public string TrimChars
+        {
+            get { return trimChars; }
+            set { trimChars = value; }
+        }
+
+        internal override bool Execute()
+        {
+            // Placeholders in the text are resolved against the project before logging and
+            // trimming.
+            InputText = CommonHelpers.MakeAbsoluteString(GetOutProject(), InputText);
+
+            Log(string.Format("Value: {0}", InputText));
+
+            // The untrimmed value is published first, so it stands as the result when the text is
+            // null or empty or neither side is enabled.
+            BuildResult(InputText);
+
+            if (!string.IsNullOrEmpty(InputText))
+            {
+                // An empty or unset TrimChars passes null, which makes the String trim methods
+                // strip white space instead.
+                char[] chars = string.IsNullOrEmpty(trimChars) ? null : trimChars.ToCharArray();
+                // Both flags on uses Trim; with both off no trimming happens and the untrimmed
+                // value stays the result.
+                if (trimStart && trimEnd)
+                {
+                    BuildResult(InputText.Trim(chars));
+                }
+                else if (trimStart)
+                {
+                    BuildResult(InputText.TrimStart(chars));
+                }
+                else if (trimEnd)
+                {
+                    BuildResult(InputText.TrimEnd(chars));
+                }
+            }
+
+            // This logs InputText, which is never reassigned after trimming, so it shows the
+            // resolved input rather than the trimmed result.
+            Log(string.Format("Result: {0}", InputText));
+            return true;
+        }
+
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int topposition)
+        {
+            base.AddSettingsPages(pages, ref topposition);
+            pages.Add(new StringTrimmingSettingsControl());
+        }
+
+        internal override void WriteXml(XmlNode node)
+        {
+            base.WriteXml(node);
+
+            XmlAttribute trimStart_ = CommonHelpers.SetAttribute(node, trimStart, "TrimStart");
+            XmlAttribute trimEnd_ = CommonHelpers.SetAttribute(node, trimEnd, "TrimEnd");
+            XmlAttribute trimChars_ = CommonHelpers.SetAttribute(node, trimChars, "TrimChars");
+        }
+
+        internal override void ReadXml(XmlNode node)
+        {
+            base.ReadXml(node);
+
+            trimStart = CommonHelpers.GetAttribute(node, trimStart, "TrimStart");
+            trimEnd = CommonHelpers.GetAttribute(node, trimEnd, "TrimEnd");
+            trimChars = CommonHelpers.GetAttribute(node, trimChars, "TrimChars");
+        }
+
+        /// <summary>
+        /// Both sides are trimmed by default; ReadXml keeps these defaults when an attribute is
+        /// absent.
+        /// </summary>
+        internal bool trimStart = true;
+        internal bool trimEnd = true;
+
+        internal string trimChars;
+
+        internal override void CopyFrom(Action from)
+        {
+            base.CopyFrom(from);
+
+            // Assumes the source is a StringTrimming; any other type gives null and the next line
+            // throws.
+            StringTrimming fromAction = from as StringTrimming;
+            trimEnd = fromAction.trimEnd;
+            trimStart = fromAction.trimStart;
+            trimChars = fromAction.trimChars;
+        }
+    }
+}

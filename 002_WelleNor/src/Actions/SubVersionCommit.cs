@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+
+namespace WelleNor.Actions
+{
+    /// <summary>
+    /// Build step that commits a list of working-copy paths to a Subversion repository.
+    /// </summary>
+    public sealed class SubVersionCommit : SubVersionAction
+    {
+        internal List<string> Paths = new List<string>();
+
+        public SubVersionCommit()
+        {
+        }
+
+        internal override string GetDisplayName()
+        {
+            return StringTable.ReadString(20492);
+        }
+
+        internal override string GetCommandName()
+        {
+            return StringTable.ReadString(135979);
+        }
+
+        internal override string GetCommandLine()
+        {
+            return CommonHelpers.JoinWithConjunction(Paths, StringTable.ReadString(136014));
+        }
+
+        internal override void CopyFrom(Action action)
+        {
+            base.CopyFrom(action);
+            // The cast yields null for any other action type, so callers must pass a
+            // SubVersionCommit.
+            var act = action as SubVersionCommit;
+            // Only non-empty entries are appended, and existing entries are kept, so copying into
+            // a step that already has paths adds to them.
+            CommonHelpers.AddNonEmptyRange(Paths, act.Paths);
+        }
+
+        internal override void SaveToXml(XmlNode n)
+        {
+            base.SaveToXml(n);
+            CommonHelpers.SetXmlAttributes(n, Paths, StringTable.ReadString(28596), StringTable.ReadString(20991));
+        }
+
+        internal override void LoadFromXml(XmlNode n)
+        {
+            base.LoadFromXml(n);
+            CommonHelpers.CollectXmlValues(n, Paths, StringTable.ReadString(28596), StringTable.ReadString(20991));
+        }
+
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int cnt)
+        {
+            base.AddSettingsPages(pages, ref cnt);
+            pages.Add(new SubVersionCommitSettingsControl());
+        }
+
+        internal override void ValidateSettings()
+        {
+            ExpandValue(StringTable.ReadString(80475));
+
+            base.ValidateSettings();
+
+            for (var i = 0; i < Paths.Count; i++)
+            {
+                // Each path is replaced in place by its expanded value, so later steps see the
+                // expanded text rather than the stored one.
+                Paths[i] = ExpandAndLog(Paths[i]);
+            }
+        }
+    }
+}

@@ -1,0 +1,273 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using System.Xml;
+using System.IO;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
+
+namespace WelleNor.Actions
+{
+    /// <summary>
+    /// Build action that replaces matches of a plain or regular-expression search in file or value
+    /// text, running a script per match and optionally saving the result.
+    /// </summary>
+    public sealed class TextSearchAndReplace : Action
+    {
+        public TextSearchAndReplace()
+        {
+        }
+
+        #region Private Attributes
+
+        
+        // Run-time.
+        internal Match LastMatch;
+        internal string LastReplacement;
+        int matchCount = 0;
+        string replacedText;
+
+        internal string InputValue = null;
+        internal bool SaveFlag = true;
+        internal string OutputFilePath = null;
+        internal TextSource SourceKind;
+        internal string SearchText = null;
+        internal string ReplacementText = null;
+        internal StringMatchMode MatchMode;
+        internal bool IgnoreCaseFlag = true;
+        /// <summary>
+        /// Defaults to case-insensitive matching, in step with IgnoreCaseFlag.
+        /// </summary>
+        internal RegexOptions RegexFlags = RegexOptions.IgnoreCase;
+        internal Script ScriptInstance = new Script(StringTable.ReadString(53621));
+
+        #endregion
+
+        #region Protected Methods
+
+        internal override string GetLabel()
+        {
+            return CommonHelpers.Format(StringTable.ReadString(52912), new object[] { InputValue, SearchText, ReplacementText });
+        }
+
+        internal override bool Execute()
+        {
+            string str = null;
+
+            // An empty input fails before any expansion, so a value that would expand to text
+            // still needs a non-empty setting.
+            if (CommonHelpers.IsNullOrEmpty(InputValue))
+            {
+                return FailInvalidSetting(StringTable.ReadString(53013));
+            }
+
+            // The output path is checked before any reading or replacing, so a missing path fails
+            // the action without touching the input file.
+            if (SaveFlag)
+            {
+                if (CommonHelpers.IsNullOrEmpty(OutputFilePath))
+                {
+                    return FailInvalidSetting(StringTable.ReadString(53092));
+                }
+            }
+
+            if (SourceKind == TextSource.File)
+            {
+                // The expanded path is written back into InputValue, so the setting no longer
+                // holds the unexpanded form after a run; the same holds for SearchText,
+                // ReplacementText and OutputFilePath below.
+                InputValue = Project.FormatWithVariables(InputValue);
+                str = File.ReadAllText(InputValue);
+                LogMessage(StringTable.ReadString(53149) + InputValue);
+            }
+            else
+            {
+                // For a value source the expanded text itself is searched and InputValue is left
+                // unchanged.
+                str = Project.FormatWithVariables(InputValue);
+            }
+
+            SearchText = Project.FormatWithVariables(SearchText);
+            LogMessage(StringTable.ReadString(53174) + SearchText);
+            
+            ReplacementText = Project.FormatWithVariables(ReplacementText);
+            LogMessage(StringTable.ReadString(53205) + ReplacementText);
+
+            // The evaluator runs once per match, so MatchCount, LastMatch and LastReplacement are
+            // per-call state; MatchCount is never reset here, so a second Execute on the same
+            // instance adds to the earlier count.
+            ReplacedText = CommonHelpers.Replace(str, SearchText, new MatchEvaluator(EvaluateMatch), MatchMode, IgnoreCaseFlag, RegexFlags);
+            LogMessage(CommonHelpers.Format(StringTable.ReadString(53234), new object[] { MatchCount }));
+            
+            if (SaveFlag)
+            {
+                // The output path is expanded only after the replacement, just before writing.
+                OutputFilePath = Project.FormatWithVariables(OutputFilePath);
+                File.WriteAllText(OutputFilePath, ReplacedText);
+                LogMessage(StringTable.ReadString(53301) + OutputFilePath);
+            }
+            
+            return true;
+        }
+
+        #endregion
+        
+        #region Properties
+
+        [Help]
+        public int MatchCount { get { return matchCount; } internal set { matchCount = value; } }
+        [Help]
+        public string ReplacedText { get { return replacedText; } internal set { replacedText = value; } }
+
+        /// <summary>
+        /// Exposes the match being replaced while the per-match script runs.
+        /// </summary>
+        public Match CurrentMatch { get { return LastMatch; } set { LastMatch = value; } }
+        /// <summary>
+        /// Lets the per-match script read and change the replacement for the current match.
+        /// </summary>
+        [Setting]
+        public string CurrentReplacement { get { return LastReplacement; } set { LastReplacement = value; } }
+
+        #endregion
+
+        #region Methods
+
+        string EvaluateMatch(Match m)
+        {
+            MatchCount++;
+            LastMatch = m;
+            // Result expands substitutions such as $1 or ${name} in ReplacementText against this
+            // match; the script then runs and may overwrite LastReplacement through
+            // CurrentReplacement, and whatever it holds afterwards is what gets inserted.
+            LastReplacement = m.Result(ReplacementText);
+            RunScript(ScriptInstance);
+            return LastReplacement;
+        }
+
+        #endregion
+
+        #region Item Properties
+
+        public string InputVariableOrFile { get { return InputValue; } set { InputValue = value; } }
+        public bool SaveToFile { get { return SaveFlag; } set { SaveFlag = value; } }
+        public string OutputFile { get { return OutputFilePath; } set { OutputFilePath = value; } }
+        public TextSource TextSource { get { return SourceKind; } set { SourceKind = value; } }
+        public string SearchString { get { return SearchText; } set { SearchText = value; } }
+        public string Replacement { get { return ReplacementText; } set { ReplacementText = value; } }
+        public StringMatchMode SearchMode { get { return MatchMode; } set { MatchMode = value; } }
+        public bool IgnoreCase { get { return IgnoreCaseFlag; } set { IgnoreCaseFlag = value; } }
+        public RegexOptions RegexOptions { get { return RegexFlags; } set { RegexFlags = value; } }
+        #endregion
+
+        #region Serialization
+
+        internal override System.Drawing.Image GetIcon()
+        {
+            return Resources.Search;
+        }
+
+        internal override string GetDisplayName()
+        {
+            return StringTable.ReadString(20526);
+        }
+
+        internal override string GetTooltip()
+        {
+            return StringTable.ReadString(53356);
+        }
+
+        internal override void AddDetails(List<String> attrs)
+        {
+            base.AddDetails(attrs);
+            attrs.Add(StringTable.ReadString(53391));
+        }
+
+        internal override void SaveSettings(XmlNode a)
+        {
+            base.SaveSettings(a);
+            XmlAttribute P_InputVariableOrFile = CommonHelpers.SetAttribute(a, InputValue, StringTable.ReadString(53404));
+            XmlAttribute P_OutputFile = CommonHelpers.SetAttribute(a, OutputFilePath, StringTable.ReadString(53443));
+            XmlAttribute P_TextSource = CommonHelpers.SetAttribute<TextSource>(a, SourceKind, StringTable.ReadString(53464));
+            XmlAttribute P_SaveToFile = CommonHelpers.SetAttribute(a, SaveFlag, StringTable.ReadString(53485));
+            XmlAttribute P_SearchString = CommonHelpers.SetAttribute(a, SearchText, StringTable.ReadString(53506));
+            XmlAttribute P_Replacement = CommonHelpers.SetAttribute(a, ReplacementText, StringTable.ReadString(53531));
+            XmlAttribute P_SearchMode = CommonHelpers.SetAttribute<StringMatchMode>(a, MatchMode, StringTable.ReadString(53554));
+            XmlAttribute P_IgnoreCase = CommonHelpers.SetAttribute(a, IgnoreCaseFlag, StringTable.ReadString(53575));
+
+            // The script's settings are saved between IgnoreCase and RegexOptions; LoadSettings
+            // and CopyFrom keep the same order.
+            CommonHelpers.SaveChildSettings(a, ScriptInstance, ScriptInstance.FilePath);
+            XmlAttribute P_RegexOptions = CommonHelpers.SetAttribute<RegexOptions>(a, RegexFlags, StringTable.ReadString(53596));
+        }
+
+        internal override void LoadSettings(XmlNode a)
+        {
+            base.LoadSettings(a);
+            // Each GetAttribute call passes the current field as the fallback, so an attribute
+            // absent from the XML keeps the value already held.
+            InputValue = CommonHelpers.GetAttribute(a, InputValue, StringTable.ReadString(53404));
+            OutputFilePath = CommonHelpers.GetAttribute(a, OutputFilePath, StringTable.ReadString(53443));
+            SourceKind = CommonHelpers.GetAttribute<TextSource>(a, SourceKind, StringTable.ReadString(53464));
+            SaveFlag = CommonHelpers.GetAttribute(a, SaveFlag, StringTable.ReadString(53485));
+            SearchText = CommonHelpers.GetAttribute(a, SearchText, StringTable.ReadString(53506));
+            ReplacementText = CommonHelpers.GetAttribute(a, ReplacementText, StringTable.ReadString(53531));
+            MatchMode = CommonHelpers.GetAttribute<StringMatchMode>(a, MatchMode, StringTable.ReadString(53554));
+            IgnoreCaseFlag = CommonHelpers.GetAttribute(a, IgnoreCaseFlag, StringTable.ReadString(53575));
+
+            CommonHelpers.LoadChildSettings(a, ScriptInstance, ScriptInstance.FilePath);
+            RegexFlags = CommonHelpers.GetAttribute<RegexOptions>(a, RegexFlags, StringTable.ReadString(53596));
+        }
+
+        internal override void CopyFrom(Action a)
+        {
+            base.CopyFrom(a);
+            // The cast through "as" yields null for any other action type, and the first field
+            // access then throws; callers pass a TextSearchAndReplace.
+            var t = (a as TextSearchAndReplace);
+            InputValue = t.InputValue;
+            OutputFilePath = t.OutputFilePath;
+            SourceKind = t.SourceKind;
+            SaveFlag = t.SaveFlag;
+            SearchText = t.SearchText;
+            ReplacementText = t.ReplacementText;
+            MatchMode = t.MatchMode;
+            IgnoreCaseFlag = t.IgnoreCaseFlag;
+            
+            // The script is copied into the existing instance rather than replaced, so this action
+            // keeps its own Script object.
+            ScriptInstance.CopyFrom(t.ScriptInstance);
+            RegexFlags = t.RegexFlags;
+        }
+
+        public override void GetScripts(List<Script> scripts)
+        {
+            base.GetScripts(scripts);
+            scripts.Add(ScriptInstance);
+        }
+
+        public override bool HasScript()
+        {
+            // The action counts as scripted when the base does or when its own script has content
+            // to serialize.
+            return base.HasScript() || ScriptInstance.SerializeToSettings();
+        }
+
+        #endregion
+
+        #region GUI Pages
+
+        /// <summary>
+        /// Two editor pages are appended after the base pages, in this order.
+        /// </summary>
+        internal override void AddSettingsPages(List<IActionSettingsPage> pageControls, ref int index)
+        {
+            base.AddSettingsPages(pageControls, ref index);
+            pageControls.Add(new TextSearchAndReplaceEditor());
+            pageControls.Add(new TextSearchAndReplaceEditor2());
+        }
+
+        #endregion
+    }
+}

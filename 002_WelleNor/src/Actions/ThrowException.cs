@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using System.Drawing;
+using WelleNor.Actions.Common;
+using WelleNor.ActionSettingsUI;
+using WelleNor.ActionSettingsUI2;
+
+namespace WelleNor.Actions
+{
+	/// <summary>
+	/// Logs an error with a message
+	/// </summary>
+	public sealed class ThrowException : Action
+	{
+		internal string ErrorMessage;
+		
+		public ThrowException() {
+			// The starting value comes from Global.OnByDefault rather than a fixed setting.
+			ReExecuteOnFailure = Global.OnByDefault;
+		}
+
+		internal override string GetDisplayName()
+		{
+			return R.Else;
+		}
+
+		internal override string GetActionName()
+		{
+			return R.ThrowException;
+		}
+
+		internal override void AddFilesToArchive(List<string> archive)
+		{
+			base.AddFilesToArchive(archive);
+			archive.Add(R.Exception);
+		}
+
+		internal override Image GetIcon()
+		{
+			return GraphicalResources.R.ThrowException;
+		}
+
+		internal override bool Execute()
+		{
+			// Parameters in the message are replaced through the owning group, so the result can
+			// differ from the stored text.
+			string s = base.Group.DistributeParameters(ErrorMessage);
+			// The message is logged only when substitution changed it and left text behind; a
+			// message with no parameters is never logged here.
+			if (s != ErrorMessage) {
+				if (!CommonHelpers.IsNullOrEmpty(s)) {
+					base.Push(s, LogMessageType.Error);
+				}
+			}
+			
+			// Success is always returned; the message is the only sign of the error.
+			BuildManager.CurrentActionForThread = this;
+			return true;
+		}
+
+		public string Message
+		{
+			get { return ErrorMessage; }
+			set { ErrorMessage = value; }
+		}
+
+		internal override string BuildCommandLine()
+		{
+			return String.Format(R.ThrowException_01,
+				Group.EnglishName,
+				( ( (!CommonHelpers.IsNullOrEmpty(ErrorMessage)) ?
+					(R.ARB + ErrorMessage) : (null)) )
+				);
+		}
+
+		internal override void SaveToXml(XmlNode pnode)
+		{
+			base.SaveToXml(pnode);
+			XmlAttribute pAttribute = CommonHelpers.SetAttribute(pnode,
+				ErrorMessage, R.Message);
+		}
+
+		internal override void LoadFromXml(XmlNode node)
+		{
+			base.LoadFromXml(node);
+			// Null is the fallback, so a node without the attribute clears any earlier message.
+			ErrorMessage = CommonHelpers.GetAttribute(node,
+				(string)null, R.Message);
+		}
+
+		internal override void CopyFrom(Action a)
+		{
+			base.CopyFrom(a);
+
+			ThrowException t = a as ThrowException;
+			ErrorMessage = t.ErrorMessage;
+		}
+		
+		internal override void AddSettingsPages(List<IActionSettingsPage> pg, ref int i)
+		{
+			base.AddSettingsPages(pg, ref i);
+			pg.Add(new ActionSettingsPage_ThrowException());
+		}
+	}
+}

@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using WelleNor.ActionSettingsUI2;
+
+namespace WelleNor.Actions
+{
+    /// <summary>
+    /// Wait with timeout
+    /// </summary>
+    public sealed class Wait : Action
+    {
+        internal Boolean succeeded = false;
+
+        internal Boolean failOnTimeout = true;
+        public Boolean FailOnTimeout
+        {
+            get { return failOnTimeout; }
+            set { failOnTimeout = value; }
+        }
+
+        /// <summary>
+        /// Holds either a number or text that may contain variables. It is resolved to milliseconds
+        /// only in Execute, so an invalid value fails the run rather than the edit.
+        /// </summary>
+        internal Object pollingInterval = (Int32)2000;
+        public object PollingInterval
+        {
+            get { return pollingInterval; }
+            set { pollingInterval = value; }
+        }
+
+        [Help]
+        public Boolean WaitSucceeded
+        {
+            get
+            {
+                return succeeded;
+            }
+        }
+
+        internal override string GetDescription()
+        {
+            return String.Format(StringTable.ReadString(39227), this.Conditions.GetConditionsText());
+        }
+
+        internal override void AddSettingsPages(List<ActionSettingsUI.IActionSettingsPage> list, ref int apageIndex)
+        {
+            base.AddSettingsPages(list, ref apageIndex);
+
+            list.Add(new WaitActionControl());
+            list.Add(new ConditionsPage());
+        }
+
+        private ConditionActionList _conditions;
+        public ConditionActionList Conditions
+        {
+            get
+            {
+                if (_conditions == null)
+                {
+                    // Created on first access with AND as the default, so every condition must
+                    // evaluate true for the list to count as met.
+                    _conditions = new ConditionActionList(this);
+                    _conditions.ExecutionMethod = ConditionActionListExecutionMethod.AND;
+                }
+                return _conditions;
+            }
+        }
+
+        private Boolean CheckForAllTheConditions()
+        {
+            return this.Conditions.EvaluateConditions();
+        }
+
+        internal override Boolean Execute()
+        {
+            // The timeout is measured from here, so the time spent resolving settings counts
+            // towards it.
+            DateTime startTime = DateTime.Now;
+            //  timeout
+            UInt32 timeOut = 0;
+            if (_useTimeOut)
+            {
+                try
+                {
+                    timeOut = this.ReplaceVariablesStringToUInt32(_timeOut);
+                }
+                catch (Exception ex)
+                {
+                    return InternalRunFailed(
+                        String.Format(StringTable.ReadString(21815),
+                        CommonHelpers.FlattenExceptionMessages(ex)));
+                }
+            }
+            //  polling interval
+            UInt32 pollingInterval = 0;
+            try
+            {
+                // Zero is accepted, which makes the loop re-evaluate with no pause between checks.
+                pollingInterval = this.ReplaceVariablesStringToUInt32(this.pollingInterval);
+            }
+            catch (Exception ex)
+            {
+                return InternalRunFailed(
+                    String.Format(StringTable.ReadString(39250),
+                    CommonHelpers.FlattenExceptionMessages(ex)));
+            }
+
+            // This is set before waiting, so a stop or timeout during the loop reports this
+            // description.
+            this.SetLastErrorDescription(StringTable.ReadString(39329));
+
+            // Polling repeats as long as the evaluation returns true. The first check happens
+            // immediately, before any sleep.
+            while (CheckForAllTheConditions())
+            {
+                System.Threading.Thread.Sleep((Int32)pollingInterval);
+                // This runs after every sleep, so a stop request takes effect within one polling
+                // interval.
+                this.CheckIfStopped();
+
+                //  compare StartTime with TimeOut and return if TimeOut < Now-StartTime
+                if (_useTimeOut)
+                {
+                    TimeSpan aDifference = DateTime.Now - startTime;
+                    // The timeout is only checked after a sleep, so the real wait can overshoot by
+                    // up to one interval. For example, with a 5000 ms timeout and a 2000 ms
+                    // interval, the checks fall at about 2000, 4000 and 6000 ms, and the step
+                    // gives up near 6000 ms.
+                    if (aDifference.TotalMilliseconds > timeOut)
+                    {
+                        // When failOnTimeout is false, a timeout does not fail the job.
+                        return InternalRunSuccessfulRetry(
+                            StringTable.ReadString(39350),
+                            failOnTimeout);
+                    }
+                }
+            }
+
+            // This is set only when the loop ends normally, and never on the timeout path.
+            this.succeeded = true;
+
+            this.SetLastErrorDescription(StringTable.ReadString(39381));
+
+            return true;
+        }
+
+        internal override void SaveXml(System.Xml.XmlNode xmlNode)
+        {
+            base.SaveXml(xmlNode);
+
+            // ToString keeps the unresolved text, so variables survive a save and reload.
+            System.Xml.XmlAttribute aPollingInterval = CommonHelpers.SetAttribute(xmlNode, pollingInterval.ToString(), StringTable.ReadString(39412));
+            System.Xml.XmlAttribute aFailOnTimeout = CommonHelpers.SetAttribute(xmlNode, failOnTimeout, StringTable.ReadString(39443));
+            CommonHelpers.ActionToXmlAll(xmlNode, this.Conditions, StringTable.ReadString(39470));
+        }
+
+        internal override void LoadXml(System.Xml.XmlNode xmlNode)
+        {
+            base.LoadXml(xmlNode);
+
+            pollingInterval = CommonHelpers.GetAttribute(xmlNode, StringTable.ReadString(39491), StringTable.ReadString(39412));
+            failOnTimeout = CommonHelpers.GetAttribute(xmlNode, failOnTimeout, StringTable.ReadString(39443));
+            CommonHelpers.XmlToActionAll(xmlNode, (ISettingsPersistable)this.Conditions, StringTable.ReadString(39470));
+        }
+
+        internal override void CopyFrom(Action actionFrom)
+        {
+            base.CopyFrom(actionFrom);
+
+            // This expects actionFrom to be a Wait. The conditions are copied first, then the
+            // scalar settings.
+            Wait aWait = (actionFrom as Wait);
+            this.Conditions.CopyFrom(aWait.Conditions, true);
+            pollingInterval = aWait.pollingInterval;
+            failOnTimeout = aWait.failOnTimeout;
+        }
+
+        internal override String GetCategory()
+        {
+            return StringTable.ReadString(20306);
+        }
+
+        internal override String GetTypeName()
+        {
+            return StringTable.ReadString(39500);
+        }
+
+        internal override System.Drawing.Image GetIcon()
+        {
+            return WelleNor.Properties.Resources.action_wait_small;
+        }
+    }
+}
