@@ -12,7 +12,7 @@ namespace WelleNorCmdLine
 		{
 			try
 			{
-				WelleNor.Program.Start(args, Driver.CSharp);
+				WelleNor.Program.Start(args, Driver.CommandLine);
 			}
 			catch (Exception e)
 			{
