@@ -2,6 +2,7 @@ using System.Xml;
 using System.Windows.Forms;
 using System.Drawing;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor
 {

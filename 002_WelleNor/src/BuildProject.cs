@@ -312,7 +312,7 @@ namespace WelleNor
 		/// </returns>
 		internal ProjectActionList CreateActionList(string type)
 		{
-			ProjectActionList al = ProjectActionList.Create(type);
+			ProjectActionList al = new ProjectActionList(type);
 
 			al.ActionListID = CommonHelpers.NewId();
 
@@ -958,7 +958,7 @@ namespace WelleNor
 				{
 					// Children are registered recursively, so every descendant gets its own fresh
 					// id.
-					foreach (Actions.Action child in awc.Children)
+					foreach (Actions.Action child in awc.Childs)
 						RegisterAction(child);
 				}
 			}
@@ -981,7 +981,7 @@ namespace WelleNor
 			{
 				if (awc.HasChildren)
 				{
-					foreach (Actions.Action child in awc.Children)
+					foreach (Actions.Action child in awc.Childs)
 						UnregisterAction(child);
 				}
 			}
@@ -1062,10 +1062,10 @@ namespace WelleNor
 			// action id is used up every time.
 			ExecuteActionList eal = AllocateAction<ExecuteActionList>();
 
-			eal.actionListIDToExecute = al.ActionListID;
-			eal.actionListToExecute = al.ActualName;
+			eal.ExecuteProjectAction = al.ActionListID;
+			eal.ExecuteProjectActionName = al.Name;
 
-			bm.startingAction = eal;
+			bm.RootAction = eal;
 
 			bm.Prepare(eal.GetResult());
 
@@ -1095,7 +1095,7 @@ namespace WelleNor
 		{
 			foreach (ProjectActionList a in ActionLists)
 			{
-				if (a.ActualName == name)
+				if (a.Name == name)
 				{
 					return a;
 				}
@@ -1133,7 +1133,7 @@ namespace WelleNor
 			{
 				// The first list matching either the id or the name wins. The id is not preferred
 				// over the name.
-				if (a.ActionListID == nameOrID || a.ActualName == nameOrID)
+				if (a.ActionListID == nameOrID || a.Name == nameOrID)
 				{
 					return a;
 				}
@@ -1167,7 +1167,7 @@ namespace WelleNor
 		{
 			foreach (ProjectActionList a in ActionLists)
 			{
-				foreach(Actions.Action b in a.GetActions())
+				foreach(Actions.Action b in a.EnumerateAllActions())
 				{
 					// Subclasses of the given type are included.
 					if (t.IsAssignableFrom(b.GetType()))
@@ -1276,7 +1276,7 @@ namespace WelleNor
 				RegisterByMethod(local, this);
 				RegisterByMethod(local, ChannelRegistry.Instance);
 				RegisterByMethod(local, EnvironmentConfig.Instance);
-				RegisterByMethod(local, BuildManager.Instance);
+				RegisterByMethod(local, BuildManager.Default);
 
 				// Longer keys come first, so that a key is not replaced
 				// by a shorter key that it contains.

@@ -20,7 +20,7 @@ namespace WelleNor
         #region --- behaviour ---
 
         public override Image GetImage () {
-			return BuildService.TreeImageList_Images_MbUnit_Image;
+			return Icons4.mbunit;
 		}
 		
 		public override void SaveSettings (XmlNode node) {

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Xml;
 using Microsoft.Win32;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor
 {

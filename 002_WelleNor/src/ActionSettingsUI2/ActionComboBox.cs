@@ -35,8 +35,8 @@ namespace WelleNor.ActionSettingsUI2
 			
 			if (actionList != null)
 			{	
-				name = actionList.ProjectName;
-				return actionList.ProjectIdentifier;
+				name = actionList.Name;
+				return actionList.ActionListID;
 			}
 			
 			name = Holder58.cfb353a796b0be43a831406ef1bf92336(this) as string;
@@ -67,7 +67,7 @@ namespace WelleNor.ActionSettingsUI2
 					int index = KelpStore.cfb353a796b0be43a831406ef1bf92336(Token088.cfb353a796b0be43a831406ef1bf92336(InstanceHolder045.c3be69d98d7cab7e05fd0358eaecc1fef(this)), actionList);
 
 					
-					if (EqualityChecker.c3be69d98d7cab7e05fd0358eaecc1fef(actionList.ProjectIdentifier, value) || EqualityChecker.c3be69d98d7cab7e05fd0358eaecc1fef(actionList.ProjectName, value))
+					if (EqualityChecker.c3be69d98d7cab7e05fd0358eaecc1fef(actionList.ActionListID, value) || EqualityChecker.c3be69d98d7cab7e05fd0358eaecc1fef(actionList.Name, value))
 						LanguageIndexSetter.cfb353a796b0be43a831406ef1bf92336(this, index);
 				}
 				

@@ -10,7 +10,7 @@ namespace WelleNor.ActionSettingsUI2 {
         /// <summary>
         /// Convenience overload for callers that do not need the list name.
         /// </summary>
-        internal string GetSelectedActionName()
+        internal string GetValue()
         {
             string listName = null;
             return GetSelectedActionName(ref listName);
@@ -25,7 +25,7 @@ namespace WelleNor.ActionSettingsUI2 {
             WelleNor.Actions.Action action = item != null ? item.Value as WelleNor.Actions.Action : null;
 
             if (action != null) {
-                listName = action.GetListName();
+                listName = action.ListName;
                 return action.Name;
             } else {
                 listName = "";
@@ -47,7 +47,7 @@ namespace WelleNor.ActionSettingsUI2 {
         /// Clears items and the current value first, so a null list leaves the picker empty; the
         /// excluded action is left out and the last item matching selectedName becomes selected.
         /// </summary>
-        internal void FillActions(WelleNor.Actions.ProjectActionList actions, string selectedName, string excludedName)
+        internal void SetEditValueSync(WelleNor.Actions.ProjectActionList actions, string selectedName, string excludedName)
         {
             Properties.Items.Clear();
             EditValue = null;
@@ -73,7 +73,7 @@ namespace WelleNor.ActionSettingsUI2 {
         /// first item is selected only when selectedName is null or empty, so a stale name leaves
         /// nothing selected.
         /// </summary>
-        internal void FillActions(System.Type actionType, string selectedName)
+        internal void SetValue(System.Type actionType, string selectedName)
         {
             int selectedIndex = -1;
 

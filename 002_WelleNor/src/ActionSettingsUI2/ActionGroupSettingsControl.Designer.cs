@@ -78,13 +78,13 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI()
         {
-            WelleNor.Actions.ActionGroup action = ActionSettingsTarget as WelleNor.Actions.ActionGroup;
-            action.findReplaceSettings = findReplaceList.ReadText();
+            WelleNor.Actions.ActionGroup action = ActionSettings as WelleNor.Actions.ActionGroup;
+            action.findReplaceSettings = findReplaceList.GetText();
         }
 
         public override void UpdateUIFromSettings()
         {
-            WelleNor.Actions.ActionGroup action = ActionSettingsTarget as WelleNor.Actions.ActionGroup;
+            WelleNor.Actions.ActionGroup action = ActionSettings as WelleNor.Actions.ActionGroup;
             findReplaceList.SetText(action.findReplaceSettings);
         }
     }

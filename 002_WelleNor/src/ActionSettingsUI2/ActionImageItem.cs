@@ -21,7 +21,7 @@ namespace WelleNor.ActionSettingsUI2
         System.Drawing.Image IImageSource.GetImage()
         {
             // Throws when Action is null; the constructor does not check it.
-            return this.Action.GetImage();
+            return this.Action.GetIcon();
         }
 
         string IImageSource.GetLabel()

@@ -49,7 +49,7 @@ namespace WelleNor.ActionSettingsUI2
 			StartTime = action.StartTime;
 			EndTime = action.EndTime;
 			Result = action.Result;
-			Duration = action.Duration;
+			Duration = action.Duration.Ticks;
 			// The step is looked up again by its type name, so the icon and the container check
 			// follow the current registry entry rather than the step instance.
 			ResolveAction();

@@ -37,7 +37,7 @@ namespace WelleNor.ActionSettingsUI2
 
             // The manager is attached and bound to designTimeAction before any step templates are
             // created, so every template is created after this wiring is in place.
-            BuildManagerInstance.Attach(Holder66.Invoke(Token040.Create()));
+            BuildManagerInstance.Events.Add(Holder66.Invoke(Token040.Create()));
             EventBinder2.Invoke(BuildManagerInstance, designTimeAction);
 
             // Step templates are created before the condition templates. Because of the shared
@@ -110,7 +110,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             Actions.Add(GetActionByType(typeof(RunExternalProgram)));
             Actions.Add(GetActionByType(typeof(RunScript)));
-            Actions.Add(GetActionByType(typeof(DeleteFile)));
+            Actions.Add(GetActionByType(typeof(WelleNor.Actions.DeleteFile)));
 
             Actions.Add(GetActionByType(typeof(ForLoop)));
             Actions.Add(GetActionByType(typeof(WhileLoop)));

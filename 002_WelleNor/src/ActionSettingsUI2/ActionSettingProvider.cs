@@ -23,10 +23,10 @@ namespace WelleNor.ActionSettingsUI2
             WelleNor.Actions.Action t = theobject as WelleNor.Actions.Action;
             // The container's value is used only in a local sequence and when a container exists;
             // any other case falls back to the stored Value.
-            if (t.ResolveGroup(ActionFlags.LocalSequence)) {
-                if (t.DoesHaveContainer()) {
+            if (t.HasFlag(ActionFlags.LocalSequence)) {
+                if (t.Parent != null) {
                     object o;
-                    if (t.Container.ResolveAttribute(t, Name, out o)) {
+                    if (t.Parent.ResolveAttribute(t, Name, out o)) {
                         return o;
                     }
                 }

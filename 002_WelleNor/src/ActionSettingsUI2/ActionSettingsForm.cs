@@ -193,6 +193,7 @@ namespace WelleNor.ActionSettingsUI2
         private void
             okButton_Click(object sender, System.EventArgs e)
         {
+            SaveAllPages();
             InstanceHolder13.Invoke(this);
         }
 
@@ -229,6 +230,14 @@ namespace WelleNor.ActionSettingsUI2
             return action;
         }
 
+        /// <summary>
+        /// The variable popup opens with each variable source expanded.
+        /// </summary>
+        int IActionSettingsHost.GetExpandLevelPopup()
+        {
+            return 1;
+        }
+
         #endregion
 
         #region Event processing
@@ -245,7 +254,7 @@ namespace WelleNor.ActionSettingsUI2
             // has focus. Returning true stops further handling of the key.
             if (keyData == System.Windows.Forms.Keys.F1)
             {
-                HelpLauncher.Show(ImageUrlHelper.Apply(action));
+                HelpLauncher.ShowHelp(ImageUrlHelper.Apply(action));
                 return true;
             }
             return SingletonHolder121.Invoke(this, ref msg, keyData);

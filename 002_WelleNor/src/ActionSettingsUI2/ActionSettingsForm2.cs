@@ -168,6 +168,6 @@ OKCancel,MessageBoxIcon.Hand)==DialogResult.OK){CancelSetter.Apply(e,true);}}}}c
 /// F1 opens the help topic and returns true, so the key is not passed on. Other keys go to the base
 /// handling.
 /// </summary>
-WelleNor.Actions.Action IActionSettingsHost.GetAction(){return null;}protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg,System.Windows.Forms.Keys keyData){if(keyData==System.Windows.Forms.Keys.F1){
-HelpLauncher.ShowTopic(StringTable.ReadString(132534));return true;}return SingletonHolder121.Invoke(
+WelleNor.Actions.Action IActionSettingsHost.GetAction(){return null;}int IActionSettingsHost.GetExpandLevelPopup(){return 1;}protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg,System.Windows.Forms.Keys keyData){if(keyData==System.Windows.Forms.Keys.F1){
+HelpLauncher.ShowHelp(StringTable.ReadString(132534));return true;}return SingletonHolder121.Invoke(
 this,ref msg,keyData);}}}

@@ -64,14 +64,14 @@ namespace WelleNor.ActionSettingsUI2
 			base.UpdateSettingsFromUI();
 			// The settings object is expected to be a HasActionEnded; any other type makes the
 			// cast null and the next line throws.
-			Actions.HasActionEnded e = _SettingsObject as Actions.HasActionEnded;
+			Actions.HasActionEnded e = ActionSettings as Actions.HasActionEnded;
 
-			e.xml = this.actionComboBoxEdit.GetEditValueSync();
+			e.xml = this.actionComboBoxEdit.GetValue();
 		}
 		public override void UpdateUIFromSettings()
 		{
 			base.UpdateUIFromSettings();
-			Actions.HasActionEnded e = _SettingsObject as Actions.HasActionEnded;
+			Actions.HasActionEnded e = ActionSettings as Actions.HasActionEnded;
 			// The combo box needs the owning settings, not only the stored value, to fill and
 			// select its entries.
 			this.actionComboBoxEdit.SetEditValueSync(e.owner, e.xml, "");

@@ -102,7 +102,7 @@ namespace WelleNor.ActionSettingsUI2 {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("fileBoxSigntool.Properties.Buttons"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", null, null, true)});
             this.fileBoxSigntool.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.KeyFiles);
-            this.fileBoxSigntool.Settings.ShowBrowseButton = true;
+            this.fileBoxSigntool.Settings.UseFileDialog = true;
             this.fileBoxSigntool.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.fileBoxSigntool.Size = new System.Drawing.Size(461, 20);
             this.fileBoxSigntool.TabIndex = 1;

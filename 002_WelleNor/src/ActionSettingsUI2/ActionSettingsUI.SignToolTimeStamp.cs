@@ -6,7 +6,7 @@ namespace WelleNor.ActionSettingsUI2 {
 
         public override void UpdateSettingsFromUI() {
             // If the target is not a SignToolTimeStamp, obj is null and the next line throws.
-            Actions.SignToolTimeStamp obj = ActionSettingsTarget as Actions.SignToolTimeStamp;
+            Actions.SignToolTimeStamp obj = ActionSettings as Actions.SignToolTimeStamp;
             // These pairings must match UpdateUIFromSettings exactly: RFC 3161 box to isVerbose,
             // DualSHA box to isQuiet, SignTool path to fileName, file path to timestampUrl;
             // changing only one side would swap stored values.
@@ -17,7 +17,7 @@ namespace WelleNor.ActionSettingsUI2 {
         }
 
         public override void UpdateUIFromSettings() {
-            Actions.SignToolTimeStamp obj = ActionSettingsTarget as Actions.SignToolTimeStamp;
+            Actions.SignToolTimeStamp obj = ActionSettings as Actions.SignToolTimeStamp;
             CommonHelpers.SetValue(chkUseRFC3161, obj.isVerbose);
             CommonHelpers.SetValue(chkUseDualSHA, obj.isQuiet);
             CommonHelpers.SetValue(fileBoxSigntool, obj.fileName);

@@ -10,6 +10,11 @@ namespace WelleNor.ActionSettingsUI2 {
         internal string description;
         internal string valueDisplay = "";
 
+        /// <summary>
+        /// Whether the value can be changed in the prompt.
+        /// </summary>
+        internal bool Enabled = true;
+
         public ActionVariable() {
         }
 

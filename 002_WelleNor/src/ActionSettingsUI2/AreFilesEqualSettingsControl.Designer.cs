@@ -97,8 +97,8 @@ namespace WelleNor.ActionSettingsUI2
 			this.filepath1.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("filepath1.Properties.Buttons"))), DevExpress.Utils.KeyShortcut.Empty, serializableAppearanceObject1, "", null, null, true)});
-			this.filepath1.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-			this.filepath1.Settings.ReturnDirectory = true;
+			this.filepath1.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+			this.filepath1.Settings.IsFolderPicker = true;
 			this.filepath1.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.filepath1.Size = new System.Drawing.Size(503, 20);
 			this.filepath1.TabIndex = 2;
@@ -122,8 +122,8 @@ namespace WelleNor.ActionSettingsUI2
 			this.filepath2.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("filepath2.Properties.Buttons"))), DevExpress.Utils.KeyShortcut.Empty, serializableAppearanceObject2, "", null, null, true)});
-			this.filepath2.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-			this.filepath2.Settings.ReturnDirectory = true;
+			this.filepath2.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+			this.filepath2.Settings.IsFolderPicker = true;
 			this.filepath2.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.filepath2.Size = new System.Drawing.Size(503, 20);
 			this.filepath2.TabIndex = 4;
@@ -202,7 +202,7 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			base.UpdateSettingsFromUI();
 
-			AreFilesEqual ahs = this.SettingsBase as AreFilesEqual;
+			AreFilesEqual ahs = this.ActionSettings as AreFilesEqual;
 
 			ahs.File1Path = filepath1.Text;
 			ahs.File2Path = filepath2.Text;
@@ -218,7 +218,7 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			base.UpdateUIFromSettings();
 
-			AreFilesEqual ahs = this.SettingsBase as AreFilesEqual;
+			AreFilesEqual ahs = this.ActionSettings as AreFilesEqual;
 			this.filepath2.Text = ahs.File2Path;
 			this.filepath1.Text = ahs.File1Path;
 

@@ -27,7 +27,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             try
             {
-                WelleNor.BuildProject project = ActionRegistry.ActiveManager.CurrentProject;
+                WelleNor.BuildProject project = ActionRegistry.ActiveManager.Project;
                 if (project == null)
                 {
                     return null;

@@ -40,7 +40,7 @@ namespace WelleNor.ActionSettingsUI2
                 {
                     // Each option set is written under an element named after its runtime type, so
                     // two entries of the same type would share one name.
-                    CommonHelpers.InsertElement(historyNode, bo, bo.GetType().Name);
+                    CommonHelpers.WriteObject(historyNode, bo, bo.GetType().Name);
                 }
                 doc.Save(GetSettingsFilePath());
             }
@@ -67,7 +67,7 @@ namespace WelleNor.ActionSettingsUI2
                     {
                         // The cast throws for options that are not ISettingsPersistable. That is
                         // caught below and stops loading of the remaining entries.
-                        CommonHelpers.ReadElement(historyNode, (ISettingsPersistable)bo, bo.GetType().Name);
+                        CommonHelpers.ReadObject(historyNode, (ISettingsPersistable)bo, bo.GetType().Name);
                         // Each entry's values are validated right after reading, so bad stored
                         // values are corrected before use.
                         bo.ValidateSettings();

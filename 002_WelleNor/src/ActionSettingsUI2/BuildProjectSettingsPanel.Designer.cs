@@ -57,7 +57,7 @@ namespace WelleNor.ActionSettingsUI2
             Actions.ExecuteActionList s = ActionSettings as Actions.ExecuteActionList;
             filterSearch.SetValue(null);
 
-            BuildProjectHandle f = CommonHelpers.Clone <BuildProjectHandle> (s.GetBuildTypeFilter());
+            BuildProjectHandle f = CommonHelpers.Clone <BuildProjectHandle> (s.TypeFilter);
             Actions.ProjectActionList pal = listProjects.GetProjectActionList();
             if (pal == null) {
                 filterSearch.SetEnabled (true);

@@ -32,8 +32,8 @@ namespace WelleNor.ActionSettingsUI2
                 return;
             }
             // A deep copy keeps the manager's edits from changing the defaults in PrimaryChannel.
-            this.SecondaryChannel = CommonHelpers.DeepCopy<BuildProjectHandle>(this.PrimaryChannel);
-            ActionRegistry.ActiveManager.SetSetting(StringTable.ReadString(72784), this.SecondaryChannel);
+            this.SecondaryChannel = CommonHelpers.Clone<BuildProjectHandle>(this.PrimaryChannel);
+            ActionRegistry.ActiveManager.RegisterSettings(StringTable.ReadString(72784), this.SecondaryChannel);
             // This is recorded only after registration, so a throwing SetSetting leaves the next
             // call free to try again.
             this.lastManager = ActionRegistry.ActiveManager;

@@ -1,4 +1,3 @@
-using Helpers;
 
 namespace WelleNor.ActionSettingsUI2
 {
@@ -68,9 +67,9 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override void UpdateSettingsFromUI()
 		{
-			// ActionSettingsTarget must be a Comment step here; otherwise the as cast yields null
+			// ActionSettings must be a Comment step here; otherwise the as cast yields null
 			// and the next line throws NullReferenceException.
-			WelleNor.Actions.Comment C = ActionSettingsTarget as WelleNor.Actions.Comment;
+			WelleNor.Actions.Comment C = ActionSettings as WelleNor.Actions.Comment;
 			C.Text = commentText.ReadText();
 		}
 
@@ -79,7 +78,7 @@ namespace WelleNor.ActionSettingsUI2
 		/// </summary>
 		public override void UpdateUIFromSettings()
 		{
-			WelleNor.Actions.Comment C = ActionSettingsTarget as WelleNor.Actions.Comment;
+			WelleNor.Actions.Comment C = ActionSettings as WelleNor.Actions.Comment;
 			commentText.SetText(C.Text);
 		}
 	}

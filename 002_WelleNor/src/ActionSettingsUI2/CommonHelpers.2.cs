@@ -37,6 +37,21 @@ namespace WelleNor.ActionSettingsUI2
         }
 
         /// <summary>
+        /// The member's Description attribute when it has one, else the member name.
+        /// </summary>
+        internal static string GetEnumDisplayName(Enum value)
+        {
+            var members = value.GetType().GetMember(value.ToString());
+            if (members.Length > 0)
+            {
+                var attribute = GetCustomAttribute<System.ComponentModel.DescriptionAttribute>(members[0]);
+                if (attribute != null)
+                    return attribute.Description;
+            }
+            return value.ToString();
+        }
+
+        /// <summary>
         /// Only attributes declared directly on the member are read, not inherited ones. When
         /// several are present, the first is returned.
         /// </summary>

@@ -303,7 +303,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		internal override void SaveState()
 		{
-			EditState.Value = memoEdit.Text;
+			EditState.defaultValue = memoEdit.Text;
 		}
 		#endregion
 
@@ -312,9 +312,9 @@ namespace WelleNor.ActionSettingsUI2
 		internal override void RestoreState()
 		{
 			// A non-string value restores as null text.
-			memoEdit.Text = EditState.Value as string;
+			memoEdit.Text = EditState.defaultValue as string;
 
-			labelControl.Text = EditState.Caption;
+			labelControl.Text = EditState.variableName;
 		}
 		#endregion
 	}

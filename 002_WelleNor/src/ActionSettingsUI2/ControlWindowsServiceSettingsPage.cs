@@ -162,7 +162,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // Assumes the page is attached to a ControlWindowsService step; any other target gives
             // null here.
-            ControlWindowsService action = ActionSettingsTarget as ControlWindowsService;
+            ControlWindowsService action = ActionSettings as ControlWindowsService;
 
             action.ServiceNameValue = textServiceName.Text;
             action.ComputerNameValue = textComputerName.Text;
@@ -173,7 +173,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateUIFromSettings()
         {
-            ControlWindowsService action = ActionSettingsTarget as ControlWindowsService;
+            ControlWindowsService action = ActionSettings as ControlWindowsService;
 
             // This mirrors UpdateSettingsFromUI field for field, so a new setting needs an entry
             // in both.

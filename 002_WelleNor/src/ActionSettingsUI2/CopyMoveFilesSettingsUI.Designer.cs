@@ -165,8 +165,8 @@ namespace WelleNor.ActionSettingsUI2
             this.editDestinationFolder.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("editDestinationFolder.Settings.Buttons"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", null, null, true)});
-            this.editDestinationFolder.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-            this.editDestinationFolder.Settings.SelectFileMode = true;
+            this.editDestinationFolder.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.editDestinationFolder.Settings.UseFileDialog = true;
             this.editDestinationFolder.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editDestinationFolder.Size = new System.Drawing.Size(532, 20);
             this.editDestinationFolder.TabIndex = 5;

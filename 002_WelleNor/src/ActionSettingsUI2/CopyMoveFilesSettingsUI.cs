@@ -15,7 +15,7 @@ namespace WelleNor.ActionSettingsUI2
             // The as-cast gives null for any other action type, and the next line then throws.
             FileSetCopyMoveFiles action = (this.ActionSettings as FileSetCopyMoveFiles);
 
-            action.fileFolderSetId = comboFileFolderSet.GetSelectedId();
+            action.fileFolderSetId = comboFileFolderSet.GetValue();
             // A false value means move, because the two radio buttons are exclusive.
             action.copyFiles = checkCopy.Checked;
             action.destinationFolder = editDestinationFolder.Text;
@@ -30,8 +30,8 @@ namespace WelleNor.ActionSettingsUI2
         {
             FileSetCopyMoveFiles action = (this.ActionSettings as FileSetCopyMoveFiles);
 
-            // Fills the set list and selects the stored id, so GetSelectedId returns it on save.
-            comboFileFolderSet.PopulateItemsEx(typeof(FileFolderSetDefine), action.fileFolderSetId);
+            // Fills the set list and selects the stored id, so GetValue returns it on save.
+            comboFileFolderSet.SetValue(typeof(FileFolderSetDefine), action.fileFolderSetId);
     
             // Copy and move share radio group 1, so checking one clears the other and exactly one
             // ends up checked.
@@ -40,7 +40,7 @@ namespace WelleNor.ActionSettingsUI2
             else 
                 checkMove.Checked = true;
 
-            comboExistingFileHandling.PopulateItemsEx<ExistingFileHandlingMode>(action.existingFileHandling);
+            comboExistingFileHandling.SetValue<ExistingFileHandlingMode>(action.existingFileHandling);
 
             editDestinationFolder.Text = action.destinationFolder;
 

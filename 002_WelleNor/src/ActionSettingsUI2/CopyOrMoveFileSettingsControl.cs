@@ -38,9 +38,9 @@ namespace WelleNor.ActionSettingsUI2
 	//public methods
 		public override void UpdateSettingsFromUI()
 		{
-			// ActionSettingsTarget must be a CopyOrMoveFile; any other type gives null here and
+			// ActionSettings must be a CopyOrMoveFile; any other type gives null here and
 			// the next line throws.
-			var actionSettings = this.ActionSettingsTarget as WelleNor.Actions.CopyOrMoveFile;
+			var actionSettings = this.ActionSettings as WelleNor.Actions.CopyOrMoveFile;
 
 			actionSettings.sourcePath = sourcePathEdit.Text;
 			actionSettings.destinationPath = destinationPathEdit.Text;
@@ -48,12 +48,12 @@ namespace WelleNor.ActionSettingsUI2
 			// Only copy is stored; move is implied when it is false, so the move radio needs no
 			// field of its own.
 			actionSettings.copy = copyCheckEdit.Checked;
-			actionSettings.existingFileHandlingMode = existingFileHandlingMode.GetSelectedValue<WelleNor.Actions.ExistingFileHandlingMode>();
+			actionSettings.existingFileHandlingMode = existingFileHandlingMode.GetValue<WelleNor.Actions.ExistingFileHandlingMode>();
 		}
 
 		public override void UpdateUIFromSettings()
 		{
-			var actionSettings = this.ActionSettingsTarget as WelleNor.Actions.CopyOrMoveFile;
+			var actionSettings = this.ActionSettings as WelleNor.Actions.CopyOrMoveFile;
 
 			sourcePathEdit.Text = actionSettings.sourcePath;
 			destinationPathEdit.Text = actionSettings.destinationPath;
@@ -64,7 +64,7 @@ namespace WelleNor.ActionSettingsUI2
 				copyCheckEdit.Checked = true;
 			else
 				moveCheckEdit.Checked = true;
-			existingFileHandlingMode.SelectValue<WelleNor.Actions.ExistingFileHandlingMode>(actionSettings.existingFileHandlingMode);
+			existingFileHandlingMode.SetValue<WelleNor.Actions.ExistingFileHandlingMode>(actionSettings.existingFileHandlingMode);
 		}
 
 	//protected methods
@@ -186,8 +186,8 @@ namespace WelleNor.ActionSettingsUI2
 			this.destinationPathEdit.Settings.Buttons.AddRange(new EditorButton[] {
 				new EditorButton(ButtonPredefines.Combo),
 				new EditorButton(ButtonPredefines.Glyph, "", -1, true, true, false, ImageLocation.MiddleCenter, (Image)resources.GetObject(StringTable.ReadString(84047)), new KeyShortcut(Keys.None), serializableAppearanceObject1, "", StringTable.ReadString(4240), null, true)});
-			this.destinationPathEdit.Settings.SetFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-			this.destinationPathEdit.Settings.AllowFileSelection = true;
+			this.destinationPathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+			this.destinationPathEdit.Settings.UseFileDialog = true;
 			this.destinationPathEdit.Settings.TextEditStyle = TextEditStyles.Standard;
 			this.destinationPathEdit.Size = new Size(487, 20);
 			this.destinationPathEdit.TabIndex = 5;
@@ -202,8 +202,8 @@ namespace WelleNor.ActionSettingsUI2
 			this.sourcePathEdit.Settings.Buttons.AddRange(new EditorButton[] {
 				new EditorButton(ButtonPredefines.Combo),
 				new EditorButton(ButtonPredefines.Glyph, "", -1, true, true, false, ImageLocation.MiddleCenter, (Image)resources.GetObject(StringTable.ReadString(84133)), new KeyShortcut(Keys.None), serializableAppearanceObject2, "", StringTable.ReadString(4240), null, true)});
-			this.sourcePathEdit.Settings.SetFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-			this.sourcePathEdit.Settings.AllowFileSelection = true;
+			this.sourcePathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+			this.sourcePathEdit.Settings.UseFileDialog = true;
 			this.sourcePathEdit.Settings.TextEditStyle = TextEditStyles.Standard;
 			this.sourcePathEdit.Size = new Size(487, 20);
 			this.sourcePathEdit.TabIndex = 3;

@@ -197,7 +197,7 @@ namespace WelleNor.ActionSettingsUI2
             settings.sourceFolder = buttonEditFolderPath.Text;
             settings.destinationFolder = buttonEditDestDir.Text;
             settings.copy = radioButtonCopy.Checked;
-            settings.existingFileHandlingMode = comboBoxExistingFileHandlingMode.GetSelectedValue<WelleNor.Actions.ExistingFileHandlingMode>();
+            settings.existingFileHandlingMode = comboBoxExistingFileHandlingMode.GetValue<WelleNor.Actions.ExistingFileHandlingMode>();
         }
 
         public override void UpdateUIFromSettings()
@@ -213,7 +213,7 @@ namespace WelleNor.ActionSettingsUI2
             {
                 radioButtonMove.Checked = true;
             }
-            comboBoxExistingFileHandlingMode.SelectValue<WelleNor.Actions.ExistingFileHandlingMode>(settings.existingFileHandlingMode);
+            comboBoxExistingFileHandlingMode.SetValue<WelleNor.Actions.ExistingFileHandlingMode>(settings.existingFileHandlingMode);
         }
 
         #endregion

@@ -22,13 +22,13 @@ namespace WelleNor.ActionSettingsUI2
         {
             // Requires the target to be a CreateZipFile; any other target gives null here and the
             // next line throws.
-            CreateZipFile settings = ActionSettingsTarget as CreateZipFile;
+            CreateZipFile settings = ActionSettings as CreateZipFile;
             excludedListEditor.SetText(settings.ExcludedList);
         }
 
         public override void UpdateSettingsFromUI()
         {
-            CreateZipFile settings = ActionSettingsTarget as CreateZipFile;
+            CreateZipFile settings = ActionSettings as CreateZipFile;
             // Lines are read into the existing list object rather than assigning a new list.
             excludedListEditor.ReadLines(settings.ExcludedList);
         }

@@ -18,9 +18,9 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateUIFromSettings()
         {
-            // ActionSettingsTarget must be a CreateZipFile; any other type leaves settings null
+            // ActionSettings must be a CreateZipFile; any other type leaves settings null
             // and the first property access throws.
-            CreateZipFile settings = ActionSettingsTarget as CreateZipFile;
+            CreateZipFile settings = ActionSettings as CreateZipFile;
 
             CommonHelpers.SetValue(storePathsCheckEdit, settings.StorePathsEnabled);
             CommonHelpers.SetValue(relativePathsCheckEdit, settings.RelativePathsEnabled);
@@ -37,7 +37,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI()
         {
-            CreateZipFile settings = ActionSettingsTarget as CreateZipFile;
+            CreateZipFile settings = ActionSettings as CreateZipFile;
 
             settings.StorePathsEnabled = CommonHelpers.GetValue(storePathsCheckEdit);
             settings.RelativePathsEnabled = CommonHelpers.GetValue(relativePathsCheckEdit);

@@ -1,5 +1,4 @@
 using WelleNor.Actions;
-using WelleNor.Core;
 
 namespace WelleNor.ActionSettingsUI2
 {
@@ -37,7 +36,7 @@ namespace WelleNor.ActionSettingsUI2
 		public override void UpdateSettingsFromUI()
 		{
 			WelleNor.Actions.CSVFileIterator fileiterator
-				= ActionSettingsTarget as WelleNor.Actions.CSVFileIterator;
+				= ActionSettings as WelleNor.Actions.CSVFileIterator;
 			fileiterator.Source = cSource.Text;
 			fileiterator.File = cFile.Text;
 			fileiterator.AllFiles = CommonHelpers.GetValue(cAllFiles);
@@ -49,7 +48,7 @@ namespace WelleNor.ActionSettingsUI2
 		/// </summary>
 		public override void UpdateUIFromSettings()
 		{
-			CSVFileIterator fileiterator = ActionSettingsTarget as CSVFileIterator;
+			CSVFileIterator fileiterator = ActionSettings as CSVFileIterator;
 			cSource.Text = fileiterator.Source;
 			cFile.Text = fileiterator.File;
 			CommonHelpers.SetValue(cAllFiles, fileiterator.AllFiles);
@@ -108,7 +107,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.cFile.Name = "cFile";
 			this.cFile.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.cFile.Settings.EditorMode = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			this.cFile.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			this.cFile.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.cFile.Size = new System.Drawing.Size(150, 20);
 			this.cFile.TabIndex = 3;
@@ -142,8 +141,8 @@ namespace WelleNor.ActionSettingsUI2
 			this.cSource.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("cSource.Button2"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject2, "", null, null, true)});
-			this.cSource.Settings.EditorMode = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
-			this.cSource.Settings.MultiplePaths = true;
+			this.cSource.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+			this.cSource.Settings.MultiSelect = true;
 			this.cSource.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.cSource.Size = new System.Drawing.Size(480, 20);
 			this.cSource.TabIndex = 1;

@@ -176,7 +176,7 @@ namespace WelleNor.ActionSettingsUI2 {
         foreach (TreeListNode _node in _folder.Nodes) {
           OptionsNode _ntag = _node.Tag as OptionsNode;
           if (null != _ntag.buildOptionsSelectionUserControl) {
-            _ntag.buildOptionsSelectionUserControl.RefreshOptions();
+            _ntag.buildOptionsSelectionUserControl.Refresh();
           }
         }
       }
@@ -195,10 +195,10 @@ namespace WelleNor.ActionSettingsUI2 {
       // its node; later focus changes reuse it and keep its edited state.
       if (null == _ntag.buildOptionsSelectionUserControl) {
         _ntag.buildOptionsSelectionUserControl = _ntag.buildOption.CreateOptionItem();
-        _ntag.buildOptionsSelectionUserControl.Initialize(_ntag.buildOption);
-        _ntag.buildOptionsSelectionUserControl.SetBuildOptions();
+        _ntag.buildOptionsSelectionUserControl.ApplyOptions(_ntag.buildOption);
+        _ntag.buildOptionsSelectionUserControl.Reset();
       }
-      ui = _ntag.buildOptionsSelectionUserControl.Control();
+      ui = _ntag.buildOptionsSelectionUserControl.GetView();
       ui.Dock = DockStyle.Fill;
 
       // Only the focused option's panel stays in the right pane; cached panels removed here remain
@@ -218,7 +218,7 @@ namespace WelleNor.ActionSettingsUI2 {
     /// </summary>
     protected override Boolean ProcessCmdKey(ref Message msg, Keys keyData) {
       if (keyData == Keys.F1) {
-        HelpLauncher.Show("Help/Index.html#BuildOptions.html");
+        HelpLauncher.ShowHelp("Help/Index.html#BuildOptions.html");
         return true;
       }
       return base.ProcessCmdKey(ref msg, keyData);

@@ -53,7 +53,7 @@ namespace WelleNor.ActionSettingsUI2
             DevExpress.XtraEditors.Controls.EditorButton[] buttonArray = new DevExpress.XtraEditors.Controls.EditorButton[1];
             buttonArray[0] = ProviderHolder09.Call(unchecked((DevExpress.XtraEditors.Controls.ButtonPredefines)(-5)));
             EditorButtonsAdder.Invoke(buttons, buttonArray);
-            driveEditor.Settings.SetFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            driveEditor.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             TextEditStyleSetter.Invoke(driveEditor.Settings, DevExpress.XtraEditors.Controls.TextEditStyles.Standard);
             Holder12.Invoke(driveEditor, new System.Drawing.Size(315, 20));
             Token002.Invoke(driveEditor, 1);

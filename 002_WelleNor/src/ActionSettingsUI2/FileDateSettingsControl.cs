@@ -47,7 +47,7 @@ namespace WelleNor.ActionSettingsUI2
 			else if (checkDateCreated.Checked)
 				cond.CompareDateType = FileDateType.DateAccessed;
 
-			cond.Comparison = dropdown.GetComparison<Actions.ComparisonOperator>();
+			cond.Comparison = dropdown.GetValue<Actions.ComparisonOperator>();
 			// Stored as the displayed text, so it follows the edit mask rather than a fixed date
 			// format.
 			cond.CompareDate = dateField.Text;
@@ -71,8 +71,8 @@ namespace WelleNor.ActionSettingsUI2
 					break;
 			}
 
-			// Only these three operators are offered in the dropdown.
-			dropdown.SetDropdown(cond.Comparison, new Actions.ComparisonOperator[] { Actions.ComparisonOperator.GreaterThanOrEqualTo, Actions.ComparisonOperator.LessThanOrEqualTo, Actions.ComparisonOperator.NotEqualTo });
+			// These three operators are left out of the dropdown.
+			dropdown.SetValue(cond.Comparison, new Actions.ComparisonOperator[] { Actions.ComparisonOperator.GreaterThanOrEqualTo, Actions.ComparisonOperator.LessThanOrEqualTo, Actions.ComparisonOperator.NotEqualTo });
 			dateField.Text = cond.CompareDate;
 		}
 

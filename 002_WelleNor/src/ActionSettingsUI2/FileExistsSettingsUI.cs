@@ -28,7 +28,7 @@ namespace WelleNor.ActionSettingsUI2
 
 			// Assumes this panel is only bound to a FileExists action; any other type gives null
 			// here.
-			Actions.FileExists action = this.Action as Actions.FileExists;
+			Actions.FileExists action = this.ActionSettings as Actions.FileExists;
 			// update action-specific settings
 			action.FilePath = this.txbFileName.Text;
 		}
@@ -38,7 +38,7 @@ namespace WelleNor.ActionSettingsUI2
 			base.UpdateUIFromSettings();
 
 			// The path text is loaded as stored, with no check that the file exists.
-			Actions.FileExists action = this.Action as Actions.FileExists;
+			Actions.FileExists action = this.ActionSettings as Actions.FileExists;
 			// update UI-specific settings
 			this.txbFileName.Text = action.FilePath;
 		}
@@ -80,7 +80,7 @@ namespace WelleNor.ActionSettingsUI2
 				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
 				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("txbFileName.Settings.Buttons"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", "browse", null, true)});
 			this.txbFileName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-			this.txbFileName.Settings.BrowseFiles = true;
+			this.txbFileName.Settings.UseFileDialog = true;
 			this.txbFileName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.txbFileName.Size = new System.Drawing.Size(470, 20);
 			this.txbFileName.TabIndex = 6;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using WelleNor.Actions;
-using WelleNor.SupportingBits;
 
 namespace WelleNor.ActionSettingsUI2
 {
@@ -124,7 +123,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // The target must be a FileFolderSetDelete; any other type makes this cast null and
             // the next assignment throws.
-            FileFolderSetDelete actionFileFolderSetDelete = this.ActionSettingsTarget as FileFolderSetDelete;
+            FileFolderSetDelete actionFileFolderSetDelete = this.ActionSettings as FileFolderSetDelete;
 
             // UI -> setting object.
             actionFileFolderSetDelete.SetName = this.comboFileFolderSet.GetValue();
@@ -136,7 +135,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // As in UpdateSettingsFromUI, a target of another type gives null here and the next
             // line throws.
-            FileFolderSetDelete actionFileFolderSetDelete = this.ActionSettingsTarget as FileFolderSetDelete;
+            FileFolderSetDelete actionFileFolderSetDelete = this.ActionSettings as FileFolderSetDelete;
 
             // setting object -> UI
             this.comboFileFolderSet.SetValue(typeof(FileFolderSetDefine), actionFileFolderSetDelete.SetName);

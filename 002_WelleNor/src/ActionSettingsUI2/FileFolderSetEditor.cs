@@ -81,8 +81,8 @@ namespace WelleNor.ActionSettingsUI2
             this.txOutputFile.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Down),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("txOutputFile.Properties.Buttons"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", "browse", null, true)});
-            this.txOutputFile.Settings.SetSelectionFilter(FileFilterType.AllFiles);
-            this.txOutputFile.Settings.SelectionMultiselect = true;
+            this.txOutputFile.Settings.SetFileFilter(FileFilterType.AllFiles);
+            this.txOutputFile.Settings.MultiSelect = true;
             this.txOutputFile.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txOutputFile.Size = new System.Drawing.Size(512, 20);
             this.txOutputFile.TabIndex = 1;
@@ -110,7 +110,7 @@ namespace WelleNor.ActionSettingsUI2
         public override void UpdateSettingsFromUI()
         {
             WelleNor.Actions.FileFolderSetDefine a 
-                = this.ActionSettingsTarget as WelleNor.Actions.FileFolderSetDefine;
+                = this.ActionSettings as WelleNor.Actions.FileFolderSetDefine;
 
             a.txOutputFile = this.txOutputFile.Text;
         }
@@ -122,7 +122,7 @@ namespace WelleNor.ActionSettingsUI2
         public override void UpdateUIFromSettings()
         {
             WelleNor.Actions.FileFolderSetDefine a
-                = this.ActionSettingsTarget as WelleNor.Actions.FileFolderSetDefine;
+                = this.ActionSettings as WelleNor.Actions.FileFolderSetDefine;
 
             this.txOutputFile.Text = a.txOutputFile;
         }

@@ -6,6 +6,10 @@ namespace WelleNor.ActionSettingsUI2{
     internal sealed class FileFolderSetPanel : ActionSettingsControl {
         private System.ComponentModel.IContainer components;
         private FolderSetView folderSetView;
+        /// <summary>
+        /// How the page lays out its properties, as named by the designer.
+        /// </summary>
+        internal string PropertyDisplayStyle;
         public FileFolderSetPanel() {
             InitializeComponent();
         }

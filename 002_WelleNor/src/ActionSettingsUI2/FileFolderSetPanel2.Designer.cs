@@ -19,13 +19,13 @@ namespace WelleNor.ActionSettingsUI2
         public override void UpdateSettingsFromUI()
         {
             WelleNor.Actions.FileFolderSetIterator codeAction = this.ActionSettings as WelleNor.Actions.FileFolderSetIterator;
-            codeAction.fileFolderSetId = fileFolderSetEdit.GetSelectedValue();
+            codeAction.fileFolderSetId = fileFolderSetEdit.GetValue();
         }
 
         public override void UpdateUIFromSettings()
         {
             WelleNor.Actions.FileFolderSetIterator codeAction = this.ActionSettings as WelleNor.Actions.FileFolderSetIterator;
-            fileFolderSetEdit.LoadItems(typeof(WelleNor.Actions.FileFolderSetDefine), codeAction.fileFolderSetId);
+            fileFolderSetEdit.SetValue(typeof(WelleNor.Actions.FileFolderSetDefine), codeAction.fileFolderSetId);
         }
 
         /// <summary> 

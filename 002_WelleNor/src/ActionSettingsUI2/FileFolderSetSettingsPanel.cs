@@ -15,18 +15,18 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI()
         {
-            var rea = (object)this.ActionSettingsTarget as FileFolderSetRefresh;
+            var rea = (object)this.ActionSettings as FileFolderSetRefresh;
             // Writes the drop-down's selected id back to the step's settings; the cast yields null
             // when the target is not a FileFolderSetRefresh.
-            rea.fileFolderSetId = FolderSetSelection.GetSelectedId();
+            rea.fileFolderSetId = FolderSetSelection.GetValue();
 
         }
 
         public override void UpdateUIFromSettings()
         {
-            var obj = (object)this.ActionSettingsTarget as FileFolderSetRefresh;
+            var obj = (object)this.ActionSettings as FileFolderSetRefresh;
             // Lists FileFolderSetDefine sets and selects the step's saved id.
-            FolderSetSelection.SetSelection(typeof(FileFolderSetDefine), obj.fileFolderSetId);
+            FolderSetSelection.SetValue(typeof(FileFolderSetDefine), obj.fileFolderSetId);
         }
     }
 }

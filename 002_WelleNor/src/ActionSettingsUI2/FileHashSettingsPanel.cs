@@ -85,7 +85,7 @@ namespace WelleNor.ActionSettingsUI2
             buttonArray[0] = ProviderHolder09.Call(unchecked((DevExpress.XtraEditors.Controls.ButtonPredefines)(-5)));
             buttonArray[1] = Token041.Call((DevExpress.XtraEditors.Controls.ButtonPredefines)0, "", -1, true, true, false, (DevExpress.XtraEditors.ImageLocation)2, (System.Drawing.Image)ProviderHolder61.Invoke(resources, StringTable.ReadString(33424)), Holder25.Call(System.Windows.Forms.Keys.None), appearance, "", StringTable.ReadString(4240), null, true);
             EditorButtonsAdder.Invoke(buttons, buttonArray);
-            dtxt_Filename.Settings.SetFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            dtxt_Filename.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             dtxt_Filename.Settings.UseFileDialog = true;
             TextEditStyleSetter.Invoke(dtxt_Filename.Settings, DevExpress.XtraEditors.Controls.TextEditStyles.Standard);
             Holder12.Invoke(dtxt_Filename, new System.Drawing.Size(447, 20));

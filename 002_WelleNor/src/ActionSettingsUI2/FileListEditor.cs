@@ -160,7 +160,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		private void txtAutoCompleteList_Closed(object sender, ClosedEventArgs e)
 		{
-			string value = txtAutoCompleteList.EditEntry.Value;
+			string value = txtAutoCompleteList.EditEntry.SelectedValue;
 			if (!CommonHelpers.IsNullOrEmpty(value))
 			{
 				bool appendToken = true;

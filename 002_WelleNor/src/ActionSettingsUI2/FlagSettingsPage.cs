@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices.ComTypes;
+using WelleNor.ActionSettingsUI2.Properties;
 
 namespace WelleNor.ActionSettingsUI2
 {
@@ -30,10 +31,10 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override void UpdateSettingsFromUI()
 		{
-			((Actions.SetExecutableEnum)_SettingsObject).setFiles = checkFile.Checked;
-			((Actions.SetExecutableEnum)_SettingsObject).setFolder = checkFolder.Checked;
-			((Actions.SetExecutableEnum)_SettingsObject).setInnerFiles = checkInnerFiles.Checked;
-			((Actions.SetExecutableEnum)_SettingsObject).setIntelAuto = checkIntelAuto.Checked;
+			((Actions.SetExecutableEnum)ActionSettings).setFiles = checkFile.Checked;
+			((Actions.SetExecutableEnum)ActionSettings).setFolder = checkFolder.Checked;
+			((Actions.SetExecutableEnum)ActionSettings).setInnerFiles = checkInnerFiles.Checked;
+			((Actions.SetExecutableEnum)ActionSettings).setIntelAuto = checkIntelAuto.Checked;
 		}
 
 		/// <summary>
@@ -41,10 +42,10 @@ namespace WelleNor.ActionSettingsUI2
 		/// </summary>
 		public override void UpdateUIFromSettings()
 		{
-			checkFile.Checked = ((Actions.SetExecutableEnum)_SettingsObject).setFiles;
-			checkFolder.Checked = ((Actions.SetExecutableEnum)_SettingsObject).setFolder;
-			checkInnerFiles.Checked = ((Actions.SetExecutableEnum)_SettingsObject).setInnerFiles;
-			checkIntelAuto.Checked = ((Actions.SetExecutableEnum)_SettingsObject).setIntelAuto;
+			checkFile.Checked = ((Actions.SetExecutableEnum)ActionSettings).setFiles;
+			checkFolder.Checked = ((Actions.SetExecutableEnum)ActionSettings).setFolder;
+			checkInnerFiles.Checked = ((Actions.SetExecutableEnum)ActionSettings).setInnerFiles;
+			checkIntelAuto.Checked = ((Actions.SetExecutableEnum)ActionSettings).setIntelAuto;
 			// Load sets Checked on boxes whose handlers may fire mid-load, so enabled states are
 			// recomputed once all four values are in.
 			updateCheckboxes();

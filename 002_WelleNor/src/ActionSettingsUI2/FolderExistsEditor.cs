@@ -14,7 +14,7 @@ namespace WelleNor.ActionSettingsUI2
             // path.
             base.UpdateSettingsFromUI();
 
-            WelleNor.Actions.FolderExists a = this.ActionSettingsTarget as WelleNor.Actions.FolderExists;
+            WelleNor.Actions.FolderExists a = this.ActionSettings as WelleNor.Actions.FolderExists;
 
             // Stores the raw box text, so an empty box saves an empty path.
             a.folderPath = this.tbHtmlPath.Text;
@@ -24,7 +24,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             base.UpdateUIFromSettings();
 
-            WelleNor.Actions.FolderExists a = this.ActionSettingsTarget as WelleNor.Actions.FolderExists;
+            WelleNor.Actions.FolderExists a = this.ActionSettings as WelleNor.Actions.FolderExists;
 
             this.tbHtmlPath.Text = a.folderPath;
         }

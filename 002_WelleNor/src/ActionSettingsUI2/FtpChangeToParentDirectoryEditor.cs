@@ -13,9 +13,9 @@ namespace WelleNor.ActionSettingsUI2
         //****************************************
         public override void UpdateUIFromSettings()
         {
-            // Settings must hold an FTPChangeToParentDirectory; any other type makes the as-cast
+            // ActionSettings must hold an FTPChangeToParentDirectory; any other type makes the as-cast
             // yield null.
-            FTPChangeToParentDirectory action = this.Settings as FTPChangeToParentDirectory;
+            FTPChangeToParentDirectory action = this.ActionSettings as FTPChangeToParentDirectory;
 
             // The "deepest relative parent" checkbox is stored in loggingEnabled; both directions
             // use this field so the option round-trips.
@@ -25,7 +25,7 @@ namespace WelleNor.ActionSettingsUI2
         //****************************************
         public override void UpdateSettingsFromUI()
         {
-            FTPChangeToParentDirectory action = this.Settings as FTPChangeToParentDirectory;
+            FTPChangeToParentDirectory action = this.ActionSettings as FTPChangeToParentDirectory;
 
             action.loggingEnabled = CommonHelpers.GetValue(this.checkIncludeSubfolders);
         }//UpdateSettingsFromUI

@@ -115,7 +115,7 @@ namespace WelleNor.ActionSettingsUI2
             ceProxyPort.Name = StringTable.ReadString(60761);
             ceProxyPort.Settings.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            ceProxyPort.Settings.FileFilterType = FileFilterType.AllFiles;
+            ceProxyPort.Settings.SetFileFilter(FileFilterType.AllFiles);
             ceProxyPort.Settings.TextEditStyle = TextEditStyles.Standard;
             ceProxyPort.Size = new Size(135, 20);
             ceProxyPort.TabIndex = 4;
@@ -149,7 +149,7 @@ namespace WelleNor.ActionSettingsUI2
             ceProxyPassword.Name = StringTable.ReadString(60810);
             ceProxyPassword.Settings.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            ceProxyPassword.Settings.FileFilterType = FileFilterType.AllFiles;
+            ceProxyPassword.Settings.SetFileFilter(FileFilterType.AllFiles);
             ceProxyPassword.Settings.TextEditStyle = TextEditStyles.Standard;
             ceProxyPassword.Size = new Size(493, 20);
             ceProxyPassword.TabIndex = 8;
@@ -172,7 +172,7 @@ namespace WelleNor.ActionSettingsUI2
             ceProxyUsername.Name = StringTable.ReadString(60837);
             ceProxyUsername.Settings.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            ceProxyUsername.Settings.FileFilterType = FileFilterType.AllFiles;
+            ceProxyUsername.Settings.SetFileFilter(FileFilterType.AllFiles);
             ceProxyUsername.Settings.TextEditStyle = TextEditStyles.Standard;
             ceProxyUsername.Size = new Size(493, 20);
             ceProxyUsername.TabIndex = 6;
@@ -195,7 +195,7 @@ namespace WelleNor.ActionSettingsUI2
             ceProxyServer.Name = StringTable.ReadString(60864);
             ceProxyServer.Settings.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            ceProxyServer.Settings.FileFilterType = FileFilterType.AllFiles;
+            ceProxyServer.Settings.SetFileFilter(FileFilterType.AllFiles);
             ceProxyServer.Settings.TextEditStyle = TextEditStyles.Standard;
             ceProxyServer.Size = new Size(493, 20);
             ceProxyServer.TabIndex = 2;

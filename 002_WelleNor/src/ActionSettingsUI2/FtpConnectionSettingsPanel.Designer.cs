@@ -73,7 +73,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editPort.Name = StringTable.ReadString(34490);
             this.editPort.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.editPort.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editPort.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editPort.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editPort.Size = new System.Drawing.Size(152, 20);
             this.editPort.TabIndex = 3;
@@ -88,7 +88,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editPassword.Name = StringTable.ReadString(29575);
             this.editPassword.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.editPassword.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editPassword.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editPassword.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editPassword.Size = new System.Drawing.Size(434, 20);
             this.editPassword.TabIndex = 9;
@@ -112,7 +112,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editUserName.Name = StringTable.ReadString(34499);
             this.editUserName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.editUserName.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editUserName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editUserName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editUserName.Size = new System.Drawing.Size(434, 20);
             this.editUserName.TabIndex = 7;
@@ -190,7 +190,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editServer.Name = StringTable.ReadString(34700);
             this.editServer.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
                 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.editServer.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editServer.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editServer.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editServer.Size = new System.Drawing.Size(434, 20);
             this.editServer.TabIndex = 1;

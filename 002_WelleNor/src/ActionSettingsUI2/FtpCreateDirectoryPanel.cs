@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Linq.Expressions;
 using DevExpress.XtraEditors;
 using WelleNor.ActionSettingsUI;
-using WelleNor.Actions.Base;
 
 namespace WelleNor.ActionSettingsUI2 {
 	internal sealed partial class FtpCreateDirectoryPanel : ActionSettingsControl {

@@ -84,7 +84,7 @@ namespace WelleNor.ActionSettingsUI2
             this.localPathEdit.Name = "txtFileSpec";
             this.localPathEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.localPathEdit.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.localPathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.localPathEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.localPathEdit.Size = new System.Drawing.Size(573, 20);
             this.localPathEdit.TabIndex = 3;

@@ -27,9 +27,9 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateUIFromSettings()
         {
-            // ActionSettingsTarget must be an FTPDeleteFile; otherwise the cast yields null and
+            // ActionSettings must be an FTPDeleteFile; otherwise the cast yields null and
             // the next line throws NullReferenceException.
-            WelleNor.Actions.FTPDeleteFile deleteFileAction = ActionSettingsTarget as WelleNor.Actions.FTPDeleteFile;
+            WelleNor.Actions.FTPDeleteFile deleteFileAction = ActionSettings as WelleNor.Actions.FTPDeleteFile;
 
             // Populate from WelleNor.Actions.FTPDeleteFile settings
             connectionSelector.SetValue(typeof(WelleNor.Actions.FTPDefineConnection), deleteFileAction.FtpConnectionIdValue);
@@ -48,9 +48,9 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateSettingsFromUI()
         {
-            // ActionSettingsTarget must be an FTPDeleteFile, or the first assignment throws
+            // ActionSettings must be an FTPDeleteFile, or the first assignment throws
             // NullReferenceException.
-            WelleNor.Actions.FTPDeleteFile deleteFileAction = ActionSettingsTarget as WelleNor.Actions.FTPDeleteFile;
+            WelleNor.Actions.FTPDeleteFile deleteFileAction = ActionSettings as WelleNor.Actions.FTPDeleteFile;
 
             // Update WelleNor.Actions.FTPDeleteFile settings
             deleteFileAction.FtpConnectionIdValue = connectionSelector.GetValue();

@@ -150,7 +150,7 @@ namespace WelleNor.ActionSettingsUI2 {
             this.pathEdit.Name = "editTargetFolder";
             this.pathEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
                         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.pathEdit.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.pathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.pathEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.pathEdit.Size = new System.Drawing.Size(567, 20);
             this.pathEdit.TabIndex = 3;

@@ -93,7 +93,7 @@ namespace WelleNor.ActionSettingsUI2
 			DevExpress.XtraEditors.Controls.EditorButton[] pathButtonArray = new DevExpress.XtraEditors.Controls.EditorButton[1];
 			pathButtonArray[0] = new DevExpress.XtraEditors.Controls.EditorButton(global::DevExpress.XtraEditors.Controls.ButtonPredefines.Combo);
 			pathButtons.AddRange(pathButtonArray);
-			localPathEdit.Settings.FilterType = global::WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			localPathEdit.Settings.SetFileFilter(global::WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			localPathEdit.Settings.TextEditStyle = global::DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			localPathEdit.Size = new global::System.Drawing.Size(552, 20);
 			localPathEdit.TabIndex = 3;

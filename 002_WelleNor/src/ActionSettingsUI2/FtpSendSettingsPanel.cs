@@ -57,7 +57,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.checkIncludeSubfolders.Location = new Point(17, 119);
 			this.checkIncludeSubfolders.Margin = new Padding(3, 2, 3, 2);
 			this.checkIncludeSubfolders.Name = "cbDoTheRestart";
-			this.checkIncludeSubfolders.Properties.Caption = Localization.Strings.DestinationPath;
+			this.checkIncludeSubfolders.Properties.Caption = Strings.DestinationPath;
 			this.checkIncludeSubfolders.Size = new Size(237, 19);
 			this.checkIncludeSubfolders.TabIndex = 4;
 			// 
@@ -70,7 +70,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.edFTPServerPath.Name = "edFTPServerPath";
 			this.edFTPServerPath.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.edFTPServerPath.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			this.edFTPServerPath.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			this.edFTPServerPath.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.edFTPServerPath.Size = new Size(511, 20);
 			this.edFTPServerPath.TabIndex = 3;
@@ -82,7 +82,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.labelDirectory.Name = "labelControl2";
 			this.labelDirectory.Size = new Size(51, 13);
 			this.labelDirectory.TabIndex = 2;
-			this.labelDirectory.Text = Localization.Strings.RemotePath;
+			this.labelDirectory.Text = Strings.RemotePath;
 			// 
 			// connectionLabel
 			// 
@@ -91,7 +91,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.connectionLabel.Name = "labelControl1";
 			this.connectionLabel.Size = new Size(79, 13);
 			this.connectionLabel.TabIndex = 0;
-			this.connectionLabel.Text = Localization.Strings.LocalPath;
+			this.connectionLabel.Text = Strings.LocalPath;
 			// 
 			// FtpSendSettingsPanel
 			// 

@@ -195,7 +195,7 @@ namespace WelleNor.ActionSettingsUI2 {
 			this.textFilePattern.Name = "c219261535490eaed66e5d7f2f3d47707";
 			this.textFilePattern.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 									new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.textFilePattern.Settings.SetTypeFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+			this.textFilePattern.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			this.textFilePattern.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.textFilePattern.Size = new System.Drawing.Size(470, 20);
 			this.textFilePattern.TabIndex = 14;
@@ -210,7 +210,7 @@ namespace WelleNor.ActionSettingsUI2 {
 			this.textDestinationPath.Name = "cac9aa22343bab8e3061df13d376b8c5a";
 			this.textDestinationPath.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 									new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.textDestinationPath.Settings.SetTypeFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+			this.textDestinationPath.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			this.textDestinationPath.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.textDestinationPath.Size = new System.Drawing.Size(470, 20);
 			this.textDestinationPath.TabIndex = 12;
@@ -225,7 +225,7 @@ namespace WelleNor.ActionSettingsUI2 {
 			this.textNamePattern.Name = "c87c7f4df2d8b094239b3b97a00b617b7";
 			this.textNamePattern.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 									new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.textNamePattern.Settings.SetTypeFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+			this.textNamePattern.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			this.textNamePattern.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.textNamePattern.Size = new System.Drawing.Size(470, 20);
 			this.textNamePattern.TabIndex = 10;
@@ -241,7 +241,7 @@ namespace WelleNor.ActionSettingsUI2 {
 			this.textAssemblyPath.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 									new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
 									new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("null"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", ((object)(resources.GetObject("c218694fa022d871c53cbd788f11cca69.Properties.Buttons.AddRange"))), null, true)});
-			this.textAssemblyPath.Settings.SetTypeFilter(WelleNor.ActionSettingsUI.FileFilterType.DotNetAssemblies);
+			this.textAssemblyPath.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.DotNetAssemblies);
 			this.textAssemblyPath.Settings.TypeFilterLock = true;
 			this.textAssemblyPath.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.textAssemblyPath.Size = new System.Drawing.Size(488, 20);

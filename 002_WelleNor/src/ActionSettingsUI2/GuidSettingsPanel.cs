@@ -24,7 +24,7 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// The "as" cast yields null for any other target type, and the first Format access
 			// then throws NullReferenceException.
-			GenerateGuid ga = ActionSettingsTarget as GenerateGuid;
+			GenerateGuid ga = ActionSettings as GenerateGuid;
 
 			// If no option is checked, Format keeps its previous value; the four buttons share
 			// GroupIndex 0, so at most one is checked at a time.
@@ -51,7 +51,7 @@ namespace WelleNor.ActionSettingsUI2
 		/// </summary>
 		public override void UpdateUIFromSettings()
 		{
-			GenerateGuid ga = ActionSettingsTarget as GenerateGuid;
+			GenerateGuid ga = ActionSettings as GenerateGuid;
 
 			// A Format outside these four values leaves every button as it was, so stale
 			// selections can remain.

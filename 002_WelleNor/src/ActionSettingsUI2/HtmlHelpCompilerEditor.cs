@@ -11,14 +11,14 @@ namespace WelleNor.ActionSettingsUI2 {
 		public override void UpdateSettingsFromUI() {
 			// If the target is not an HtmlHelpCompiler, settings is null and the assignment below
 			// throws.
-			var settings = (ActionSettingsTarget as HtmlHelpCompiler);
+			var settings = (ActionSettings as HtmlHelpCompiler);
 
 			// Only CompiledPath is written back; other step settings stay unchanged.
 			settings.CompiledPath = CommonHelpers.GetValue(Edit_CompiledPath);
 		}
 
 		public override void UpdateUIFromSettings() {
-			var settings = (ActionSettingsTarget as HtmlHelpCompiler);
+			var settings = (ActionSettings as HtmlHelpCompiler);
 
 			CommonHelpers.SetValue(Edit_CompiledPath, settings.CompiledPath);
 		}

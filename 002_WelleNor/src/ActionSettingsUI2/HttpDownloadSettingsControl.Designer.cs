@@ -1,4 +1,3 @@
-using WelleNor.Shared;
 
 namespace WelleNor.ActionSettingsUI2
 {
@@ -84,7 +83,7 @@ namespace WelleNor.ActionSettingsUI2
             this.dfPassword.Name = "dfPassword";
             this.dfPassword.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dfPassword.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.dfPassword.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.dfPassword.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.dfPassword.Size = new System.Drawing.Size(348, 20);
             this.dfPassword.TabIndex = 8;
@@ -97,7 +96,7 @@ namespace WelleNor.ActionSettingsUI2
             this.dfFileName.Name = "dfFileName";
             this.dfFileName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dfFileName.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.dfFileName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.dfFileName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.dfFileName.Size = new System.Drawing.Size(349, 20);
             this.dfFileName.TabIndex = 6;
@@ -110,7 +109,7 @@ namespace WelleNor.ActionSettingsUI2
             this.dfURL.Name = "dfURL";
             this.dfURL.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dfURL.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.dfURL.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.dfURL.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.dfURL.Size = new System.Drawing.Size(425, 20);
             this.dfURL.TabIndex = 2;
@@ -122,7 +121,7 @@ namespace WelleNor.ActionSettingsUI2
             this.dfUsername.Name = "dfUsername";
             this.dfUsername.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dfUsername.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.dfUsername.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.dfUsername.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.dfUsername.Size = new System.Drawing.Size(223, 20);
             this.dfUsername.TabIndex = 4;

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using WelleNor.Actions;
-using WelleNor.Shared;
 
 namespace WelleNor.ActionSettingsUI2
 {
@@ -21,7 +20,7 @@ namespace WelleNor.ActionSettingsUI2
         public override void UpdateSettingsFromUI()
         {
             // The cast gives null for any other target type, and the next line would then throw.
-            var a = ActionSettingsTarget as HttpDownloadFile;
+            var a = ActionSettings as HttpDownloadFile;
             a.EnableScript = CommonHelpers.GetValue(ceDisableScript);
             a.URL = CommonHelpers.GetValue(dfURL);
             a.Username = CommonHelpers.GetValue(dfUsername);
@@ -31,7 +30,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateUIFromSettings()
         {
-            var a = ActionSettingsTarget as HttpDownloadFile;
+            var a = ActionSettings as HttpDownloadFile;
             CommonHelpers.SetValue(ceDisableScript, a.EnableScript);
             CommonHelpers.SetValue(dfURL, a.URL);
             CommonHelpers.SetValue(dfUsername, a.Username);

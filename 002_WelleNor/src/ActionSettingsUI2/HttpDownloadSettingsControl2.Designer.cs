@@ -92,7 +92,7 @@ namespace WelleNor.ActionSettingsUI2
             this.textEditSaveFilePath.Name = "textEditSaveFilePath";
             this.textEditSaveFilePath.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.textEditSaveFilePath.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.textEditSaveFilePath.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.textEditSaveFilePath.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.textEditSaveFilePath.Size = new System.Drawing.Size(462, 20);
             this.textEditSaveFilePath.TabIndex = 7;
@@ -106,7 +106,7 @@ namespace WelleNor.ActionSettingsUI2
             this.textEditURI.Name = "textEditURI";
             this.textEditURI.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.textEditURI.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.textEditURI.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.textEditURI.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.textEditURI.Size = new System.Drawing.Size(462, 20);
             this.textEditURI.TabIndex = 5;
@@ -121,8 +121,8 @@ namespace WelleNor.ActionSettingsUI2
             this.textEditDestFilePath.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("textEditDestFilePath.Properties.Buttons7"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, resources.GetString("textEditDestFilePath.Properties.Buttons9"), ((object)(resources.GetObject("textEditDestFilePath.Properties.Buttons10"))), null, true)});
-            this.textEditDestFilePath.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-            this.textEditDestFilePath.Settings.ShowGlyphButton = true;
+            this.textEditDestFilePath.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.textEditDestFilePath.Settings.UseFileDialog = true;
             this.textEditDestFilePath.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.textEditDestFilePath.Size = new System.Drawing.Size(535, 20);
             this.textEditDestFilePath.TabIndex = 3;
@@ -136,7 +136,7 @@ namespace WelleNor.ActionSettingsUI2
             this.textEditWorkingDir.Name = "textEditWorkingDir";
             this.textEditWorkingDir.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.textEditWorkingDir.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.textEditWorkingDir.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.textEditWorkingDir.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.textEditWorkingDir.Size = new System.Drawing.Size(535, 20);
             this.textEditWorkingDir.TabIndex = 1;

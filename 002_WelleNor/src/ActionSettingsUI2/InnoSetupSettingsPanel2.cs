@@ -106,7 +106,7 @@ namespace WelleNor.ActionSettingsUI2
             this.TextBox_IssFileVariableOverrides.Name = "TextBox_IssFileVariableOverrides";
             this.TextBox_IssFileVariableOverrides.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.DropDown)});
-            this.TextBox_IssFileVariableOverrides.Settings.SetFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.TextBox_IssFileVariableOverrides.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.TextBox_IssFileVariableOverrides.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.TextBox_IssFileVariableOverrides.Size = new System.Drawing.Size(580, 20);
             this.TextBox_IssFileVariableOverrides.TabIndex = 3;
@@ -121,8 +121,8 @@ namespace WelleNor.ActionSettingsUI2
             this.TextBox_IssFilePath.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.DropDown),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("TextBox_IssFilePath.Properties.Buttons5"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, resources.GetString("TextBox_IssFilePath.Properties.Buttons6"), resources.GetString("TextBox_IssFilePath.Properties.Buttons7"), null, true)});
-            this.TextBox_IssFilePath.Settings.SetFilter(WelleNor.ActionSettingsUI.FileFilterType.InnoSetupFiles);
-            this.TextBox_IssFilePath.Settings.OpenDialogMultiFileSelect = true;
+            this.TextBox_IssFilePath.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.InnoSetupFiles);
+            this.TextBox_IssFilePath.Settings.MultiSelect = true;
             this.TextBox_IssFilePath.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.TextBox_IssFilePath.Size = new System.Drawing.Size(580, 20);
             this.TextBox_IssFilePath.TabIndex = 1;

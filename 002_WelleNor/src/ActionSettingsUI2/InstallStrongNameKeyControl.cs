@@ -59,7 +59,7 @@ namespace WelleNor.ActionSettingsUI2
 				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
 				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(98268)))), new DevExpress.Utils.KeyShortcut(Keys.None), serializableAppearanceObject1, "", StringTable.ReadString(4240), null, true)});
 			this.keyFile.Settings.SetFileFilter(FileFilterType.KeyFiles);
-			this.keyFile.Settings.FileMustExist = true;
+			this.keyFile.Settings.CheckFileExists = true;
 			this.keyFile.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.keyFile.Size = new System.Drawing.Size(477, 20);
 			this.keyFile.TabIndex = 1;
@@ -126,11 +126,11 @@ namespace WelleNor.ActionSettingsUI2
 
 		/// <summary>
 		/// Copies the three editor values into the action, which is cast with "as", so this assumes
-		/// Action is an InstallStrongNameKey; any other type gives a null reference here.
+		/// ActionSettings is an InstallStrongNameKey; any other type gives a null reference here.
 		/// </summary>
 		public override void UpdateSettingsFromUI()
 		{
-			var action = this.Action as InstallStrongNameKey;
+			var action = this.ActionSettings as InstallStrongNameKey;
 			action.keyFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)keyFile);
 			action.containerName = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)containerName);
 			action.quiet = CommonHelpers.GetValue(quiet);
@@ -142,7 +142,7 @@ namespace WelleNor.ActionSettingsUI2
 		/// </summary>
 		public override void UpdateUIFromSettings()
 		{
-			var action = this.Action as InstallStrongNameKey;
+			var action = this.ActionSettings as InstallStrongNameKey;
 			CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)keyFile, action.keyFile);
 			CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)containerName, action.containerName);
 			CommonHelpers.SetValue(quiet, action.quiet);

@@ -50,7 +50,7 @@ namespace WelleNor.ActionSettingsUI2
                 };
             editorButtonCollection1.AddRange(editorButtonArray1);
             this.folderPath.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-            this.folderPath.Settings.BrowseForFolder = true;
+            this.folderPath.Settings.IsFolderPicker = true;
             this.folderPath.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.folderPath.Size = new System.Drawing.Size(427, 20);
             this.folderPath.TabIndex = 2;

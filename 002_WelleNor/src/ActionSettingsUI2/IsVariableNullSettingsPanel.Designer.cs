@@ -77,7 +77,7 @@ namespace WelleNor.ActionSettingsUI2
             this.idVariableChooseControl.Name = "idVariableChooseControl";
             this.idVariableChooseControl.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.idVariableChooseControl.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.idVariableChooseControl.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.idVariableChooseControl.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.idVariableChooseControl.Size = new System.Drawing.Size(399, 20);
             this.idVariableChooseControl.TabIndex = 2;

@@ -21,13 +21,13 @@ namespace WelleNor.ActionSettingsUI2
 		public override void UpdateSettingsFromUI()
 		{
 			// Assumes the bound action is an IteratorAction; any other type gives null here.
-			WelleNor.Actions.IteratorAction action = this.Action as WelleNor.Actions.IteratorAction;
+			WelleNor.Actions.IteratorAction action = this.ActionSettings as WelleNor.Actions.IteratorAction;
 			action.IgnoreError = CommonHelpers.GetValue(this.cbxIgnoreError);
 		}
 
 		public override void UpdateUIFromSettings()
 		{
-			WelleNor.Actions.IteratorAction action = this.Action as WelleNor.Actions.IteratorAction;
+			WelleNor.Actions.IteratorAction action = this.ActionSettings as WelleNor.Actions.IteratorAction;
 			CommonHelpers.SetValue(this.cbxIgnoreError, action.IgnoreError);
 		}
 

@@ -119,7 +119,7 @@ namespace WelleNor.ActionSettingsUI2
             // The message text is held in the file list editor, so its Text is stored as the
             // message as it stands.
             settings.message = fpFileSelect_value.Text;
-            settings.messageType = this.c_messageType.GetSelectedValue<WelleNor.LogMessageType>();
+            settings.messageType = this.c_messageType.GetValue<WelleNor.LogMessageType>();
         }
 
         public override void UpdateUIFromSettings()
@@ -128,7 +128,7 @@ namespace WelleNor.ActionSettingsUI2
 
             // The type is set before the text; each value is read straight from the settings with
             // no default.
-            c_messageType.SetSelectedValue<WelleNor.LogMessageType>(settings.messageType);
+            c_messageType.SetValue<WelleNor.LogMessageType>(settings.messageType);
             fpFileSelect_value.Text = settings.message;
         }
     }

@@ -17,7 +17,7 @@ namespace WelleNor.ActionSettingsUI2
 	{
 		private void UpdateSummary()
 		{
-			Action rootAction = Manager.CurrentProject.GetRootAction();
+			Action rootAction = Manager.RootAction;
 
 			logoPicture.Visible = true;
 			logoPicture.Image = CommonHelpers.GetResultImage(rootAction.Result);

@@ -23,7 +23,7 @@ namespace WelleNor.ActionSettingsUI2
             if (c != null)
             {
                 string f = StringTable.ReadString(3519);
-                object[] d = new object[] {c.ActionList.ProjectName};
+                object[] d = new object[] {c.ActionList.Name};
                 // Cancel leaves everything unchanged. The tab and the list are removed only if
                 // PathValidator.Call also returns true.
                 if (
@@ -32,7 +32,7 @@ namespace WelleNor.ActionSettingsUI2
                 {
                     return;
                 }
-                if (PathValidator.Call(c.ActionList.ProjectIdentifier, Project.CurrentActionListId))
+                if (PathValidator.Call(c.ActionList.ActionListID, Project.CurrentActionListId))
                 {
                     // The tab is removed first so that FindSelectedPage returns the page now
                     // selected. That may be null, and it is passed to ShowDocument as it is.
@@ -188,7 +188,7 @@ namespace WelleNor.ActionSettingsUI2
         private void OnBuildTreeClick(object a, ItemClickEventArgs b)
         {
             // The tree nodes are refreshed only when the dialog closes with OK.
-            BuildTreeForm c = new BuildTreeForm(BuildManager.Options);
+            BuildTreeForm c = new BuildTreeForm(BuildManager.Default.Options);
             try
             {
                 if (c.ShowDialog() == DialogResult.OK)

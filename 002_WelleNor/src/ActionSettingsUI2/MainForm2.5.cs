@@ -137,7 +137,7 @@ namespace WelleNor.ActionSettingsUI2
                 if (document != null)
                 {
 
-                    if (document.ResolvedAction.HasOption(ActionFlags.Multiline))
+                    if (document.ResolvedAction.HasFlag(ActionFlags.Multiline))
                         e.RepositoryItem = memoEditor;
                 }
             }

@@ -111,7 +111,7 @@ namespace WelleNor.ActionSettingsUI2
                 // close is kept.
                 Preferences.StoredData = new MemoryStream();
                 Docking.SaveLayoutToStream(Preferences.StoredData);
-                BuildManager.Preferences.Save();
+                BuildManager.Default.Options.Save();
             }
             catch (Exception ex)
             {

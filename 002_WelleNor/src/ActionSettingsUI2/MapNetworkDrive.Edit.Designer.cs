@@ -74,7 +74,7 @@ namespace WelleNor.ActionSettingsUI2
             this.drive.Name = "txtPath";
             this.drive.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Down)});
-            this.drive.Settings.SetFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.drive.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.drive.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.drive.Size = new System.Drawing.Size(351, 20);
             this.drive.TabIndex = 1;
@@ -90,7 +90,7 @@ namespace WelleNor.ActionSettingsUI2
             this.path.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Down),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("txtLocalDrive.Properties.Buttons"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", 48758, null, true)});
-            this.path.Settings.SetFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.path.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.path.Settings.txtSettingsEnumerationAllowed = true;
             this.path.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.path.Size = new System.Drawing.Size(533, 20);
@@ -158,7 +158,7 @@ namespace WelleNor.ActionSettingsUI2
             this.username.Name = "lblPassword";
             this.username.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Down)});
-            this.username.Settings.SetFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.username.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.username.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.username.Size = new System.Drawing.Size(534, 20);
             this.username.TabIndex = 7;
@@ -173,7 +173,7 @@ namespace WelleNor.ActionSettingsUI2
             this.password.Name = "all";
             this.password.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Down)});
-            this.password.Settings.SetFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.password.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.password.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.password.Size = new System.Drawing.Size(534, 20);
             this.password.TabIndex = 9;

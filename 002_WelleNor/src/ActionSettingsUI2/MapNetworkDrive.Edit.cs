@@ -25,8 +25,8 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI()
         {
-            // ActionSettingsTarget must be a MapNetworkDrive; otherwise the cast yields null.
-            var a = ActionSettingsTarget as Actions.MapNetworkDrive;
+            // ActionSettings must be a MapNetworkDrive; otherwise the cast yields null.
+            var a = ActionSettings as Actions.MapNetworkDrive;
             a.drive = drive.Text;
             a.mapToNextAvailableDrive = mapToNextAvailableDrive.Checked;
             a.username = username.Text;
@@ -37,7 +37,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateUIFromSettings()
         {
-            var a = ActionSettingsTarget as Actions.MapNetworkDrive;
+            var a = ActionSettings as Actions.MapNetworkDrive;
 
             // Both options share radio group 0, so checking one clears the other; only the one to
             // select is ever set to true.

@@ -47,7 +47,7 @@ namespace WelleNor.ActionSettingsUI2 {
         }
         
         public override void UpdateSettingsFromUI() {
-				var Action = Settings as WelleNor.Actions.MbUnit;
+				var Action = ActionSettings as WelleNor.Actions.MbUnit;
 				
 				Action.reportPath     = CommonHelpers.GetValue(reportPathEdit);
 				Action.outputPath     = CommonHelpers.GetValue(outputPathEdit);
@@ -62,7 +62,7 @@ namespace WelleNor.ActionSettingsUI2 {
            }
         
         public override void UpdateUIFromSettings() {
-				var Action = Settings as WelleNor.Actions.MbUnit;
+				var Action = ActionSettings as WelleNor.Actions.MbUnit;
 				
 				CommonHelpers.SetValue(reportPathEdit,     Action.reportPath);
 				CommonHelpers.SetValue(outputPathEdit,     Action.outputPath);
@@ -145,7 +145,7 @@ namespace WelleNor.ActionSettingsUI2 {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(136695)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, StringTable.ReadString(59856), StringTable.ReadString(48758), null, true)});
             this.reportPathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-            this.reportPathEdit.Settings.AllowMultiplePaths = true;
+            this.reportPathEdit.Settings.MultiSelect = true;
             this.reportPathEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.reportPathEdit.Size = new System.Drawing.Size(543, 20);
             this.reportPathEdit.TabIndex = 1;
@@ -169,7 +169,7 @@ namespace WelleNor.ActionSettingsUI2 {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(136826)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject2, StringTable.ReadString(59856), StringTable.ReadString(48758), null, true)});
             this.outputPathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-            this.outputPathEdit.Settings.AllowMultiplePaths = true;
+            this.outputPathEdit.Settings.MultiSelect = true;
             this.outputPathEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.outputPathEdit.Size = new System.Drawing.Size(543, 20);
             this.outputPathEdit.TabIndex = 3;
@@ -193,7 +193,7 @@ namespace WelleNor.ActionSettingsUI2 {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(136967)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject3, StringTable.ReadString(59856), StringTable.ReadString(48758), null, true)});
             this.categoryFilterEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-            this.categoryFilterEdit.Settings.AllowMultiplePaths = true;
+            this.categoryFilterEdit.Settings.MultiSelect = true;
             this.categoryFilterEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.categoryFilterEdit.Size = new System.Drawing.Size(543, 20);
             this.categoryFilterEdit.TabIndex = 5;
@@ -217,7 +217,7 @@ namespace WelleNor.ActionSettingsUI2 {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(137071)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject4, StringTable.ReadString(59856), StringTable.ReadString(48758), null, true)});
             this.includeFilterEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-            this.includeFilterEdit.Settings.AllowMultiplePaths = true;
+            this.includeFilterEdit.Settings.MultiSelect = true;
             this.includeFilterEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.includeFilterEdit.Size = new System.Drawing.Size(543, 20);
             this.includeFilterEdit.TabIndex = 7;

@@ -115,7 +115,7 @@ namespace WelleNor.ActionSettingsUI2
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("c_MbUnitPath.Properties.Buttons"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "Browse", "Browse", null, true)});
 		    this.c_MbUnitPath.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-            this.c_MbUnitPath.Settings.FolderMode = true;
+            this.c_MbUnitPath.Settings.IsFolderPicker = true;
 		    this.c_MbUnitPath.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 		    this.c_MbUnitPath.Size = new System.Drawing.Size(575, 20);
 		    this.c_MbUnitPath.TabIndex = 6;

@@ -17,7 +17,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override string GetName()
 		{
-			return Localization.Strings.SetMercurialBranch;
+			return Strings.SetMercurialBranch;
 		}
 
 		#endregion
@@ -28,7 +28,7 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// The as cast yields null when the target is not a MercurialBranch, so the first
 			// property read then throws NullReferenceException.
-			WelleNor.Actions.MercurialBranch theAction = ActionSettingsTarget as WelleNor.Actions.MercurialBranch;
+			WelleNor.Actions.MercurialBranch theAction = ActionSettings as WelleNor.Actions.MercurialBranch;
 
 			CommonHelpers.SetValue( this.edtDirectory, theAction.Directory );
 			CommonHelpers.SetValue( this.edtBranch, theAction.BranchName );
@@ -41,7 +41,7 @@ namespace WelleNor.ActionSettingsUI2
 		/// </summary>
 		public override void UpdateSettingsFromUI()
 		{
-			Actions.MercurialBranch theAction = ActionSettingsTarget as WelleNor.Actions.MercurialBranch;
+			Actions.MercurialBranch theAction = ActionSettings as WelleNor.Actions.MercurialBranch;
 			
 			theAction.Directory = CommonHelpers.GetValue( this.edtDirectory );
 			theAction.BranchName = CommonHelpers.GetValue( this.edtBranch );

@@ -19,7 +19,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // With a target that is not a MercurialCommit, the "as" cast passes null to the
             // editor.
-            MercurialCommit commit = ActionSettingsTarget as MercurialCommit;
+            MercurialCommit commit = ActionSettings as MercurialCommit;
             mercurialFileSpecEditor.LoadFromAction(commit);
         }
 
@@ -29,7 +29,7 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateSettingsFromUI()
         {
-            MercurialCommit commit = ActionSettingsTarget as MercurialCommit;
+            MercurialCommit commit = ActionSettings as MercurialCommit;
             mercurialFileSpecEditor.SaveToAction(commit);
         }
     }

@@ -13,9 +13,9 @@ namespace WelleNor.ActionSettingsUI2 {
 		}
 
 		public override void UpdateUIFromSettings() {
-			// If ActionSettingsTarget is not a MercurialCopy, the as cast gives null and the next
+			// If ActionSettings is not a MercurialCopy, the as cast gives null and the next
 			// line throws.
-			var settings = (ActionSettingsTarget as MercurialCopy);
+			var settings = (ActionSettings as MercurialCopy);
 
 			// Each control must map to the same property here and in UpdateSettingsFromUI, or
 			// saving moves an option into a different setting.
@@ -27,7 +27,7 @@ namespace WelleNor.ActionSettingsUI2 {
 		}
 
 		public override void UpdateSettingsFromUI() {
-			var settings = (ActionSettingsTarget as MercurialCopy);
+			var settings = (ActionSettings as MercurialCopy);
 
 			settings.SourcePath = CommonHelpers.GetValue(Edit_Path);
 			settings.Recursive = CommonHelpers.GetValue(Edit_Update);

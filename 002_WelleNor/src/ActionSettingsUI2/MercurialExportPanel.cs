@@ -35,9 +35,9 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateUIFromSettings()
         {
-            // The as-cast yields null for any other target type, so ActionSettingsTarget must be
+            // The as-cast yields null for any other target type, so ActionSettings must be
             // an Actions.MercurialExport or this method throws.
-            Actions.MercurialExport set = ActionSettingsTarget as Actions.MercurialExport;
+            Actions.MercurialExport set = ActionSettings as Actions.MercurialExport;
 
             CommonHelpers.SetValue(repositoryPath, set.RepositoryPath);
             CommonHelpers.SetValue(targetPath, set.TargetPath);
@@ -54,7 +54,7 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateSettingsFromUI()
         {
-            Actions.MercurialExport set = ActionSettingsTarget as Actions.MercurialExport;
+            Actions.MercurialExport set = ActionSettings as Actions.MercurialExport;
 
             set.RepositoryPath = CommonHelpers.GetValue(repositoryPath);
             set.TargetPath = CommonHelpers.GetValue(targetPath);
@@ -106,7 +106,7 @@ namespace WelleNor.ActionSettingsUI2
             repositoryPath.Name = StringTable.ReadString(32960);
             repositoryPath.Settings.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            repositoryPath.Settings.FileFilter = FileFilterType.AllFiles;
+            repositoryPath.Settings.SetFileFilter(FileFilterType.AllFiles);
             repositoryPath.Settings.TextEditStyle = TextEditStyles.Standard;
             repositoryPath.Size = new Size(461, 20);
             repositoryPath.TabIndex = 1;
@@ -151,7 +151,7 @@ namespace WelleNor.ActionSettingsUI2
             targetPath.Name = StringTable.ReadString(33167);
             targetPath.Settings.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            targetPath.Settings.FileFilter = FileFilterType.AllFiles;
+            targetPath.Settings.SetFileFilter(FileFilterType.AllFiles);
             targetPath.Settings.TextEditStyle = TextEditStyles.Standard;
             targetPath.Size = new Size(461, 20);
             targetPath.TabIndex = 3;
@@ -172,7 +172,7 @@ namespace WelleNor.ActionSettingsUI2
             revision.Name = StringTable.ReadString(31140);
             revision.Settings.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            revision.Settings.FileFilter = FileFilterType.AllFiles;
+            revision.Settings.SetFileFilter(FileFilterType.AllFiles);
             revision.Settings.TextEditStyle = TextEditStyles.Standard;
             revision.Size = new Size(461, 20);
             revision.TabIndex = 5;

@@ -58,7 +58,7 @@ namespace WelleNor.ActionSettingsUI2
             this.localPath.Name = "localPath";
             this.localPath.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.localPath.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.localPath.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.localPath.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.localPath.Size = new System.Drawing.Size(450, 20);
             this.localPath.TabIndex = 1;
@@ -96,7 +96,7 @@ namespace WelleNor.ActionSettingsUI2
             this.excludingFiles.Name = "excludingFiles";
             this.excludingFiles.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.excludingFiles.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.excludingFiles.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.excludingFiles.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.excludingFiles.Size = new System.Drawing.Size(450, 20);
             this.excludingFiles.TabIndex = 5;
@@ -118,7 +118,7 @@ namespace WelleNor.ActionSettingsUI2
             this.commitNotes.Name = "commitNotes";
             this.commitNotes.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.commitNotes.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.commitNotes.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.commitNotes.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.commitNotes.Size = new System.Drawing.Size(450, 20);
             this.commitNotes.TabIndex = 5;
@@ -140,7 +140,7 @@ namespace WelleNor.ActionSettingsUI2
             this.hgEditor.Name = "hgEditor";
             this.hgEditor.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.hgEditor.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.hgEditor.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.hgEditor.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.hgEditor.Size = new System.Drawing.Size(450, 20);
             this.hgEditor.TabIndex = 5;
@@ -162,7 +162,7 @@ namespace WelleNor.ActionSettingsUI2
             this.userName.Name = "userName";
             this.userName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.userName.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.userName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.userName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.userName.Size = new System.Drawing.Size(450, 20);
             this.userName.TabIndex = 1;

@@ -9,7 +9,7 @@ namespace WelleNor.ActionSettingsUI2
 	internal sealed class MercurialRevertSettingsControl : ActionSettingsControl
 	{
 		private System.ComponentModel.IContainer components = null;
-        private WelleNor.ActionSettingsUI.MercurialFileSpecEditor fileSpecEditor;
+        private WelleNor.ActionSettingsUI.MercurialPatternEditor fileSpecEditor;
 
 		public MercurialRevertSettingsControl()
 		{
@@ -59,7 +59,7 @@ namespace WelleNor.ActionSettingsUI2
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.fileSpecEditor = new WelleNor.ActionSettingsUI.MercurialFileSpecEditor();
+            this.fileSpecEditor = new WelleNor.ActionSettingsUI.MercurialPatternEditor();
             this.SuspendLayout();
             // 
             // fileSpecEditor

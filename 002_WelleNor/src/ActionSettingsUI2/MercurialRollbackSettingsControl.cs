@@ -115,7 +115,7 @@ namespace WelleNor.ActionSettingsUI2
             this.workingDirectoryTextEdit.Name = "workingDirectoryTextEdit";
             this.workingDirectoryTextEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.workingDirectoryTextEdit.Settings.FilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.workingDirectoryTextEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.workingDirectoryTextEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.workingDirectoryTextEdit.Size = new System.Drawing.Size(393, 20);
             this.workingDirectoryTextEdit.TabIndex = 1;

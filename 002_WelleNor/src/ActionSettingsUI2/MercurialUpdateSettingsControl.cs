@@ -71,7 +71,7 @@ namespace WelleNor.ActionSettingsUI2
             this.Repository.Name = StringTable.ReadString(32960);
             this.Repository.Settings.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            this.Repository.Settings.SetFilter(FileFilterType.AllFiles);
+            this.Repository.Settings.SetFileFilter(FileFilterType.AllFiles);
             this.Repository.Settings.TextEditStyle = TextEditStyles.Standard;
             this.Repository.Size = new Size(409, 20);
             this.Repository.TabIndex = 1;
@@ -100,7 +100,7 @@ namespace WelleNor.ActionSettingsUI2
             this.Revision.Name = StringTable.ReadString(31140);
             this.Revision.Settings.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            this.Revision.Settings.SetFilter(FileFilterType.AllFiles);
+            this.Revision.Settings.SetFileFilter(FileFilterType.AllFiles);
             this.Revision.Settings.TextEditStyle = TextEditStyles.Standard;
             this.Revision.Size = new Size(409, 20);
             this.Revision.TabIndex = 3;
@@ -128,7 +128,7 @@ namespace WelleNor.ActionSettingsUI2
             this.TargetPath.Name = StringTable.ReadString(61883);
             this.TargetPath.Settings.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo)});
-            this.TargetPath.Settings.SetFilter(FileFilterType.AllFiles);
+            this.TargetPath.Settings.SetFileFilter(FileFilterType.AllFiles);
             this.TargetPath.Settings.TextEditStyle = TextEditStyles.Standard;
             this.TargetPath.Size = new Size(409, 20);
             this.TargetPath.TabIndex = 5;

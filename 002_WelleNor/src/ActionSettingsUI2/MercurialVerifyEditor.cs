@@ -9,16 +9,16 @@ namespace WelleNor.ActionSettingsUI2
 
         public override string GetName()
         {
-            return global::WelleNor.Properties.Resources.Actions_ActivePerlUI_MercurialVerify;
+            return Properties.Resources.Actions_ActivePerlUI_MercurialVerify;
         }
 
         /// <summary>
-        /// Assumes ActionSettingsTarget is a MercurialVerify; the "as" cast gives null otherwise,
+        /// Assumes ActionSettings is a MercurialVerify; the "as" cast gives null otherwise,
         /// and reading TextExecutable then throws.
         /// </summary>
         public override void UpdateUIFromSettings()
         {
-            WelleNor.Actions.MercurialVerify a = this.ActionSettingsTarget as WelleNor.Actions.MercurialVerify;
+            WelleNor.Actions.MercurialVerify a = this.ActionSettings as WelleNor.Actions.MercurialVerify;
 
             CommonHelpers.SetValue(this.tbExecutable, a.TextExecutable);
         }
@@ -28,7 +28,7 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateSettingsFromUI()
         {
-            WelleNor.Actions.MercurialVerify a = this.ActionSettingsTarget as WelleNor.Actions.MercurialVerify;
+            WelleNor.Actions.MercurialVerify a = this.ActionSettings as WelleNor.Actions.MercurialVerify;
 
             a.TextExecutable = CommonHelpers.GetValue(this.tbExecutable);
         }

@@ -101,15 +101,15 @@ namespace WelleNor.Actions {
 		public SubVersionMkDir () {
 		}
 
-		internal override string GetDisplayName () {
+		internal override string GetCategory () {
 			return StringTable.ReadString (20492);
 		}
 
-		internal override string GetCategory () {
+		internal override string GetDisplayName () {
 			return StringTable.ReadString (110267);
 		}
 
-		internal override string GetSummary () {
+		internal override string GetDescription () {
 			return CommonHelpers.JoinWithConjunction (DirectoryPaths, ", ");
 		}
 		/// <summary>

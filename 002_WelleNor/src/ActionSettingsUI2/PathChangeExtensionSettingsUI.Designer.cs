@@ -52,7 +52,7 @@ namespace WelleNor.ActionSettingsUI2
             this.pathEdit.Name = "textEdit4";
             this.pathEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.pathEdit.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.pathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.pathEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.pathEdit.Size = new System.Drawing.Size(492, 20);
             this.pathEdit.TabIndex = 1;
@@ -88,7 +88,7 @@ namespace WelleNor.ActionSettingsUI2
             this.newExtensionEdit.Name = "textEdit3";
             this.newExtensionEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.newExtensionEdit.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.newExtensionEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.newExtensionEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.newExtensionEdit.Size = new System.Drawing.Size(492, 20);
             this.newExtensionEdit.TabIndex = 4;

@@ -19,14 +19,14 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI()
         {
-            Actions.PathCombine pc = ActionSettingsTarget as Actions.PathCombine;
+            Actions.PathCombine pc = ActionSettings as Actions.PathCombine;
             pc.pathToCombine = textWildcardFile.Text;
             pc.InputText = CommonHelpers.GetValue(textBoxSourceFile);
         }
 
         public override void UpdateUIFromSettings()
         {
-            Actions.PathCombine pc = ActionSettingsTarget as Actions.PathCombine;
+            Actions.PathCombine pc = ActionSettings as Actions.PathCombine;
             textWildcardFile.Text = pc.pathToCombine;
             CommonHelpers.SetValue(textBoxSourceFile, pc.InputText);
         }
@@ -70,7 +70,7 @@ namespace WelleNor.ActionSettingsUI2
             this.textBoxSourceFile.Name = "textBoxSourceFile";
             this.textBoxSourceFile.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.textBoxSourceFile.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.textBoxSourceFile.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.textBoxSourceFile.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.textBoxSourceFile.Size = new System.Drawing.Size(452, 20);
             this.textBoxSourceFile.TabIndex = 1;
@@ -94,7 +94,7 @@ namespace WelleNor.ActionSettingsUI2
             this.textWildcardFile.Name = "textWildcardFile";
             this.textWildcardFile.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.textWildcardFile.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.textWildcardFile.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.textWildcardFile.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.textWildcardFile.Size = new System.Drawing.Size(452, 20);
             this.textWildcardFile.TabIndex = 3;

@@ -13,13 +13,13 @@ namespace WelleNor.ActionSettingsUI2 {
 		/// Stores the raw box text with no validation; an empty or relative path is saved as typed.
 		/// </summary>
 		internal override void SaveState () {
-			EditState.Value = pathButtonEdit.Text;
+			EditState.defaultValue = pathButtonEdit.Text;
 		}
 		internal override void RestoreState () {
 			// The "as" cast yields null when the stored value is not a string, so the box shows
 			// empty text rather than throwing.
-			pathButtonEdit.Text = EditState.Value as string;
-			captionLabel.Text = EditState.Caption;
+			pathButtonEdit.Text = EditState.defaultValue as string;
+			captionLabel.Text = EditState.variableName;
 		}
 		
 		private void pathButtonEdit_ButtonClick(object a, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs b) {

@@ -25,6 +25,26 @@ namespace WelleNor.ActionSettingsUI2 {
 
         internal const string FileTypeName = "File";
         internal const string FolderTypeName = "Folder";
+
+        /// <summary>
+        /// The setting edited here must not be left empty.
+        /// </summary>
+        internal bool IsRequired;
+
+        /// <summary>
+        /// The path is used by the step itself rather than shown to the user.
+        /// </summary>
+        internal bool ActionMode;
+
+        /// <summary>
+        /// The path names a folder.
+        /// </summary>
+        internal bool IsFolder;
+
+        /// <summary>
+        /// Raised whenever the path in the editor changes.
+        /// </summary>
+        internal event EventHandler ProjectFilePathChanged;
         #endregion
 
         /// <summary>
@@ -34,6 +54,7 @@ namespace WelleNor.ActionSettingsUI2 {
         {
             this.AllowDrop = true;
             this.Settings.CloseOnOuterMouseClick = true;
+            this.EditValueChanged += new EventHandler(OnEditValueChanged);
 
             RegisterHandlers();
         }
@@ -155,6 +176,12 @@ namespace WelleNor.ActionSettingsUI2 {
             this.ButtonClick += new ButtonPressedEventHandler(OnButtonClick);
             this.DragEnter += new DragEventHandler(OnDragEnter);
             this.DragDrop += new DragEventHandler(OnDragDrop);
+        }
+
+        private void OnEditValueChanged(object sender, EventArgs e)
+        {
+            if (ProjectFilePathChanged != null)
+                ProjectFilePathChanged(this, e);
         }
 
         private void OnDragDrop(object sender, DragEventArgs e)
@@ -302,7 +329,7 @@ namespace WelleNor.ActionSettingsUI2 {
             }
             else
             {
-                EditEntry = oHost.CreatePopupEditor();
+                EditEntry = oHost.GetPropertyEditor();
             }
 
             if (oHost != null)

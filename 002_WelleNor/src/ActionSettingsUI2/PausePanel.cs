@@ -97,14 +97,14 @@ namespace WelleNor.ActionSettingsUI2
         }
         public override void UpdateSettingsFromUI()
         {
-            WelleNor.Actions.Pause action = ActionSettingsTarget as WelleNor.Actions.Pause;
+            WelleNor.Actions.Pause action = ActionSettings as WelleNor.Actions.Pause;
             // Stores the editor text as it is; no parsing or range check on the millisecond count
             // is made here.
             action.time = CommonHelpers.GetValue(timeEdit);
         }
         public override void UpdateUIFromSettings()
         {
-            WelleNor.Actions.Pause action = ActionSettingsTarget as WelleNor.Actions.Pause;
+            WelleNor.Actions.Pause action = ActionSettings as WelleNor.Actions.Pause;
             // The stored time is turned into text for the editor, so a value of 1500 shows as
             // "1500".
             CommonHelpers.SetValue(timeEdit, action.time.ToString());

@@ -7,7 +7,7 @@ namespace WelleNor.ActionSettingsUI2 {
         public PlaceholderAction() {
         }
         internal static PlaceholderAction Instance = new PlaceholderAction();
-        internal override string GetName() {
+        internal override string GetDisplayName() {
             return StringTable.ReadString(66633);
         }
     }

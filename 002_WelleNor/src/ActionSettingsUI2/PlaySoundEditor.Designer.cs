@@ -50,7 +50,7 @@ namespace WelleNor.ActionSettingsUI2
             this.folderBrowserSound.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("folderBrowserSound.Properties.Buttons"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", null, null, true)});
-            this.folderBrowserSound.Settings.SetFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.folderBrowserSound.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.folderBrowserSound.Settings.ShowAllSpecificFilesInDropDown = true;
             this.folderBrowserSound.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.folderBrowserSound.Size = new System.Drawing.Size(473, 20);

@@ -30,7 +30,7 @@ namespace WelleNor.ActionSettingsUI2
         //********************************************************************
         public override void UpdateSettingsFromUI()
         {
-            PlaySound playSound = this.Settings as PlaySound;
+            PlaySound playSound = this.ActionSettings as PlaySound;
 
             playSound.soundType =
                 this.comboEditSoundType.GetValue<SoundType>();
@@ -43,7 +43,7 @@ namespace WelleNor.ActionSettingsUI2
         //********************************************************************
         public override void UpdateUIFromSettings()
         {
-            PlaySound playSound = this.Settings as PlaySound;
+            PlaySound playSound = this.ActionSettings as PlaySound;
 
             this.comboEditSoundType.SetValue<SoundType>(
                 playSound.soundType);

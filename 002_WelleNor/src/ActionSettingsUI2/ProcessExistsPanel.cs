@@ -122,7 +122,7 @@ namespace WelleNor.ActionSettingsUI2
             this.processNameTextEdit.Name = "processNameTextEdit";
             this.processNameTextEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.processNameTextEdit.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.processNameTextEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.processNameTextEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.processNameTextEdit.Size = new System.Drawing.Size(466, 20);
             this.processNameTextEdit.TabIndex = 5;

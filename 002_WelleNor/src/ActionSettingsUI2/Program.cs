@@ -34,7 +34,7 @@ namespace WelleNor.ActionSettingsUI2
                     if (optIndex != -1)
                     {
                         string option2 = option.Substring(0, optIndex);
-                        string value = option.Substring(optIndex + 1);
+                        string value = option.Substring(optIndex + StringTable.ReadString(95899).Length);
 
                         // Option names compare case-insensitively; if one option appears twice,
                         // the later value wins.

@@ -133,7 +133,7 @@ namespace WelleNor.ActionSettingsUI2
             this.captionSource.Name = "captionSource";
             this.captionSource.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.captionSource.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.captionSource.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.captionSource.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.captionSource.Size = new System.Drawing.Size(569, 20);
             this.captionSource.TabIndex = 0;
@@ -207,7 +207,7 @@ namespace WelleNor.ActionSettingsUI2
             // variableEditorControl
             // 
             this.variableEditorControl.AutoHeight = false;
-            this.variableEditorControl.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.variableEditorControl.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.variableEditorControl.Name = "variableEditorControl";
             // 
             // valueColumn

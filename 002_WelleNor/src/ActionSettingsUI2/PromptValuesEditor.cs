@@ -33,7 +33,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI()
         {
-            PromptForValues a = ActionSettingsTarget as PromptForValues;
+            PromptForValues a = ActionSettings as PromptForValues;
 
             // The list is cleared and rebuilt from the nodes, so variables removed from the list
             // do not survive.
@@ -53,7 +53,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateUIFromSettings()
         {
-            PromptForValues a = ActionSettingsTarget as PromptForValues;
+            PromptForValues a = ActionSettings as PromptForValues;
 
             this.messageText.Text = a.PromptMessage;
             this.captionSource.Text = a.PromptTitle;

@@ -72,11 +72,11 @@ namespace WelleNor.ActionSettingsUI2 {
         }
         public override void UpdateUIFromSettings() {
             WelleNor.Actions.SFTPDisconnect a = ActionSettings as WelleNor.Actions.SFTPDisconnect;
-            this.connectionSelector2.SetText(typeof(WelleNor.Actions.SFTPDefineConnection), a.sftpConnectionId);
+            this.connectionSelector2.SetValue(typeof(WelleNor.Actions.SFTPDefineConnection), a.sftpConnectionId);
         }
         public override void UpdateSettingsFromUI() {
             WelleNor.Actions.SFTPDisconnect a = ActionSettings as WelleNor.Actions.SFTPDisconnect;
-            a.sftpConnectionId = this.connectionSelector2.ReadText();
+            a.sftpConnectionId = this.connectionSelector2.GetValue();
         }
         private ActionComboBoxEdit connectionSelector2;
         private void InitializeComponent() {

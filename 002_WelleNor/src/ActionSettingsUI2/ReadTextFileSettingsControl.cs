@@ -89,7 +89,7 @@ namespace WelleNor.ActionSettingsUI2 {
             textBoxVariableName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(49941)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", ((object)(StringTable.ReadString(4240))), null, true)});
-            textBoxVariableName.Settings.SetFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            textBoxVariableName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             textBoxVariableName.Settings.AllowVariables = true;
             textBoxVariableName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             textBoxVariableName.Size = new System.Drawing.Size(453, 20);

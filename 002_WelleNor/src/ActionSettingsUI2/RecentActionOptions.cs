@@ -147,7 +147,7 @@ namespace WelleNor.ActionSettingsUI2 {
 				this.RecentNames, "FilesizeCountEntries", "FilesizeCountEntry", "Filename");
 			
 			List<ActionSettingsItem> items = new List<ActionSettingsItem>();
-			CommonHelpers.c7909f5181243548b3bb9848eff7c53e4<ActionSettingsItem>(node, items, "HashCache");
+			CommonHelpers.ReadObjectList<ActionSettingsItem>(node, items, "HashCache");
 			
 			// Highest SortOrder first. Since the dictionary indexer overwrites, a later item with
 			// the same type name replaces an earlier one, so the lower count wins.
@@ -223,7 +223,7 @@ namespace WelleNor.ActionSettingsUI2 {
 			
 			CommonHelpers.SetXmlAttributes(node, RecentNames, "FilesizeCountEntries", "FilesizeCountEntry", "Filename");
 			
-			CommonHelpers.c1819b1d74873adee9f80968c09d1ec16<ActionSettingsItem>(node, UsageByName.Values, "HashCache");
+			CommonHelpers.WriteObjectList<ActionSettingsItem>(node, UsageByName.Values, "HashCache");
 			
 			SaveStoredData(node);
 		}

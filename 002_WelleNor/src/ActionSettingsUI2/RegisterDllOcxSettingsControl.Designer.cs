@@ -94,7 +94,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.comboBox_CustomArguments.Settings.Buttons.AddRange( new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)} );
 			this.comboBox_CustomArguments.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-			this.comboBox_CustomArguments.Settings.SetFilterType( WelleNor.ActionSettingsUI.FileFilterType.AllFiles );
+			this.comboBox_CustomArguments.Settings.SetFileFilter( WelleNor.ActionSettingsUI.FileFilterType.AllFiles );
 			this.comboBox_CustomArguments.Size = new System.Drawing.Size( 518, 20 );
 			this.comboBox_CustomArguments.TabIndex = 6;
 			// 
@@ -148,7 +148,7 @@ namespace WelleNor.ActionSettingsUI2
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject( "comboBox_File.Properties.Buttons" ))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", "ButtonTag", null, true)} );
 			this.comboBox_File.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-			this.comboBox_File.Settings.SetFilterType( WelleNor.ActionSettingsUI.FileFilterType.RegSvrFiles );
+			this.comboBox_File.Settings.SetFileFilter( WelleNor.ActionSettingsUI.FileFilterType.RegSvrFiles );
 			this.comboBox_File.Settings.ValidateOnEnterKey = true;
 			this.comboBox_File.Size = new System.Drawing.Size( 534, 20 );
 			this.comboBox_File.TabIndex = 3;
@@ -192,7 +192,7 @@ namespace WelleNor.ActionSettingsUI2
 
 
         public override void UpdateSettingsFromUI( ) {
-            RegisterDllOcx w__Action = m__Action as RegisterDllOcx;
+            RegisterDllOcx w__Action = ActionSettings as RegisterDllOcx;
 
             w__Action.filePath = comboBox_File.Text;
             w__Action.registerAction = ( checkEdit_RegisterSilently.Checked == true ) ? RegisterAction.Register
@@ -203,7 +203,7 @@ namespace WelleNor.ActionSettingsUI2
         }
 
         public override void UpdateUIFromSettings( ) {
-            RegisterDllOcx w__Action = m__Action as RegisterDllOcx;
+            RegisterDllOcx w__Action = ActionSettings as RegisterDllOcx;
 
             comboBox_File.Text = w__Action.filePath;
             if( w__Action.registerAction == RegisterAction.Register )

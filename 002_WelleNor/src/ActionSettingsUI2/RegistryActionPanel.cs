@@ -27,10 +27,10 @@ namespace WelleNor.ActionSettingsUI2
 
             // The hive list leaves out DynData, Users and PerformanceData, so only the remaining
             // hives can be chosen; the action's current HiveKey is passed in as the selection.
-            comboBox_registryHive.PopulateFromEnumType<Microsoft.Win32.RegistryHive>(registryAction.HiveKey, new[] { Microsoft.Win32.RegistryHive.DynData, Microsoft.Win32.RegistryHive.Users, Microsoft.Win32.RegistryHive.PerformanceData });  // <-- https://msdn.microsoft.com/en-us/library/microsoft.win32.registryhive%28v=vs.110%29.aspx
+            comboBox_registryHive.SetValue<Microsoft.Win32.RegistryHive>(registryAction.HiveKey, new[] { Microsoft.Win32.RegistryHive.DynData, Microsoft.Win32.RegistryHive.Users, Microsoft.Win32.RegistryHive.PerformanceData });  // <-- https://msdn.microsoft.com/en-us/library/microsoft.win32.registryhive%28v=vs.110%29.aspx
             textBox_KeyPath.Text = registryAction.SubKey;
             // The value type is filled last; its combo is independent of the hive and key path.
-            comboBox_RegistryType.PopulateFromEnumType<RegistryType>(registryAction.ValueType);
+            comboBox_RegistryType.SetValue<RegistryType>(registryAction.ValueType);
         }
 
         /// <summary>
@@ -42,9 +42,9 @@ namespace WelleNor.ActionSettingsUI2
 
             // Writes back in the same order the fields were loaded, using whatever item each combo
             // currently shows.
-            registryAction.HiveKey = comboBox_registryHive.GetSelectedEnumItem<Microsoft.Win32.RegistryHive>();
+            registryAction.HiveKey = comboBox_registryHive.GetValue<Microsoft.Win32.RegistryHive>();
             registryAction.SubKey = textBox_KeyPath.Text;
-            registryAction.ValueType = comboBox_RegistryType.GetSelectedEnumItem<RegistryType>();
+            registryAction.ValueType = comboBox_RegistryType.GetValue<RegistryType>();
         }
     }
 }

@@ -49,7 +49,7 @@ namespace WelleNor.ActionSettingsUI2
             this.registryKey.Name = "registryKey";
             this.registryKey.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.registryKey.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.registryKey.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.registryKey.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.registryKey.Size = new System.Drawing.Size(463, 20);
             this.registryKey.TabIndex = 6;

@@ -22,7 +22,7 @@ namespace WelleNor.ActionSettingsUI2
             // the two flags that belong to the delete-key step.
             base.UpdateSettingsFromUI();
 
-            WelleNor.Actions.RegistryDeleteKey settings = this.Settings as WelleNor.Actions.RegistryDeleteKey;
+            WelleNor.Actions.RegistryDeleteKey settings = this.ActionSettings as WelleNor.Actions.RegistryDeleteKey;
 
             settings.failIfMissing = failIfMissing.Checked;
             settings.recursive = recursive.Checked;
@@ -32,7 +32,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             base.UpdateUIFromSettings();
 
-            WelleNor.Actions.RegistryDeleteKey settings = this.Settings as WelleNor.Actions.RegistryDeleteKey;
+            WelleNor.Actions.RegistryDeleteKey settings = this.ActionSettings as WelleNor.Actions.RegistryDeleteKey;
 
             // Each checkbox takes its flag straight from the settings, so the panel shows the
             // stored step exactly as saved.

@@ -62,7 +62,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtValueName.Name = "txtKey";
             this.txtValueName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(BrowseButtonKind)});
-            this.txtValueName.Settings.SetFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtValueName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtValueName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtValueName.Size = new System.Drawing.Size(499, 20);
             this.txtValueName.TabIndex = 7;

@@ -165,9 +165,9 @@ namespace WelleNor.ActionSettingsUI2
 			// and the writes below would then throw; this panel expects only that action type.
 			RegistryIteratorAction settings = (object)this.ActionSettings as RegistryIteratorAction;
 
-			settings.hive = this.registryHivePicker.GetSelectedItem<RegistryHive>();
+			settings.hive = this.registryHivePicker.GetValue<RegistryHive>();
 			settings.subKeyPath = this.registryPathTextBox.Text;
-			settings.registryType = this.registryTypeComboBox.GetSelectedItem<RegistryType>();
+			settings.registryType = this.registryTypeComboBox.GetValue<RegistryType>();
 		}
 
 		public override void UpdateUIFromSettings()
@@ -176,11 +176,11 @@ namespace WelleNor.ActionSettingsUI2
 			// The extra array passed here is taken as items for the hive picker to leave out, so
 			// DynData never appears as a choice; a saved hive of DynData would then have no
 			// matching entry to select.
-			this.registryHivePicker.SetSelectedItem<RegistryHive>(settings.hive, 
+			this.registryHivePicker.SetValue<RegistryHive>(settings.hive, 
 				new RegistryHive[] { RegistryHive.DynData });
 
 			this.registryPathTextBox.Text = settings.subKeyPath;
-			this.registryTypeComboBox.SetSelectedItem<RegistryType>(settings.registryType);
+			this.registryTypeComboBox.SetValue<RegistryType>(settings.registryType);
 		}
 
 		#endregion

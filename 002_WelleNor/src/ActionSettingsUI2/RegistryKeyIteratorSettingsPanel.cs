@@ -26,7 +26,7 @@ namespace WelleNor.ActionSettingsUI2
             // Assumes ActionSettings is a RegistryKeyIterator; any other type makes the cast yield
             // null and the next line throw.
             var actionSettings = ActionSettings as Actions.RegistryKeyIterator;
-            actionSettings.hive = hiveComboBox.GetSelectedValue<Microsoft.Win32.RegistryHive>();
+            actionSettings.hive = hiveComboBox.GetValue<Microsoft.Win32.RegistryHive>();
             actionSettings.subKeyPath = LayoutTemplates.Invoke(subKeyPathEditor);
         }
 
@@ -35,7 +35,7 @@ namespace WelleNor.ActionSettingsUI2
             var actionSettings = ActionSettings as Actions.RegistryKeyIterator;
             // DynData is passed as the one hive left out of the drop-down list, so a setting can
             // be shown and chosen only from the other RegistryHive values.
-            hiveComboBox.Populate<Microsoft.Win32.RegistryHive>(actionSettings.hive, new Microsoft.Win32.RegistryHive[] { Microsoft.Win32.RegistryHive.DynData });
+            hiveComboBox.SetValue<Microsoft.Win32.RegistryHive>(actionSettings.hive, new Microsoft.Win32.RegistryHive[] { Microsoft.Win32.RegistryHive.DynData });
             StaticHolder076.Invoke(subKeyPathEditor, actionSettings.subKeyPath);
         }
 

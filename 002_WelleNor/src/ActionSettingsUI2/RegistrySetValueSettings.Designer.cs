@@ -24,7 +24,7 @@ namespace WelleNor.ActionSettingsUI2
 			var action = ActionSettings as Actions.RegistrySetValue;
 			action.Key = key.Text;
 			action.valueName = valueName.Text;
-			action.valueKind = valueType.GetValueFromComboList<Microsoft.Win32.RegistryValueKind>();
+			action.valueKind = valueType.GetValue<Microsoft.Win32.RegistryValueKind>();
 			action.createRegistryKey = doTest.Checked;
 		}
 
@@ -35,7 +35,7 @@ namespace WelleNor.ActionSettingsUI2
 			var action = ActionSettings as Actions.RegistrySetValue;
 			valueName.Text = action.valueName;
 			key.Text = action.Key;
-			valueType.SetComboValue(action.valueKind, new Microsoft.Win32.RegistryValueKind[] { Microsoft.Win32.RegistryValueKind.None, Microsoft.Win32.RegistryValueKind.Unknown });
+			valueType.SetValue(action.valueKind, new Microsoft.Win32.RegistryValueKind[] { Microsoft.Win32.RegistryValueKind.None, Microsoft.Win32.RegistryValueKind.Unknown });
 			doTest.Checked = action.createRegistryKey;
 		}
 

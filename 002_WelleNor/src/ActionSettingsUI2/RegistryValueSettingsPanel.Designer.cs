@@ -41,7 +41,7 @@ namespace WelleNor.ActionSettingsUI2
             this.textEditKeyPath.Name = "textEditKeyPath";
             this.textEditKeyPath.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.textEditKeyPath.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.textEditKeyPath.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.textEditKeyPath.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.textEditKeyPath.Size = new System.Drawing.Size(491, 20);
             this.textEditKeyPath.TabIndex = 7;

@@ -133,7 +133,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.keyFile.Name = "keyFile";
 			this.keyFile.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Minus)});
-			this.keyFile.Settings.SetBrowseDialog(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+			this.keyFile.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			this.keyFile.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.keyFile.Size = new System.Drawing.Size(496, 20);
 			this.keyFile.TabIndex = 4;
@@ -149,7 +149,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.assemblyFile.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Minus),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("assemblyFile.Properties.Buttons"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject5, "", null, null, true)});
-			this.assemblyFile.Settings.SetBrowseDialog(WelleNor.ActionSettingsUI.FileFilterType.DotNetAssemblies);
+			this.assemblyFile.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.DotNetAssemblies);
 			this.assemblyFile.Settings.CheckTargetCultureDirectories = true;
 			this.assemblyFile.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.assemblyFile.Size = new System.Drawing.Size(496, 20);

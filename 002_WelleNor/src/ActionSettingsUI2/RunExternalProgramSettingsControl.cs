@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using WelleNor.ActionSettingsUI;
 using WelleNor.Actions;
+using WelleNor.ActionSettingsUI2.Properties;
 
 namespace WelleNor.ActionSettingsUI2
 {
@@ -98,7 +99,7 @@ namespace WelleNor.ActionSettingsUI2
             this.inputFilesTextBoxEdit.Name = "inputFilesTextBoxEdit";
             this.inputFilesTextBoxEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.inputFilesTextBoxEdit.Settings.SelectBrowserFileType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.inputFilesTextBoxEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.inputFilesTextBoxEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.inputFilesTextBoxEdit.Size = new System.Drawing.Size(183, 20);
             this.inputFilesTextBoxEdit.TabIndex = 14;
@@ -112,7 +113,7 @@ namespace WelleNor.ActionSettingsUI2
             this.inputAssemblyTextBoxEdit.Name = "inputAssemblyTextBoxEdit";
             this.inputAssemblyTextBoxEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.inputAssemblyTextBoxEdit.Settings.SelectBrowserFileType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.inputAssemblyTextBoxEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.inputAssemblyTextBoxEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.inputAssemblyTextBoxEdit.Size = new System.Drawing.Size(539, 20);
             this.inputAssemblyTextBoxEdit.TabIndex = 5;
@@ -126,7 +127,7 @@ namespace WelleNor.ActionSettingsUI2
             this.optionsTextBoxEdit.Name = "optionsTextBoxEdit";
             this.optionsTextBoxEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.optionsTextBoxEdit.Settings.SelectBrowserFileType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.optionsTextBoxEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.optionsTextBoxEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.optionsTextBoxEdit.Size = new System.Drawing.Size(539, 20);
             this.optionsTextBoxEdit.TabIndex = 3;
@@ -140,7 +141,7 @@ namespace WelleNor.ActionSettingsUI2
             this.thresholdSpinEdit.Name = "thresholdSpinEdit";
             this.thresholdSpinEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.thresholdSpinEdit.Settings.SelectBrowserFileType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.thresholdSpinEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.thresholdSpinEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.thresholdSpinEdit.Size = new System.Drawing.Size(395, 20);
             this.thresholdSpinEdit.TabIndex = 10;
@@ -250,7 +251,7 @@ namespace WelleNor.ActionSettingsUI2
             this.programPathTextBoxEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("programPathTextBoxEdit.Properties.Buttons1"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", "BrowseAssembly", null, true)});
-            this.programPathTextBoxEdit.Settings.SelectBrowserFileType(WelleNor.ActionSettingsUI.FileFilterType.DotNetAssemblies);
+            this.programPathTextBoxEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.DotNetAssemblies);
             this.programPathTextBoxEdit.Settings.CheckFileExists = true;
             this.programPathTextBoxEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.programPathTextBoxEdit.Size = new System.Drawing.Size(539, 20);
@@ -298,7 +299,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // The action must be a RunExternalProgramAction. Any other type leaves act null, and
             // the first member access throws.
-            RunExternalProgramAction act = action as RunExternalProgramAction;
+            RunExternalProgramAction act = ActionSettings as RunExternalProgramAction;
 
             // When externalProgram is false, ExePath and CmdLineArgs keep their stored values.
             if (externalProgram)
@@ -314,12 +315,12 @@ namespace WelleNor.ActionSettingsUI2
             act.IgnoreExitFlag = CommonHelpers.GetValue(waitCheckEdit);
             act.PriorityValue = processPriorityComboBoxEdit.GetValue<ProcessPriorityClass>();
             act.Timeout = CommonHelpers.GetValue(inputFilesTextBoxEdit);
-            act.HideConsole = CommonHelpers.GetValue(hideConsoleCheckEdit);
+            act.NoWindowFlag = CommonHelpers.GetValue(hideConsoleCheckEdit);
         }
 
         public override void UpdateUIFromSettings()
         {
-            RunExternalProgramAction act = action as RunExternalProgramAction;
+            RunExternalProgramAction act = ActionSettings as RunExternalProgramAction;
 
             if(externalProgram)
             {
@@ -341,7 +342,7 @@ namespace WelleNor.ActionSettingsUI2
             processPriorityComboBoxEdit.SetValue<ProcessPriorityClass>(act.PriorityValue,
                 new ProcessPriorityClass[] { ProcessPriorityClass.RealTime, ProcessPriorityClass.High });
             CommonHelpers.SetValue(inputFilesTextBoxEdit, Convert.ToInt32(act.Timeout));
-            CommonHelpers.SetValue(hideConsoleCheckEdit, act.HideConsole);
+            CommonHelpers.SetValue(hideConsoleCheckEdit, act.NoWindowFlag);
 
             // This is called after every field is loaded, so the enabled states match the loaded
             // values. It is also the only place where the path and argument boxes pick up
@@ -376,7 +377,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // This compares exact types, so a subclass of RunExternalProgram also gets the plugin
             // name.
-            if (!action.GetType().Equals(typeof(RunExternalProgram)))
+            if (!ActionSettings.GetType().Equals(typeof(RunExternalProgram)))
                 return Localized.runExternalProgramPluginName;
 
             return base.GetName();
@@ -386,7 +387,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // Uses the same exact-type test as GetName, so the name and image always switch
             // together.
-            if (!action.GetType().Equals(typeof(RunExternalProgram)))
+            if (!ActionSettings.GetType().Equals(typeof(RunExternalProgram)))
                 return Resources.runExternalProgramPluginImage;
 
             return base.GetImage();

@@ -122,7 +122,7 @@ namespace WelleNor.ActionSettingsUI2
                                  StringTable.ReadString(4240), null, true)
             });
             txtFileName.Settings.SetFileFilter(FileFilterType.XmlFiles);
-            txtFileName.Settings.UseSaveDialog = true;
+            txtFileName.Settings.SaveDialog = true;
             txtFileName.Settings.TextEditStyle = TextEditStyles.Standard;
             txtFileName.Size = new Size(490, 20);
             txtFileName.TabIndex = 4;

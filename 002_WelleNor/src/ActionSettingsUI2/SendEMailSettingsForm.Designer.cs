@@ -55,7 +55,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.txt_Host.Name = "txt_Host";
 			this.txt_Host.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.txt_Host.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			this.txt_Host.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			this.txt_Host.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.txt_Host.Size = new System.Drawing.Size(314, 20);
 			this.txt_Host.TabIndex = 1;
@@ -85,7 +85,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.txt_Port.Name = "txt_Port";
 			this.txt_Port.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.txt_Port.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			this.txt_Port.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			this.txt_Port.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.txt_Port.Size = new System.Drawing.Size(191, 20);
 			this.txt_Port.TabIndex = 3;
@@ -99,7 +99,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.txt_Login.Name = "txt_Login";
 			this.txt_Login.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.txt_Login.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			this.txt_Login.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			this.txt_Login.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.txt_Login.Size = new System.Drawing.Size(314, 20);
 			this.txt_Login.TabIndex = 5;
@@ -112,7 +112,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.txt_Password.Name = "txt_Password";
 			this.txt_Password.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.txt_Password.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			this.txt_Password.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			this.txt_Password.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.txt_Password.Size = new System.Drawing.Size(191, 20);
 			this.txt_Password.TabIndex = 7;

@@ -30,9 +30,9 @@ namespace WelleNor.ActionSettingsUI2
 	    /// </summary>
 	    public override void UpdateSettingsFromUI()
 	    {
-            // ActionSettingsTarget must be an Actions.SendEMail. With any other target, the "as"
+            // ActionSettings must be an Actions.SendEMail. With any other target, the "as"
             // cast yields null and the first field access throws.
-            Actions.SendEMail a = ActionSettingsTarget as Actions.SendEMail;
+            Actions.SendEMail a = ActionSettings as Actions.SendEMail;
 
             a.host = CommonHelpers.GetValue(txt_Host);
             a.port = CommonHelpers.GetValue(txt_Port);
@@ -44,7 +44,7 @@ namespace WelleNor.ActionSettingsUI2
 
 	    public override void UpdateUIFromSettings()
 	    {
-            Actions.SendEMail a = ActionSettingsTarget as Actions.SendEMail;
+            Actions.SendEMail a = ActionSettings as Actions.SendEMail;
 
             CommonHelpers.SetValue(txt_Host, a.host);
             // Port goes through Convert.ToString so the editor is always handed text, whatever

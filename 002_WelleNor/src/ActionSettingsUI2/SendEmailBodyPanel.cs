@@ -6,6 +6,7 @@ namespace WelleNor.ActionSettingsUI2 {
     using WelleNor;
     using WelleNor.ActionSettingsUI;
     using WelleNor.Actions;
+    using WelleNor.ActionSettingsUI2.Properties;
     /// <summary>
     /// Panel for the attachment list, stored in SendEMail.attachments.
     /// </summary>

@@ -10,6 +10,7 @@ namespace WelleNor.ActionSettingsUI2 {
     using WelleNor.ActionSettingsUI;
     using WelleNor.Actions;
     using Rebex.Mail;
+    using WelleNor.ActionSettingsUI2.Properties;
 
     /// <summary>
     /// Panel for the subject, priority and the two message bodies; it reads and writes the same

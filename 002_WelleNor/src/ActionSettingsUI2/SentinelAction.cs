@@ -3,7 +3,7 @@ namespace WelleNor.ActionSettingsUI2 {
         internal SentinelAction() {
             // The fixed id of -2 marks this shared instance, so it can be told apart from real
             // actions.
-            id = -2L;
+            Id = -2L;
         }
         internal static SentinelAction Instance = new SentinelAction();
     }

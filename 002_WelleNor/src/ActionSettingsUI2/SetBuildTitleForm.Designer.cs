@@ -77,12 +77,12 @@ namespace WelleNor.ActionSettingsUI2 {
 		#endregion
 
         public override void UpdateSettingsFromUI() {
-            WelleNor.Actions.SetBuildTitle action = this.ActionSettingsTarget as WelleNor.Actions.SetBuildTitle;
+            WelleNor.Actions.SetBuildTitle action = this.ActionSettings as WelleNor.Actions.SetBuildTitle;
             action.BuildTitle = CommonHelpers.GetValue(this.titleEditor);
         }
 
         public override void UpdateUIFromSettings() {
-            WelleNor.Actions.SetBuildTitle action = this.ActionSettingsTarget as WelleNor.Actions.SetBuildTitle;
+            WelleNor.Actions.SetBuildTitle action = this.ActionSettings as WelleNor.Actions.SetBuildTitle;
             CommonHelpers.SetValue(this.titleEditor, action.BuildTitle);
         }
     }

@@ -14,9 +14,9 @@ namespace WelleNor.ActionSettingsUI2 {
         /// Updates underlying action settings from UI
         /// </summary>
         public override void UpdateSettingsFromUI() {
-            // ActionSettingsTarget must be a SetVariable; any other type makes the cast yield
+            // ActionSettings must be a SetVariable; any other type makes the cast yield
             // null, so the next line throws.
-            WelleNor.Actions.SetVariable setting = ActionSettingsTarget as WelleNor.Actions.SetVariable;
+            WelleNor.Actions.SetVariable setting = ActionSettings as WelleNor.Actions.SetVariable;
             // The file list supplies the variable's value, while ceValue supplies its name.
             setting.VariableValueStore = cfSource.Text;
             setting.VariableNameStore = ceValue.Text;
@@ -26,7 +26,7 @@ namespace WelleNor.ActionSettingsUI2 {
         /// Updates the UI with action settings
         /// </summary>
         public override void UpdateUIFromSettings() {
-            WelleNor.Actions.SetVariable setting = ActionSettingsTarget as WelleNor.Actions.SetVariable;
+            WelleNor.Actions.SetVariable setting = ActionSettings as WelleNor.Actions.SetVariable;
 
             this.ceValue.Text = setting.VariableNameStore;
             // The stored value goes through Convert.ToString before filling the file list's text.

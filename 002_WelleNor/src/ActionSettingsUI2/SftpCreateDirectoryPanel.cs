@@ -129,7 +129,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // The "as" cast yields null when the target is some other step type, so the next line
             // would then throw; this panel expects an SFTPCreateDirectory target.
-            WelleNor.Actions.SFTPCreateDirectory action = ActionSettingsTarget as WelleNor.Actions.SFTPCreateDirectory;
+            WelleNor.Actions.SFTPCreateDirectory action = ActionSettings as WelleNor.Actions.SFTPCreateDirectory;
             // The selector is given the connection step type so it lists SFTPDefineConnection
             // steps and selects the one with the stored id.
             connectionSelector2.SetValue(typeof(WelleNor.Actions.SFTPDefineConnection), action.sftpConnectionId);
@@ -140,7 +140,7 @@ namespace WelleNor.ActionSettingsUI2
         }
         public override void UpdateSettingsFromUI()
         {
-            WelleNor.Actions.SFTPCreateDirectory action = ActionSettingsTarget as WelleNor.Actions.SFTPCreateDirectory;
+            WelleNor.Actions.SFTPCreateDirectory action = ActionSettings as WelleNor.Actions.SFTPCreateDirectory;
             // Writes back in the same field order that UpdateUIFromSettings reads, so a load
             // followed by a save leaves the step unchanged.
             action.sftpConnectionId = connectionSelector2.GetValue();

@@ -116,7 +116,7 @@ namespace WelleNor.ActionSettingsUI2
 			localPathEdit.Name = StringTable.ReadString(31540);
 			localPathEdit.Settings.Buttons.AddRange(new EditorButton[] {
 			new EditorButton(ButtonPredefines.Combo)});
-			localPathEdit.Settings.AddFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+			localPathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			localPathEdit.Settings.TextEditStyle = TextEditStyles.Standard;
 			localPathEdit.Size = new System.Drawing.Size(474, 20);
 			localPathEdit.TabIndex = 3;

@@ -74,17 +74,17 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         override internal void SaveState()
         {
-            EditState.SelectedValue = valueComboBox.Text;
+            EditState.defaultValue = valueComboBox.Text;
         }
         override internal void RestoreState()
         {
             valueComboBox.Properties.Items.Clear();
             // Choices is one ';'-separated string, and each piece becomes a list entry.
-            valueComboBox.Properties.Items.AddRange(CommonHelpers.SplitOnCharacter(EditState.Choices, ';'));
+            valueComboBox.Properties.Items.AddRange(CommonHelpers.SplitOnCharacter(EditState.description, ';'));
             // The list is filled before Text is set, so a stored value that matches a choice shows
             // as that choice.
-            valueComboBox.Text = EditState.SelectedValue;
-            captionLabel.Text = EditState.Caption;
+            valueComboBox.Text = EditState.defaultValue as string;
+            captionLabel.Text = EditState.variableName;
         }
     }
 }

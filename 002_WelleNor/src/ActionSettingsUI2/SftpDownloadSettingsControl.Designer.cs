@@ -85,7 +85,7 @@ namespace WelleNor.ActionSettingsUI2
             this.localPathEdit.Name = "txtLocalFile";
             this.localPathEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.localPathEdit.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.localPathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.localPathEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.localPathEdit.Size = new System.Drawing.Size(578, 20);
             this.localPathEdit.TabIndex = 3;
@@ -110,8 +110,8 @@ namespace WelleNor.ActionSettingsUI2
             this.remotePathEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(31615)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject5, "", StringTable.ReadString(4240), null, true)});
-            this.remotePathEdit.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
-            this.remotePathEdit.Settings.SaveMode = true;
+            this.remotePathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.remotePathEdit.Settings.SaveDialog = true;
             this.remotePathEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.remotePathEdit.Size = new System.Drawing.Size(578, 20);
             this.remotePathEdit.TabIndex = 5;

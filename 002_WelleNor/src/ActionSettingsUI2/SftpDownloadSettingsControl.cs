@@ -18,9 +18,9 @@ namespace WelleNor.ActionSettingsUI2
         }
         public override void UpdateUIFromSettings()
         {
-            // ActionSettingsTarget must be an SFTPDownloadFile; with any other type the cast gives
+            // ActionSettings must be an SFTPDownloadFile; with any other type the cast gives
             // null and the next line throws.
-            WelleNor.Actions.SFTPDownloadFile obj = ActionSettingsTarget as WelleNor.Actions.SFTPDownloadFile;
+            WelleNor.Actions.SFTPDownloadFile obj = ActionSettings as WelleNor.Actions.SFTPDownloadFile;
 
             connectionSelector2.SetValue(typeof(WelleNor.Actions.SFTPDefineConnection), obj.sftpConnectionId);
             // remotePathEdit holds localFile and localPathEdit holds remoteFile;
@@ -35,7 +35,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI()
         {
-            WelleNor.Actions.SFTPDownloadFile obj = ActionSettingsTarget as WelleNor.Actions.SFTPDownloadFile;
+            WelleNor.Actions.SFTPDownloadFile obj = ActionSettings as WelleNor.Actions.SFTPDownloadFile;
             obj.sftpConnectionId = this.connectionSelector2.GetValue();
             // Keep this pairing identical to UpdateUIFromSettings, or the two paths swap on every
             // load and save.

@@ -101,7 +101,7 @@ namespace WelleNor.ActionSettingsUI2
             this.newPathEdit.Name = "SFTPRenameFile_TargetRemoteFileBtnEdt";
             this.newPathEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.newPathEdit.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.newPathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.newPathEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.newPathEdit.Size = new System.Drawing.Size(572, 20);
             this.newPathEdit.TabIndex = 5;
@@ -116,7 +116,7 @@ namespace WelleNor.ActionSettingsUI2
             this.oldPathEdit.Name = "SFTPRenameFile_RemoteFileBtnEdt";
             this.oldPathEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-            this.oldPathEdit.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.oldPathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.oldPathEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.oldPathEdit.Size = new System.Drawing.Size(572, 20);
             this.oldPathEdit.TabIndex = 3;

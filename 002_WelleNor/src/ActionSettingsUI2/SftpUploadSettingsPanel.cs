@@ -133,7 +133,7 @@ namespace WelleNor.ActionSettingsUI2
             localPathEdit.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             localPathEdit.Name = StringTable.ReadString(31540);
             localPathEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-            localPathEdit.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            localPathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             localPathEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             localPathEdit.Size = new System.Drawing.Size(542, 20);
             localPathEdit.TabIndex = 5;
@@ -155,7 +155,7 @@ namespace WelleNor.ActionSettingsUI2
             remotePathEdit.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             remotePathEdit.Name = StringTable.ReadString(31596);
             remotePathEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo), new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(31615)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject2, "", StringTable.ReadString(4240), null, true) });
-            remotePathEdit.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            remotePathEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             remotePathEdit.Settings.ShowSettings = true;
             remotePathEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             remotePathEdit.Size = new System.Drawing.Size(542, 20);

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using WelleNor;
 using WelleNor.Actions;
-using WelleNor.FTP;
 using DevExpress.XtraEditors;
-using WelleNor.PropertiesGridObjects;
 using WelleNor.ActionSettingsUI;
 #endregion
 
@@ -139,7 +137,7 @@ namespace WelleNor.ActionSettingsUI2
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(30474)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", StringTable.ReadString(4240), null, true)});
             this.editWorkingDir.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-            this.editWorkingDir.Settings.SelectFolder = true;
+            this.editWorkingDir.Settings.IsFolderPicker = true;
             this.editWorkingDir.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editWorkingDir.Size = new System.Drawing.Size(557, 20);
             this.editWorkingDir.TabIndex = 1;

@@ -231,7 +231,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtTimestampUrl.Name = "txtTimestampUrl";
             this.txtTimestampUrl.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.txtTimestampUrl.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtTimestampUrl.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtTimestampUrl.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtTimestampUrl.Size = new System.Drawing.Size(553, 20);
             this.txtTimestampUrl.TabIndex = 7;
@@ -255,7 +255,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtPrivKeyContainerName.Name = "txtPrivKeyContainerName";
             this.txtPrivKeyContainerName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.txtPrivKeyContainerName.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtPrivKeyContainerName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtPrivKeyContainerName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtPrivKeyContainerName.Size = new System.Drawing.Size(553, 20);
             this.txtPrivKeyContainerName.TabIndex = 35;
@@ -279,7 +279,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtCspName.Name = "txtCspName";
             this.txtCspName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.txtCspName.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtCspName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtCspName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtCspName.Size = new System.Drawing.Size(553, 20);
             this.txtCspName.TabIndex = 33;
@@ -321,7 +321,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.txtPassword.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtPassword.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtPassword.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtPassword.Size = new System.Drawing.Size(553, 20);
             this.txtPassword.TabIndex = 5;
@@ -346,8 +346,8 @@ namespace WelleNor.ActionSettingsUI2
             this.txtCertificateFile.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("txtCertificateFile.Settings.Buttons"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", null, null, true)});
-            this.txtCertificateFile.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.KeyFiles);
-            this.txtCertificateFile.Settings.ShowOpenButton = true;
+            this.txtCertificateFile.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.KeyFiles);
+            this.txtCertificateFile.Settings.UseFileDialog = true;
             this.txtCertificateFile.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtCertificateFile.Size = new System.Drawing.Size(553, 20);
             this.txtCertificateFile.TabIndex = 3;
@@ -389,7 +389,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtUsage.Name = "txtUsage";
             this.txtUsage.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.txtUsage.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtUsage.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtUsage.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtUsage.Size = new System.Drawing.Size(553, 20);
             this.txtUsage.TabIndex = 27;
@@ -413,7 +413,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtSha1Hash.Name = "txtSha1Hash";
             this.txtSha1Hash.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.txtSha1Hash.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtSha1Hash.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtSha1Hash.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtSha1Hash.Size = new System.Drawing.Size(553, 20);
             this.txtSha1Hash.TabIndex = 25;
@@ -437,7 +437,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtStoreName.Name = "txtStoreName";
             this.txtStoreName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.txtStoreName.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtStoreName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtStoreName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtStoreName.Size = new System.Drawing.Size(553, 20);
             this.txtStoreName.TabIndex = 23;
@@ -461,7 +461,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtRootSubjectName.Name = "txtRootSubjectName";
             this.txtRootSubjectName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.txtRootSubjectName.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtRootSubjectName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtRootSubjectName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtRootSubjectName.Size = new System.Drawing.Size(553, 20);
             this.txtRootSubjectName.TabIndex = 21;
@@ -486,7 +486,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtSubjectName.Name = "txtSubjectName";
             this.txtSubjectName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.txtSubjectName.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtSubjectName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtSubjectName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtSubjectName.Size = new System.Drawing.Size(553, 20);
             this.txtSubjectName.TabIndex = 19;
@@ -510,7 +510,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtIssuerName.Name = "txtIssuerName";
             this.txtIssuerName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.txtIssuerName.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtIssuerName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtIssuerName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtIssuerName.Size = new System.Drawing.Size(553, 20);
             this.txtIssuerName.TabIndex = 17;
@@ -534,7 +534,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtUrl.Name = "txtUrl";
             this.txtUrl.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.txtUrl.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtUrl.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtUrl.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtUrl.Size = new System.Drawing.Size(553, 20);
             this.txtUrl.TabIndex = 15;
@@ -558,7 +558,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtDescription.Name = "txtDescription";
             this.txtDescription.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.txtDescription.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtDescription.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtDescription.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtDescription.Size = new System.Drawing.Size(553, 20);
             this.txtDescription.TabIndex = 13;
@@ -600,7 +600,7 @@ namespace WelleNor.ActionSettingsUI2
             this.txtCertTemplateName.Name = "txtCertTemplateName";
             this.txtCertTemplateName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.txtCertTemplateName.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
+            this.txtCertTemplateName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.txtCertTemplateName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtCertTemplateName.Size = new System.Drawing.Size(553, 20);
             this.txtCertTemplateName.TabIndex = 11;
@@ -625,8 +625,8 @@ namespace WelleNor.ActionSettingsUI2
             this.txtFileName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("txtFileName.Settings.Buttons"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject2, "", null, null, true)});
-            this.txtFileName.Settings.SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType.DotNetAssemblies);
-            this.txtFileName.Settings.ShowOpenButton = true;
+            this.txtFileName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.DotNetAssemblies);
+            this.txtFileName.Settings.UseFileDialog = true;
             this.txtFileName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.txtFileName.Size = new System.Drawing.Size(553, 20);
             this.txtFileName.TabIndex = 1;

@@ -235,7 +235,7 @@ namespace WelleNor.ActionSettingsUI2
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(63896)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", StringTable.ReadString(4240), null, true)});
             this.EditCatalogFile.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
-            this.EditCatalogFile.Settings.ShowFileOpenDialogOnButtonClick = true;
+            this.EditCatalogFile.Settings.UseFileDialog = true;
             this.EditCatalogFile.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.EditCatalogFile.Size = new System.Drawing.Size(539, 20);
             this.EditCatalogFile.TabIndex = 10;
@@ -283,7 +283,7 @@ namespace WelleNor.ActionSettingsUI2
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(49941)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject2, "", StringTable.ReadString(4240), null, true)});
             this.EditFileName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.KeyFiles);
-            this.EditFileName.Settings.ShowFileOpenDialogOnButtonClick = true;
+            this.EditFileName.Settings.UseFileDialog = true;
             this.EditFileName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.EditFileName.Size = new System.Drawing.Size(539, 20);
             this.EditFileName.TabIndex = 1;

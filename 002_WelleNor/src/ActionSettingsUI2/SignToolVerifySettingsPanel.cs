@@ -19,7 +19,7 @@ namespace WelleNor.ActionSettingsUI2
             // The cast uses "as", so a target that is not a SignToolVerify gives null and the
             // first assignment throws a NullReferenceException; the panel must only be bound to
             // that action type.
-            Actions.SignToolVerify action = this.ActionSettingsTarget as Actions.SignToolVerify;
+            Actions.SignToolVerify action = this.ActionSettings as Actions.SignToolVerify;
             action.quiet = CommonHelpers.GetValue(CheckQuiet);
             action.verbose = CommonHelpers.GetValue(CheckVerbose);
             action.fileName = CommonHelpers.GetValue(EditFileName);
@@ -42,7 +42,7 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateUIFromSettings()
         {
-            Actions.SignToolVerify action = this.ActionSettingsTarget as Actions.SignToolVerify;
+            Actions.SignToolVerify action = this.ActionSettings as Actions.SignToolVerify;
             CommonHelpers.SetValue(EditFileName, action.fileName);
             CommonHelpers.SetValue(CheckQuiet, action.quiet);
             CommonHelpers.SetValue(CheckVerbose, action.verbose);

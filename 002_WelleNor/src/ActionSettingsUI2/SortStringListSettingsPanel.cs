@@ -16,7 +16,7 @@ namespace WelleNor.ActionSettingsUI2
 			// the next line throws.
 			SortStringList settings = this.ActionSettings as SortStringList;
 			this.fileListEditor.ReadLines(settings.Files);
-			settings.SortType = this.sortTypeComboBox.ReadValue<SortType>();
+			settings.SortType = this.sortTypeComboBox.GetValue<SortType>();
 			// Only the ascending box is read; anything other than a checked ascending box,
 			// including neither box checked, is saved as descending. Both boxes share radio group
 			// 0, so checking one clears the other.

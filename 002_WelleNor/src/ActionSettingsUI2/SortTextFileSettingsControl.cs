@@ -136,7 +136,7 @@ public override void UpdateSettingsFromUI() {
 WelleNor.Actions.SortTextFile x = ActionSettings as WelleNor.Actions.SortTextFile;
 x.InputFile = inputFileEdit.Text;
 x.OutputFile = outputFileEdit.Text;
-x.SortType = this.sortTypeComboBox.GetSelectedValue<global::WelleNor.Actions.SortType>();
+x.SortType = this.sortTypeComboBox.GetValue<global::WelleNor.Actions.SortType>();
 // Any unchecked state is saved as Descending, since the two check edits share radio group 0 and
 // only Ascending is tested.
 x.SortOrder = ascendingCheckEdit.Checked ? global::WelleNor.Actions.SortOrder.Ascending : global::WelleNor.Actions.SortOrder.Descending;
@@ -145,7 +145,7 @@ public override void UpdateUIFromSettings() {
 WelleNor.Actions.SortTextFile x = ActionSettings as WelleNor.Actions.SortTextFile;
 inputFileEdit.Text = x.InputFile;
 outputFileEdit.Text = x.OutputFile;
-this.sortTypeComboBox.SetSelectedValue<global::WelleNor.Actions.SortType>(x.SortType);
+this.sortTypeComboBox.SetValue<global::WelleNor.Actions.SortType>(x.SortType);
 // Setting the other button checked clears this one through the shared radio group, so exactly one
 // stays selected.
 if (x.SortOrder == global::WelleNor.Actions.SortOrder.Ascending) ascendingCheckEdit.Checked = true;

@@ -16,9 +16,9 @@ namespace WelleNor.ActionSettingsUI2 {
         /// Called when underlying data should be updated from controls
         /// </summary>
         public override void UpdateSettingsFromUI() {
-            // ActionSettingsTarget must be a StringAction; with any other type the cast yields
+            // ActionSettings must be a StringAction; with any other type the cast yields
             // null, and the assignment below throws.
-            StringAction setting = ActionSettingsTarget as StringAction;
+            StringAction setting = ActionSettings as StringAction;
             setting.InputText = ceText.Text;
         }
 
@@ -26,7 +26,7 @@ namespace WelleNor.ActionSettingsUI2 {
         /// Called when the main controls should be updated from the underlying data
         /// </summary>
         public override void UpdateUIFromSettings() {
-            StringAction setting = ActionSettingsTarget as StringAction;
+            StringAction setting = ActionSettings as StringAction;
             // The whole InputText is shown unchanged, so the editor reflects exactly what is
             // stored.
             this.ceText.Text = setting.InputText;

@@ -47,7 +47,7 @@ using WelleNor.Actions;
         condition.caseSensitive = SingletonHolder039.Invoke(caseSensitive);
         // The checked items are combined into one RegexOptions flag value for the condition.
         condition.regexOptions = (RegexOptions)StaticHolder014.Invoke(regexOptions);
-        condition.matchMode = matchMode.GetSelectedValue<StringMatchMode>();
+        condition.matchMode = matchMode.GetValue<StringMatchMode>();
     }
 
     /// <summary>
@@ -59,7 +59,7 @@ using WelleNor.Actions;
         StaticHolder076.Invoke(matchText, condition.matchText);
         StaticHolder076.Invoke(searchText, condition.searchText);
         SageStore.Invoke(caseSensitive, condition.caseSensitive);
-        matchMode.SetSelectedValue<StringMatchMode>(condition.matchMode);
+        matchMode.SetValue<StringMatchMode>(condition.matchMode);
         // The regex-options list is filled with the RegexOptions values before the saved options
         // are applied, so the stored flags have items to select.
         Token119.Invoke(ReportLayouts.Invoke(regexOptions), TypeHandleResolver.Execute(typeof(RegexOptions).TypeHandle));
@@ -72,7 +72,7 @@ using WelleNor.Actions;
     private void UpdateControlStates() {
         // Only Regex mode uses regex options; every other mode uses case sensitivity instead, so
         // exactly one of the two controls is enabled.
-        bool isRegex = matchMode.GetSelectedValue<StringMatchMode>() == StringMatchMode.Regex;
+        bool isRegex = matchMode.GetValue<StringMatchMode>() == StringMatchMode.Regex;
         CheckStateSetter.Invoke(caseSensitive, !isRegex);
         CheckStateSetter.Invoke(regexOptions, isRegex);
     }

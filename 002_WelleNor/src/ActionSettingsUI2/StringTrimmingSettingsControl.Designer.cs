@@ -145,7 +145,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI()
         {
-            WelleNor.Actions.StringTrimming action = ActionSettingsTarget as WelleNor.Actions.StringTrimming;
+            WelleNor.Actions.StringTrimming action = ActionSettings as WelleNor.Actions.StringTrimming;
             action.trimStart = trimStart.Checked;
             action.trimEnd = trimEnd.Checked;
             action.trimChars = trimChars.Text;
@@ -154,7 +154,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateUIFromSettings()
         {
-            WelleNor.Actions.StringTrimming action = ActionSettingsTarget as WelleNor.Actions.StringTrimming;
+            WelleNor.Actions.StringTrimming action = ActionSettings as WelleNor.Actions.StringTrimming;
             trimEnd.Checked = action.trimEnd;
             trimStart.Checked = action.trimStart;
             trimChars.Text = action.trimChars;

@@ -44,7 +44,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // The "as" cast gives null when the target is not a SubVersionAction, so the next line
             // would throw; the panel must only be attached to that step type.
-            SubVersionAction action = ActionSettingsTarget as SubVersionAction;
+            SubVersionAction action = ActionSettings as SubVersionAction;
 
             // ConfigDirectory goes in as plain text, unlike the add and update panels, which keep
             // a list of paths.
@@ -53,7 +53,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI()
         {
-            SubVersionAction action = ActionSettingsTarget as SubVersionAction;
+            SubVersionAction action = ActionSettings as SubVersionAction;
 
             // The editor's whole text replaces ConfigDirectory, so clearing the list stores what
             // an empty editor reads back.

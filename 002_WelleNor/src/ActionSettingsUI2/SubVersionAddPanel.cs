@@ -31,14 +31,14 @@ namespace WelleNor.ActionSettingsUI2
         {
             // The "as" cast yields null for any other step type, and the next line would then
             // throw, so this panel needs a SubVersionAdd target.
-            SubVersionAdd action = ActionSettingsTarget as SubVersionAdd;
+            SubVersionAdd action = ActionSettings as SubVersionAdd;
 
             m_Working.SetText(action.paths);
         }
 
         public override void UpdateSettingsFromUI()
         {
-            SubVersionAdd action = ActionSettingsTarget as SubVersionAdd;
+            SubVersionAdd action = ActionSettings as SubVersionAdd;
 
             // The lines are read into the existing action.paths collection rather than assigned to
             // it, so the step keeps the same collection object.

@@ -52,7 +52,7 @@ namespace WelleNor.ActionSettingsUI2
             this.sourceFilenameEdit.Name = "sourceFilenameEdit";
             this.sourceFilenameEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)});
-            this.sourceFilenameEdit.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.sourceFilenameEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.sourceFilenameEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.sourceFilenameEdit.Size = new System.Drawing.Size(578, 20);
             this.sourceFilenameEdit.TabIndex = 5;
@@ -64,7 +64,7 @@ namespace WelleNor.ActionSettingsUI2
             this.destinationFilenameEdit.Name = "destinationFilenameEdit";
             this.destinationFilenameEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)});
-            this.destinationFilenameEdit.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.destinationFilenameEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.destinationFilenameEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.destinationFilenameEdit.Size = new System.Drawing.Size(164, 20);
             this.destinationFilenameEdit.TabIndex = 3;
@@ -78,7 +78,7 @@ namespace WelleNor.ActionSettingsUI2
             this.subversionWCDirEdit.Name = "subversionWCDirEdit";
             this.subversionWCDirEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)});
-            this.subversionWCDirEdit.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.subversionWCDirEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.subversionWCDirEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.subversionWCDirEdit.Size = new System.Drawing.Size(578, 20);
             this.subversionWCDirEdit.TabIndex = 1;

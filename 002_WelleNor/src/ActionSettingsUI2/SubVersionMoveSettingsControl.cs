@@ -20,7 +20,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // The "as" cast yields null when the target is not a SubVersionMove, so the next line
             // would then throw a NullReferenceException; the target must be set first.
-            SubVersionMove moveAction = ActionSettingsTarget as SubVersionMove;
+            SubVersionMove moveAction = ActionSettings as SubVersionMove;
             CommonHelpers.SetValue(sourceFilenameEdit, moveAction.sourceFilenameEdit);
             CommonHelpers.SetValue(subversionWCDirEdit, moveAction.subversionWCDirEdit);
             // Each control is paired with the action field of the same name, so sourceFilenameEdit
@@ -32,7 +32,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // Writes all three fields back; the same null rule applies if the target is another
             // action type.
-            SubVersionMove moveAction = ActionSettingsTarget as SubVersionMove;
+            SubVersionMove moveAction = ActionSettings as SubVersionMove;
             moveAction.sourceFilenameEdit = CommonHelpers.GetValue(sourceFilenameEdit);
             moveAction.subversionWCDirEdit = CommonHelpers.GetValue(subversionWCDirEdit);
             moveAction.destinationFilenameEdit = CommonHelpers.GetValue(destinationFilenameEdit);

@@ -72,7 +72,7 @@ namespace WelleNor.ActionSettingsUI2
             this.textEditCache.Name = "textEditCache";
             this.textEditCache.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.textEditCache.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.textEditCache.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.textEditCache.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.textEditCache.Size = new System.Drawing.Size(266, 20);
             this.textEditCache.TabIndex = 2;
@@ -85,7 +85,7 @@ namespace WelleNor.ActionSettingsUI2
             this.textSrc.Name = "textSrc";
             this.textSrc.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.textSrc.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.textSrc.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.textSrc.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.textSrc.Settings.ReadOnly = true;
             this.textSrc.Size = new System.Drawing.Size(266, 20);

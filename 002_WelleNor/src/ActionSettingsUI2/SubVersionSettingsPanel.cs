@@ -21,7 +21,7 @@ namespace WelleNor.ActionSettingsUI2
 {
     /// <summary>
     /// Settings panel for the SubVersionAction step. The base class hands it the step through
-    /// ActionSettingsTarget, then calls UpdateUIFromSettings to fill the controls and
+    /// ActionSettings, then calls UpdateUIFromSettings to fill the controls and
     /// UpdateSettingsFromUI to store them.
     /// </summary>
     internal sealed class SubVersionSettingsPanel : ActionSettingsControl
@@ -230,7 +230,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editProxyUser.Name = "editProxyUser";
             this.editProxyUser.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.editProxyUser.Settings.Filter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editProxyUser.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editProxyUser.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editProxyUser.Size = new System.Drawing.Size(656, 20);
             this.editProxyUser.TabIndex = 9;
@@ -244,7 +244,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editProxyHost.Name = "editProxyHost";
             this.editProxyHost.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.editProxyHost.Settings.Filter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editProxyHost.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editProxyHost.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editProxyHost.Size = new System.Drawing.Size(656, 20);
             this.editProxyHost.TabIndex = 7;
@@ -258,7 +258,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editPassword.Name = "editPassword";
             this.editPassword.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.editPassword.Settings.Filter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editPassword.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editPassword.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editPassword.Size = new System.Drawing.Size(656, 20);
             this.editPassword.TabIndex = 5;
@@ -272,7 +272,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editUserName.Name = "editUserName";
             this.editUserName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.editUserName.Settings.Filter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editUserName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editUserName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editUserName.Size = new System.Drawing.Size(656, 20);
             this.editUserName.TabIndex = 3;
@@ -286,7 +286,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editRevision.Name = "editRevision";
             this.editRevision.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.editRevision.Settings.Filter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editRevision.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editRevision.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editRevision.Size = new System.Drawing.Size(656, 20);
             this.editRevision.TabIndex = 1;
@@ -492,15 +492,15 @@ namespace WelleNor.ActionSettingsUI2
         }
 
         /// <summary>
-        /// Copies the stored step settings into the controls. Call it after ActionSettingsTarget is
+        /// Copies the stored step settings into the controls. Call it after ActionSettings is
         /// set and after InitializeComponent has created the controls.
         /// </summary>
         public override void UpdateUIFromSettings()
         {
-            // ActionSettingsTarget must be a SubVersionAction before this runs. The "as" cast
+            // ActionSettings must be a SubVersionAction before this runs. The "as" cast
             // yields null for any other type or for null, and the first property read below then
             // throws a NullReferenceException.
-            WelleNor.Actions.SubVersionAction subversionAction = this.ActionSettingsTarget as WelleNor.Actions.SubVersionAction;
+            WelleNor.Actions.SubVersionAction subversionAction = this.ActionSettings as WelleNor.Actions.SubVersionAction;
             
             // Each field is read exactly once, in the same order as UpdateSettingsFromUI writes
             // them back. When a setting is added or removed, change both lists together so that
@@ -534,7 +534,7 @@ namespace WelleNor.ActionSettingsUI2
         public override void UpdateSettingsFromUI() {
             // This carries the same precondition as UpdateUIFromSettings: the target must be a
             // SubVersionAction, or the first assignment throws.
-            WelleNor.Actions.SubVersionAction subversionAction = this.ActionSettingsTarget as WelleNor.Actions.SubVersionAction;
+            WelleNor.Actions.SubVersionAction subversionAction = this.ActionSettings as WelleNor.Actions.SubVersionAction;
             // Every control's current value overwrites the stored property, including values the
             // user never touched. A control left out of this list keeps its old stored value no
             // matter what the UI shows.

@@ -163,7 +163,7 @@ namespace WelleNor.ActionSettingsUI2
             this.SubVersionEXEEdit.Name = "SubVersionEXEEdit";
             this.SubVersionEXEEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.SubVersionEXEEdit.Settings.BrowseButtonFileDialogType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.SubVersionEXEEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.SubVersionEXEEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.SubVersionEXEEdit.Size = new System.Drawing.Size(206, 20);
             this.SubVersionEXEEdit.TabIndex = 8;
@@ -178,7 +178,7 @@ namespace WelleNor.ActionSettingsUI2
             this.BackupUsernameEdit.Name = "BackupUsernameEdit";
             this.BackupUsernameEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.BackupUsernameEdit.Settings.BrowseButtonFileDialogType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.BackupUsernameEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.BackupUsernameEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.BackupUsernameEdit.Size = new System.Drawing.Size(561, 20);
             this.BackupUsernameEdit.TabIndex = 2;
@@ -193,7 +193,7 @@ namespace WelleNor.ActionSettingsUI2
             this.WorkingDirectoryEdit.Name = "WorkingDirectoryEdit";
             this.WorkingDirectoryEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.WorkingDirectoryEdit.Settings.BrowseButtonFileDialogType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.WorkingDirectoryEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.WorkingDirectoryEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.WorkingDirectoryEdit.Size = new System.Drawing.Size(561, 20);
             this.WorkingDirectoryEdit.TabIndex = 4;
@@ -208,7 +208,7 @@ namespace WelleNor.ActionSettingsUI2
             this.BackupFilePasswordEdit.Name = "BackupFilePasswordEdit";
             this.BackupFilePasswordEdit.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.BackupFilePasswordEdit.Settings.BrowseButtonFileDialogType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.BackupFilePasswordEdit.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.BackupFilePasswordEdit.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.BackupFilePasswordEdit.Size = new System.Drawing.Size(561, 20);
             this.BackupFilePasswordEdit.TabIndex = 6;

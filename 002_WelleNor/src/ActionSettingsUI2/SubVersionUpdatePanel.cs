@@ -34,7 +34,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // The "as" cast gives null for any other step type, so both following lines would
             // throw; the target must be a SubVersionUpdate.
-            SubVersionUpdate action = ActionSettingsTarget as SubVersionUpdate;
+            SubVersionUpdate action = ActionSettings as SubVersionUpdate;
 
             m_Working.SetText(action.paths);
             // CommonHelpers moves the target path into the popup editor, while the file list gets
@@ -44,7 +44,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI()
         {
-            SubVersionUpdate action = ActionSettingsTarget as SubVersionUpdate;
+            SubVersionUpdate action = ActionSettings as SubVersionUpdate;
 
             // Paths are read into the existing collection; the target path is then stored as a
             // plain value.
@@ -96,7 +96,7 @@ namespace WelleNor.ActionSettingsUI2
             this.m_txtRev.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             // The target path picker offers all file types, the same filter the file list uses.
-            this.m_txtRev.Properties.SetFileFilter(FileFilterType.AllFiles);
+            this.m_txtRev.Settings.SetFileFilter(FileFilterType.AllFiles);
             this.m_txtRev.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.m_txtRev.Size = new System.Drawing.Size(164, 20);
             this.m_txtRev.TabIndex = 3;

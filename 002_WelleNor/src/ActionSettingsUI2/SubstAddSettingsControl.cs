@@ -74,7 +74,7 @@ namespace WelleNor.ActionSettingsUI2
             this.driveValue.Name = "buttonEdit3";
             this.driveValue.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.driveValue.Settings.SetFileFilterType(FileFilterType.AllFiles);
+            this.driveValue.Settings.SetFileFilter(FileFilterType.AllFiles);
             this.driveValue.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.driveValue.Size = new System.Drawing.Size(403, 20);
             this.driveValue.TabIndex = 1;
@@ -90,8 +90,8 @@ namespace WelleNor.ActionSettingsUI2
             this.pathValue.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("buttonEdit2.Properties.Buttons1.Image"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", "pathBrowseButton", null, true)});
-            this.pathValue.Settings.SetFileFilterType(FileFilterType.AllFiles);
-            this.pathValue.Settings.VerifyPresence = true;
+            this.pathValue.Settings.SetFileFilter(FileFilterType.AllFiles);
+            this.pathValue.Settings.CheckFileExists = true;
             this.pathValue.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.pathValue.Size = new System.Drawing.Size(574, 20);
             this.pathValue.TabIndex = 7;

@@ -161,7 +161,7 @@ namespace WelleNor.ActionSettingsUI2 {
 			cmdLogin.Name = "cmdLogin";
 			cmdLogin.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-			cmdLogin.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			cmdLogin.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			cmdLogin.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			cmdLogin.Size = new System.Drawing.Size(602, 20);
 			cmdLogin.TabIndex = 16;
@@ -175,7 +175,7 @@ namespace WelleNor.ActionSettingsUI2 {
 			cmdRepoBrowse.Name = "cmdRepoBrowse";
 			cmdRepoBrowse.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-			cmdRepoBrowse.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			cmdRepoBrowse.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			cmdRepoBrowse.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			cmdRepoBrowse.Size = new System.Drawing.Size(602, 20);
 			cmdRepoBrowse.TabIndex = 14;
@@ -189,7 +189,7 @@ namespace WelleNor.ActionSettingsUI2 {
 			cmdUpdateFolder.Name = "cmdUpdateFolder";
 			cmdUpdateFolder.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-			cmdUpdateFolder.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			cmdUpdateFolder.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			cmdUpdateFolder.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			cmdUpdateFolder.Size = new System.Drawing.Size(602, 20);
 			cmdUpdateFolder.TabIndex = 12;
@@ -203,7 +203,7 @@ namespace WelleNor.ActionSettingsUI2 {
 			cmdCheckoutFolder.Name = "cmdCheckoutFolder";
 			cmdCheckoutFolder.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-			cmdCheckoutFolder.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			cmdCheckoutFolder.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			cmdCheckoutFolder.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			cmdCheckoutFolder.Size = new System.Drawing.Size(602, 20);
 			cmdCheckoutFolder.TabIndex = 10;
@@ -217,7 +217,7 @@ namespace WelleNor.ActionSettingsUI2 {
 			cmdRepoUpdate.Name = "cmdRepoUpdate";
 			cmdRepoUpdate.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
-			cmdRepoUpdate.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			cmdRepoUpdate.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			cmdRepoUpdate.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			cmdRepoUpdate.Size = new System.Drawing.Size(602, 20);
 			cmdRepoUpdate.TabIndex = 8;

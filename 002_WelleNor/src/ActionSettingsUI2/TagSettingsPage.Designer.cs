@@ -35,7 +35,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateUIFromSettings()
         {
-            WelleNor.Actions.MercurialTag handler = Action as WelleNor.Actions.MercurialTag;
+            WelleNor.Actions.MercurialTag handler = ActionSettings as WelleNor.Actions.MercurialTag;
 
             CommonHelpers.SetValue(editWorkingDir, handler.WorkingDirectory);
             CommonHelpers.SetValue(checkForce, handler.Force);
@@ -50,7 +50,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI()
         {
-            WelleNor.Actions.MercurialTag handler = Action as WelleNor.Actions.MercurialTag;
+            WelleNor.Actions.MercurialTag handler = ActionSettings as WelleNor.Actions.MercurialTag;
 
             handler.WorkingDirectory = CommonHelpers.GetValue(editWorkingDir);
             handler.Force = CommonHelpers.GetValue(checkForce);
@@ -126,7 +126,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editWorkingDir.Name = "editWorkingDir";
             this.editWorkingDir.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(unchecked((DevExpress.XtraEditors.Controls.ButtonPredefines)(-5)))});
-            this.editWorkingDir.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editWorkingDir.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editWorkingDir.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editWorkingDir.Size = new System.Drawing.Size(466, 20);
             this.editWorkingDir.TabIndex = 1;
@@ -156,7 +156,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editTagName.Name = "editTagName";
             this.editTagName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(unchecked((DevExpress.XtraEditors.Controls.ButtonPredefines)(-5)))});
-            this.editTagName.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editTagName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editTagName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editTagName.Size = new System.Drawing.Size(466, 20);
             this.editTagName.TabIndex = 3;
@@ -178,7 +178,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editRevision.Name = "editRevision";
             this.editRevision.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(unchecked((DevExpress.XtraEditors.Controls.ButtonPredefines)(-5)))});
-            this.editRevision.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editRevision.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editRevision.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editRevision.Size = new System.Drawing.Size(466, 20);
             this.editRevision.TabIndex = 5;
@@ -200,7 +200,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editUser.Name = "editUser";
             this.editUser.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(unchecked((DevExpress.XtraEditors.Controls.ButtonPredefines)(-5)))});
-            this.editUser.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editUser.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editUser.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editUser.Size = new System.Drawing.Size(466, 20);
             this.editUser.TabIndex = 7;
@@ -222,7 +222,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editDate.Name = "editDate";
             this.editDate.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(unchecked((DevExpress.XtraEditors.Controls.ButtonPredefines)(-5)))});
-            this.editDate.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editDate.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editDate.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editDate.Size = new System.Drawing.Size(466, 20);
             this.editDate.TabIndex = 9;
@@ -244,7 +244,7 @@ namespace WelleNor.ActionSettingsUI2
             this.editMessage.Name = "editMessage";
             this.editMessage.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(unchecked((DevExpress.XtraEditors.Controls.ButtonPredefines)(-5)))});
-            this.editMessage.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.editMessage.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.editMessage.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.editMessage.Size = new System.Drawing.Size(466, 20);
             this.editMessage.TabIndex = 11;

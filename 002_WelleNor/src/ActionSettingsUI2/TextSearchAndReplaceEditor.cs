@@ -99,8 +99,8 @@ namespace WelleNor.ActionSettingsUI2
 			ftbInFile.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
 			ftbInFile.Name = StringTable.ReadString(29617);
 			ftbInFile.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo), new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(46751)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", StringTable.ReadString(4240), null, true)});
-			ftbInFile.Settings.SetFilterType(FileFilterType.AllFiles);
-			ftbInFile.Settings.UseBrowseButton = true;
+			ftbInFile.Settings.SetFileFilter(FileFilterType.AllFiles);
+			ftbInFile.Settings.UseFileDialog = true;
 			ftbInFile.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			ftbInFile.Size = new System.Drawing.Size(586, 20);
 			ftbInFile.TabIndex = 1;
@@ -113,7 +113,7 @@ namespace WelleNor.ActionSettingsUI2
 			txtInVariable.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
 			txtInVariable.Name = StringTable.ReadString(46808);
 			txtInVariable.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			txtInVariable.Settings.SetFilterType(FileFilterType.AllFiles);
+			txtInVariable.Settings.SetFileFilter(FileFilterType.AllFiles);
 			txtInVariable.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			txtInVariable.Size = new System.Drawing.Size(586, 20);
 			txtInVariable.TabIndex = 3;
@@ -126,8 +126,8 @@ namespace WelleNor.ActionSettingsUI2
 			ftbOutFile.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
 			ftbOutFile.Name = StringTable.ReadString(33167);
 			ftbOutFile.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo), new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(46835)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject2, "", StringTable.ReadString(4240), null, true)});
-			ftbOutFile.Settings.SetFilterType(FileFilterType.AllFiles);
-			ftbOutFile.Settings.UseBrowseButton = true;
+			ftbOutFile.Settings.SetFileFilter(FileFilterType.AllFiles);
+			ftbOutFile.Settings.UseFileDialog = true;
 			ftbOutFile.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			ftbOutFile.Size = new System.Drawing.Size(586, 20);
 			ftbOutFile.TabIndex = 5;

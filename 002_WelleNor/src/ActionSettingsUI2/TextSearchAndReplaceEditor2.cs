@@ -24,7 +24,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override void UpdateUIFromSettings()
 		{
-			var settings = Settings as TextSearchAndReplace;
+			var settings = ActionSettings as TextSearchAndReplace;
 
 			searchText.SetText(settings.SearchText);
 			replacementText.SetText(settings.ReplacementText);
@@ -41,7 +41,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override void UpdateSettingsFromUI()
 		{
-			var settings = Settings as TextSearchAndReplace;
+			var settings = ActionSettings as TextSearchAndReplace;
 
 			settings.SearchText = searchText.ReadText();
 			settings.ReplacementText = replacementText.ReadText();

@@ -71,12 +71,12 @@ namespace WelleNor.ActionSettingsUI2 {
         }
 
         internal override void SaveState() {
-            EditState.Value = ValueEdit.EditValue;
+            EditState.defaultValue = ValueEdit.EditValue;
         }
 
         internal override void RestoreState() {
-            ValueEdit.Text = EditState.Value != null ? EditState.Value.ToString() : null;
-            LabelControl.Text = EditState.Caption;
+            ValueEdit.Text = EditState.defaultValue != null ? EditState.defaultValue.ToString() : null;
+            LabelControl.Text = EditState.variableName;
         }
     }
 

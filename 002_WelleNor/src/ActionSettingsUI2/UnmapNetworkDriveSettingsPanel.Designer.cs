@@ -69,7 +69,7 @@ namespace WelleNor.ActionSettingsUI2 {
             this.DriveLetterTextBox.Name = "DriveLetterTextBox";
             this.DriveLetterTextBox.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.DriveLetterTextBox.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.DriveLetterTextBox.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.DriveLetterTextBox.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.DriveLetterTextBox.Size = new System.Drawing.Size(406, 20);
             this.DriveLetterTextBox.TabIndex = 1;

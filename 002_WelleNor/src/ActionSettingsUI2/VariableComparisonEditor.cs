@@ -56,7 +56,7 @@ namespace WelleNor.ActionSettingsUI2 {
             this.variableName.Name = StringTable.ReadString(42242);
             this.variableName.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
                         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.variableName.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.variableName.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.variableName.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.variableName.Size = new System.Drawing.Size(445, 20);
             this.variableName.TabIndex = 2;
@@ -88,7 +88,7 @@ namespace WelleNor.ActionSettingsUI2 {
             this.compareValue.Name = StringTable.ReadString(42361);
             this.compareValue.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
                         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.compareValue.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.compareValue.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.compareValue.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.compareValue.Size = new System.Drawing.Size(446, 20);
             this.compareValue.TabIndex = 5;
@@ -144,22 +144,22 @@ namespace WelleNor.ActionSettingsUI2 {
             base.UpdateSettingsFromUI();
             // An "as" cast: if the target is not a VariableComparison, settings is null and the
             // next line throws NullReferenceException.
-            WelleNor.Actions.VariableComparison settings = this.ActionSettingsTarget as WelleNor.Actions.VariableComparison;
+            WelleNor.Actions.VariableComparison settings = this.ActionSettings as WelleNor.Actions.VariableComparison;
             settings.variableName = this.variableName.Text;
             settings.compareValue = this.compareValue.Text;
             settings.ignoreCase = this.ignoreCase.Checked;
             // The type argument must match the one used in SetSelectedValue below.
-            settings.comparisonOperator = this.comparisonOperator.GetSelectedValue<WelleNor.Actions.ComparisonOperator>();
+            settings.comparisonOperator = this.comparisonOperator.GetValue<WelleNor.Actions.ComparisonOperator>();
         }
         
         public override void UpdateUIFromSettings() {
             base.UpdateUIFromSettings();
             // Same null case as above if the target is some other type.
-            WelleNor.Actions.VariableComparison settings = this.ActionSettingsTarget as WelleNor.Actions.VariableComparison;
+            WelleNor.Actions.VariableComparison settings = this.ActionSettings as WelleNor.Actions.VariableComparison;
             this.variableName.Text = settings.variableName;
             this.compareValue.Text = settings.compareValue;
             this.ignoreCase.Checked = settings.ignoreCase;
-            this.comparisonOperator.SetSelectedValue<WelleNor.Actions.ComparisonOperator>(settings.comparisonOperator);
+            this.comparisonOperator.SetValue<WelleNor.Actions.ComparisonOperator>(settings.comparisonOperator);
         }
     }
 }

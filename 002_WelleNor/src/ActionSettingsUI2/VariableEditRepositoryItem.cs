@@ -136,8 +136,74 @@ namespace WelleNor.ActionSettingsUI2 {
             return fileFilterType;
         }
 
-        public void SetFileFilterType(WelleNor.ActionSettingsUI.FileFilterType filterType) {
+        public void SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType filterType) {
             fileFilterType = filterType;
+        }
+
+        /// <summary>
+        /// The browse button opens a file dialog.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool UseFileDialog { get; set; }
+
+        /// <summary>
+        /// The browse button picks a folder rather than a file.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool IsFolderPicker { get; set; }
+
+        /// <summary>
+        /// Several paths may be picked at once.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool MultiSelect { get; set; }
+
+        /// <summary>
+        /// The path names a file to be written, so the dialog is a save dialog.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool SaveDialog { get; set; }
+
+        /// <summary>
+        /// A picked file must exist.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool CheckFileExists { get; set; }
+
+        [DefaultValue(false)]
+        public bool ReadOnlyTextBox { get; set; }
+
+        [DefaultValue(false)]
+        public bool ShowPaths { get; set; }
+
+        [DefaultValue(false)]
+        public bool txtSettingsEnumerationAllowed { get; set; }
+
+        [DefaultValue(false)]
+        public bool TypeFilterLock { get; set; }
+
+        [DefaultValue(false)]
+        public bool ShowAllSpecificFilesInDropDown { get; set; }
+
+        [DefaultValue(false)]
+        public bool AllowVariables { get; set; }
+
+        [DefaultValue(false)]
+        public bool UseRegistryPaths { get; set; }
+
+        [DefaultValue(false)]
+        public bool ShowSettings { get; set; }
+
+        [DefaultValue(false)]
+        public bool CheckTargetCultureDirectories { get; set; }
+
+        /// <summary>
+        /// Recent values of this editor are kept under RecentFilesList.Key.
+        /// </summary>
+        public readonly RecentFiles RecentFilesList = new RecentFiles();
+
+        internal sealed class RecentFiles {
+            internal string Key;
         }
 
         [DefaultValue("")]

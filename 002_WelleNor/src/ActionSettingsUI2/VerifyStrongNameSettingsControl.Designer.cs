@@ -65,7 +65,7 @@ namespace WelleNor.ActionSettingsUI2 {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("A.VerifyAssemblyStrongName.c356756319095e453a6377f9e0466f1fc.ImageOptions.Image"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), appearanceButton, "", "A.VerifyAssemblyStrongName.c356756319095e453a6377f9e0466f1fc.Button", null, true)});
             this.pathAssemblyFile.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.DotNetAssemblies);
-            this.pathAssemblyFile.Settings.AllowBrowse = true;
+            this.pathAssemblyFile.Settings.UseFileDialog = true;
             this.pathAssemblyFile.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.pathAssemblyFile.Size = new System.Drawing.Size(483, 20);
             this.pathAssemblyFile.TabIndex = 1;

@@ -20,7 +20,7 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// The cast uses "as", so a target of another type yields null and the assignments
 			// below throw NullReferenceException rather than an InvalidCastException.
-			WelleNor.Actions.VerifyAssemblyStrongName verifyAction = ActionSettingsTarget as WelleNor.Actions.VerifyAssemblyStrongName;
+			WelleNor.Actions.VerifyAssemblyStrongName verifyAction = ActionSettings as WelleNor.Actions.VerifyAssemblyStrongName;
 
 			// Copies each control into the action; the inverse of UpdateUIFromSettings, so a field
 			// added here must be added there too.
@@ -31,7 +31,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override void UpdateUIFromSettings()
 		{
-			WelleNor.Actions.VerifyAssemblyStrongName verifyAction = ActionSettingsTarget as WelleNor.Actions.VerifyAssemblyStrongName;
+			WelleNor.Actions.VerifyAssemblyStrongName verifyAction = ActionSettings as WelleNor.Actions.VerifyAssemblyStrongName;
 
 			CommonHelpers.SetValue(pathAssemblyFile, verifyAction.AssemblyFile);
 			CommonHelpers.SetValue(checkVerifySignature, verifyAction.VerifySignature);

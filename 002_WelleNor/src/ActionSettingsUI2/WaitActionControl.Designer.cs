@@ -106,7 +106,7 @@ namespace WelleNor.ActionSettingsUI2
             this.inputFileName_TextBox.Padding = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.inputFileName_TextBox.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.inputFileName_TextBox.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.inputFileName_TextBox.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.inputFileName_TextBox.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.inputFileName_TextBox.Size = new System.Drawing.Size(183, 20);
             this.inputFileName_TextBox.TabIndex = 1;
@@ -119,7 +119,7 @@ namespace WelleNor.ActionSettingsUI2
             this.condition_WildcardFilePath_TextBox.Padding = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.condition_WildcardFilePath_TextBox.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.condition_WildcardFilePath_TextBox.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.condition_WildcardFilePath_TextBox.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.condition_WildcardFilePath_TextBox.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.condition_WildcardFilePath_TextBox.Size = new System.Drawing.Size(183, 20);
             this.condition_WildcardFilePath_TextBox.TabIndex = 4;

@@ -28,7 +28,7 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         private void InitializeComponent()
         {
-            this.mercurialFileSpecEditor = new WelleNor.ActionSettingsUI.MercurialFileSpecEditor();
+            this.mercurialFileSpecEditor = new WelleNor.ActionSettingsUI.MercurialPatternEditor();
             this.SuspendLayout();
             // 
             // mercurialFileSpecEditor
@@ -55,6 +55,6 @@ namespace WelleNor.ActionSettingsUI2
 
         #endregion
 
-        private WelleNor.ActionSettingsUI.MercurialFileSpecEditor mercurialFileSpecEditor;
+        private WelleNor.ActionSettingsUI.MercurialPatternEditor mercurialFileSpecEditor;
     }
 }

@@ -48,7 +48,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // The target must be an SFTPDeleteDirectory. Otherwise 'as' yields null and the next
             // line throws NullReferenceException.
-            SFTPDeleteDirectory biatc = ActionSettingsTarget as SFTPDeleteDirectory;
+            SFTPDeleteDirectory biatc = ActionSettings as SFTPDeleteDirectory;
             biatc.SftpConnectionKey = connectionSelector2.GetValue();
             biatc.RemoteDirectoryPath = CommonHelpers.GetValue(pathEdit);
             // Each property here must read the same control that UpdateUIFromSettings writes it
@@ -66,7 +66,7 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateUIFromSettings()
         {
-            SFTPDeleteDirectory biatc = ActionSettingsTarget as SFTPDeleteDirectory;
+            SFTPDeleteDirectory biatc = ActionSettings as SFTPDeleteDirectory;
             connectionSelector2.SetValue(typeof(SFTPDefineConnection), biatc.SftpConnectionKey);
             CommonHelpers.SetValue(pathEdit, biatc.RemoteDirectoryPath);
             // Keep these pairs matched one to one with UpdateSettingsFromUI so a load followed by

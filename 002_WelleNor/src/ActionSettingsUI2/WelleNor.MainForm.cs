@@ -102,7 +102,7 @@ namespace WelleNor.ActionSettingsUI2
 
 					// Only cells raise a tip; any other hit on the tree leaves e.Info unset, so no
 					// tip is shown.
-					string tooltipText = CommonHelpers.Format(StringTable.ReadString(3751), new object[] { action.Name, action.Description });
+					string tooltipText = CommonHelpers.Format(StringTable.ReadString(3751), new object[] { action.Name, action.GetDescription() });
 
 					e.Info = new ToolTipControllerInfo(cellInfo, tooltipText);
 				}

@@ -197,7 +197,7 @@ namespace WelleNor
                     }
                 }
             }
-            WelleNor.Actions.Action e = ActionSettingsUI2.TansyRegistry.Call(d).GetResultAction();
+            WelleNor.Actions.Action e = ActionSettingsUI2.TansyRegistry.Call(d).GetSummary();
             // Exit code 0 means the result action passed, 1 means anything else, including an
             // aborted run.
             if (ActionSettingsUI2.Holder69.Call(e)) {

@@ -120,7 +120,7 @@ namespace WelleNor.ActionSettingsUI2
             // 
             this.assemblyPathEditor.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Close)});
-            this.assemblyPathEditor.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.assemblyPathEditor.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.assemblyPathEditor.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.assemblyPathEditor.Size = new System.Drawing.Size(542, 20);
             this.assemblyPathEditor.TabIndex = 1;
@@ -154,7 +154,7 @@ namespace WelleNor.ActionSettingsUI2
             this.exclusionsEditor.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Close),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(43648)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, StringTable.ReadString(33807), StringTable.ReadString(4240), null, true)});
-            this.exclusionsEditor.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.exclusionsEditor.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.exclusionsEditor.Settings.MultiSelect = true;
             this.exclusionsEditor.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.exclusionsEditor.Size = new System.Drawing.Size(542, 20);
@@ -173,7 +173,7 @@ namespace WelleNor.ActionSettingsUI2
             this.reportPathEditor.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Close),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(43738)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject2, StringTable.ReadString(33807), StringTable.ReadString(4240), null, true)});
-            this.reportPathEditor.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+            this.reportPathEditor.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             this.reportPathEditor.Settings.MultiSelect = true;
             this.reportPathEditor.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.reportPathEditor.Size = new System.Drawing.Size(542, 20);
@@ -208,7 +208,7 @@ namespace WelleNor.ActionSettingsUI2
             this.categoryEditor.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Close),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(43896)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject3, StringTable.ReadString(33807), StringTable.ReadString(4240), null, true)});
-            this.categoryEditor.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.HtmlFiles;
+            this.categoryEditor.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.HtmlFiles);
             this.categoryEditor.Settings.MultiSelect = true;
             this.categoryEditor.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.categoryEditor.Size = new System.Drawing.Size(542, 20);
@@ -227,7 +227,7 @@ namespace WelleNor.ActionSettingsUI2
             this.frameworkEditor.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Close),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject(StringTable.ReadString(43990)))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject4, StringTable.ReadString(33807), StringTable.ReadString(4240), null, true)});
-            this.frameworkEditor.Settings.FileFilterType = WelleNor.ActionSettingsUI.FileFilterType.XmlFiles;
+            this.frameworkEditor.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.XmlFiles);
             this.frameworkEditor.Settings.MultiSelect = true;
             this.frameworkEditor.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
             this.frameworkEditor.Size = new System.Drawing.Size(542, 20);

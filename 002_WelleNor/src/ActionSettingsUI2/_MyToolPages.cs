@@ -222,14 +222,14 @@ namespace WelleNor.ActionSettingsUI2 {
         
         /// <summary>
         /// Saves the checkbox state into the edit state; RestoreState reads it back with a bool
-        /// cast, so Value must hold a bool.
+        /// cast, so defaultValue must hold a bool.
         /// </summary>
         internal override void SaveState() {
-            EditState.Value = SingletonHolder039.Invoke(this.checkEdit);
+            EditState.defaultValue = SingletonHolder039.Invoke(this.checkEdit);
         }
         
         internal override void RestoreState() {
-            SageStore.Invoke(this.checkEdit, (bool) EditState.Value);
+            SageStore.Invoke(this.checkEdit, (bool) EditState.defaultValue);
             // Enabling follows the stored state, so a disabled option shows as a disabled
             // checkbox.
             StaticHolder076.Invoke(this.checkEdit, EditState.Enabled);
@@ -268,8 +268,8 @@ namespace WelleNor.Actions {
         public DeleteFolder() {
         }
         
-        internal override void CreateSettingsPages(List<IActionSettingsPage> pages, ref int index) {
-            base.CreateSettingsPages(pages, ref index);
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int index) {
+            base.AddSettingsPages(pages, ref index);
             DataBinder.Invoke(pages, new DeleteFolderSettingsControl());
         }
         
@@ -311,7 +311,7 @@ namespace WelleNor.Actions {
                         ToolbarBuilder.Call(this, SingletonHolder0842.Call(StringTable.ReadString(0x1AC44), dir));
                     }
                     catch (Exception e) {
-                        return LogError(StringTable.ReadString(0x1AC65), new object[] { dir,
+                        return Error(StringTable.ReadString(0x1AC65), new object[] { dir,
                             StaticHolder136.Invoke(e) });
                     }
                 }
@@ -327,8 +327,8 @@ namespace WelleNor.Actions {
             return true;
         }
         
-        internal override void LoadXml(XmlNode node) {
-            base.LoadXml(node);
+        internal override void LoadFromXml(XmlNode node) {
+            base.LoadFromXml(node);
             deleteSubFolders = CommonHelpers.GetAttribute(node, 
                         deleteSubFolders, StringTable.ReadString(0x1ACCF));
             this.failIfNotExist = CommonHelpers.GetAttribute(node, this.failIfNotExist, StringTable.ReadString(0x104C9));
@@ -338,24 +338,24 @@ namespace WelleNor.Actions {
             CommonHelpers.CollectXmlValues(node, this.folders, StringTable.ReadString(0xD1D7), StringTable.ReadString(0xBE76));
         }
         
-        internal override void SaveXml(XmlNode node) {
-            base.SaveXml(node);
+        internal override void SaveToXml(XmlNode node) {
+            base.SaveToXml(node);
             XmlAttribute deleteSubFoldersAttribute = CommonHelpers.SetAttribute(node, this.deleteSubFolders, StringTable.ReadString(0x1ACCF));
             XmlAttribute recursiveAttribute = CommonHelpers.SetAttribute(node, this.recursive, StringTable.ReadString(0x6A4B));
             XmlAttribute failIfNotExistAttribute = CommonHelpers.SetAttribute(node, this.failIfNotExist, StringTable.ReadString(0x104C9));
             CommonHelpers.SetXmlAttributes(node, this.folders, StringTable.ReadString(0xD1D7), StringTable.ReadString(0xBE76));
         }
         
-        internal override string GetActionName() {
+        internal override string GetDisplayName() {
             return StringTable.ReadString(0x4F9F);
         }
         
-        internal override string GetCategoryName() {
+        internal override string GetCategory() {
             return StringTable.ReadString(0x1ACF0);
         }
         
-        internal override void AddRequiredFiles(List<string> files) {
-            base.AddRequiredFiles(files);
+        internal override void AddDependencies(List<string> files) {
+            base.AddDependencies(files);
             ListAdder.Invoke(files, StringTable.ReadString(0xD1A5));
         }
         

@@ -132,7 +132,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.extraPathEditor.Name = StringTable.ReadString(44607);
 			this.extraPathEditor.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 						new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)});
-			this.extraPathEditor.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			this.extraPathEditor.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			this.extraPathEditor.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.extraPathEditor.Size = new System.Drawing.Size(219, 20);
 			this.extraPathEditor.TabIndex = 8;
@@ -180,7 +180,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.argumentsEditor.Name = StringTable.ReadString(32960);
 			this.argumentsEditor.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 						new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph)});
-			this.argumentsEditor.Settings.FileFilter = WelleNor.ActionSettingsUI.FileFilterType.AllFiles;
+			this.argumentsEditor.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
 			this.argumentsEditor.Settings.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.argumentsEditor.Size = new System.Drawing.Size(567, 20);
 			this.argumentsEditor.TabIndex = 4;

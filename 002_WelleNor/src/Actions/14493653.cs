@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Xml;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -37,7 +38,7 @@ string GetDisplayName
 internal 
 override 
 string 
-GetDescription(
+GetTooltip(
 )
  
 {
@@ -46,7 +47,7 @@ return
 "Retry: Retry an inner action until it runs without exceptions, at which point things continue as normal.";   }
   internal 
 override string 
-GetFormattedLabel
+GetDescription
 (
 )
 { 
@@ -215,32 +216,30 @@ GetIterationTypeName
  
  
     internal 
-override bool RunWithRetries
-(
-)
+override bool Execute()
 {
     uint pauseBetweenTriesValue=0;
     
-// When EvalArgs is off the pause stays 0, so the tries run back to back.
-if(EvalArgs)
+// Without a pause value the pause stays 0, so the tries run back to back.
+if(PauseBetweenTriesValue != null)
 {
 try{
         pauseBetweenTriesValue=
-         this.Evaluator.EvalUInt
+         ConnectionLookup.TryParseUInt32
          (
-ArgumentExpression);
+Convert.ToString(PauseBetweenTriesValue));
 }catch(Exception 
 e)
 { 
   return 
-  HandleError("Couldn't evaluate the page \"pause between tries\" as a number: "+CommonHelpers.FlattenExceptionMessages(e
+  Error("Couldn't evaluate the page \"pause between tries\" as a number: "+CommonHelpers.FlattenExceptionMessages(e
   )
 )
 ;
 }
 }
      // Tells the base iterator how many iterations to expect, which is the full MaxTries value.
-     AddedIterationsFromSubclass=
+     m_iterationCount=
    this.MaxTriesValue
 ;
             
@@ -268,7 +267,7 @@ e)
 ;
     // Any failure other than ActionFailedException is not caught here and ends the loop at once,
     // with no further tries.
-    SubclassExecuteChildren(                          true)
+    ExecuteChildren(                          true)
 ;
     return 
 true
@@ -279,10 +278,9 @@ ActionFailedException)
 {
    // The result is reset to Running after each failed try so the next try starts from a running
    // state.
-   CurrentResult =   ActionResult.Running
+   Result =   ActionResult.Running
                  ;
-            this.WriteToLog
-(string.Format("Retry {0} failed. Trying again.",
+            this.Log(string.Format("Retry {0} failed. Trying again.",
       (i+ 
  1)
  

@@ -20,7 +20,7 @@ namespace WelleNor.Actions
             
         }
 
-        internal override string GetDescription()
+        internal override string GetCategory()
         {
             return Resources.Build_Manipulation__Folder;
         }
@@ -43,10 +43,10 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            // Logs the group at its own log level before its children are checked.
-            GetLogger().MechanicalAction("Action Group: ", this.LogLevel);
+            // Logs the group at the Detail level before its children run.
+            Log("Action Group: ", LogMessageType.Detail);
             // always check since sub-actions might need to be postpone-checked.
-            CheckApplicableActions(true);
+            ExecuteChildren(true);
             // Always reports success; the group itself does no work beyond its children.
             return true;
         }

@@ -18,6 +18,11 @@ namespace WelleNor.Actions
 
         internal List<Action> items = new List<Action>();
 
+        /// <summary>
+        /// The build that runs the list; set when a build runs it, null before.
+        /// </summary>
+        internal BuildManager ExecutionManager;
+
         //Enumerates all actions including nested ones
         internal IEnumerable<Action> EnumerateAllActions()
         {
@@ -59,7 +64,7 @@ namespace WelleNor.Actions
             // holding action as parent.
             for (int i = 0; i < Count; i++)
             {
-                this[i].ParentAction = parentAction;
+                this[i].Parent = parentAction;
 
                 // With three actions, the first has no previous action and the last has no next
                 // action. The middle one links to both.
@@ -129,15 +134,17 @@ namespace WelleNor.Actions
         {
             // Nested lists take the parent collection from the action that holds them. That way,
             // actions at any depth point to the same collection as their holder.
-            item.RootProject = Project;
+            item.Project = Project;
             if (this is ChildActionList)
             {
                 ChildActionList c = this as ChildActionList;
+                item.Project = c.ParentAction.Project;
                 item.ParentCollection = c.ParentAction.ParentCollection;
             }
             else if (this is ConditionActionList)
             {
                 ConditionActionList c = this as ConditionActionList;
+                item.Project = c.parentAction.Project;
                 item.ParentCollection = c.parentAction.ParentCollection;
             }
             else item.ParentCollection = this as ProjectActionList;
@@ -212,8 +219,8 @@ namespace WelleNor.Actions
     [ParameterAttribute]
     public sealed class ProjectActionList : ActionListBase, IRecordSource, IImageSource
     {
-        internal string DisplayName; //Name of project list
-        internal string ProjectGuid; //GUID of project list
+        internal string Name; //Name of project list
+        internal string ActionListID; //GUID of project list
 
         internal BuildProjectHandle ProjectSettings = new BuildProjectHandle();
 
@@ -224,34 +231,34 @@ namespace WelleNor.Actions
         /// LoadSettings runs.
         /// </summary>
         internal ProjectActionList(string name) {
-            this.DisplayName = name;
-            ProjectGuid = CommonHelpers.GetNewGuid();
+            this.Name = name;
+            ActionListID = CommonHelpers.NewId();
         }
 
-        public override string ToString() { return DisplayName; }
+        public override string ToString() { return Name; }
 
         internal override void SaveSettings(XmlNode node) {
             base.SaveSettings(node);
-            CommonHelpers.SaveList(node, this);
-            XmlAttribute attrbName = CommonHelpers.SetAttribute(node, DisplayName, EngineConsts.xmlAttributeName);
-            XmlAttribute attrbId = CommonHelpers.SetAttribute(node, ProjectGuid, EngineConsts.xmlAttributeGuid);
-            CommonHelpers.SaveSubNode(node, ProjectSettings, EngineConsts.xmlNodeActionWithSettings);
+            CommonHelpers.SaveChildren(node, this);
+            XmlAttribute attrbName = CommonHelpers.SetAttribute(node, Name, EngineConsts.xmlAttributeName);
+            XmlAttribute attrbId = CommonHelpers.SetAttribute(node, ActionListID, EngineConsts.xmlAttributeGuid);
+            CommonHelpers.WriteObject(node, ProjectSettings, EngineConsts.xmlNodeActionWithSettings);
         }
 
         internal override void LoadSettings(XmlNode node) {
             base.LoadSettings(node);
             LoadActions(node);
             // The current value serves as the default when the attribute is missing.
-            DisplayName = CommonHelpers.GetAttribute(node, DisplayName, EngineConsts.xmlAttributeName);
-            ProjectGuid = CommonHelpers.GetAttribute(node, ProjectGuid, EngineConsts.xmlAttributeGuid);
+            Name = CommonHelpers.GetAttribute(node, Name, EngineConsts.xmlAttributeName);
+            ActionListID = CommonHelpers.GetAttribute(node, ActionListID, EngineConsts.xmlAttributeGuid);
             // A missing or empty GUID is replaced, so every loaded project ends up with an
             // identifier.
-            if (CommonHelpers.IsNullOrEmpty(ProjectGuid)) ProjectGuid = Guid.NewGuid().ToString(StringTable.ReadString(39113));
-            CommonHelpers.LoadSubNode(node, (ISettingsPersistable)ProjectSettings, EngineConsts.xmlNodeActionWithSettings);
+            if (CommonHelpers.IsNullOrEmpty(ActionListID)) ActionListID = Guid.NewGuid().ToString(StringTable.ReadString(39113));
+            CommonHelpers.ReadObject(node, (ISettingsPersistable)ProjectSettings, EngineConsts.xmlNodeActionWithSettings);
         }
 
         internal override void CopyFrom(ActionListBase a, bool withActid) {
-            // Only actions and project settings are copied. DisplayName and ProjectGuid stay
+            // Only actions and project settings are copied. Name and ActionListID stay
             // unchanged.
             base.CopyFrom(a, withActid);
             ProjectActionList p = a as ProjectActionList;
@@ -263,7 +270,7 @@ namespace WelleNor.Actions
         BuildProjectHandle IRecordSource.GetRecord() { return ProjectSettings; }
         PriorityLevel IRecordSource.GetSummary() { return PriorityLevel.High; }
         string IRecordSource.GetName() {
-            return String.Format(EngineConsts.langProject__0_, DisplayName);
+            return String.Format(EngineConsts.langProject__0_, Name);
         }
         string IRecordSource.GetDescription() { return StringTable.ReadString(4856); }
         string IRecordSource.GetTitle() { return StringTable.ReadString(14873); }

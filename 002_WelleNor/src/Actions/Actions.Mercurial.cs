@@ -14,9 +14,9 @@ namespace WelleNor.Actions {
         internal string revision;
         internal bool includeRevision;
         public SubVersionSwitch() {}
-        internal override string GetDisplayName() { return StringTable.ReadString(20492); }
-        internal override string GetCommandName() { return StringTable.ReadString(68542); }
-        internal override string GetCommandLine() {
+        internal override string GetCategory() { return StringTable.ReadString(20492); }
+        internal override string GetDisplayName() { return StringTable.ReadString(68542); }
+        internal override string GetDescription() {
             // The revision form takes three arguments in the order url, revision, path; the other
             // form takes only url and path.
             if (includeRevision) return CommonHelpers.Format(StringTable.ReadString(68577), new object[] { repositoryUrl, revision, targetPath });
@@ -58,9 +58,9 @@ namespace WelleNor.Actions {
         /// Values are expanded in order: a fixed leading value, then the base settings, then the
         /// revision pair only when includeRevision is set, then target path and URL.
         /// </summary>
-        internal override void ValidateSettings() {
+        internal override void Prepare() {
             ExpandValue(StringTable.ReadString(68752));
-            base.ValidateSettings();
+            base.Prepare();
             if (includeRevision) {
                 ExpandValue(StringTable.ReadString(68765));
                 ExpandValue(revision);
@@ -80,9 +80,9 @@ namespace WelleNor.Actions {
         internal string branch;
         internal string fileName;
         public MercurialArchive() {}
-        internal override string GetCommandName() { return StringTable.ReadString(68786); }
-        internal override string GetCommandLine() { return CommonHelpers.Format(StringTable.ReadString(28954), new object[] {
-            GetCommandName(),
+        internal override string GetDisplayName() { return StringTable.ReadString(68786); }
+        internal override string GetDescription() { return CommonHelpers.Format(StringTable.ReadString(28954), new object[] {
+            GetDisplayName(),
             Repository,
             fileName } ); }
         /// <summary>
@@ -90,7 +90,7 @@ namespace WelleNor.Actions {
         /// </summary>
         internal override void Prepare() {
             base.Prepare();
-            AppendCommand();
+            ExpandAll();
             ExpandValue(StringTable.ReadString(68821));
             // force is added through AppendLog, unlike the string options, which go through
             // AppendExpanded.
@@ -111,9 +111,9 @@ namespace WelleNor.Actions {
             branch = other.branch;
             fileName = other.fileName;
         }
-        internal override void WriteXml(XmlNode node) {
-            base.WriteXml(node);
-            // Attribute names here must match those read in ReadXml so that a saved step loads
+        internal override void SaveToXml(XmlNode node) {
+            base.SaveToXml(node);
+            // Attribute names here must match those read in LoadFromXml so that a saved step loads
             // back with the same values.
             CommonHelpers.SetAttribute(node, force, StringTable.ReadString(68864));
             CommonHelpers.SetAttribute(node, source, StringTable.ReadString(68881));
@@ -121,8 +121,8 @@ namespace WelleNor.Actions {
             CommonHelpers.SetAttribute(node, branch, StringTable.ReadString(68894));
             CommonHelpers.SetAttribute(node, fileName, StringTable.ReadString(28492));
         }
-        internal override void ReadXml(XmlNode node) {
-            base.ReadXml(node);
+        internal override void LoadFromXml(XmlNode node) {
+            base.LoadFromXml(node);
             // Each field's current value is the fallback when its attribute is missing from the
             // XML.
             force = CommonHelpers.GetAttribute(node, force, StringTable.ReadString(68864));
@@ -144,9 +144,9 @@ namespace WelleNor.Actions {
         internal string bundleFile;
         internal bool update;
         public MercurialUnbundle() {}
-        internal override string GetCommandName() { return StringTable.ReadString(68917); }
-        internal override string GetCommandLine() { return CommonHelpers.Format(StringTable.ReadString(68954), new object[] {
-            GetCommandName(),
+        internal override string GetDisplayName() { return StringTable.ReadString(68917); }
+        internal override string GetDescription() { return CommonHelpers.Format(StringTable.ReadString(68954), new object[] {
+            GetDisplayName(),
             Repository,
             bundleFile } ); }
         internal override void CopyFrom(Action action) {
@@ -157,14 +157,14 @@ namespace WelleNor.Actions {
             update = other.update;
             bundleFile = other.bundleFile;
         }
-        internal override void ReadXml(System.Xml.XmlNode node) {
-            base.ReadXml(node);
+        internal override void LoadFromXml(System.Xml.XmlNode node) {
+            base.LoadFromXml(node);
             // An attribute missing from the XML keeps the field's current value.
             bundleFile = CommonHelpers.GetAttribute(node, bundleFile, StringTable.ReadString(68995));
             update = CommonHelpers.GetAttribute(node, update, StringTable.ReadString(31070));
         }
-        internal override void WriteXml(XmlNode node) {
-            base.WriteXml(node);
+        internal override void SaveToXml(XmlNode node) {
+            base.SaveToXml(node);
             CommonHelpers.SetAttribute(node, bundleFile, StringTable.ReadString(68995));
             CommonHelpers.SetAttribute(node, update, StringTable.ReadString(31070));
         }
@@ -172,7 +172,7 @@ namespace WelleNor.Actions {
             base.Prepare();
             // The command goes first, then the fixed value and the update option, and the bundle
             // file last.
-            AppendCommand();
+            ExpandAll();
             ExpandValue(StringTable.ReadString(69016));
             AppendLog(StringTable.ReadString(69033), update);
             ExpandValue(bundleFile);

@@ -5,6 +5,7 @@ using WelleNor.ActionSettingsUI2;
 using System.Xml;
 using System.Drawing;
 using System.IO;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -23,7 +24,7 @@ namespace WelleNor.Actions
         /// </summary>
         internal FileComparisonOptions ComparisonOptions = FileComparisonOptions.CompareFileContents;
 
-        internal override Image GetImage()
+        internal override Image GetIcon()
         {
             return Resources.FileCompare16x16;
         }
@@ -50,62 +51,62 @@ namespace WelleNor.Actions
         /// Assigning the resolved paths back to File1Path and File2Path means GetDescription and
         /// SaveToXml use the resolved form after an evaluation, not the text first entered.
         /// </summary>
-        internal override bool Evaluate()
+        internal override bool Execute()
         {
-            File1Path = HBProject.ResolveFileOrFolderName(GetProject(this), File1Path);
+            File1Path = HBProject.ResolveFileOrFolderName(Project, File1Path);
             // The emptiness check comes after resolution, so a path that resolves to nothing also
             // stops the step with the File1 error.
             if (CommonHelpers.IsNullOrEmpty(File1Path))
-                return SetFailed(Resources.AreFilesEqualFile1NotSet);
+                return Error(Resources.AreFilesEqualFile1NotSet);
 
-            File2Path = HBProject.ResolveFileOrFolderName(GetProject(this), File2Path);
+            File2Path = HBProject.ResolveFileOrFolderName(Project, File2Path);
             if (CommonHelpers.IsNullOrEmpty(File2Path))
-                return SetFailed(Resources.AreFilesEqualFile2NotSet);
+                return Error(Resources.AreFilesEqualFile2NotSet);
 
-            GetProject(this).LogMessage(Resources.AreFilesEqualFile1IsLabel + File1Path);
-            GetProject(this).LogMessage(Resources.AreFilesEqualFile2IsLabel + File2Path);
+            Log(Resources.AreFilesEqualFile1IsLabel + File1Path);
+            Log(Resources.AreFilesEqualFile2IsLabel + File2Path);
 
             // Timestamps are compared exactly as returned by File.GetLastWriteTime, so they must
             // match to the last tick to count as equal.
             if ((ComparisonOptions & FileComparisonOptions.CompareFileModifiedDate) != 0)
             {
-                GetProject(this).LogMessage(Resources.AreFilesEqualCheckingFileModified, LogMessageType.Detail);
+                Log(Resources.AreFilesEqualCheckingFileModified, LogMessageType.Detail);
                 DateTime t1 = File.GetLastWriteTime(File1Path);
                 DateTime t2 = File.GetLastWriteTime(File2Path);
 
-                GetProject(this).LogMessage(Resources.AreFilesEqualFile1ModifiedLabel + t1.ToString(), LogMessageType.Detail);
-                GetProject(this).LogMessage(Resources.AreFilesEqualFile2ModifiedLabel + t2.ToString(), LogMessageType.Detail);
+                Log(Resources.AreFilesEqualFile1ModifiedLabel + t1.ToString(), LogMessageType.Detail);
+                Log(Resources.AreFilesEqualFile2ModifiedLabel + t2.ToString(), LogMessageType.Detail);
 
                 if (t1 != t2)
                 {
-                    GetProject(this).LogMessage(Resources.AreFilesEqualNotModifiedSameDate);
+                    Log(Resources.AreFilesEqualNotModifiedSameDate);
                     return false;
                 }
-                GetProject(this).LogMessage(Resources.AreFilesEqualModifiedSameDate);
+                Log(Resources.AreFilesEqualModifiedSameDate);
             }
 
             if ((ComparisonOptions & FileComparisonOptions.CompareFileSize) != 0)
             {
-                GetProject(this).LogMessage(Resources.AreFilesEqualCheckingFileSize, LogMessageType.Detail);
+                Log(Resources.AreFilesEqualCheckingFileSize, LogMessageType.Detail);
                 // FileInfo.Length is read only for the logging and comparison below; a missing
                 // file throws here rather than failing the condition.
                 FileInfo fi1 = new FileInfo(File1Path);
                 FileInfo fi2 = new FileInfo(File2Path);
 
-                GetProject(this).LogMessage(Resources.AreFilesEqualFile1SizeLabel + fi1.Length.ToString(), LogMessageType.Detail);
-                GetProject(this).LogMessage(Resources.AreFilesEqualFile2SizeLabel + fi2.Length.ToString(), LogMessageType.Detail);
+                Log(Resources.AreFilesEqualFile1SizeLabel + fi1.Length.ToString(), LogMessageType.Detail);
+                Log(Resources.AreFilesEqualFile2SizeLabel + fi2.Length.ToString(), LogMessageType.Detail);
 
                 if (fi1.Length != fi2.Length)
                 {
-                    GetProject(this).LogMessage(Resources.AreFilesEqualSameSizeTestFailed);
+                    Log(Resources.AreFilesEqualSameSizeTestFailed);
                     return false;
                 }
-                GetProject(this).LogMessage(Resources.AreFilesEqualSameSizeTestPassed);
+                Log(Resources.AreFilesEqualSameSizeTestPassed);
             }
 
             if ((ComparisonOptions & FileComparisonOptions.CompareFileContents) != 0)
             {
-                GetProject(this).LogMessage(Resources.AreFilesEqualCheckingFileContents, LogMessageType.Detail);
+                Log(Resources.AreFilesEqualCheckingFileContents, LogMessageType.Detail);
                 // Both streams stay open until the contents result is known and are released on
                 // every return path.
                 using (FileStream s1 = File.OpenRead(File1Path))
@@ -115,10 +116,10 @@ namespace WelleNor.Actions
                     // checked before the read loop.
                     if (s1.Length != s2.Length)
                     {
-                        GetProject(this).LogMessage(Resources.AreFilesEqualFile1SizeLabel + s1.Length.ToString());
-                        GetProject(this).LogMessage(Resources.AreFilesEqualFile2SizeLabel + s2.Length.ToString());
+                        Log(Resources.AreFilesEqualFile1SizeLabel + s1.Length.ToString());
+                        Log(Resources.AreFilesEqualFile2SizeLabel + s2.Length.ToString());
 
-                        GetProject(this).LogMessage(Resources.AreFilesEqualSameSizeTestFailed);
+                        Log(Resources.AreFilesEqualSameSizeTestFailed);
                         return false;
                     }
 
@@ -137,7 +138,7 @@ namespace WelleNor.Actions
                         // Differing read counts end the comparison as not equal.
                         if(bytesread1 != bytesread2)
                         {
-                            GetProject(this).LogMessage(Resources.AreFilesEqualNotSameContents);
+                            Log(Resources.AreFilesEqualNotSameContents);
                             return false;
                         }
 
@@ -146,7 +147,7 @@ namespace WelleNor.Actions
                         {
                             if (buffer1[i] != buffer2[i])
                             {
-                                GetProject(this).LogMessage(Resources.AreFilesEqualNotSameContents);
+                                Log(Resources.AreFilesEqualNotSameContents);
                                 return false;
                             }
                         }
@@ -154,7 +155,7 @@ namespace WelleNor.Actions
                     }
                     while (bytesread1 >= buffer1.Length);
 
-                    GetProject(this).LogMessage(Resources.AreFilesEqualSameContents);
+                    Log(Resources.AreFilesEqualSameContents);
                 }
             }
             return true;
@@ -166,7 +167,7 @@ namespace WelleNor.Actions
             settings.Add(new AreFilesEqualSettingsControl());
         }
 
-        internal override string GetTitle()
+        internal override string GetDisplayName()
         {
             // This is returned as a fixed string, unlike the description, which is built from
             // Resources.
@@ -178,9 +179,9 @@ namespace WelleNor.Actions
             return (string.Format(Resources.AreFilesEqualInfoString, File1Path, File2Path));
         }
 
-        internal override void AddKeys(List<string> textlist)
+        internal override void AddDependencies(List<string> textlist)
         {
-            base.AddKeys(textlist);
+            base.AddDependencies(textlist);
             textlist.Add(Resources.AreFilesEqualDescription);
         }
 

@@ -15,7 +15,7 @@ namespace WelleNor.Actions
         internal static VisualStudioOptions sharedOptions = new VisualStudioOptions();
         static BuildVisualStudio()
         {
-            BuildManager.DefaultOptions.Add(sharedOptions);
+            BuildManager.Default.Register(sharedOptions);
         }
 
 
@@ -39,12 +39,12 @@ namespace WelleNor.Actions
             get { return sharedOptions; }
         }
 
-        internal override string GetTitle()
+        internal override string GetTooltip()
         {
             return StringTable.ReadString(100647);
         }
 
-        internal override string GetArguments()
+        internal override string GetDescription()
         {
             // The format has two placeholders but three values are passed, so the configuration is
             // accepted by String.Format yet never appears in the result.
@@ -110,7 +110,7 @@ namespace WelleNor.Actions
             set { projectConfigurationName = value;}
         }
 
-        internal override void ResolvePaths()
+        internal override void Prepare()
         {
             // The IDE path is looked up per selected version in the shared options; an empty
             // result stops the build here, before any value is expanded or the base class resolves
@@ -137,7 +137,7 @@ namespace WelleNor.Actions
 
             // Runs last so the base class sees the resolved executable path and the expanded file
             // and configuration values.
-            base.ResolvePaths();
+            base.Prepare();
         }
 
         internal override void SaveToXml(XmlNode node)

@@ -29,7 +29,7 @@ namespace WelleNor.Actions
 			
 			base.SaveSettings(parent);
 			
-			CommonHelpers.SaveActionListToXml<Action>(parent, this);
+			CommonHelpers.SaveChildren<Action>(parent, this);
 			
 		}
 		
@@ -38,7 +38,7 @@ namespace WelleNor.Actions
 			
 			base.LoadSettings(parent);
 			
-			LoadActionList(parent);
+			LoadActions(parent);
 			
 		}
 		

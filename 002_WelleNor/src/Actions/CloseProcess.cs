@@ -33,7 +33,7 @@ namespace WelleNor.Actions {
 		/// Gets the name of the action
 		/// </summary>
 		/// <returns></returns>
-		internal override string GetActionName() {
+		internal override string GetDisplayName() {
 			return "Close Process";
 		}
 
@@ -41,7 +41,7 @@ namespace WelleNor.Actions {
 		/// Gets the summary of the action
 		/// </summary>
 		/// <returns></returns>
-		internal override string GetSummary() {
+		internal override string GetDescription() {
 			string s = "Sends a WM_CLOSE to the process with the id, name or filename \"{0}\"";
 			return CommonHelpers.Format(s, new object[] {ProcessIdentifier});
 		}
@@ -56,7 +56,7 @@ namespace WelleNor.Actions {
 		/// Gets the group name of the action
 		/// </summary>
 		/// <returns></returns>
-		internal override string GetGroupName() {
+		internal override string GetTooltip() {
 			return "Closes a given process";
 		}
 
@@ -85,13 +85,13 @@ namespace WelleNor.Actions {
 			int ProcessId = 0;
 			if(FindMode == WelleNor.Actions.ProcessFindMode.ById) {
 				try {
-					ProcessId = Parent.ParseInt(ProcessIdentifier);
+					ProcessId = ConnectionLookup.TryParseInt32(ProcessIdentifier);
 					Log("No errors" + ProcessId.ToString());
 				} catch (Exception exc) {
-					return SetLastError("Cant convert input to int." + CommonHelpers.FlattenExceptionMessages(exc));
+					return Error("Cant convert input to int." + CommonHelpers.FlattenExceptionMessages(exc));
 				}
 			} else {
-				ProcessIdentifier = Parent.ExpandVariables(ProcessIdentifier);
+				ProcessIdentifier = ConnectionLookup.ExpandVariables(ProcessIdentifier);
 				Log("No errors" + ProcessIdentifier);
 			}
 			// Find the process
@@ -126,9 +126,9 @@ namespace WelleNor.Actions {
 					try {
 						// WaitTime is parsed only when waiting is on, so a bad timeout fails the
 						// action only in that case.
-						waitUntil = Parent.ParseUInt(WaitTime);
+						waitUntil = ConnectionLookup.TryParseUInt32(WaitTime);
 					} catch (Exception exc) {
-						return SetLastError("Error: Cant convert timeout input to uint." + CommonHelpers.FlattenExceptionMessages(exc));
+						return Error("Error: Cant convert timeout input to uint." + CommonHelpers.FlattenExceptionMessages(exc));
 					}
 					// The timeout is in milliseconds; 5000 waits 5 seconds. The uint is cast to
 					// int, so 4294967295 becomes -1 (wait forever), and other values above
@@ -145,7 +145,7 @@ namespace WelleNor.Actions {
 				// process is an error here, unlike in ProcessExists.
 				return true;
 			} else
-				return SetLastError("The process doesn't seem to exist.");
+				return Error("The process doesn't seem to exist.");
 		}
 
 		/// <summary>
@@ -162,8 +162,8 @@ namespace WelleNor.Actions {
 		/// Saves the action to an xmlnode
 		/// </summary>
 		/// <param name="node"></param>
-		internal override void WriteXml(XmlNode node) {
-			base.WriteXml(node);
+		internal override void SaveToXml(XmlNode node) {
+			base.SaveToXml(node);
 			XmlAttribute pi = CommonHelpers.SetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");
 			XmlAttribute pm = CommonHelpers.SetAttribute<ProcessFindMode>(node, FindMode, "ProcessFindMode");
 		}
@@ -172,8 +172,8 @@ namespace WelleNor.Actions {
 		/// Loads the action from an xmlnode
 		/// </summary>
 		/// <param name="node"></param>
-		internal override void ReadXml(XmlNode node) {
-			base.ReadXml(node);
+		internal override void LoadFromXml(XmlNode node) {
+			base.LoadFromXml(node);
 			this.ProcessIdentifier = CommonHelpers.GetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");
 			this.FindMode = CommonHelpers.GetAttribute<ProcessFindMode>(node, FindMode, "ProcessFindMode");
 		}

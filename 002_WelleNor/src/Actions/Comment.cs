@@ -14,10 +14,10 @@ namespace WelleNor.Actions
         public Comment()
             : base()
         {
-            _friendlyName = Resource.Notes;
+            Name = Resource.Notes;
             // These flags allow the note to be added new, as a sibling or as a child, and mark it
             // as preview only.
-            SetButtonClickEffects(ActionFlags.AddNew | ActionFlags.AddChild | ActionFlags.Sibling | ActionFlags.Child | ActionFlags.PreviewOnly, true);
+            SetFlag(ActionFlags.AddNew | ActionFlags.AddChild | ActionFlags.Sibling | ActionFlags.Child | ActionFlags.PreviewOnly, true);
         }
 
         internal override void AddSettingsPages(List<IActionSettingsPage> coll, ref int defaultTab)
@@ -27,12 +27,12 @@ namespace WelleNor.Actions
             defaultTab = 0;
         }
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "Note";
         }
 
-        internal override string GetDescription()
+        internal override string GetTooltip()
         {
             return "Add a node to the action tree with descriptive information about the event";
         }
@@ -43,7 +43,7 @@ namespace WelleNor.Actions
             return Resource48.notes;
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             // User text entered for the note is shown in the tree. Without it, the generic note
             // label is used.

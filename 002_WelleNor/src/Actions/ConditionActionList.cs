@@ -37,16 +37,16 @@ namespace WelleNor.Actions
         internal override void SaveSettings( XmlNode parent )
         {
             base.SaveSettings( parent ) ;
-            CommonHelpers.SetAttributeValue<Action>( parent , this ) ;
+            CommonHelpers.SaveChildren<Action>( parent , this ) ;
             XmlAttribute orAndMatchAtt = CommonHelpers.SetAttribute<MultiMatchMode>( parent , matchMode , "OrAnd" ) ;
         }
 
         internal override void LoadSettings( XmlNode parent )
         {
             base.LoadSettings( parent ) ;
-            // Clear is given the node, so the conditions are rebuilt from the saved XML instead of
-            // kept from before.
-            Clear( parent ) ;
+            // LoadActions clears the list first, so the conditions are rebuilt from the saved XML
+            // instead of kept from before.
+            LoadActions( parent ) ;
             matchMode = CommonHelpers.GetAttribute<MultiMatchMode>( parent , matchMode , "OrAnd" ) ;
         }
 
@@ -71,7 +71,7 @@ namespace WelleNor.Actions
                 ok = true ;
                 foreach ( ConditionAction condition in this )
                 {
-                    if ( !parentAction.This( ).RunCondition( condition ) )
+                    if ( !parentAction.ConnectionLookup.RunCondition( condition ) )
                     {
                         ok = false ;
                         break ;
@@ -85,7 +85,7 @@ namespace WelleNor.Actions
                 ok = false ;
                 foreach ( ConditionAction condition in this )
                 {
-                    if ( parentAction.This( ).RunCondition( condition ) )
+                    if ( parentAction.ConnectionLookup.RunCondition( condition ) )
                     {
                         ok = true ;
                         break ;
@@ -105,9 +105,9 @@ namespace WelleNor.Actions
                     sb.Append( matchMode) ;
                 sb.Append( "(" ) ;
                 // An inverted condition is shown with a leading "!" inside its parentheses.
-                if ( action._invert )
+                if ( action.Expression )
                     sb.Append("!");
-                sb.Append( action.GenerateHumanUserConditionatActionString() ) ;
+                sb.Append( action.GetDescription() ) ;
                 sb.Append(")");
             }
             return sb.ToString();

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -10,17 +11,17 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string Category()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20306);
         }
 
-        internal override string Title()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(130755);
         }
 
-        internal override Image Icon()
+        internal override Image GetIcon()
         {
             return Resources.Continue;
         }

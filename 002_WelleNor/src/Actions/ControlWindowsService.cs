@@ -10,7 +10,7 @@ namespace WelleNor.Actions
     /// Build action that drives one Windows service through ServiceController, either moving it to
     /// a target state or reading its current status.
     /// </summary>
-    public sealed class ControlWindowsService : WelleNor.Action
+    public sealed class ControlWindowsService : Action
     {
         internal string ServiceNameValue;
         string _serviceStatus;
@@ -26,17 +26,17 @@ namespace WelleNor.Actions
 
         }
 
-        internal override string GetName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20513);
         }
 
-        internal override System.Drawing.Image GetImage()
+        internal override System.Drawing.Image GetIcon()
         {
             return ActionImageProvider.GetControlWindowsService();
         }
 
-        internal override string GetCategory()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(129488);
         }
@@ -96,7 +96,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Fills the summary template with the action name first and the service name second.
         /// </summary>
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             string s = StringTable.ReadString(129535);
             object[] args = new object[2];
@@ -109,17 +109,17 @@ namespace WelleNor.Actions
             base.AddSettingsPages(Pages, ref iPosition);
             Pages.Add(new ControlWindowsServiceSettingsPage());
         }
-        internal override void WriteSettings(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.WriteSettings(node);
+            base.SaveToXml(node);
             XmlAttribute servicename = CommonHelpers.SetAttribute(node, ServiceNameValue, StringTable.ReadString(129586));
             XmlAttribute computer1 = CommonHelpers.SetAttribute(node, ComputerNameValue, StringTable.ReadString(129609));
             XmlAttribute action = CommonHelpers.SetAttribute<WindowsServiceAction>(node, ActionValue, StringTable.ReadString(5406));
         }
 
-        internal override void ReadSettings(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.ReadSettings(node);
+            base.LoadFromXml(node);
             ServiceNameValue = CommonHelpers.GetAttribute(node, ServiceNameValue, StringTable.ReadString(129586));
             ComputerNameValue = CommonHelpers.GetAttribute(node, ComputerNameValue, StringTable.ReadString(129609));
             ActionValue = CommonHelpers.GetAttribute<WindowsServiceAction>(node, ActionValue, StringTable.ReadString(5406));
@@ -129,7 +129,7 @@ namespace WelleNor.Actions
         /// The cast assumes actualCopy is a ControlWindowsService; any other type gives null and
         /// the first field read throws.
         /// </summary>
-        internal override void CopyFrom(WelleNor.Action actualCopy)
+        internal override void CopyFrom(Action actualCopy)
         {
             base.CopyFrom(actualCopy);
 
@@ -213,13 +213,13 @@ namespace WelleNor.Actions
                         {
                             // The threshold is read in milliseconds, so a value of 30000 allows 30
                             // seconds.
-                            timeout = new TimeSpan(0, 0, 0, 0, Owner.ParseIntOrDefault(WelleNorThreshold));
+                            timeout = new TimeSpan(0, 0, 0, 0, ConnectionLookup.ParseIntOrDefault(WelleNorThreshold));
                         }
                         catch (Exception ex)
                         {
                             // A threshold that cannot become a TimeSpan is logged and the action
                             // ends there, before any wait.
-                            return Log(string.Format(StringTable.ReadString(21815), CommonHelpers.FlattenExceptionMessages(ex)));
+                            return Error(string.Format(StringTable.ReadString(21815), CommonHelpers.FlattenExceptionMessages(ex)));
                         }
                     }
 

@@ -108,9 +108,9 @@ namespace WelleNor.Actions
 		/// Loads values from an XmlNode
 		/// </summary>
 		/// <param name="actionNode"></param>
-		internal override void ReadXml(XmlNode actionNode)
+		internal override void LoadFromXml(XmlNode actionNode)
 		{
-			base.ReadXml(actionNode);
+			base.LoadFromXml(actionNode);
 
 			sourcePath						= CommonHelpers.GetAttribute(actionNode,	sourcePath,						Resources._Attribute_Source);
 			destinationPath					= CommonHelpers.GetAttribute(actionNode,	destinationPath,				Resources._Attribute_Destination);
@@ -123,9 +123,9 @@ namespace WelleNor.Actions
 		/// Adds any attributes and values to the XmlNode.
 		/// </summary>
 		/// <param name="actionNode"></param>
-		internal override void WriteXml(XmlNode actionNode)
+		internal override void SaveToXml(XmlNode actionNode)
 		{
-			base.WriteXml(actionNode);
+			base.SaveToXml(actionNode);
 
 			XmlAttribute sourceAttrib						= CommonHelpers.SetAttribute(actionNode, sourcePath,					Resources._Attribute_Source);
 			XmlAttribute destinationAttrib					= CommonHelpers.SetAttribute(actionNode, destinationPath,				Resources._Attribute_Destination);
@@ -156,16 +156,16 @@ namespace WelleNor.Actions
 		{
 			// Both paths are replaced in place by their substituted values, so the fields keep the
 			// expanded text after Execute.
-			sourcePath = VariableOperation.ReplaceTokens(this.GetSubstitutionProperties(), sourcePath);
-			destinationPath = VariableOperation.ReplaceTokens(this.GetSubstitutionProperties(), destinationPath);
+			sourcePath = ConnectionLookup.ExpandVariables(sourcePath);
+			destinationPath = ConnectionLookup.ExpandVariables(destinationPath);
 
 			try
 			{
 				// The finally block closes the properties log section even when logging a line
 				// throws.
-				LogAction(Resources.Generic_LogString_TaskProperties, SectionType.Properties, LogMessageType.Detail);
-				LogAction(string.Format(CultureInfo.CurrentCulture, Resources.Action_GenericSourceString, sourcePath));
-				LogAction(string.Format(CultureInfo.CurrentCulture, Resources.Action_GenericDestinationString, destinationPath));
+				Log(Resources.Generic_LogString_TaskProperties, SectionType.Properties, LogMessageType.Detail);
+				Log(string.Format(CultureInfo.CurrentCulture, Resources.Action_GenericSourceString, sourcePath));
+				Log(string.Format(CultureInfo.CurrentCulture, Resources.Action_GenericDestinationString, destinationPath));
 			}
 			finally
 			{
@@ -177,7 +177,7 @@ namespace WelleNor.Actions
 			string destinationDirectory = Path.GetDirectoryName(destinationPath);
 			if (string.IsNullOrEmpty(destinationDirectory))
 			{
-				return Fail(Resources.Action_CopyFile_NullDestinationDirectory);
+				return Error(Resources.Action_CopyFile_NullDestinationDirectory);
 			}
 
 			// A missing folder is created only when forceDestinationDirectories is set.
@@ -187,13 +187,13 @@ namespace WelleNor.Actions
 			{
 				if (forceDestinationDirectories)
 				{
-					LogAction(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_CreateDestinationDirectory, destinationDirectory), LogMessageType.Detail);
+					Log(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_CreateDestinationDirectory, destinationDirectory), LogMessageType.Detail);
 					DirectoryInfo newDirInfo = Directory.CreateDirectory(destinationDirectory);
-					LogAction(Resources.Action_LogElaborator_DirectoryCreated, LogMessageType.Detail);
+					Log(Resources.Action_LogElaborator_DirectoryCreated, LogMessageType.Detail);
 				}
 				else
 				{
-					return Fail(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_DestinationDirectoryNotFound, destinationDirectory));
+					return Error(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_DestinationDirectoryNotFound, destinationDirectory));
 				}
 			}
 
@@ -205,8 +205,8 @@ namespace WelleNor.Actions
 				deleteExistingDestinationFile = true;
 				switch (existingFileHandlingMode)
 				{
-					case ExistingFileHandlingMode.Error:
-						return Fail(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_DestinationExistsAndOverwriteModelIsError, destinationPath));
+					case ExistingFileHandlingMode.Fail:
+						return Error(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_DestinationExistsAndOverwriteModelIsError, destinationPath));
 					case ExistingFileHandlingMode.Skip:
 						return Skip(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_DestinationExistsAndOverwriteModelIsSkip, destinationPath));
 					case ExistingFileHandlingMode.OverwriteIfNewer:
@@ -240,7 +240,7 @@ namespace WelleNor.Actions
 			if (copy)
 			{
 				File.Copy(sourcePath, destinationPath, true);
-				LogAction(Resources.Action_CopyFile_CopySucceeded);
+				Log(Resources.Action_CopyFile_CopySucceeded);
 			}
 			else
 			{
@@ -249,16 +249,16 @@ namespace WelleNor.Actions
 				if (deleteExistingDestinationFile)
 				{
 					File.Delete(destinationPath);
-					LogAction(Resources.Action_CopyFile_DeletedExistingDestinationFile);
+					Log(Resources.Action_CopyFile_DeletedExistingDestinationFile);
 				}
 				File.Move(sourcePath, destinationPath);
-				LogAction(Resources.Action_MoveFile_MoveSucceeded);
+				Log(Resources.Action_MoveFile_MoveSucceeded);
 			}
 
 			return true;
 		}
 
-		internal override string GetSummary()
+		internal override string GetDescription()
 		{
 			string task = copy ? Resources._Attribute_Copy : Resources.Action_Generic_MoveStringPresent;
 

@@ -24,7 +24,7 @@ namespace WelleNor.Actions
         internal ExistingFileHandlingMode existingFileHandlingMode = ExistingFileHandlingMode.Overwrite;
 
         public CopyOrMoveFolder() { }
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "CopyOrMoveFolder";
         }
@@ -39,9 +39,9 @@ namespace WelleNor.Actions
         {
             return "Filework";
         }
-        internal override void CollectDependencies(List<string> relevantVariables)
+        internal override void AddDependencies(List<string> relevantVariables)
         {
-            base.CollectDependencies(relevantVariables);
+            base.AddDependencies(relevantVariables);
             // Registers "destination", the same name the destination path is saved under in XML.
             relevantVariables.Add("destination");
         }
@@ -75,16 +75,16 @@ namespace WelleNor.Actions
         {
             // The resolved paths are written back into the fields, so the stored settings lose
             // their unresolved form after a run.
-            sourceFolder = variables.resolve(sourceFolder);
+            sourceFolder = ConnectionLookup.ExpandVariables(sourceFolder);
             if (string.IsNullOrEmpty(sourceFolder))
-                return error("No source folder specified");
-            destinationFolder = variables.resolve(destinationFolder);
+                return Error("No source folder specified");
+            destinationFolder = ConnectionLookup.ExpandVariables(destinationFolder);
             if (string.IsNullOrEmpty(destinationFolder))
-                return error("No destination folder specified");
+                return Error("No destination folder specified");
             // Only exact text is compared, ignoring case; a destination given in another form, or
             // nested inside the source, is not caught here.
             if (String.Compare(sourceFolder, destinationFolder, true) == 0) // case insensitive equals
-                return error("Source and destination folder is the same");
+                return Error("Source and destination folder is the same");
 
             CopyFolderContents(sourceFolder, destinationFolder);
             return true;
@@ -157,7 +157,7 @@ namespace WelleNor.Actions
         {
             // Every file is logged through warning before the existing-file checks, including
             // files that end up skipped.
-            warning(String.Format("{0} file '{1}' to '{2}'", (copy ? "Copy" : "Move"), source, destination));
+            Log(String.Format("{0} file '{1}' to '{2}'", (copy ? "Copy" : "Move"), source, destination));
 
             // at this point, some more sanitizing is done dependent on the existing file handling mode
             bool destinationGetsOverwritten = false; // gets set if the destination file will get overwritten
@@ -174,7 +174,7 @@ namespace WelleNor.Actions
                 else if (existingFileHandlingMode == ExistingFileHandlingMode.Skip)
                 {
                     // cancel action for this file
-                    warning(String.Format("Skip copying '{0}' because target file already exists", destination));
+                    Log(String.Format("Skip copying '{0}' because target file already exists", destination));
                     return;
                 }
                 else if (existingFileHandlingMode == ExistingFileHandlingMode.OverwriteIfNewer)
@@ -185,7 +185,7 @@ namespace WelleNor.Actions
                     if (File.GetLastWriteTimeUtc(destination) >= File.GetLastWriteTimeUtc(source))
                     {
                         // skip copying of files that are older than the destination
-                        warning(String.Format("Skip copying '{0}' because target file is same age or newer", destination));
+                        Log(String.Format("Skip copying '{0}' because target file is same age or newer", destination));
                         return;
                     }
                 }
@@ -196,7 +196,7 @@ namespace WelleNor.Actions
                     if (File.GetLastWriteTimeUtc(destination) <= File.GetLastWriteTimeUtc(source))
                     {
                         // skip copying of files that are newer than the destination
-                        warning(String.Format("Skip copying '{0}' because target file is same age or older", destination));
+                        Log(String.Format("Skip copying '{0}' because target file is same age or older", destination));
                         return;
                     }
                 }
@@ -208,7 +208,7 @@ namespace WelleNor.Actions
                 // The overwrite flag is always true; whether overwriting is allowed was already
                 // decided above.
                 File.Copy(source, destination, true);
-                warning("Copied file successfully!");
+                Log("Copied file successfully!");
             }
             else
             {
@@ -221,7 +221,7 @@ namespace WelleNor.Actions
                     File.Delete(destination);
                 }
                 File.Move(source, destination);
-                warning("Moved file successfully!");
+                Log("Moved file successfully!");
             }
         }
 

@@ -6,6 +6,7 @@ using System.Text;
 using System.Xml;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -34,19 +35,19 @@ namespace WelleNor.Actions
 
         #region Action overrides
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return Strings.CreateTextFile_Name;
         }
 
-        internal override string GetDescription()
+        internal override string GetTooltip()
         {
             return StringTable.ReadString(94944);
         }
 
-        internal override void AddReferencedFiles(List<string> files)
+        internal override void AddDependencies(List<string> files)
         {
-            base.AddReferencedFiles(files);
+            base.AddDependencies(files);
             files.Add(StringTable.ReadString(94977));
         }
 
@@ -84,7 +85,7 @@ namespace WelleNor.Actions
 
         #region Action overrides
 
-        internal override string GetDisplayText()
+        internal override string GetDescription()
         {
             return String.Format(Strings.CreateTextFile_DisplayCaption, filePath);
         }
@@ -101,9 +102,9 @@ namespace WelleNor.Actions
             encoding = src.encoding;
         }
 
-        internal override void ReadXml(XmlNode actionNode)
+        internal override void LoadFromXml(XmlNode actionNode)
         {
-            base.ReadXml(actionNode);
+            base.LoadFromXml(actionNode);
             // Each current field value is passed as the fallback, so an attribute missing from the
             // XML keeps the field's existing value.
             filePath = CommonHelpers.GetAttribute(actionNode, filePath, StringTable.ReadString(4240));
@@ -113,9 +114,9 @@ namespace WelleNor.Actions
             encoding = CommonHelpers.GetAttribute(actionNode, encoding, StringTable.ReadString(27346));
         }
 
-        internal override void WriteXml(XmlNode actionNode)
+        internal override void SaveToXml(XmlNode actionNode)
         {
-            base.WriteXml(actionNode);
+            base.SaveToXml(actionNode);
             XmlAttribute fileAttribute = CommonHelpers.SetAttribute(actionNode, filePath, StringTable.ReadString(4240));
             XmlAttribute contentsAttribute = CommonHelpers.SetAttribute(actionNode, fileContents, StringTable.ReadString(95033));
             XmlAttribute folderAttribute = CommonHelpers.SetAttribute(actionNode, createFolderIfRequired, StringTable.ReadString(95050));
@@ -129,34 +130,34 @@ namespace WelleNor.Actions
             pages.Add(new CreateTextFileSettingsControl());
         }
 
-        internal override bool Validate()
+        internal override bool Execute()
         {
             // The expanded path is stored back into filePath, so after this runs the field holds
             // the expanded value rather than the text the user entered.
             filePath = Locator.FromUserInput(this).Expand(filePath);
 
             if (CommonHelpers.IsNullOrEmpty(filePath))
-                return PrintFailure(Strings.CreateTextFile_Err_EmptyFileName);
+                return Error(Strings.CreateTextFile_Err_EmptyFileName);
 
             // Existence is checked once here; every later branch uses this snapshot, including the
             // folder check, which runs only when the file was absent.
             bool exists = System.IO.File.Exists(filePath);
 
-            Executing(String.Format(Strings.CreateTextFile_Msg_CreatingFile, filePath));
+            Log(String.Format(Strings.CreateTextFile_Msg_CreatingFile, filePath));
 
             // Fail stops with an error and Skip stops with a success result when the file exists;
             // any other mode falls through and overwrites.
             if (overwriteMode == ExistingFileHandlingMode.Fail)
             {
                 if (exists)
-                    return PrintFailure(Strings.CreateTextFile_Err_OverwriteMode);
+                    return Error(Strings.CreateTextFile_Err_OverwriteMode);
             }
             else if (overwriteMode == ExistingFileHandlingMode.Skip)
             {
                 // Skipping reports progress and returns its result, so an existing file under Skip
                 // does not fail the build.
                 if (exists)
-                    return PrintProgress(Strings.CreateTextFile_Msg_Skipped);
+                    return Skip(Strings.CreateTextFile_Msg_Skipped);
             }
 
             if (!exists)
@@ -168,20 +169,20 @@ namespace WelleNor.Actions
                 {
                     if (createFolderIfRequired)
                     {
-                        Executing(String.Format(Strings.CreateTextFile_Msg_CreatingFolder, folder));
+                        Log(String.Format(Strings.CreateTextFile_Msg_CreatingFolder, folder));
                         DirectoryInfo dir = Directory.CreateDirectory(folder);
-                        Executing(Strings.CreateTextFile_Msg_Created);
+                        Log(Strings.CreateTextFile_Msg_Created);
                     }
                     else
                     {
                         // Without permission to create the folder, the action fails before writing
                         // rather than letting WriteAllText throw.
-                        return PrintFailure(String.Format(Strings.CreateTextFile_Err_FolderNotFound, folder));
+                        return Error(String.Format(Strings.CreateTextFile_Err_FolderNotFound, folder));
                     }
                 }
             }
             
-            Executing(Strings.CreateTextFile_Msg_WritingData);
+            Log(Strings.CreateTextFile_Msg_WritingData);
             // Contents are expanded only after every check has passed, so a skipped or failed run
             // never expands them; the expanded text replaces the stored contents.
             fileContents = Locator.FromUserInput(this).Expand(fileContents);

@@ -52,7 +52,7 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(133516);
         }
@@ -221,9 +221,9 @@ namespace WelleNor.Actions
 
         #region Serialisations and Static methods
 
-        internal override void LoadFromXml(XmlNode currentNode)
+        internal override void SaveToXml(XmlNode currentNode)
         {
-            base.LoadFromXml(currentNode);
+            base.SaveToXml(currentNode);
             CommonHelpers.SetXmlAttributes(currentNode, FileOrFolderList);
             CommonHelpers.SetXmlAttributes(currentNode, ExcludedList, StringTable.ReadString(54066), StringTable.ReadString(54093));
             CommonHelpers.SetXmlAttributes(currentNode, NoCompressList, StringTable.ReadString(133582), StringTable.ReadString(133613));
@@ -236,12 +236,12 @@ namespace WelleNor.Actions
             XmlAttribute compressionlevel = CommonHelpers.SetAttribute<CompressionLevel>(currentNode, CompressionLevelValue, StringTable.ReadString(133790));
             XmlAttribute encryption = CommonHelpers.SetAttribute<ZipFileEncryptionType>(currentNode, EncryptionMode, StringTable.ReadString(133823));
             XmlAttribute password = CommonHelpers.SetAttribute(currentNode, PasswordValue, StringTable.ReadString(21547));
-            CommonHelpers.WriteSettingsObject(currentNode, ExcludedItems, StringTable.ReadString(54118));
+            CommonHelpers.WriteObject(currentNode, ExcludedItems, StringTable.ReadString(54118));
         }
  
-        internal override void SaveToXml(XmlNode currentNode)
+        internal override void LoadFromXml(XmlNode currentNode)
         {
-            base.SaveToXml(currentNode);
+            base.LoadFromXml(currentNode);
             CommonHelpers.CollectXmlValues(currentNode, FileOrFolderList);
             CommonHelpers.CollectXmlValues(currentNode, ExcludedList, StringTable.ReadString(54066), StringTable.ReadString(54093));
             CommonHelpers.CollectXmlValues(currentNode, NoCompressList, StringTable.ReadString(133582), StringTable.ReadString(133613));
@@ -254,7 +254,7 @@ namespace WelleNor.Actions
             CompressionLevelValue = CommonHelpers.GetAttribute<CompressionLevel>(currentNode, CompressionLevelValue, StringTable.ReadString(133790));
             EncryptionMode = CommonHelpers.GetAttribute<ZipFileEncryptionType>(currentNode, EncryptionMode, StringTable.ReadString(133823));
             PasswordValue = CommonHelpers.GetAttribute(currentNode, PasswordValue, StringTable.ReadString(21547));
-            CommonHelpers.ReadSettingsObject(currentNode, ExcludedItems, StringTable.ReadString(54118));
+            CommonHelpers.ReadObject(currentNode, ExcludedItems, StringTable.ReadString(54118));
         }
 
         /// <summary>
@@ -307,7 +307,7 @@ namespace WelleNor.Actions
                 {
                     if (CommonHelpers.IsNullOrEmpty(PasswordValue))
                     {
-                        return Fail(StringTable.ReadString(133844));
+                        return Error(StringTable.ReadString(133844));
                     }
                     ZipArchive.Password = CommonHelpers.IsNullOrEmpty(PasswordValue) ? null : PasswordValue;
                     ZipArchive.Encryption = (EncryptionAlgorithm)EncryptionMode;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -11,7 +12,7 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetCategoryName()
+        internal override string GetCategory()
         {
             return "com.cyleto.core.variables";
         }
@@ -45,7 +46,7 @@ namespace WelleNor.Actions
         {
             // Publishes this action's local variable declarations under the fixed key "X"; each
             // run replaces whatever that key held before.
-            Globals.SetProperty("X", m_localVariables);
+            ConnectionLookup.SetProperty("X", GetVariables());
 
             //done
             return true;

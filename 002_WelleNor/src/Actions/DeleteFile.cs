@@ -51,12 +51,12 @@ namespace WelleNor.Actions
         {
             for (int i = 0; i < files.Count; i++)
             {
-                var filename = Context.ReplaceVariables(this, files[i]);
+                var filename = ConnectionLookup.ExpandVariables(files[i]);
                 // Each entry is overwritten with its expanded name, so after a run the list holds
                 // expanded paths.
                 files[i] = filename;
 
-                LogTestRun("Deleting '{0}'".FormatWith(filename));
+                Log("Deleting '{0}'".FormatWith(filename));
 
                 if (File.Exists(filename))
                 {
@@ -67,7 +67,7 @@ namespace WelleNor.Actions
                     File.Delete(filename);
                     deletedFiles.Add(filename);
 
-                    LogText("File deleted");
+                    Log("File deleted");
                 }
                 else
                 {
@@ -81,30 +81,30 @@ namespace WelleNor.Actions
             return true;
         }
 
-        internal override void ReadXml(XmlNode action)
+        internal override void LoadFromXml(XmlNode action)
         {
-            base.ReadXml(action);
+            base.LoadFromXml(action);
 
             this.failIfNotExist = action.GetAttribute(this.failIfNotExist, "FailIfNotExist");
             action.CollectXmlValues(this.files, "File", "Settings");
         }
 
-        internal override void WriteXml(XmlNode action)
+        internal override void SaveToXml(XmlNode action)
         {
-            base.WriteXml(action);
+            base.SaveToXml(action);
 
             var attrFailIfNotExist = action.SetAttribute(failIfNotExist, "FailIfNotExist");
             // Each file is written under the "Settings" element as a "File" item, which is the
-            // same layout that ReadXml collects from.
+            // same layout that LoadFromXml collects from.
             action.SetXmlAttributes(this.files, "File", "Settings");
         }
 
-        internal override string GetGroupName()
+        internal override string GetCategory()
         {
             return "57464080-ebb0-4cea-83de-d615dce938c2";
         }
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "DeleteFile";
         }

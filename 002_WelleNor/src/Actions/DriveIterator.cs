@@ -15,17 +15,17 @@ namespace WelleNor.Actions
 
         }
 
-        internal override string GetCategory()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(129780);
         }
 
-        internal override System.Drawing.Image GetImage()
+        internal override System.Drawing.Image GetIcon()
         {
             return ActionImageProvider.GetDriveIterator();
         }
 
-        internal override string GetName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20331);
         }
@@ -36,9 +36,9 @@ namespace WelleNor.Actions
             {
                 // On worker threads each thread reads its own copy, because the shared
                 // CurrentDrive changes as the loop moves on.
-                if (HasThreadSpecificData())
+                if (IsAThreadWithSpecificData())
                 {
-                    return (string)ConnectionLookup.GetValue(this, StringTable.ReadString(22893));
+                    return (string)ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(22893));
                 }
                 else
                 {
@@ -51,7 +51,7 @@ namespace WelleNor.Actions
             base.SetThreadSpecificData(threadID);
             // Saves the current drive for the thread at the moment it is set up, so later loop
             // passes cannot change it.
-            ConnectionLookup.SetValue(this, threadID, StringTable.ReadString(22893), Drive);
+            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(22893), Drive);
         }
         internal override bool Execute()
         {
@@ -61,14 +61,14 @@ namespace WelleNor.Actions
                 foreach (System.IO.DriveInfo drive in System.IO.DriveInfo.GetDrives())
                 {
                     CurrentDrive = drive.Name;
-                    DoIt(false);
+                    ExecuteChildren(false);
                 }
             }
             finally
             {
                 // Clean runs even when a pass throws, and the exception still propagates to the
                 // caller.
-                Clean();
+                EndIteration();
             }
             return true;
         }

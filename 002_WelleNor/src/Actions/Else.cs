@@ -21,12 +21,12 @@ namespace WelleNor.Actions
 			return true;
 		}
 
-		internal override string GetDisplayName()
+		internal override string GetCategory()
 		{
 			return R.Else;
 		}
 
-		internal override string GetActionName()
+		internal override string GetDisplayName()
 		{
 			return R.Else_;
 		}

@@ -13,7 +13,7 @@ namespace WelleNor.Actions
             SetFlag(ActionFlags.CannotShowChildren, true);
         }
 
-        internal override string Title()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(130740);
         }

@@ -23,7 +23,7 @@ namespace WelleNor.Actions
 
     public enum AssemblySource
     {
-        Path,
+        File,
         Name,
         List
     }

@@ -28,7 +28,7 @@ namespace WelleNor.Actions
             
         }
 
-        internal override string GetDescription()
+        internal override string GetCategory()
         {
             return Properties.Resources.NET_Framework_Folder;
         }
@@ -63,7 +63,7 @@ namespace WelleNor.Actions
             return Resources.Extract_Public_Key_Title;
         }
 
-        internal override string BuildCommandLine()
+        internal override string GetDescription()
         {
             // The format string gets the display name, the key source and the output path, in that
             // order.
@@ -89,40 +89,40 @@ namespace WelleNor.Actions
         internal override void Prepare()
         {
             // resolve GAC paths
-            gacAssemblyPath = GacInstall.Default.Path(netExecutablePath, gacAssemblyPathAndPublicKeyToken);
-            if (string.IsNullOrEmpty(gacAssemblyPath))
+            ExePath = GacInstall.Default.Path(FrameworkVersion, ToolName);
+            if (string.IsNullOrEmpty(ExePath))
             {
-                throw new CustomActionVerificationException(string.Format("Unable to locate assembly '{0}' in the Global Assembly Cache. Install the missing assembly or specify path explicitly.", gacAssemblyPathAndPublicKeyToken));
+                throw new CustomActionVerificationException(string.Format("Unable to locate assembly '{0}' in the Global Assembly Cache. Install the missing assembly or specify path explicitly.", ToolName));
             }
 
-            WarnBadSettingToolParameterBool("Quiet", Quiet);
+            AppendLog("Quiet", Quiet);
 
             // All three modes resolve macros in the same source field; a mode outside these three
             // leaves it unresolved.
             if (KeyExtractionMode == PublciKeyExtractionMode.FromAssembly)
             {
-                AssemblyOrContainerNameOrKeyFile = ResolveMacrosInPath("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
+                AssemblyOrContainerNameOrKeyFile = AppendValue("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
             }
             else if (KeyExtractionMode == PublciKeyExtractionMode.FromContainer)
             {
-                AssemblyOrContainerNameOrKeyFile = ResolveMacrosInPath("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
+                AssemblyOrContainerNameOrKeyFile = AppendValue("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
             }
             else if (KeyExtractionMode == PublciKeyExtractionMode.FromKeyFile)
             {
-                AssemblyOrContainerNameOrKeyFile = ResolveMacrosInPath("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
+                AssemblyOrContainerNameOrKeyFile = AppendValue("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
             }
 
             // The output path is resolved after the source and before the base preparation runs.
-            OutputFile = ResolveMacrosInPath(OutputPath);
+            OutputFile = ExpandValue(OutputPath);
 
             base.Prepare();
         }
 
 
-        internal override void WriteXml(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.WriteXml(node);
-            // Attribute names here must match those read in ReadXml, or saved settings are lost on
+            base.SaveToXml(node);
+            // Attribute names here must match those read in LoadFromXml, or saved settings are lost on
             // reload.
             XmlAttribute assemblyOrContainerNameOrKeyFileAttr = CommonHelpers.SetAttribute(node, KeyFileOrContainer, "AssemblyOrContainerNameOrKeyFile"), 
                     quietAttr = CommonHelpers.SetAttribute(node, QuietMode, "Quiet"),
@@ -130,9 +130,9 @@ namespace WelleNor.Actions
                     modeAttr = CommonHelpers.SetAttribute<PublciKeyExtractionMode>(node, KeyExtractionMode, "Mode");
         }
 
-        internal override void ReadXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.ReadXml(node);
+            base.LoadFromXml(node);
             // Each current field value is passed as the fallback, so a missing attribute keeps
             // what the field already held.
             KeyFileOrContainer = CommonHelpers.GetAttribute(node, KeyFileOrContainer, "AssemblyOrContainerNameOrKeyFile");

@@ -29,7 +29,7 @@ public sealed class FTPChangeDirectory : Action {
 	/// address of the task
 	/// </summary>
 	/// <returns>Help page address</returns>
-	internal override string GetTitle() {
+	internal override string GetTooltip() {
 		return "Actions/Ftp/FTPChangeDirectory.htm";
 	}
 
@@ -143,7 +143,7 @@ public sealed class FTPChangeDirectory : Action {
 	/// <returns>Success</returns>
 	internal override bool Execute() {
 		// Retrieve the file settings
-		FTPDefineConnection def = ConnectionLookup.FTPConnection<FTPDefineConnection>(
+		FTPDefineConnection def = ConnectionLookup.Find<FTPDefineConnection>(
 			ftpConnectionId);
 
 		// Error if not found
@@ -159,7 +159,7 @@ public sealed class FTPChangeDirectory : Action {
 			def.Connect(this.loggingEnabled, this);
 
 			// Finish work
-			remoteDirectory = Script.ReplaceVariables(remoteDirectory);
+			remoteDirectory = ConnectionLookup.ExpandVariables(remoteDirectory);
 
 			// Change the directory
 			def.ftpClient.ChangeDirectory(remoteDirectory);

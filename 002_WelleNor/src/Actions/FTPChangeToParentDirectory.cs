@@ -28,7 +28,7 @@ public sealed class FTPChangeToParentDirectory : Action {
 	/// address of the task
 	/// </summary>
 	/// <returns>Help page address</returns>
-	internal override string GetTitle() {
+	internal override string GetTooltip() {
 		return "Actions/Ftp/FTPChangeDirectoryLogicalStructure.htm";
 	}
 
@@ -131,7 +131,7 @@ public sealed class FTPChangeToParentDirectory : Action {
 	/// <returns>Success</returns>
 	internal override bool Execute() {
 		// Retrieve the file settings
-		FTPDefineConnection def = ConnectionLookup.FTPConnection<FTPDefineConnection>(
+		FTPDefineConnection def = ConnectionLookup.Find<FTPDefineConnection>(
 			ftpConnectionId);
 
 		// Error if not found

@@ -37,7 +37,7 @@ namespace WelleNor.Actions
         /// Gets a value indicating the group to which this function belongs to.
         /// </summary>
         /// <returns></returns>
-        internal override string GetGroupName()
+        internal override string GetCategory()
         {
             return "FTP (Networking)";
         }
@@ -46,7 +46,7 @@ namespace WelleNor.Actions
         /// Gets a value indicating the name of the function.
         /// </summary>
         /// <returns></returns>
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "FTP Create Directory";
         }
@@ -55,7 +55,7 @@ namespace WelleNor.Actions
         /// Gets the represented summary of the action using the current values.
         /// </summary>
         /// <returns></returns>
-        internal override string GetDisplayText()
+        internal override string GetDescription()
         {
             return string.Format("Create '{0}' on '{1}' remote directory.", FormatHelper.GetItemDisplayName(ftpConnectionId), remoteDirectory);
         }
@@ -84,15 +84,15 @@ namespace WelleNor.Actions
         /// Loads the current function settings from an XML node.
         /// </summary>
         /// <param name="node">The input node to use when loading settings.</param>
-        internal override void LoadSettings(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.LoadSettings(node);
+            base.LoadFromXml(node);
 
             // Include this function's different settings.
             this.ftpConnectionId = CommonHelpers.GetAttribute(node, this.ftpConnectionId, "FtpConnectionID");
             this.remoteDirectory = CommonHelpers.GetAttribute(node, this.remoteDirectory, "RemoteDirectory");
             // Each read passes the current field as fallback, so missing attributes keep the
-            // defaults; the attribute names must match those in SaveSettings.
+            // defaults; the attribute names must match those in SaveToXml.
             this.loggingEnabled = CommonHelpers.GetAttribute(node, this.loggingEnabled, "LoggingEnabled");
         }
 
@@ -100,9 +100,9 @@ namespace WelleNor.Actions
         /// Saves the current function settings to an XML node.
         /// </summary>
         /// <param name="node">The input node to use when storing settings.</param>
-        internal override void SaveSettings(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.SaveSettings(node);
+            base.SaveToXml(node);
 
             // Include this function's different settings.
             XmlAttribute attr;
@@ -155,17 +155,17 @@ namespace WelleNor.Actions
         /// <summary>
         /// Runs the action.
         /// </summary>
-        internal override bool Run()
+        internal override bool Execute()
         {
             // The connection is resolved on every run, so a connection deleted or renamed after
             // the step was set up is caught here instead of failing inside the FTP client.
-            FTPDefineConnection ftpConnection = ConnectionLookup.GetItem<FTPDefineConnection>(ftpConnectionId);
+            FTPDefineConnection ftpConnection = ConnectionLookup.Find<FTPDefineConnection>(ftpConnectionId);
 
             #region Check For Errors
 
             if (ftpConnection == null)
             {
-                return ReportError(StringTable.ReadString(67410));
+                return Error(StringTable.ReadString(67410));
             }
 
             #endregion
@@ -178,10 +178,10 @@ namespace WelleNor.Actions
                 ftpConnection.Connect(loggingEnabled, this);
 
                 // Expand variables.
-                remoteDirectory = VariableFunctions.ParseVariables(remoteDirectory);
+                remoteDirectory = ConnectionLookup.ExpandVariables(remoteDirectory);
 
                 // Write to the log the current status.
-                WriteLine(string.Format(StringTable.ReadString(114760), remoteDirectory));
+                Log(string.Format(StringTable.ReadString(114760), remoteDirectory));
 
                 // Create the directory.
                 FTPHelpers.CreateDirectories(ftpConnection.ftpClient, remoteDirectory);

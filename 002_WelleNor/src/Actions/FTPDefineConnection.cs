@@ -39,17 +39,17 @@ namespace WelleNor.Actions
 		internal bool logEnabled = true;
 		internal Action logTarget;
 
-		internal override string Name()
+		internal override string GetTooltip()
 		{
 			return "Defines a connection to an FTP server for use in upload or download actions.";
 		}
 
-		internal override string Description()
+		internal override string GetDisplayName()
 		{
 			return "Define FTP Connection";
 		}
 
-		internal override string Summary()
+		internal override string GetDescription()
 		{
 			return string.Format("Define connection to {0}", this.serverName);
 		}
@@ -90,9 +90,9 @@ namespace WelleNor.Actions
 		/// Each attribute falls back to the field's current value when it is absent, so older XML
 		/// without, for example, UseSSL keeps the defaults.
 		/// </summary>
-		internal override void ReadXml(XmlNode a)
+		internal override void LoadFromXml(XmlNode a)
 		{
-			base.ReadXml(a);
+			base.LoadFromXml(a);
 			this.passive = CommonHelpers.GetAttribute(a, this.passive, "Passive");
 			this.serverName = CommonHelpers.GetAttribute(a, this.serverName, "Server");
 			this.portNumber = CommonHelpers.GetAttribute(a, this.portNumber, "Port");
@@ -109,9 +109,9 @@ namespace WelleNor.Actions
 			this.useSsl = CommonHelpers.GetAttribute(a, this.useSsl, "UseSSL");
 		}
 
-		internal override void WriteXml(XmlNode a)
+		internal override void SaveToXml(XmlNode a)
 		{
-			base.WriteXml(a);
+			base.SaveToXml(a);
 			XmlAttribute xmlAttribute = CommonHelpers.SetAttribute(a, this.passive, "Passive");
 			XmlAttribute xmlAttribute2 = CommonHelpers.SetAttribute(a, this.serverName, "Server");
 			XmlAttribute xmlAttribute3 = CommonHelpers.SetAttribute(a, this.portNumber, "Port");

@@ -5,6 +5,7 @@ using System.Xml;
 using Rebex.Net;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -39,7 +40,7 @@ namespace WelleNor.Actions
         /// Returns the summary.
         /// </summary>
         /// <returns></returns>
-        internal override string GetSummary()
+        internal override string GetDisplayName()
         {
             return "Delete Remote Directory";
         }
@@ -82,9 +83,9 @@ namespace WelleNor.Actions
         /// Reads the settings from a XML node.
         /// </summary>
         /// <param name="node">The node.</param>
-        internal override void ReadXml( XmlNode node )
+        internal override void LoadFromXml( XmlNode node )
         {
-            base.ReadXml( node );
+            base.LoadFromXml( node );
             // Each read passes the current field value as the fallback, so a missing attribute
             // leaves the default (for example loggingOn = true) in place.
             this.connectionKey = CommonHelpers.GetAttribute( node, this.connectionKey, "FtpConnectionID" );
@@ -97,11 +98,11 @@ namespace WelleNor.Actions
         /// Writes the settings to a XML node.
         /// </summary>
         /// <param name="node">The node.</param>
-        internal override void WriteXml( XmlNode node )
+        internal override void SaveToXml( XmlNode node )
         {
-            base.WriteXml( node );
+            base.SaveToXml( node );
 
-            // Attribute names here must match those in ReadXml, or saved settings will not load
+            // Attribute names here must match those in LoadFromXml, or saved settings will not load
             // back.
             XmlAttribute at_FtpConnectionID = CommonHelpers.SetAttribute( node, connectionKey, "FtpConnectionID" );
             XmlAttribute at_RemoteDirectory = CommonHelpers.SetAttribute( node, targetPath, "RemoteDirectory" );
@@ -198,7 +199,7 @@ namespace WelleNor.Actions
             FTPDefineConnection ftpConnection = ConnectionLookup.Find<FTPDefineConnection>( this.connectionKey );
             if ( ftpConnection == null )
             {
-                return ( LogError( "Unable to locate FTP connection" ) );
+                return ( Error( "Unable to locate FTP connection" ) );
             }
 
             // Connecting and deleting happen under a lock on the shared connection object so other
@@ -208,8 +209,8 @@ namespace WelleNor.Actions
                 ftpConnection.Connect( this.loggingOn, this );
 
                 // The expanded path overwrites the stored setting, so later runs, GetDescription
-                // and WriteXml see the expanded value rather than the original variable text.
-                this.targetPath = VariableParser.Expand( this.GetContext(), this.targetPath );
+                // and SaveToXml see the expanded value rather than the original variable text.
+                this.targetPath = ConnectionLookup.ExpandVariables(this.targetPath );
 
                 this.Log( String.Format( "Delete Remote Directory: '{0}'", this.targetPath ) );
 

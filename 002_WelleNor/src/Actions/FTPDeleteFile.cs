@@ -24,22 +24,22 @@ namespace WelleNor.Actions {
 	
 		public FTPDeleteFile () : base () {}
 
-		internal override string GetName () {
+		internal override string GetCategory () {
 			return StringTable.ReadString (20406);
 		}
 
-		internal override string GetCategory () {
+		internal override string GetDisplayName () {
 			return StringTable.ReadString (109866);
 		}
 		
-		internal override string GetSummary () {
+		internal override string GetDescription () {
 			return CommonHelpers.Format (StringTable.ReadString (65981), new object[] {
 					FormatHelper.TakeFirstWord (FtpConnectionIdValue),
 					RemoteFilePathValue });
 		}
 
-		internal override Image GetImage () {
-			return Gui.TreeImageList.Images.FTPDelete;
+		internal override Image GetIcon () {
+			return Icons4.ftp_delete_file;
 		}
 	
 		/// <summary>
@@ -105,7 +105,7 @@ namespace WelleNor.Actions {
             FTPDefineConnection ConnectionReference;
             ConnectionReference = ConnectionLookup.Find<FTPDefineConnection>(FtpConnectionIdValue);
             if (ConnectionReference == null)
-                return ReportError(StringTable.ReadString(67410));
+                return Error(StringTable.ReadString(67410));
 
             // Other actions may share the same connection object, so the connect, path resolution
             // and delete run under its lock as one step.
@@ -116,7 +116,7 @@ namespace WelleNor.Actions {
                 // Resolves the path against the current working directory and writes it back into
                 // the field, so the resolved path is what gets logged and deleted.
                 RemoteFilePathValue = CommonHelpers.SolidPathName(CurrentWorkingDirectory, RemoteFilePathValue);
-                LogMessage(string.Format(StringTable.ReadString(109897), RemoteFilePathValue));
+                Log(string.Format(StringTable.ReadString(109897), RemoteFilePathValue));
 
                 // FTP - Delete file
                 try

@@ -5,6 +5,7 @@ using System.Xml;
 using Rebex.Net;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -52,7 +53,7 @@ namespace WelleNor.Actions
         /// Returns the summary.
         /// </summary>
         /// <returns></returns>
-        internal override string GetSummary()
+        internal override string GetDisplayName()
         {
             return "List Remote Directory";
         }
@@ -96,9 +97,9 @@ namespace WelleNor.Actions
         /// Reads the settings from a XML node.
         /// </summary>
         /// <param name="node">The node.</param>
-        internal override void ReadXml( XmlNode node )
+        internal override void LoadFromXml( XmlNode node )
         {
-            base.ReadXml( node );
+            base.LoadFromXml( node );
             // Missing attributes keep the current value, so IncludeFiles and IncludeFolders
             // default to true.
             this.connectionKey = CommonHelpers.GetAttribute( node, this.connectionKey, "FtpConnectionID" );
@@ -112,9 +113,9 @@ namespace WelleNor.Actions
         /// Writes the settings to a XML node.
         /// </summary>
         /// <param name="node">The node.</param>
-        internal override void WriteXml( XmlNode node )
+        internal override void SaveToXml( XmlNode node )
         {
-            base.WriteXml( node );
+            base.SaveToXml( node );
 
             XmlAttribute at_FtpConnectionID = CommonHelpers.SetAttribute( node, connectionKey, "FtpConnectionID" );
             XmlAttribute at_RemoteDirectory = CommonHelpers.SetAttribute( node, targetPath, "RemoteDirectory" );
@@ -146,8 +147,8 @@ namespace WelleNor.Actions
             {
                 // On a threaded run the value comes from thread storage, because the cached fields
                 // are shared and may already hold another item.
-                if ( this.IsThreaded() )
-                    return ( (Boolean)ConnectionLookup.GetThreadValue( this, "CurrentItemIsFile" ) );
+                if ( this.IsAThreadWithSpecificData() )
+                    return ( (Boolean)ConnectionLookup.GetThreadSpecifcVariable( this, "CurrentItemIsFile" ) );
                 return ( this.cachedIsFile );
             }
         }
@@ -160,8 +161,8 @@ namespace WelleNor.Actions
         {
             get
             {
-                if ( this.IsThreaded() )
-                    return ( (DateTime)ConnectionLookup.GetThreadValue( this, "CurrentItemDateModified" ) );
+                if ( this.IsAThreadWithSpecificData() )
+                    return ( (DateTime)ConnectionLookup.GetThreadSpecifcVariable( this, "CurrentItemDateModified" ) );
                 return ( this.cachedDateModified );
             }
         }
@@ -174,8 +175,8 @@ namespace WelleNor.Actions
         {
             get
             {
-                if ( this.IsThreaded() )
-                    return ( ConnectionLookup.GetThreadValue( this, "CurrentItemName" ) as String );
+                if ( this.IsAThreadWithSpecificData() )
+                    return ( ConnectionLookup.GetThreadSpecifcVariable( this, "CurrentItemName" ) as String );
                 return ( this.cachedName );
             }
         }
@@ -188,8 +189,8 @@ namespace WelleNor.Actions
         {
             get
             {
-                if ( this.IsThreaded() )
-                    return ( (Int64)ConnectionLookup.GetThreadValue( this, "CurrentItemSize" ) );
+                if ( this.IsAThreadWithSpecificData() )
+                    return ( (Int64)ConnectionLookup.GetThreadSpecifcVariable( this, "CurrentItemSize" ) );
                 return ( this.cachedSize );
             }
         }
@@ -202,8 +203,8 @@ namespace WelleNor.Actions
         {
             get
             {
-                if ( this.IsThreaded() )
-                    return ( (String)ConnectionLookup.GetThreadValue( this, "CurrentItemFormattedSize" ) );
+                if ( this.IsAThreadWithSpecificData() )
+                    return ( (String)ConnectionLookup.GetThreadSpecifcVariable( this, "CurrentItemFormattedSize" ) );
                 return ( this.cachedFormattedSize );
             }
         }
@@ -217,11 +218,11 @@ namespace WelleNor.Actions
             // Stores a snapshot of the current item under the thread ID; it must be called after
             // the cached fields are set for the item.
             base.SetThreadSpecificData( threadID );
-            ConnectionLookup.SetThreadValue( this, threadID, "CurrentItemIsFile", this.cachedIsFile );
-            ConnectionLookup.SetThreadValue( this, threadID, "CurrentItemSize", this.cachedSize );
-            ConnectionLookup.SetThreadValue( this, threadID, "CurrentItemFormattedSize", this.cachedFormattedSize );
-            ConnectionLookup.SetThreadValue( this, threadID, "CurrentItemDateModified", this.cachedDateModified );
-            ConnectionLookup.SetThreadValue( this, threadID, "CurrentItemName", this.cachedName );
+            ConnectionLookup.SetThreadSpecifcVariable( this, threadID, "CurrentItemIsFile", this.cachedIsFile );
+            ConnectionLookup.SetThreadSpecifcVariable( this, threadID, "CurrentItemSize", this.cachedSize );
+            ConnectionLookup.SetThreadSpecifcVariable( this, threadID, "CurrentItemFormattedSize", this.cachedFormattedSize );
+            ConnectionLookup.SetThreadSpecifcVariable( this, threadID, "CurrentItemDateModified", this.cachedDateModified );
+            ConnectionLookup.SetThreadSpecifcVariable( this, threadID, "CurrentItemName", this.cachedName );
         }
 
         /// <summary>
@@ -312,7 +313,7 @@ namespace WelleNor.Actions
             FTPDefineConnection ftpConnection = ConnectionLookup.Find<FTPDefineConnection>( this.connectionKey );
             if ( ftpConnection == null )
             {
-                return ( LogError( "Unable to locate FTP connection" ) );
+                return ( Error( "Unable to locate FTP connection" ) );
             }
 
             // The whole listing and every child run stay inside the lock, so other steps that lock
@@ -323,7 +324,7 @@ namespace WelleNor.Actions
 
                 // The expanded path replaces the stored setting, so a variable in RemoteDirectory
                 // is expanded only on the first run and the expanded text is what gets saved.
-                this.targetPath = VariableParser.Expand( this.GetContext(), this.targetPath );
+                this.targetPath = ConnectionLookup.ExpandVariables(this.targetPath );
 
                 this.Log( String.Format( "Remote List Of '{0}'", this.targetPath ) );
 
@@ -334,7 +335,7 @@ namespace WelleNor.Actions
 
                 // The count is the full listing, set before filtering, so with files or folders
                 // excluded the child steps run fewer times than IterationCount says.
-                this.IterationCount = ftpList.Count;
+                this.m_iterationCount = ftpList.Count;
 
                 try
                 {

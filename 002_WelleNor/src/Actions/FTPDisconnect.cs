@@ -25,17 +25,17 @@ namespace WelleNor.Actions
         #endregion
         #region Internal methods
 
-        internal override string GetDescription( )
+        internal override string GetTooltip( )
         {
             return "Disconnect" ;
         }
 
-        internal override string GetName( )
+        internal override string GetDisplayName( )
         {
             return "Disconnect from FTP" ;
         }
 
-        internal override string GetDisplayText( )
+        internal override string GetDescription( )
         {
             return CommonHelpers.Format( "FTP Disconnect: {0}" , FormatHelper.AddQuotes( ftpConnectionId ) ) ;
         }
@@ -52,17 +52,17 @@ namespace WelleNor.Actions
             ftpConnectionId = to.ftpConnectionId ;
         }
 
-        internal override void LoadSettings( XmlNode parent )
+        internal override void LoadFromXml( XmlNode parent )
         {
-            base.LoadSettings( parent ) ;
+            base.LoadFromXml( parent ) ;
             // The connection id is stored under "userFTPKey", so that attribute name must stay as
             // it is for saved projects to load.
             ftpConnectionId = CommonHelpers.GetAttribute( parent , ftpConnectionId , "userFTPKey" ) ;
         }
 
-        internal override void SaveSettings( XmlNode parent )
+        internal override void SaveToXml( XmlNode parent )
         {
-            base.SaveSettings( parent ) ;
+            base.SaveToXml( parent ) ;
             XmlAttribute userFTPKeyAtt = CommonHelpers.SetAttribute( parent , ftpConnectionId , "userFTPKey" ) ;
         }
 
@@ -76,9 +76,9 @@ namespace WelleNor.Actions
         {
             // The connection is looked up by its id among the project's defined connections when
             // the action runs, not when it is configured.
-            FTPDefineConnection defConnect = ConnectionLookup.GetItemInProject<FTPDefineConnection>( ftpConnectionId ) ;
+            FTPDefineConnection defConnect = ConnectionLookup.Find<FTPDefineConnection>( ftpConnectionId ) ;
             if ( defConnect == null )
-                return LogMessageAlreadyLogged( "FTP disconnect could not find a defined connection" ) ;
+                return Error( "FTP disconnect could not find a defined connection" ) ;
 
             // Locking the shared definition keeps other actions using it from running in the
             // middle of this connect and disconnect.

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -19,7 +20,7 @@ namespace WelleNor.Actions
         internal bool loggingEnabled = true;
         internal ExistingFileHandlingMode overwriteMode = ExistingFileHandlingMode.Overwrite;
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "FTP Download File";
         }
@@ -29,7 +30,7 @@ namespace WelleNor.Actions
             return Constants.CATEGORY_IO;
         }
 
-        internal override string FormatDescription()
+        internal override string GetDescription()
         {
             return "Download {0} from FTP {1}".FormatInvariant(FormatHelper.GetFTPName(ftpConnectionId), remoteFile);
         }
@@ -114,9 +115,9 @@ namespace WelleNor.Actions
         {
             // Connections are defined by another action and looked up by id; a missing or unknown
             // id fails here before any network work.
-            var info = ConnectionLookup.GetItem<FTPDefineConnection>(ftpConnectionId);
+            var info = ConnectionLookup.Find<FTPDefineConnection>(ftpConnectionId);
             if (info == null)
-                return ErrorAndResultFail("Connection name not specified");
+                return Error("Connection name not specified");
             // The connection object is shared by every action using the same id, so connecting and
             // transferring under its lock keeps concurrent actions from interleaving commands on
             // one client.
@@ -128,8 +129,8 @@ namespace WelleNor.Actions
                 remoteFile = FileSystemHelpers.PreprocessLocalFileLocation(this.ScriptEditor, remoteFile);
                 localFile = FileSystemHelpers.PreprocessLocalFileLocation(this.ScriptEditor, localFile);
 
-                Debug("Remote file" + remoteFile);
-                Debug("Local  file" + localFile);
+                Log("Remote file" + remoteFile);
+                Log("Local  file" + localFile);
 
                 // This relies on the enum's declared order: every mode at or after
                 // Overwrite_with_newer_file takes this branch and downloads without checking the

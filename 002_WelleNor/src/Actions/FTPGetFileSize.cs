@@ -69,11 +69,11 @@ namespace WelleNor.Actions
         {
             return "FTP_GetFileSize";
         }
-        internal override string GetDescription()
+        internal override string GetTooltip()
         {
             return "Create a FTP connection and get the size of a remote file.";
         }
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             // The connection ID goes through FormatHelper.GetObject while the remote file is shown
             // as stored, unexpanded.
@@ -82,7 +82,7 @@ namespace WelleNor.Actions
 
         internal override Image GetIcon()
         {
-            return Actions.Resources.type_ftp;
+            return Properties.Resources.type_ftp;
         }
 
         internal override void CopyFrom(Action sourceAction)
@@ -125,11 +125,11 @@ namespace WelleNor.Actions
             settingsPages.Add(new FtpGetFileSizeSettingsControl());
         }
 
-        internal override bool ExecuteTransfer()
+        internal override bool Execute()
         {
             // The stored name is the ID of the connection step; if it is missing or of another
             // type, the step fails with an error instead of connecting.
-            FTPDefineConnection oCoreFTPConnection = ConnectionLookup.GetActionByID<FTPDefineConnection>(this.FtpConnectionName);
+            FTPDefineConnection oCoreFTPConnection = ConnectionLookup.Find<FTPDefineConnection>(this.FtpConnectionName);
             if (oCoreFTPConnection == null)
             {
                 return (Error("FTP Connection does not exist."));
@@ -146,11 +146,11 @@ namespace WelleNor.Actions
                 #endregion
 
                 // Replace common values
-                this.RemoteFilePath = ReplaceCommonValues(this.RemoteFilePath);
+                this.RemoteFilePath = ExpandEnvVars(this.RemoteFilePath);
 
 
                 #region Action Logging
-                SetActionStatus("Remote File:" + this.RemoteFilePath);
+                Log("Remote File:" + this.RemoteFilePath);
                 #endregion
 
                 // Exceptions from the FTP client are not caught and bypass Error.
@@ -159,7 +159,7 @@ namespace WelleNor.Actions
                 this.FormattedFileSize = CommonHelpers.FormatByteSize(this.FileSize);
 
                 #region Action Logging
-                SetActionStatus("File Size of Remote File: " + this.FormattedFileSize);
+                Log("File Size of Remote File: " + this.FormattedFileSize);
                 #endregion
             }
             return (true);

@@ -91,7 +91,7 @@ namespace WelleNor.Actions
 		/// this action from other actions of the same type.
 		/// </summary>
 		/// <returns></returns>
-		internal override string GetSummary()
+		internal override string GetDescription()
 		{
 			string ftpGetString = Resources.Action_Generic_GetFtpDirectoryPresent;
 			return string.Format(ftpGetString, FormatHelper.GetConnectionDisplayName(ftpConnectionId));
@@ -134,9 +134,9 @@ namespace WelleNor.Actions
 		/// Loads values from an XmlNode
 		/// </summary>
 		/// <param name="actionNode"></param>
-		internal override void ReadXml(XmlNode actionNode)
+		internal override void LoadFromXml(XmlNode actionNode)
 		{
-			base.ReadXml(actionNode);
+			base.LoadFromXml(actionNode);
 
 			ftpConnectionId =	CommonHelpers.GetAttribute(	actionNode,	ftpConnectionId,	StringTable.ReadString(67379));
             loggingEnabled = CommonHelpers.GetAttribute(actionNode, loggingEnabled, Resources._Attribute_Logging); 
@@ -145,9 +145,9 @@ namespace WelleNor.Actions
 		/// Adds any attributes and values to the XmlNode.
 		/// </summary>
 		/// <param name="actionNode"></param>
-		internal override void WriteXml(XmlNode actionNode)
+		internal override void SaveToXml(XmlNode actionNode)
 		{
-			base.WriteXml(actionNode);
+			base.SaveToXml(actionNode);
 
             XmlAttribute connectionIdAttrib =	CommonHelpers.SetAttribute(	actionNode, ftpConnectionId,	StringTable.ReadString(67379));
             XmlAttribute loggingAttrib = CommonHelpers.SetAttribute(actionNode, loggingEnabled, Resources._Attribute_Logging);
@@ -158,10 +158,10 @@ namespace WelleNor.Actions
 		{
 			// A missing connection is reported as a failure, not thrown, so the build sees a
 			// normal task failure.
-			FTPDefineConnection ftpDefineConnection = ConnectionLookup.FindById<FTPDefineConnection>(ftpConnectionId);
+			FTPDefineConnection ftpDefineConnection = ConnectionLookup.Find<FTPDefineConnection>(ftpConnectionId);
 			if (null == ftpDefineConnection)
 			{
-				return Fail(Resources.Action_FtpRemote_NullFtpDefineConnection);
+				return Error(Resources.Action_FtpRemote_NullFtpDefineConnection);
 			}
 			// Monitor.Enter with a ref flag sets releaseLockOnFtpObject only once the lock is
 			// really taken. The finally block therefore never exits a monitor it does not hold,
@@ -180,7 +180,7 @@ namespace WelleNor.Actions
 				// RemoteDir keeps the last value read. Exceptions from Connect or the read
 				// propagate to the caller after the lock is released.
 				RemoteDir = ftpDefineConnection.ftpClient.GetCurrentDirectory();
-				LogAction(string.Format(Resources.Action_GetFtpRemoteDirectory_GetDirectory, RemoteDir), LogMessageType.Detail);
+				Log(string.Format(Resources.Action_GetFtpRemoteDirectory_GetDirectory, RemoteDir), LogMessageType.Detail);
 
 			}
 			finally

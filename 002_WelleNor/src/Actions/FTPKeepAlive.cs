@@ -24,12 +24,12 @@ namespace WelleNor.Actions
 
         }
 
-        internal override string GetCategoryName()
+        internal override string GetCategory()
         {
             return ActionCategory.FtpOperations;
         }
 
-        internal override string GetActionName()
+        internal override string GetDisplayName()
         {
             return "FTPKeepAlive";
         }
@@ -97,7 +97,7 @@ namespace WelleNor.Actions
         {
             // The ID must name a connection defined earlier; a null result means no such
             // definition exists.
-            FTPDefineConnection fconn = ConnectionLookup.FindItemOrDefaultByID<FTPDefineConnection>(this.ftpConnectionId);
+            FTPDefineConnection fconn = ConnectionLookup.Find<FTPDefineConnection>(this.ftpConnectionId);
 
             if (fconn == null)
                 return Error("FtpConnectionID doesn't reference previously defined FTP connection!");

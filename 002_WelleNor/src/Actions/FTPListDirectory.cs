@@ -21,17 +21,17 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetTitle()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20406);
         }
 
-        internal override string GetToolName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(67491);
         }
 
-        internal override string GetCommandLine()
+        internal override string GetDescription()
         {
             string strSource = StringTable.ReadString(67528);
             object[] objArray1 = new object[] { FormatHelper.GetConnectionName(this.ftpConnectionId), this.remoteDirectory };
@@ -123,7 +123,7 @@ namespace WelleNor.Actions
             // An unknown or removed connection id fails the step before anything is sent.
             if (connection == null)
             {
-                return this.Fail(StringTable.ReadString(67410));
+                return this.Error(StringTable.ReadString(67410));
             }
             // The saved connection object is shared, so steps using it hold its lock until the
             // listing is done. This keeps another step from changing the client's current folder

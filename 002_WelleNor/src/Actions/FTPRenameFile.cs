@@ -33,7 +33,7 @@ namespace WelleNor.Actions
             return StringTable.ReadString(134562);
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             string format = StringTable.ReadString(106102);
             object[] param = new object[3];
@@ -109,7 +109,7 @@ namespace WelleNor.Actions
             // made.
             if (ftpConnection == null)
             {
-                return ErrorReturn(StringTable.ReadString(67410));
+                return Error(StringTable.ReadString(67410));
             }
 
             // The lock is taken on the shared connection object, so steps using the same
@@ -149,11 +149,11 @@ namespace WelleNor.Actions
             pages.Add(new FtpRenameSettingsPanel());
         }
 
-        internal override void LoadSettings(XmlNode action)
+        internal override void LoadFromXml(XmlNode action)
         {
-            // The attribute names match those written by SaveSettings; changing one breaks loading
+            // The attribute names match those written by SaveToXml; changing one breaks loading
             // of existing projects.
-            base.LoadSettings(action);
+            base.LoadFromXml(action);
 
             //Parse FTP Connection ID
             this.ftpConnectionId = CommonHelpers.GetAttribute(action, this.ftpConnectionId, StringTable.ReadString(67379));
@@ -168,9 +168,9 @@ namespace WelleNor.Actions
             this.newFilePath = CommonHelpers.GetAttribute(action, this.newFilePath, StringTable.ReadString(93796));
         }
 
-        internal override void SaveSettings(XmlNode parentNode)
+        internal override void SaveToXml(XmlNode parentNode)
         {
-            base.SaveSettings(parentNode);
+            base.SaveToXml(parentNode);
 
             //Store FTP connection ID
             XmlAttribute FTPConnectionID = CommonHelpers.SetAttribute(parentNode, this.ftpConnectionId, StringTable.ReadString(67379));

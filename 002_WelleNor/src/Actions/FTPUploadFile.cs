@@ -36,7 +36,7 @@ public sealed class FTPUploadFile : Action {
 	/// address of the task
 	/// </summary>
 	/// <returns>Help page address</returns>
-	internal override string GetTitle() {
+	internal override string GetTooltip() {
 		return "Actions/Ftp/FTPUploadFile.htm";
 	}
 
@@ -188,7 +188,7 @@ public sealed class FTPUploadFile : Action {
 	internal override bool Execute() {
 		// Retrieve the file settings
 		FTPDefineConnection def =
-			ConnectionLookup.FTPConnection<FTPDefineConnection>(ftpConnectionId);
+			ConnectionLookup.Find<FTPDefineConnection>(ftpConnectionId);
 
 		// Error if not found
 		if(def == null) {
@@ -204,13 +204,13 @@ public sealed class FTPUploadFile : Action {
 			def.Connect(this.loggingEnabled, this);
 
 			// Finish work
-			remoteFile = Script.ReplaceVariables(remoteFile);
+			remoteFile = ConnectionLookup.ExpandVariables(remoteFile);
 			// Variables are expanded into the fields themselves, so after a run the stored paths
 			// hold the expanded values and later saves or descriptions show them.
-			localFile = Script.ReplaceVariables(localFile);
+			localFile = ConnectionLookup.ExpandVariables(localFile);
 
 			// Active Debug
-			this.Debug("Started FTP Upload of " + localFile);
+			this.Log("Started FTP Upload of " + localFile);
 
 			// If we're uploading to a temp file then upload under a temporary
 			// remote name to avoid accessing it while it is still being
@@ -220,14 +220,14 @@ public sealed class FTPUploadFile : Action {
 				// The suffix comes from the string table, so the temporary name is always the
 				// target name with that suffix appended and lives in the same remote folder.
 				renameRemoteTo = remoteFile + StringTable.ReadString(99595);
-				this.Debug("Using temp file " + renameRemoteTo);
+				this.Log("Using temp file " + renameRemoteTo);
 
 				// Do our transfer
 				long localFileSize = def.ftpClient.PutFile(localFile, renameRemoteTo);
 
 				try {
 					// Delete any existing remote file
-					this.Debug("Deleting any existing file of target name " + remoteFile);
+					this.Log("Deleting any existing file of target name " + remoteFile);
 					// The old target is removed before the rename because some servers refuse to
 					// rename onto an existing file.
 					def.ftpClient.DeleteFile(remoteFile);
@@ -241,12 +241,12 @@ public sealed class FTPUploadFile : Action {
 				}
 
 				// Rename to target name
-				this.Debug("Rename the file to its correct name");
+				this.Log("Rename the file to its correct name");
 				// Only after this rename does the target name point at complete data, so readers
 				// never see a partly written file under that name.
 				def.ftpClient.Rename(renameRemoteTo, remoteFile);
 			} else {
-				this.Debug(StringTable.ReadString(99712) + remoteFile);
+				this.Log(StringTable.ReadString(99712) + remoteFile);
 
 				// Do our transfer
 				long localFileSize = def.ftpClient.PutFile(localFile, remoteFile);

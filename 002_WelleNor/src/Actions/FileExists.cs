@@ -21,7 +21,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Gets the "short" friendly name for the action
         /// </summary>
-        internal override string GetTitle()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(21926);
         }
@@ -31,13 +31,13 @@ namespace WelleNor.Actions
         /// </summary>
         internal override Image GetIcon()
         {
-            return Resources.GetDocumentDirectoryContainerImage();
+            return Properties.Resources.GetDocumentDirectoryContainerImage();
         }
 
         /// <summary>
         /// Gets the full friendly name for the action
         /// </summary>
-        internal override string GetDisplayText()
+        internal override string GetDescription()
         {
             string template = StringTable.ReadString(21949);
             return String.Format(template, FilePath);
@@ -47,7 +47,7 @@ namespace WelleNor.Actions
         {
             // Overwrites FilePath with the expanded path, so after a run the field no longer holds
             // the variable form it had.
-            FilePath = Settings.VariableReplace(this, FilePath);
+            FilePath = ConnectionLookup.ExpandVariables(FilePath);
             bool exists = File.Exists(FilePath);
             // Renames the action on every run to show the checked path and whether it was found.
             // Any earlier Name is replaced.

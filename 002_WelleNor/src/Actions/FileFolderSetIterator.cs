@@ -47,7 +47,7 @@ namespace WelleNor.Actions
             return FileFolderSetIcon.Invoke();
         }
 
-        internal override string GetGroupName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20383);
         }
@@ -84,9 +84,9 @@ namespace WelleNor.Actions
                 // Inside an iterator thread the value comes from that thread's own copy, stored by
                 // SetThreadSpecificData, so parallel iterations each see their own entry and not
                 // the shared field.
-                if (IsInIteratorThread())
+                if (IsAThreadWithSpecificData())
                 {
-                    return ConnectionLookup.GetThreadSpecificProperty(this, StringTable.ReadString(54437)) as string;
+                    return ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(54437)) as string;
                 }
                 else
                 {
@@ -103,9 +103,9 @@ namespace WelleNor.Actions
         {
             get
             {
-                if (IsInIteratorThread())
+                if (IsAThreadWithSpecificData())
                 {
-                    return ConnectionLookup.GetThreadSpecificProperty(this, StringTable.ReadString(54484)) as string;
+                    return ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(54484)) as string;
                 }
                 else
                 {
@@ -124,8 +124,8 @@ namespace WelleNor.Actions
         public override void SetThreadSpecificData(string threadID)
         {
             base.SetThreadSpecificData(threadID);
-            ConnectionLookup.SetThreadSpecificProperty(this, threadID, StringTable.ReadString(54437), SageVault.Invoke(this));
-            ConnectionLookup.SetThreadSpecificProperty(this, threadID, StringTable.ReadString(54484), Holder115.Invoke(this));
+            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(54437), SageVault.Invoke(this));
+            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(54484), Holder115.Invoke(this));
         }
 
         public override string GetIterationSectionName()
@@ -133,13 +133,13 @@ namespace WelleNor.Actions
             return HelpTypeTopicBuilder.Invoke(ProviderHolder07.Invoke(this), StringTable.ReadString(54531), currentPath);
         }
 
-        internal override bool RunIteration()
+        internal override bool Execute()
         {
             // When no set has this ID, the step fails with an error and runs no child steps.
             FileFolderSetDefine fileFolderSet = ConnectionLookup.Find<FileFolderSetDefine>(fileFolderSetId);
             if (fileFolderSet == null)
             {
-                return ReportError(StringTable.ReadString(41236));
+                return Error(StringTable.ReadString(41236));
             }
 
             // The lock keeps the refresh and the walk over Files from overlapping with another
@@ -151,7 +151,7 @@ namespace WelleNor.Actions
                 {
                     // The iteration count is taken after Refresh, so it matches the entries the
                     // loop is about to visit.
-                    iterationCount = SingletonHolder1062.Invoke(fileFolderSet.Files);
+                    m_iterationCount = SingletonHolder1062.Invoke(fileFolderSet.Files);
                     foreach (string path in fileFolderSet.Files.Keys)
                     {
                         currentPath = path;
@@ -169,7 +169,7 @@ namespace WelleNor.Actions
 
                         // currentPath and currentName are assigned before the child steps run, so
                         // the children read this entry's values.
-                        RunActions(false);
+                        ExecuteChildren(false);
                     }
                 }
                 finally
@@ -183,15 +183,15 @@ namespace WelleNor.Actions
             return true;
         }
 
-        internal override void WriteXml(XmlNode action)
+        internal override void SaveToXml(XmlNode action)
         {
-            base.WriteXml(action);
+            base.SaveToXml(action);
             CommonHelpers.SetAttribute(action, fileFolderSetId, StringTable.ReadString(41475));
         }
 
-        internal override void ReadXml(XmlNode action)
+        internal override void LoadFromXml(XmlNode action)
         {
-            base.ReadXml(action);
+            base.LoadFromXml(action);
             fileFolderSetId = CommonHelpers.GetAttribute(action, fileFolderSetId, StringTable.ReadString(41475));
         }
 

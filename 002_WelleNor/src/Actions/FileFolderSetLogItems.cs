@@ -25,19 +25,19 @@ namespace WelleNor.Actions {
 
 		#region behaviour
 
-		internal override string GetCategory () {
+		internal override string GetDisplayName () {
 			return StringTable.ReadString (109938);
 		}
 
-		internal override string GetSummary () {
+		internal override string GetDescription () {
 			return CommonHelpers.Format (StringTable.ReadString (109989), new object[] { FormatHelper.TakeFirstWord (FileFolderSetIdValue) });
 		}
 
-		internal override System.Drawing.Image GetImage () {
-			return Gui.TreeImageList.Images.FileFolderSetTaskImageIndex;
+		internal override System.Drawing.Image GetIcon () {
+			return Icons4.fileset_log;
 		}
 
-		internal override string GetName () {
+		internal override string GetCategory () {
 			return StringTable.ReadString (20383);
 		}
 
@@ -56,7 +56,7 @@ namespace WelleNor.Actions {
             FileFolderSetDefine FileFolderSetReference;
             FileFolderSetReference = ConnectionLookup.Find<FileFolderSetDefine>(FileFolderSetIdValue);
             if (FileFolderSetReference == null)
-                return ReportError(StringTable.ReadString(41236));
+                return Error(StringTable.ReadString(41236));
 
             // The set may be shared with other actions, so enumeration and reading its items
             // happen under its lock to keep the count and the listed keys consistent.
@@ -66,9 +66,9 @@ namespace WelleNor.Actions {
                 // from this call.
                 FileFolderSetReference.InitEnumeration();
 
-                LogMessage(string.Format(StringTable.ReadString(110030), FileFolderSetReference.Items.Count));
+                Log(string.Format(StringTable.ReadString(110030), FileFolderSetReference.Items.Count));
                 foreach (string EnumeratedItem in FileFolderSetReference.Items.Keys)
-                    LogMessage(EnumeratedItem);
+                    Log(EnumeratedItem);
             }
 
             return (true);

@@ -5,6 +5,7 @@ using System.Xml;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
 using System.Drawing;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -31,7 +32,7 @@ namespace WelleNor.Actions
             return Resources.Images.reload_16;
         }
 
-        internal override string GetCategoryName()
+        internal override string GetCategory()
         {
             return "com.cyleto.files.fileset/basic";
         }
@@ -54,35 +55,35 @@ namespace WelleNor.Actions
         {
             // Looks up the set by its stored id each run, so renaming or removing the set
             // definition is noticed here rather than at load time.
-            FileFolderSetDefine ffsd = ConnectionLookup.GetFileFolderSet<FileFolderSetDefine>(fileFolderSetId);
+            FileFolderSetDefine ffsd = ConnectionLookup.Find<FileFolderSetDefine>(fileFolderSetId);
 
-            if (ffsd == null) { return ErrorFFSDNotFound("Cannot be \"Undefined\""); }
+            if (ffsd == null) { return Error("Cannot be \"Undefined\""); }
 
             // Locks the set definition so that other work locking the same object does not see a
             // half-refreshed selection.
             lock (ffsd)
             {
-                MonitorMessage("Refreshing File/Folder set");
+                Log("Refreshing File/Folder set");
 
                 ffsd.PerformSelection();
 
                 // The count comes from the selection that was just computed, still inside the
                 // lock.
-                LogMessage("FFSD_Result" + ffsd.SelectedFilesAndFolders.Count);
+                Log("FFSD_Result" + ffsd.SelectedFilesAndFolders.Count);
             }
 
             return true;
         }
 
-        internal override void SaveSettingsToXml(XmlNode x)
+        internal override void SaveToXml(XmlNode x)
         {
-            base.SaveSettingsToXml(x);
+            base.SaveToXml(x);
             CommonHelpers.SetAttribute(x, fileFolderSetId, "FFSID");
         }
 
-        internal override void LoadSettingsFromXml(XmlNode x)
+        internal override void LoadFromXml(XmlNode x)
         {
-            base.LoadSettingsFromXml(x);
+            base.LoadFromXml(x);
             // The current id is passed as the default, so a missing attribute keeps whatever value
             // was already set.
             fileFolderSetId = CommonHelpers.GetAttribute(x, fileFolderSetId, "FFSID");

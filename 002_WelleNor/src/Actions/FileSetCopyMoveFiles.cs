@@ -24,15 +24,15 @@ namespace WelleNor.Actions
         public FileSetCopyMoveFiles()
         {
         }
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "866C8CBA-E623-42DB-85BC-424B979A0162";
         }
          ////////////////////////////////////////////////////////////////
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             return string.Format("{0} files from {1} to '{2}'",
-                copyFiles?"Copy":"Move", GetFileFolderSetDef(FileFolderSetID).ToString(), DestinationFolder   );
+                copyFiles?"Copy":"Move", ConnectionLookup.Find<FileFolderSetDefine>(FileFolderSetID).ToString(), DestinationFolder   );
         }
         internal override System.Drawing.Image GetIcon()
         {
@@ -52,9 +52,9 @@ namespace WelleNor.Actions
         }
         internal override bool Execute()
         {
-            FileFolderSetDefine set = (FileFolderSetDefine)GetFileFolderSetDef(FileFolderSetID);
+            FileFolderSetDefine set = ConnectionLookup.Find<FileFolderSetDefine>(FileFolderSetID);
             if (set == null)
-                return ReportProblem(StringTable.ReadString(41236));
+                return Error(StringTable.ReadString(41236));
             string tmpDest = null;
             // Serializes every thread that uses this file set, so the wildcard refresh and the
             // walk over its resolved entries see one consistent list.
@@ -63,17 +63,17 @@ namespace WelleNor.Actions
                 set.RefreshWildcards();
                 string baseFolder = set.GetBaseFolder();
                 // check destination folder
-                DestinationFolder = ProcessVars(DestinationFolder);
+                DestinationFolder = ExpandEnvVars(DestinationFolder);
                 if (CommonHelpers.IsNullOrEmpty(DestinationFolder))
                     throw new Exception(StringTable.ReadString(134691));
                 DestinationFolder = CommonHelpers.NormalizePath(DestinationFolder);
-                ReportProgress(StringTable.ReadString(134764) + DestinationFolder);
+                Log(StringTable.ReadString(134764) + DestinationFolder);
                 if (!Directory.Exists(DestinationFolder))
                 {
                     if (createDestinationFolder)
                         Directory.CreateDirectory(DestinationFolder);
                     else
-                        return ReportProblem(StringTable.ReadString(134805));
+                        return Error(StringTable.ReadString(134805));
                 }
 
                 // Maps each source directory to its destination directory, so each target folder
@@ -111,7 +111,7 @@ namespace WelleNor.Actions
                     }
                     else
                         folder = Path.Combine(DestinationFolder, fileName);
-                    ReportProgress(string.Format("{0} {1} into {2}", copyFiles ? "Copying" : "Moving", root, folder));
+                    Log(string.Format("{0} {1} into {2}", copyFiles ? "Copying" : "Moving", root, folder));
                     // Overwrite has no case here; it falls through to the copy or move below,
                     // which replaces an existing file.
                     switch (ExistingFileHandlingMode)
@@ -119,14 +119,14 @@ namespace WelleNor.Actions
                         case ExistingFileHandlingMode.Fail:
                             {
                                 if (File.Exists(folder))
-                                    return ReportProblem(StringTable.ReadString(134874), folder);
+                                    return Error(StringTable.ReadString(134874), folder);
                                 break;
                             }
                         case ExistingFileHandlingMode.Skip:
                             {
                                 if (File.Exists(folder))
                                 {
-                                    ReportEffect(string.Format(StringTable.ReadString(134937), folder));
+                                    Log(string.Format(StringTable.ReadString(134937), folder));
                                     // Only this file is skipped; the loop goes on with the next
                                     // entry.
                                     continue;
@@ -140,13 +140,13 @@ namespace WelleNor.Actions
                                 // warning return ends the whole action, and later files are not
                                 // processed.
                                 if (File.GetLastWriteTime(root) <= File.GetLastWriteTime(folder))
-                                    return ReportWarning(StringTable.ReadString(135020), folder);
+                                    return Skip(StringTable.ReadString(135020), folder);
                                 break;
                             }
                         case ExistingFileHandlingMode.OverwriteIfOlder:
                             {
                                 if (File.GetLastWriteTime(root) > File.GetLastWriteTime(folder))
-                                    return ReportWarning(StringTable.ReadString(135095), folder);
+                                    return Skip(StringTable.ReadString(135095), folder);
                                 break;
                             }
                     }
@@ -157,7 +157,7 @@ namespace WelleNor.Actions
                         // The overwrite flag is true because the mode checks above have already
                         // decided whether replacing is allowed.
                         File.Copy(root, folder, true);
-                        ReportEffect(string.Format(StringTable.ReadString(135168), root, folder));
+                        Log(string.Format(StringTable.ReadString(135168), root, folder));
                     }
                     else
                     {
@@ -167,7 +167,7 @@ namespace WelleNor.Actions
                         if (File.Exists(folder))
                             File.Delete(folder);
                         File.Move(root, folder);
-                        ReportEffect(string.Format(StringTable.ReadString(135213), root, folder));
+                        Log(string.Format(StringTable.ReadString(135213), root, folder));
                     }
                 }
             }
@@ -176,10 +176,10 @@ namespace WelleNor.Actions
 
         ////////////////////////////////////////////////////////////////
 
-        internal override void WriteXml(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.WriteXml(node);
-             // The attribute keys must match the ones ReadXml uses, or saved settings will not
+            base.SaveToXml(node);
+             // The attribute keys must match the ones LoadFromXml uses, or saved settings will not
              // load back.
              XmlAttribute nodemode = CommonHelpers.SetAttribute(node, fileFolderSetId, StringTable.ReadString(41475));
              XmlAttribute nodemode1 = CommonHelpers.SetAttribute<ExistingFileHandlingMode>(node, existingFileHandling, StringTable.ReadString(78806));
@@ -188,9 +188,9 @@ namespace WelleNor.Actions
              XmlAttribute nodemode4 = CommonHelpers.SetAttribute(node, copyFiles, StringTable.ReadString(77995));
              XmlAttribute nodemode5 = CommonHelpers.SetAttribute(node, createDestinationFolder, StringTable.ReadString(135305));
         }
-        internal override void ReadXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.ReadXml(node);
+            base.LoadFromXml(node);
              fileFolderSetId = CommonHelpers.GetAttribute(node, fileFolderSetId, StringTable.ReadString(41475));
              existingFileHandling
                  = CommonHelpers.GetAttribute<ExistingFileHandlingMode>(node, existingFileHandling, StringTable.ReadString(78806));

@@ -18,19 +18,19 @@ namespace WelleNor.Actions
 
         }
 
-        internal override string Name()
+        internal override string GetDisplayName()
         {
             // Display name and description are looked up in the string table by id, not written
             // inline.
             return StringTable.ReadString(42205);
         }
 
-        internal override Image Icon()
+        internal override Image GetIcon()
         {
             return Res.flash;
         }
 
-        internal override string Description()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20432);
         }

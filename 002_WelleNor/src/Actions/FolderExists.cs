@@ -26,7 +26,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Name of the action.
         /// </summary>
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(113475);
         }
@@ -36,7 +36,7 @@ namespace WelleNor.Actions
             return SingletonHolder102.GetImage();
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             string returnString = StringTable.ReadString(113502);
             return CommonHelpers.BuildFormattedString(returnString, new object[] { folderPath });
@@ -48,7 +48,7 @@ namespace WelleNor.Actions
             ListAdder.AddFileToList(htFiles, StringTable.ReadString(113541));
         }
 
-        internal override bool Evaluate()
+        internal override bool Execute()
         {
             // The expanded path replaces the stored one, so every later evaluation and summary
             // uses the expanded text.
@@ -69,16 +69,16 @@ namespace WelleNor.Actions
             base.AddSettingsPages(actionSettingsPages, ref calledPageCountForOneAction);
             DataBinder.Add(actionSettingsPages, new FolderExistsEditor());
         }
-        internal override void WriteXml(System.Xml.XmlNode privateDataNode)
+        internal override void SaveToXml(System.Xml.XmlNode privateDataNode)
         {
-            base.WriteXml(privateDataNode);
-            // The attribute name must match the one in ReadXml, or the path does not round-trip.
+            base.SaveToXml(privateDataNode);
+            // The attribute name must match the one in LoadFromXml, or the path does not round-trip.
             CommonHelpers.SetAttribute(privateDataNode, folderPath, StringTable.ReadString(48758));
         }
 
-        internal override void ReadXml(System.Xml.XmlNode privateDataNode)
+        internal override void LoadFromXml(System.Xml.XmlNode privateDataNode)
         {
-            base.ReadXml(privateDataNode);
+            base.LoadFromXml(privateDataNode);
             // The current folderPath is the fallback, so a missing attribute keeps the existing
             // value.
             folderPath = CommonHelpers.GetAttribute(privateDataNode, folderPath, StringTable.ReadString(48758));

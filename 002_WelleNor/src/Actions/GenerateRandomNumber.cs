@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
 using System.Security.Cryptography;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -86,14 +87,14 @@ namespace WelleNor.Actions
         #endregion
 
         #region Overrides
-        internal override string GetDescription()
+        internal override string GetCategory()
         {
             return "System.Security.Cryptography";
         }
         #endregion
 
         #region Overrides
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             string range;
             // Double mode ignores the bounds, so the summary shows a fixed range.
@@ -117,7 +118,7 @@ namespace WelleNor.Actions
         #endregion
 
         #region Overrides
-        internal override string GetTitle()
+        internal override string GetDisplayName()
         {
             return "M_VMM__Root__Engine";
         }
@@ -164,9 +165,9 @@ namespace WelleNor.Actions
         #endregion
 
         #region Overrides
-        internal override void ReadFromXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.ReadFromXml(node);
+            base.LoadFromXml(node);
             // Attribute names must match those written in SaveToXml; missing attributes keep the
             // current field values.
             MinimumValue = CommonHelpers.GetAttribute(node, MinimumValue, "MinValue");

@@ -27,15 +27,15 @@ namespace WelleNor.Actions
 
         #region Action
 
-        internal override string GetTitle()
+        internal override string GetDisplayName()
         {
             return ActionConstants.GenerateStrongNameKey;
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             const string DESCRIPTION = "{0} -k {1}";
-            return string.Format(DESCRIPTION, GetTitle(), keyfile);
+            return string.Format(DESCRIPTION, GetDisplayName(), keyfile);
         }
 
         internal override System.Drawing.Image GetIcon()
@@ -43,7 +43,7 @@ namespace WelleNor.Actions
             return Resources.key;
         }
 
-        internal override string GetGroupName()
+        internal override string GetCategory()
         {
             return "sn";
         }
@@ -79,7 +79,7 @@ namespace WelleNor.Actions
         /// </summary>
         internal override void Prepare()
         {
-            ExePath = GacInstall.Instance.GetToolInPath(baseToolName, DotNetToolAction.ToolName);
+            ExePath = GacInstall.Instance.GetToolInPath(FrameworkVersion, DotNetToolAction.ToolName);
 
             // Fails before any argument is appended, so a missing tool leaves the argument list
             // untouched.
@@ -107,9 +107,9 @@ namespace WelleNor.Actions
 
         #region Serialization
 
-        internal override void WriteXml(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.WriteXml(node);
+            base.SaveToXml(node);
 
             XmlAttribute _keySize    = CommonHelpers.SetAttribute(node, keySize, "keySize");
             XmlAttribute _quiet      = CommonHelpers.SetAttribute(node, quiet, "quiet");
@@ -120,9 +120,9 @@ namespace WelleNor.Actions
         /// Each current field value is the default, kept when its attribute is missing from the
         /// node.
         /// </summary>
-        internal override void ReadXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.ReadXml(node);
+            base.LoadFromXml(node);
 
             keySize = CommonHelpers.GetAttribute(node, keySize, "keySize");
             quiet   = CommonHelpers.GetAttribute(node, quiet, "quiet");

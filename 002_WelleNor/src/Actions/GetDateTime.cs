@@ -2,6 +2,7 @@ using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
 using System.Drawing;
 using System;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -15,7 +16,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Gets the "short" friendly name for the action
         /// </summary>
-        internal override string GetTitle()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(21901);
         }
@@ -31,7 +32,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Gets the description of the action
         /// </summary>
-        internal override string GetDescription()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20432);
         }

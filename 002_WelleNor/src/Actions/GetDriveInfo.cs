@@ -52,16 +52,16 @@ namespace WelleNor.Actions
 
         #region Private Functions
 
-        internal override bool Run()
+        internal override bool Execute()
         {
             // The expanded value overwrites the stored setting, so a later run or save sees the
             // expanded text, not the original variable reference.
-            drive = VariableFunctions.ParseVariables(drive);
+            drive = ConnectionLookup.ExpandVariables(drive);
 
             #region Check For Errors
 
             // Check the drive is not empty.
-            if (string.IsNullOrEmpty(drive)) { return ReportError("<<unknown_drive>>"); }
+            if (string.IsNullOrEmpty(drive)) { return Error("<<unknown_drive>>"); }
 
             #endregion
 
@@ -76,7 +76,7 @@ namespace WelleNor.Actions
 
             // Check if the current drive exists.
             try { string format = driveInfo.DriveFormat; }
-            catch (System.IO.DriveNotFoundException e) { return ReportError(CommonHelpers.FlattenExceptionMessages(e)); }
+            catch (System.IO.DriveNotFoundException e) { return Error(CommonHelpers.FlattenExceptionMessages(e)); }
             catch { }
 
             #endregion
@@ -253,7 +253,7 @@ namespace WelleNor.Actions
         /// Gets a value indicating the name of the function.
         /// </summary>
         /// <returns></returns>
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "Get Drive Info";
         }
@@ -262,7 +262,7 @@ namespace WelleNor.Actions
         /// Gets the represented summary of the action using the current values.
         /// </summary>
         /// <returns></returns>
-        internal override string GetDisplayText()
+        internal override string GetDescription()
         {
             return string.Format("Get info on '{0}'.", drive);
         }
@@ -277,7 +277,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Adds the references this function needs.
         /// </summary>
-        internal override void AddReferences(List<string> references)
+        internal override void AddDependencies(List<string> references)
         {
             references.AddRange(new string[]
             {
@@ -293,7 +293,7 @@ namespace WelleNor.Actions
         /// Gets a value indicating the group to which this function belongs to.
         /// </summary>
         /// <returns></returns>
-        internal override string GetGroupName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20331);
         }
@@ -318,14 +318,14 @@ namespace WelleNor.Actions
         /// Saves the current function settings to an XML node.
         /// </summary>
         /// <param name="node">The input node to use when storing settings.</param>
-        internal override void SaveSettings(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.SaveSettings(node);
+            base.SaveToXml(node);
 
             // Include this function's different settings.
             XmlAttribute attr;
 
-            // The attribute is named "Drive"; LoadSettings reads the same name, so both must
+            // The attribute is named "Drive"; LoadFromXml reads the same name, so both must
             // change together.
             attr = CommonHelpers.SetAttribute(node, this.drive, "Drive");
         }
@@ -334,9 +334,9 @@ namespace WelleNor.Actions
         /// Loads the current function settings from an XML node.
         /// </summary>
         /// <param name="node">The input node to use when loading settings.</param>
-        internal override void LoadSettings(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.LoadSettings(node);
+            base.LoadFromXml(node);
 
             // Include this function's different settings.
             drive = CommonHelpers.GetAttribute(node, this.drive, "Drive");

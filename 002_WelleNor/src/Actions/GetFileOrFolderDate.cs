@@ -26,12 +26,12 @@ namespace WelleNor.Actions
         {
         }
         
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "GetFileOrFolderDate";
         }
 
-        internal override string GetCategory()
+        internal override string GetTooltip()
         {
             return "Gets last modified, created and accessed date/time of the specified file or folder.";
         }
@@ -49,9 +49,9 @@ namespace WelleNor.Actions
             return SingletonHolder1122.Invoke();
         }
 
-        internal override void AddReferences(List<string> a)
+        internal override void AddDependencies(List<string> a)
         {
-            base.AddReferences(a);
+            base.AddDependencies(a);
             List<string> c = a;
             string[] b = new string[4];
             b[0] = "Variables";
@@ -127,7 +127,7 @@ namespace WelleNor.Actions
             this.FileOrFolderPath = ZinniaStore.Invoke(InstanceHolder020.Invoke(this), this.FileOrFolderPath);
             if (CommonHelpers.IsNullOrEmpty(this.FileOrFolderPath))
             {
-                return this.Fail("No file or folder was set.");
+                return this.Error("No file or folder was set.");
             }
             StaticHolder132.Invoke(this, "Get date of the specified file or folder " + this.FileOrFolderPath);
             // Files are checked before directories. A path that exists as neither fails, and the
@@ -152,7 +152,7 @@ namespace WelleNor.Actions
                 }
                 else
                 {
-                    return this.Fail("File or folder does not exist.");
+                    return this.Error("File or folder does not exist.");
                 }
             }
 
@@ -169,17 +169,17 @@ namespace WelleNor.Actions
             return true;
         }
 
-        internal override void SaveSettings(XmlNode a)
+        internal override void SaveToXml(XmlNode a)
         {
-            base.SaveSettings(a);
-            // "fileOrFolder" must match the attribute that LoadSettings reads. The dates are not
+            base.SaveToXml(a);
+            // "fileOrFolder" must match the attribute that LoadFromXml reads. The dates are not
             // saved, because they are produced at run time.
             System.Xml.XmlAttribute e = CommonHelpers.SetAttribute(a, this.FileOrFolderPath, "fileOrFolder");
         }
         
-        internal override void LoadSettings(XmlNode a)
+        internal override void LoadFromXml(XmlNode a)
         {
-            base.LoadSettings(a);
+            base.LoadFromXml(a);
             this.FileOrFolderPath = CommonHelpers.GetAttribute(a, this.FileOrFolderPath, "fileOrFolder");
         }
 

@@ -22,22 +22,22 @@ namespace WelleNor.Actions
 		{
 		}
 
-        internal override string GetName()
+        internal override string GetDisplayName()
 		{
 			return StringTable.ReadString(106371);
 		}
 
-        internal override string GetDescription()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20383);
         }
 
-        internal override string GetDisplayText()
+        internal override string GetDescription()
         {
             return CommonHelpers.Format(StringTable.ReadString(106412), new object[] { FileOrFolderPath });
         }
 
-        internal override Image GetImage()
+        internal override Image GetIcon()
         {
             return IconLoader3.Invoke();
         }
@@ -77,11 +77,11 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            // The result replaces the stored path, so a later SaveSettings writes this value
+            // The result replaces the stored path, so a later SaveToXml writes this value
             // rather than the one originally entered.
             FileOrFolderPath = ZinniaStore.Invoke(InstanceHolder020.Invoke(this), FileOrFolderPath);
 
-            LogAction(string.Format(StringTable.ReadString(106473), FileOrFolderPath));
+            Log(string.Format(StringTable.ReadString(106473), FileOrFolderPath));
 
             // Files are checked before folders. When neither exists, Size and FormattedSize keep
             // whatever values an earlier run left.
@@ -97,14 +97,14 @@ namespace WelleNor.Actions
             }
             else
             {
-                return ReportError(StringTable.ReadString(106508), new object[] { FileOrFolderPath });
+                return Error(StringTable.ReadString(106508), new object[] { FileOrFolderPath });
             }
 
             // This is only reached after a successful measurement, so the text always matches the
             // Size set in this run.
             FormattedSize = CommonHelpers.FormatByteSize(Size);
 
-            LogAction(string.Format(StringTable.ReadString(106587), FormattedSize));
+            Log(string.Format(StringTable.ReadString(106587), FormattedSize));
 
             return true;
         }
@@ -121,23 +121,23 @@ namespace WelleNor.Actions
                     Sum(x => x.Length);
         }
 
-        internal override void SaveSettings(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.SaveSettings(node);
+            base.SaveToXml(node);
 
             var xtfileOrFolder = CommonHelpers.SetAttribute(node, FileOrFolderPath, StringTable.ReadString(106609));
         }
 
-        internal override void LoadSettings(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.LoadSettings(node);
+            base.LoadFromXml(node);
 
             FileOrFolderPath = CommonHelpers.GetAttribute(node, FileOrFolderPath, StringTable.ReadString(106609));
         }
 
-        internal override void CopySettingsFrom(Action src)
+        internal override void CopyFrom(Action src)
         {
-            base.CopySettingsFrom(src);
+            base.CopyFrom(src);
 
             // Precondition: src must be a GetFileOrFolderSize. Otherwise the cast gives null and
             // the next line throws.

@@ -71,7 +71,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// This returns the action name
         /// </summary>
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(123132);
         }
@@ -177,11 +177,11 @@ namespace WelleNor.Actions
         /// This writes the file setting to the given node
         /// </summary>
         /// <param name="node">The action's XML node</param>
-        internal override void LoadXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
             // The base class handles its own attributes first. The file setting is added to the
             // same node.
-            base.LoadXml(node);
+            base.LoadFromXml(node);
 
             // The path is stored under a single attribute whose name comes from the string table.
             // The other read side of this class looks up the same entry, so both must keep using
@@ -193,10 +193,10 @@ namespace WelleNor.Actions
         /// This reads the file setting from the given node
         /// </summary>
         /// <param name="node">The action's XML node</param>
-        internal override void SaveXml(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
             // The base class handles its own attributes before the file setting is processed.
-            base.SaveXml(node);
+            base.SaveToXml(node);
 
             // The current path is passed in along with the node. The returned value then becomes
             // the stored path.

@@ -10,6 +10,7 @@ namespace WelleNor.Actions
 	using Ionic.Zip;
     using WelleNor.ActionSettingsUI;
     using WelleNor.ActionSettingsUI2;
+    using WelleNor.Properties;
 
 	/// <summary>
 	/// Build step that downloads one URL to a local file, with an optional proxy and optional
@@ -36,17 +37,17 @@ namespace WelleNor.Actions
 			return Resources.HttpDownload;
 		}
 
-		internal override string GetActionName()
+		internal override string GetDisplayName()
 		{
 			return "HTTP " + "Download";
 		}
 
-		internal override string GetSummary()
+		internal override string GetDescription()
 		{
-			return string.Format("{0} {1} to {2}", GetActionName(), this.url, this.destinationFile);
+			return string.Format("{0} {1} to {2}", GetDisplayName(), this.url, this.destinationFile);
 		}
 
-		internal override string GetDescription()
+		internal override string GetTooltip()
 		{
 			return "Downloads a file over HTTP";
 		}
@@ -209,12 +210,12 @@ namespace WelleNor.Actions
 				catch { }
 				using (var source = webResp.GetResponseStream())
 				{
-					this.WriteLine(string.Format("Downloading {0}", this.url));
+					this.Log(string.Format("Downloading {0}", this.url));
 					this.destinationFile = ConnectionLookup.ExpandVariables(this.destinationFile);
 					using (var dest = new FileStream(this.destinationFile, FileMode.Create, FileAccess.Write, FileShare.None))
 					{
-						this.WriteLine(string.Format("    To file: {0}", this.destinationFile));
-						this.Write("    Progress: ");
+						this.Log(string.Format("    To file: {0}", this.destinationFile));
+						this.Log("    Progress: ");
 						const int BufferSize = 1024 * 10;
 						var buffer = new byte[BufferSize];
 						int totalBytesRead = 0;
@@ -226,7 +227,7 @@ namespace WelleNor.Actions
 							// 50.
 							if (totalBytes > 0)
 							{
-								this.ReportProgress((int)(totalBytesRead / (double)totalBytes * 100));
+								ConnectionLookup.Action_SetCurrentActionProgress(this, (int)(totalBytesRead / (double)totalBytes * 100));
 							}
 
 							try
@@ -257,7 +258,7 @@ namespace WelleNor.Actions
 				}
 			}
 
-			this.WriteLine("done.");
+			this.Log("done.");
 			return true;
 		}
 

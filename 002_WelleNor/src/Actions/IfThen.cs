@@ -8,6 +8,7 @@ using System.Drawing;
 using WelleNor.Core;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -28,7 +29,7 @@ namespace WelleNor.Actions
         #endregion
 
         #region GetDisplayText
-        internal override string GetDisplayText()
+        internal override string GetDescription()
         {
             return (this is ElseIf ? " ELSE" : "") + " IF " + this.Conditions.GetConditionsText();
         }
@@ -44,9 +45,9 @@ namespace WelleNor.Actions
         #endregion
 
         #region AddSearchTerms
-        internal override void AddSearchTerms(List<string> names)
+        internal override void AddDependencies(List<string> names)
         {
-            base.AddSearchTerms(names);
+            base.AddDependencies(names);
 
             names.AddIfNotContains("Conditions");
         }
@@ -63,9 +64,9 @@ namespace WelleNor.Actions
                 if (_conditions == null)
                 {
                     _conditions = new ConditionActionList(this);
-                    // Relies on ParentList already being set when conditions are first read; the
+                    // Relies on ParentCollection already being set when conditions are first read; the
                     // list takes its execution manager from there.
-                    _conditions.ExecutionManager = ParentList.ExecutionManager;
+                    _conditions.ExecutionManager = ParentCollection.ExecutionManager;
                 }
 
                 return _conditions;
@@ -91,7 +92,7 @@ namespace WelleNor.Actions
             }
             else
             {
-                Action nextAction = NextBrother;
+                Action nextAction = NextoAction;
                 // Only a directly following Else or ElseIf is jumped to; any other next sibling
                 // just runs in order after this step.
                 if (nextAction is Else || nextAction is ElseIf)
@@ -110,7 +111,7 @@ namespace WelleNor.Actions
         {
             base.LoadFromXml(xmlNode);
 
-            CommonHelpers.ReadObjects(xmlNode, this.Conditions, "Conditions");
+            CommonHelpers.ReadObject(xmlNode, this.Conditions, "Conditions");
         }
         #endregion
 
@@ -119,7 +120,7 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(xmlNode);
 
-            CommonHelpers.CreateObjects(xmlNode, this.Conditions, "Conditions");
+            CommonHelpers.WriteObject(xmlNode, this.Conditions, "Conditions");
         }
         #endregion
 
@@ -136,15 +137,15 @@ namespace WelleNor.Actions
         #endregion
 
         #region Category, Title, Icon
-        internal override string Category()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20306);
         }
-        internal override string Title()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(130725);
         }
-        internal override Image Icon()
+        internal override Image GetIcon()
         {
             return Resources.IfThenIcon;
         }

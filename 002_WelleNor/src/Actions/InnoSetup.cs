@@ -26,7 +26,7 @@ namespace WelleNor.Actions
 		/// </summary>
 		static InnoSetup()
 		{
-			BuildManager.Options.Add(Options);
+			BuildManager.Default.Register(Options);
 		}
 
 		/// <summary>
@@ -53,24 +53,24 @@ namespace WelleNor.Actions
 		public InnoSetup() {
 		}
 
-		internal override string GetActionName()
+		internal override string GetDisplayName()
 		{
 			return R.InnoSetup;
 		}
 
-		internal override void AddFilesToArchive(List<string> archive)
+		internal override void AddDependencies(List<string> archive)
 		{
-			base.AddFilesToArchive(archive);
+			base.AddDependencies(archive);
 			archive.Add(R.InnoDefaultIcon);
 		}
 
-		internal override string BuildCommandLine()
+		internal override string GetDescription()
 		{
 			return String.Format(R.EnglishName_02_03,
-				GetActionName(), ScriptPath);
+				GetDisplayName(), ScriptPath);
 		}
 		
-		internal override string GetDisplayName()
+		internal override string GetTooltip()
 		{
 			return R.ISCC;
 		}

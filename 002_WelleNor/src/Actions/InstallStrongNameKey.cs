@@ -21,15 +21,15 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetToolName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(67689);
         }
 
-        internal override string GetCommandLine()
+        internal override string GetDescription()
         {
             string str = StringTable.ReadString(28954);
-            object[] args = new object[] { this.GetToolName(), this.keyFile, this.containerName };
+            object[] args = new object[] { this.GetDisplayName(), this.keyFile, this.containerName };
             return CommonHelpers.Format(str, args);
         }
 
@@ -38,7 +38,7 @@ namespace WelleNor.Actions
             return IconHolder.Invoke();
         }
 
-        internal override string GetTitle()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20362);
         }
@@ -85,24 +85,24 @@ namespace WelleNor.Actions
             }
         }
 
-        internal override void Initialize()
+        internal override void Prepare()
         {
             // The tool is looked up for the selected framework version. If it is not found, the
             // step stops here with an error naming the tool file, before any arguments are built.
-            this.toolPath = GacInstall.ToolLocator.FindTool(this.frameworkVersion, DotNetToolAction.toolFileName);
-            if (CommonHelpers.IsNullOrEmpty(this.toolPath))
+            this.ExePath = GacInstall.ToolLocator.FindTool(this.FrameworkVersion, DotNetToolAction.ToolName);
+            if (CommonHelpers.IsNullOrEmpty(this.ExePath))
             {
                 string str = StringTable.ReadString(23399);
-                object[] args = new object[] { DotNetToolAction.toolFileName };
+                object[] args = new object[] { DotNetToolAction.ToolName };
                 throw ExceptionFactory.Invoke(CommonHelpers.Format(str, args));
             }
             // Arguments are appended in this order: the quiet switch when set, then the key file
             // option, then the container name. They are built before base.Initialize, so the base
             // sees the finished argument list.
-            AppendIf(StringTable.ReadString(28655), this.quiet);
-            this.keyFile = AppendQuoted(StringTable.ReadString(67736), this.keyFile);
-            this.containerName = AppendQuoted(this.containerName);
-            base.Initialize();
+            AppendLog(StringTable.ReadString(28655), this.quiet);
+            this.keyFile = AppendValue(StringTable.ReadString(67736), this.keyFile);
+            this.containerName = ExpandValue(this.containerName);
+            base.Prepare();
         }
 
         internal override void SaveToXml(XmlNode a)

@@ -26,7 +26,7 @@ namespace WelleNor.Actions
 
         #region Action
 
-        internal override string GetTitle()
+        internal override string GetDisplayName()
         {
             return ActionConstants.IsFolderEmpty;
         }
@@ -36,15 +36,15 @@ namespace WelleNor.Actions
             return Resources.isfolderempty;
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             const string DESCRIPTION = "Check to see if files exist in a folder, stream, etc.";
             return string.Format(DESCRIPTION, folderPath);
         }
 
-        internal override void AddFiles(List<string> areas)
+        internal override void AddDependencies(List<string> areas)
         {
-            base.AddFiles(areas);
+            base.AddDependencies(areas);
 
             areas.Add(AreaConstants.File);
         }
@@ -55,11 +55,11 @@ namespace WelleNor.Actions
             set { folderPath = value; }
         }
 
-        internal override bool CheckEmpty()
+        internal override bool Execute()
         {
-            // The expanded path replaces the stored one. A later WriteXml or CopyFrom therefore
+            // The expanded path replaces the stored one. A later SaveToXml or CopyFrom therefore
             // sees the expanded value, not the tokens.
-            folderPath = project.ExpandTokens(folderPath);
+            folderPath = ConnectionLookup.ExpandVariables(folderPath);
 
             // A missing folder counts as empty, and this path returns without writing a log
             // message.
@@ -94,7 +94,7 @@ namespace WelleNor.Actions
                     }
                 }
 
-                LogMessage(string.Format("Folder '{0}' is {1}", folderPath, empty ? "empty" : "not empty"));
+                Log(string.Format("Folder '{0}' is {1}", folderPath, empty ? "empty" : "not empty"));
 
                 return empty;
             }
@@ -104,9 +104,9 @@ namespace WelleNor.Actions
 
         #region Serialization
 
-        internal override void WriteXml(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.WriteXml(node);
+            base.SaveToXml(node);
 
             XmlAttribute _folder = CommonHelpers.SetAttribute(node, folderPath, "folder");
         }
@@ -114,9 +114,9 @@ namespace WelleNor.Actions
         /// <summary>
         /// The current folderPath is passed in and is kept when the attribute is absent.
         /// </summary>
-        internal override void ReadXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.ReadXml(node);
+            base.LoadFromXml(node);
 
             folderPath = CommonHelpers.GetAttribute(node, folderPath, "folder");
         }

@@ -12,33 +12,33 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetCategoryName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20413);
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             string s = StringTable.ReadString(26121);
             object[] args = new object[2];
-            args[0] = GetCategory();
-            args[1] = CommonHelpers.JoinWithSeparator(VariablesToIterate().GetNames(), ',');
+            args[0] = GetDisplayName();
+            args[1] = CommonHelpers.JoinWithSeparator(GetVariables().GetNames(), ',');
             return string.Format(s, args);
         }
 
-        internal override string GetCategory()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(129634);
         }
 
-        internal override System.Drawing.Image GetImage()
+        internal override System.Drawing.Image GetIcon()
         {
             return ActionImageProvider.GetIterateOverVariablesImage();
         }
 
-        internal override void WriteSettings(System.Xml.XmlNode node)
+        internal override void SaveToXml(System.Xml.XmlNode node)
         {
-            base.WriteSettings(node);
+            base.SaveToXml(node);
         }
 
         /// <summary>
@@ -51,18 +51,18 @@ namespace WelleNor.Actions
                 return true;
             }
 
-            foreach (VariableSetting variable in VariablesToIterate().GetVariables())
+            foreach (VariableSetting variable in GetVariables().GetVariables())
             {
                 // Each variable value is run as a script expression, and its result must be
                 // enumerable.
-                object o = Owner.StartScriptMethodThreadSafe(variable.Value as string);
+                object o = ConnectionLookup.Scripting_Eval(ConnectionLookup, variable.Value as string);
 
                 System.Collections.IEnumerable enumerable = o as System.Collections.IEnumerable;
                 if (enumerable == null)
                 {
                     // One variable whose result is not enumerable stops the whole action, and
                     // columns already filled are left as they are.
-                    return Log(StringTable.ReadString(129679), variable);
+                    return Error(StringTable.ReadString(129679), variable);
                 }
 
                 // The items are copied into a list so iteration gets a fixed, editable column

@@ -11,15 +11,15 @@ namespace WelleNor.Actions {
 		#region --- behaviour ---
 		public ListDownloadCacheContents () : base () {}
 
-		internal override string GetCategory () {
+		internal override string GetDisplayName () {
 			return StringTable.ReadString (110095);
 		}
 
-		internal override System.Drawing.Image GetImage () {
-			return Gui.TreeImageList.Images.ListDownloadCacheContents;
+		internal override System.Drawing.Image GetIcon () {
+			return Icons4.gac;
 		}
 
-		internal override string GetName () {
+		internal override string GetCategory () {
 			return StringTable.ReadString (20362);
 		}
 
@@ -28,9 +28,9 @@ namespace WelleNor.Actions {
 		/// action with an error naming the tool.
 		/// </summary>
 		internal override void Prepare () {
-            ExePath = GacInstall.SharedOptions.FindTool(Executable, DotNetToolAction.ReportOn);
+            ExePath = GacInstall.SharedOptions.FindTool(FrameworkVersion, DotNetToolAction.GacUtilFilename);
             if (CommonHelpers.IsNullOrEmpty(ExePath))
-                throw new Exception(CommonHelpers.Format(StringTable.ReadString(23399), new object[] { DotNetToolAction.ReportOn }));
+                throw new Exception(CommonHelpers.Format(StringTable.ReadString(23399), new object[] { DotNetToolAction.GacUtilFilename }));
  
 			string arg = ExpandValue(StringTable.ReadString(110152));
 			base.Prepare ();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Xml;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -23,7 +24,7 @@ namespace WelleNor.Actions
 
         #region Overrides
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return Strings.ListGacContents_Name;
         }
@@ -33,7 +34,7 @@ namespace WelleNor.Actions
             return Resources.ListGacContents;
         }
 
-        internal override string GetDescription()
+        internal override string GetTooltip()
         {
             return StringTable.ReadString(95466);
         }
@@ -62,17 +63,17 @@ namespace WelleNor.Actions
         {
             // The tool is chosen for the target framework; an empty result means it was not found,
             // and preparation stops with an exception.
-            commandToExecute = GacInstall.Locator.FindGacUtil(targetFramework, DotNetToolAction.GacUtilFilename);
-            if (CommonHelpers.IsNullOrEmpty(commandToExecute))
+            ExePath = GacInstall.Locator.FindGacUtil(FrameworkVersion, DotNetToolAction.GacUtilFilename);
+            if (CommonHelpers.IsNullOrEmpty(ExePath))
                 throw new Exception(String.Format(Strings.ListGacContents_Err_NotFound, DotNetToolAction.GacUtilFilename));
             // Reference-count mode and plain listing are alternative switches; exactly one is
             // passed, chosen by showReferenceCounts.
-            string args = AppendQuoted(showReferenceCounts ? Strings.ListGacContents_Arg_ShowRefs : Strings.ListGacContents_Arg_Listing);
+            string args = ExpandValue(showReferenceCounts ? Strings.ListGacContents_Arg_ShowRefs : Strings.ListGacContents_Arg_Listing);
 
             // The quoted name is written back into assemblyName, so after Prepare the field holds
             // the argument form, and a later save or copy uses it. An empty name yields a listing
             // of the whole cache.
-            assemblyName = AppendQuotedIfNotEmpty("", assemblyName);
+            assemblyName = AppendExpanded("", assemblyName);
             
             // The base class runs last so that commandToExecute is set before it prepares the
             // execution.
@@ -88,16 +89,16 @@ namespace WelleNor.Actions
             this.showReferenceCounts = src.showReferenceCounts;
         }
 
-        internal override void WriteXml(XmlNode actionNode)
+        internal override void SaveToXml(XmlNode actionNode)
         {
-            base.WriteXml(actionNode);
+            base.SaveToXml(actionNode);
             XmlAttribute name = CommonHelpers.SetAttribute(actionNode, assemblyName, StringTable.ReadString(95513));
             XmlAttribute refs = CommonHelpers.SetAttribute(actionNode, showReferenceCounts, StringTable.ReadString(95538));
         }
 
-        internal override void ReadXml(XmlNode actionNode)
+        internal override void LoadFromXml(XmlNode actionNode)
         {
-            base.ReadXml(actionNode);
+            base.LoadFromXml(actionNode);
             // The current value serves as the default when the attribute is absent.
             assemblyName = CommonHelpers.GetAttribute(actionNode, assemblyName, StringTable.ReadString(95513));
             showReferenceCounts = CommonHelpers.GetAttribute(actionNode, showReferenceCounts, StringTable.ReadString(95538));

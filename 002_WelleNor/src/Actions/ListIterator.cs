@@ -5,6 +5,7 @@ using System.Xml;
 using System.Drawing;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -48,17 +49,17 @@ namespace WelleNor.Actions
             return Resources.Images.iterator_db_16;
         }
 
-        internal override void SaveSettingsToXml(XmlNode x)
+        internal override void SaveToXml(XmlNode x)
         {
-            base.SaveSettingsToXml(x);
+            base.SaveToXml(x);
             // Values are written after the base settings, and read back in the same order in
-            // LoadSettingsFromXml.
+            // LoadFromXml.
             SaveValuesToXml(x);
         }
 
-        internal override void LoadSettingsFromXml(XmlNode x)
+        internal override void LoadFromXml(XmlNode x)
         {
-            base.LoadSettingsFromXml(x);
+            base.LoadFromXml(x);
             LoadValuesFromXml(x);
         }
 

@@ -23,10 +23,10 @@ namespace WelleNor.Actions
             : base()
         {
             // Marks the action as usable by both console renderer modes.
-            SetSupportedRendererTomeFlag(ActionFlags.ConsoleApplicationRated | ActionFlags.ConsoleApplicationPrecise, true);
+            SetFlag(ActionFlags.ConsoleApplicationRated | ActionFlags.ConsoleApplicationPrecise, true);
         }
 
-        internal override string GetActionName()
+        internal override string GetDisplayName()
         {
             return "LogMessage";
         }
@@ -53,7 +53,7 @@ namespace WelleNor.Actions
         {
             // Expanding variables overwrites the stored message, so a template is replaced by its
             // first expanded result and later runs no longer see the variables.
-            message = Processor.ApplyVariables(message);
+            message = ConnectionLookup.ExpandVariables(message);
             return message;
         }
 
@@ -62,7 +62,7 @@ namespace WelleNor.Actions
             return Properties.Resources.debuglogx16;
         }
 
-        internal override string GetCategoryName()
+        internal override string GetCategory()
         {
             return ActionCategory.Utilities;
         }

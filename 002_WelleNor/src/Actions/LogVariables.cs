@@ -23,7 +23,7 @@ namespace WelleNor.Actions
             enabled = true;
         }
 
-        internal override string GetName()
+        internal override string GetTooltip()
         {
             return StringTable.ReadString(26020);
         }
@@ -57,7 +57,7 @@ namespace WelleNor.Actions
                 // for that name and the rest are still written.
                 try
                 {
-                    object val = ConnectionLookup.GetVariableValue(varName);
+                    object val = ConnectionLookup[varName];
                     // A null value is logged as the default text instead of calling ToString on
                     // null.
                     Log(CommonHelpers.Format(StringTable.ReadString(26102), varName, val != null ? val.ToString() : CommonHelpers.DefaultText));

@@ -15,17 +15,17 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetActionName()
+        internal override string GetDisplayName()
         {
             return "     User net list";
         }
 
         internal override System.Drawing.Image GetIcon()
         {
-            return WelleNor.Resources.Images.Icons.Network;
+            return WelleNor.Properties.Resources.Images.Icons.Network;
         }
 
-        internal override string GetDisplayName()
+        internal override string GetTooltip()
         {
             return "Maps a network drive.";
         }
@@ -127,7 +127,7 @@ namespace WelleNor.Actions
             // known from the settings.
             if (mapToNextAvailableDrive)
             {
-                LogUIMessage(CommonHelpers.FormatString("Successfully mapped drive '{0}:'.", new object[] { drive }));
+                Log(CommonHelpers.FormatString("Successfully mapped drive '{0}:'.", new object[] { drive }));
             }
         }
 
@@ -194,7 +194,7 @@ namespace WelleNor.Actions
         /// Returns the readable summary for this step; with automatic mapping it shows "[Next
         /// Available Drive]" in place of a letter.
         /// </summary>
-        internal override string BuildArguments()
+        internal override string GetDescription()
         {
             string formatPrefix = "Maps network drive '{0}' to '{1}.";
             return SingletonHolder119.Invoke(

@@ -20,7 +20,7 @@ namespace WelleNor.Actions
         internal static MbUnitOptions Options;
         static MbUnit() {
             Options = new MbUnitOptions();
-            BuildManager.Options.Register(Options);
+            BuildManager.Default.Register(Options);
         }
         
         //action props
@@ -45,7 +45,7 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(26165);
         }
@@ -60,10 +60,10 @@ namespace WelleNor.Actions
         {
             // The description joins the include entries with an empty conjunction word after the
             // step name.
-            return CommonHelpers.Format(StringTable.ReadString(26197), GetName(), CommonHelpers.JoinWithConjunction(Includes, ""));
+            return CommonHelpers.Format(StringTable.ReadString(26197), GetDisplayName(), CommonHelpers.JoinWithConjunction(Includes, ""));
         }
 
-        internal override string GetDisplayName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20652);
         }
@@ -160,7 +160,7 @@ namespace WelleNor.Actions
             keepTempFiles = template.keepTempFiles;
         }
 
-        internal override void Validate()
+        internal override void Prepare()
         {
             // The runner path comes from the shared options and must be set before any argument is
             // built; an empty value stops validation here.
@@ -194,7 +194,7 @@ namespace WelleNor.Actions
             ExpandAll(Includes);
 
             // The base check runs last, after ExePath and all arguments are set.
-            base.Validate();
+            base.Prepare();
         }
     }
 }

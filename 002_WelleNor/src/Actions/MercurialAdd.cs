@@ -25,11 +25,11 @@ namespace WelleNor.Actions
             return Resources.Mercurial_Add_Title;
         }
 
-        internal override string BuildCommandLine()
+        internal override string GetDescription()
         {
             string res = Resources.Mercurial_Add_Description_Format;
             // The file specs are joined into one readable phrase ending in a period.
-            return String.Format(res, GetDisplayName(), hGRepo, CommonHelpers.JoinWithConjunction(FileSpec, "."));
+            return String.Format(res, GetDisplayName(), Repository, CommonHelpers.JoinWithConjunction(FileSpec, "."));
         }
 
         internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int firstNewPage)
@@ -47,17 +47,17 @@ namespace WelleNor.Actions
             IncludeSubrepos = typedOriginal.IncludeSubrepos;
         }
 
-        internal override void ReadXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.ReadXml(node);
+            base.LoadFromXml(node);
             // IncludeSubrepos is stored under the attribute name "Recurse", not under its field
             // name.
             IncludeSubrepos = CommonHelpers.GetAttribute(node, IncludeSubrepos, "Recurse");
         }
 
-        internal override void WriteXml(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.WriteXml(node);
+            base.SaveToXml(node);
             XmlAttribute
                 recurseAttr = CommonHelpers.SetAttribute(node, IncludeSubrepos, "Recurse");
         }
@@ -67,13 +67,13 @@ namespace WelleNor.Actions
             // Base preparation runs first, before the local repository path is looked up and the
             // data is written.
             base.Prepare();
-            GetLocalRepoPath();
-            ResolveMacrosInPath(StringTable.ReadString(55423));
+            ExpandAll();
+            ExpandValue(StringTable.ReadString(55423));
 
-            WarnBadSettingToolParameterBool("Recurse", IncludeSubrepos);
+            AppendLog("Recurse", IncludeSubrepos);
 
             // Writes the action data last, once all settings have been resolved and checked.
-            WriteActionData();
+            AppendFileSpecs();
         }
     } 
 

@@ -24,16 +24,16 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetCommandName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(136051);
         }
 
-        internal override string GetCommandLine()
+        internal override string GetDescription()
         {
             // The command line shows the inherited local value and the target path, not the source
             // URL.
-            return String.Format(StringTable.ReadString(28954), GetCommandName(), local, TargetPath);
+            return String.Format(StringTable.ReadString(28954), GetDisplayName(), Repository, TargetPath);
         }
 
         internal override void CopyFrom(Action action)
@@ -51,10 +51,10 @@ namespace WelleNor.Actions
             TargetPath = act.TargetPath;
         }
 
-        internal override void SaveXml(XmlNode n)
+        internal override void SaveToXml(XmlNode n)
         {
-            base.SaveXml(n);
-            // Each setting uses the same attribute name here and in LoadXml; renaming one side
+            base.SaveToXml(n);
+            // Each setting uses the same attribute name here and in LoadFromXml; renaming one side
             // would stop saved values from loading.
             CommonHelpers.SetAttribute(n, SkipUpdate, StringTable.ReadString(136082));
             CommonHelpers.SetAttribute(n, SourceUrl, StringTable.ReadString(136099));
@@ -65,9 +65,9 @@ namespace WelleNor.Actions
             CommonHelpers.SetAttribute(n, TargetPath, StringTable.ReadString(78771));
         }
 
-        internal override void LoadXml(XmlNode n)
+        internal override void LoadFromXml(XmlNode n)
         {
-            base.LoadXml(n);
+            base.LoadFromXml(n);
             // The current field value is passed as the default, so an attribute missing from the
             // XML leaves that setting unchanged.
             SkipUpdate = CommonHelpers.GetAttribute(n, SkipUpdate, StringTable.ReadString(136082));
@@ -79,9 +79,9 @@ namespace WelleNor.Actions
             TargetPath = CommonHelpers.GetAttribute(n, TargetPath, StringTable.ReadString(78771));
         }
 
-        internal override void Run()
+        internal override void Prepare()
         {
-            base.Run();
+            base.Prepare();
             // Expansion runs after the base step, then each setting is written to the log with its
             // expanded value.
             ExpandAll(false);
@@ -94,7 +94,7 @@ namespace WelleNor.Actions
             AppendLog(StringTable.ReadString(136157), IncludeTags);
             // The expanded results are not assigned back, so local and TargetPath keep their
             // unexpanded text.
-            ExpandAndLog(local);
+            ExpandAndLog(Repository);
             ExpandAndLog(TargetPath);
         }
 

@@ -20,16 +20,16 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetDescription()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(124409);
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             // The file specs are joined with an empty conjunction, unlike the Subversion summary,
             // which passes a string from the table.
-            return CommonHelpers.Format(StringTable.ReadString(55384), new object[] { GetDescription(), Repository, CommonHelpers.JoinWithConjunction(FileSpecs, "") });
+            return CommonHelpers.Format(StringTable.ReadString(55384), new object[] { GetDisplayName(), Repository, CommonHelpers.JoinWithConjunction(FileSpec, "") });
         }
 
         internal override void CopyFrom(Action a)
@@ -79,9 +79,9 @@ namespace WelleNor.Actions
             settingsPages.Add(new MercurialCopySettingsEditor());
         }
 
-        internal override void ValidateSettings()
+        internal override void Prepare()
         {
-            base.ValidateSettings();
+            base.Prepare();
 
             ExpandAll();
 

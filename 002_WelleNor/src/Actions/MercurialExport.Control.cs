@@ -23,14 +23,14 @@ namespace WelleNor.Actions
 		{
 		}
 
-		internal override string GetActionName()
+		internal override string GetDisplayName()
 		{
 			return "Mercurial " + "Export";
 		}
 
-		internal override string GetSummary()
+		internal override string GetDescription()
 		{
-			return string.Format("{0} {1} to {2}", GetActionName(), this.repoUrl, this.exportDirectory);
+			return string.Format("{0} {1} to {2}", GetDisplayName(), this.Repository, this.exportDirectory);
 		}
 
 		internal override void CopyFrom(Action a)
@@ -110,19 +110,19 @@ namespace WelleNor.Actions
 		/// Argument order follows the base and repository arguments; the switches after them are
 		/// added only when their options are set.
 		/// </summary>
-		internal override void BuildArguments()
+		internal override void Prepare()
 		{
-			base.BuildArguments();
-			this.AppendRepositoryArguments();
-			this.AppendQuoted("local_path");
-			this.AppendIf("clean_export_dir", this.cleanupDir);
+			base.Prepare();
+			this.ExpandAll();
+			this.ExpandValue("local_path");
+			this.AppendLog("clean_export_dir", this.cleanupDir);
 			// Revision is passed only when it has text, so an empty value leaves the revision
 			// choice to the command.
-			this.AppendQuotedIfNotEmpty("revision", this.revision);
-			this.AppendIf("include_subdir", this.includeSubDirs);
-			this.AppendIf("subrepos", this.includeSubRepos);
-			this.AppendIf("include_subrepo_switches", this.subReposIncludeSwitches);
-			this.AppendQuoted("export_dir", this.exportDirectory);
+			this.AppendExpanded("revision", this.revision);
+			this.AppendLog("include_subdir", this.includeSubDirs);
+			this.AppendLog("subrepos", this.includeSubRepos);
+			this.AppendLog("include_subrepo_switches", this.subReposIncludeSwitches);
+			this.AppendValue("export_dir", this.exportDirectory);
 		}
 
 		internal override void AddSettingsPages(System.Collections.Generic.List<WelleNor.ActionSettingsUI.IActionSettingsPage> list, ref int currentIndex)

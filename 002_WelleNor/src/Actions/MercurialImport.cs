@@ -48,14 +48,14 @@ namespace WelleNor.Actions
             return StringTable.ReadString(136186);
         }
 
-        internal override string FormatCommand()
+        internal override string GetDescription()
         {
             // The summary format receives three arguments in this order: display name, destination
             // folder, remote.
             string info = StringTable.ReadString(136219);
 
             return CommonHelpers.FormatString(info, new object[] { GetDisplayName(),
-                destinationFolder,
+                Repository,
                 Remote });
         }
 
@@ -65,7 +65,7 @@ namespace WelleNor.Actions
             // over whatever ApplyDefaults assigned.
             DefaultsHelper.ApplyDefaults(this);
             
-            Branch = MercurialAction.DefaultState.Branch;
+            Branch = MercurialAction.SharedOptions.Branch;
         }
         #endregion
 
@@ -100,11 +100,11 @@ namespace WelleNor.Actions
         /// Each attribute read passes the field's current value as the fallback, so a missing
         /// attribute keeps the default rather than clearing it.
         /// </summary>
-        internal override void ReadXml(System.Xml.XmlNode actionNode)
+        internal override void LoadFromXml(System.Xml.XmlNode actionNode)
         {
-            base.ReadXml(actionNode);
+            base.LoadFromXml(actionNode);
 
-            // Attribute names must match the ones used in WriteXml exactly, or saved settings will
+            // Attribute names must match the ones used in SaveToXml exactly, or saved settings will
             // not load back.
             Force = CommonHelpers.GetAttribute(actionNode, Force, StringTable.ReadString(23631));
             NoCommit = CommonHelpers.GetAttribute(actionNode, NoCommit, StringTable.ReadString(136260));
@@ -120,9 +120,9 @@ namespace WelleNor.Actions
             Remote = CommonHelpers.GetAttribute(actionNode, Remote, StringTable.ReadString(136323));
         }
 
-        internal override void WriteXml(System.Xml.XmlNode actionNode)
+        internal override void SaveToXml(System.Xml.XmlNode actionNode)
         {
-            base.WriteXml(actionNode);
+            base.SaveToXml(actionNode);
 
             // The returned attributes are not used; only the side effect of writing them to the
             // node matters.
@@ -143,26 +143,26 @@ namespace WelleNor.Actions
 
         #region Execute
 
-        internal override void InitializeSettings()
+        internal override void Prepare()
         {
-            base.InitializeSettings();
+            base.Prepare();
 
-            StartCommand();
+            ExpandAll();
             // Argument order matters: the subcommand comes first, then flags, then optional valued
             // options, and the remote last as the positional argument.
-            AppendQuoted(StringTable.ReadString(101345));
-            AppendIf(StringTable.ReadString(29062), this.Force);
-            AppendIf(StringTable.ReadString(136342), this.NoCommit);
-            AppendIf(StringTable.ReadString(136365), this.Verify);
-            AppendIf(StringTable.ReadString(136384), this.Overwrite);
+            ExpandValue(StringTable.ReadString(101345));
+            AppendLog(StringTable.ReadString(29062), this.Force);
+            AppendLog(StringTable.ReadString(136342), this.NoCommit);
+            AppendLog(StringTable.ReadString(136365), this.Verify);
+            AppendLog(StringTable.ReadString(136384), this.Overwrite);
             // Options with empty values are left out entirely, so the tool's own defaults apply.
-            AppendQuotedIfNotEmpty(StringTable.ReadString(80517), this.SourcePath);
-            AppendQuotedIfNotEmpty(StringTable.ReadString(80522), this.ImportDirectory);
-            AppendQuotedIfNotEmpty(StringTable.ReadString(29255), this.TargetPath);
-            AppendQuotedIfNotEmpty(StringTable.ReadString(69033), this.Branch);
-            AppendQuotedIfNotEmpty(StringTable.ReadString(136415), this.Message);
+            AppendExpanded(StringTable.ReadString(80517), this.SourcePath);
+            AppendExpanded(StringTable.ReadString(80522), this.ImportDirectory);
+            AppendExpanded(StringTable.ReadString(29255), this.TargetPath);
+            AppendExpanded(StringTable.ReadString(69033), this.Branch);
+            AppendExpanded(StringTable.ReadString(136415), this.Message);
             // Remote is always appended, even when empty, unlike the optional values above.
-            AppendQuoted(this.Remote);
+            ExpandValue(this.Remote);
         }
 
         #endregion

@@ -8,7 +8,7 @@ namespace WelleNor.Actions
     /// </summary>
     public sealed class MercurialInit : MercurialAction
     {
-        internal override string ExecutableName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(140172);
         }
@@ -17,22 +17,22 @@ namespace WelleNor.Actions
         /// The repository path is inserted into the format exactly as stored, so any expansion must
         /// already be in RepositoryPath.
         /// </summary>
-        internal override string CommandLine()
+        internal override string GetDescription()
         {
             string format = StringTable.ReadString(140201);
             return string.Format(format,
-                ExecutableName(),
-                RepositoryPath);
+                GetDisplayName(),
+                Repository);
         }
 
-        internal override void ValidateSettings()
+        internal override void Prepare()
         {
             // The base checks run before expansion, so they see the values as entered.
-            base.ValidateSettings();
+            base.Prepare();
             ExpandAll(false);
 
             ExpandValue(StringTable.ReadString(140226));
-            ExpandValue(RepositoryPath);
+            ExpandValue(Repository);
         }
 
         internal override void AddSettingsPages(List<ActionSettingsUI.IActionSettingsPage> pages, ref int selectedIndex)

@@ -22,14 +22,14 @@ namespace WelleNor.Actions
 			:
 			base() {}
 
-		internal override string GetActionName()
+		internal override string GetDisplayName()
 		{
 			return StringTable.ReadString(110346);
 		}
 
-		internal override string BuildCommandLine()
+		internal override string GetDescription()
 		{
-			return string.Format(StringTable.ReadString(26197), GetActionName(), RepositoryPath);
+			return string.Format(StringTable.ReadString(26197), GetDisplayName(), Repository);
 		}
 
 		internal override void CopyFrom(Action action)
@@ -45,9 +45,9 @@ namespace WelleNor.Actions
 			MergeTool = otherAction.MergeTool;
 		}
 
-		internal override void ReadXml(XmlNode xmlMessageNode)
+		internal override void LoadFromXml(XmlNode xmlMessageNode)
 		{
-			base.ReadXml(xmlMessageNode);
+			base.LoadFromXml(xmlMessageNode);
 
 			// Each current field value is passed as the fallback, so a missing attribute keeps
 			// what the step already held.
@@ -57,11 +57,11 @@ namespace WelleNor.Actions
 			MergeTool = CommonHelpers.GetAttribute(xmlMessageNode, MergeTool, StringTable.ReadString(110377));
 		}
 
-		internal override void WriteXml(XmlNode xmlNode)
+		internal override void SaveToXml(XmlNode xmlNode)
 		{
-			base.WriteXml(xmlNode);
+			base.SaveToXml(xmlNode);
 
-			// These attribute names must match the ones ReadXml uses, or saved settings will not
+			// These attribute names must match the ones LoadFromXml uses, or saved settings will not
 			// load back.
 			XmlAttribute attrib = CommonHelpers.SetAttribute(xmlNode, ForceMerge, StringTable.ReadString(23631));
 			XmlAttribute attrib1 = CommonHelpers.SetAttribute(xmlNode, MergeBranch, StringTable.ReadString(27001));
@@ -69,18 +69,18 @@ namespace WelleNor.Actions
 			XmlAttribute attrib3 = CommonHelpers.SetAttribute(xmlNode, MergeTool, StringTable.ReadString(110377));
 		}
 
-		internal override void Initialize()
+		internal override void Prepare()
 		{
-			base.Initialize();
+			base.Prepare();
 
 			// Arguments are cleared first so running Initialize again does not repeat options.
-			ClearArguments();
-			string command = AppendQuoted(StringTable.ReadString(110396));
-			AppendIf(StringTable.ReadString(29062), ForceMerge);
-			AppendIf(StringTable.ReadString(110407), CloseBranch);
+			ExpandAll();
+			string command = ExpandValue(StringTable.ReadString(110396));
+			AppendLog(StringTable.ReadString(29062), ForceMerge);
+			AppendLog(StringTable.ReadString(110407), CloseBranch);
 			// The branch and tool options are added only when their text is not empty.
-			string branch = AppendQuotedIfNotEmpty(StringTable.ReadString(29057), MergeBranch);
-			string tool = AppendQuotedIfNotEmpty(StringTable.ReadString(68859), MergeTool);
+			string branch = AppendExpanded(StringTable.ReadString(29057), MergeBranch);
+			string tool = AppendExpanded(StringTable.ReadString(68859), MergeTool);
 		}
 
 		internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int index)

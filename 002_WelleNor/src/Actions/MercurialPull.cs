@@ -16,14 +16,14 @@ namespace WelleNor.Actions
 		internal string sshCommand = null;
 		internal string source = null;
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "Pull";
         }
 
         internal override string GetDescription()
         {
-            return String.Format("{0} {1} {2}", GetName(), fDestination, sshCommand);
+            return String.Format("{0} {1} {2}", GetDisplayName(), Repository, sshCommand);
         }
 
 		internal override void CopyFrom(Action aSource)
@@ -39,12 +39,12 @@ namespace WelleNor.Actions
 			sshCommand = pull.sshCommand;
 		}
 
-		internal override void LoadSettings(XmlNode aNode)
+		internal override void LoadFromXml(XmlNode aNode)
 		{
-			base.LoadSettings(aNode);
+			base.LoadFromXml(aNode);
 
 			// Attribute names do not match field names: branch reads "revision", revision reads
-			// "sshCommand" and sshCommand reads "remoteCommand". SaveSettings uses the same
+			// "sshCommand" and sshCommand reads "remoteCommand". SaveToXml uses the same
 			// pairing, so files round-trip.
 			force = CommonHelpers.GetAttribute(aNode, force, "force");
 			source = CommonHelpers.GetAttribute(aNode, source, "uri");
@@ -54,9 +54,9 @@ namespace WelleNor.Actions
 			sshCommand = CommonHelpers.GetAttribute(aNode, sshCommand, "remoteCommand");
 		}
 
-		internal override void SaveSettings(XmlNode aNode)
+		internal override void SaveToXml(XmlNode aNode)
 		{
-			base.SaveSettings(aNode);
+			base.SaveToXml(aNode);
 
 			CommonHelpers.SetAttribute(aNode, force, "force");
 			CommonHelpers.SetAttribute(aNode, source, "uri");
@@ -72,7 +72,7 @@ namespace WelleNor.Actions
 			base.Prepare();
 
 			// The destination is verified before any option is appended.
-			VerifyDefaultDestination();
+			ExpandAll();
 			string cDestination = ExpandValue("fDestination");
 
 			AppendLog("fForce", force);

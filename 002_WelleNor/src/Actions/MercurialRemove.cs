@@ -25,12 +25,12 @@ namespace WelleNor.Actions
             return Resources.Mercurial_Remove_Title;
         }
 
-        internal override string BuildCommandLine()
+        internal override string GetDescription()
         {
             // Uses the same description format as MercurialAdd, so the display name is the only
             // difference in the text.
             string res = Resources.Mercurial_Add_Description_Format;
-            return String.Format(res, GetDisplayName(), hGRepo, CommonHelpers.JoinWithConjunction(FileSpec, "."));
+            return String.Format(res, GetDisplayName(), Repository, CommonHelpers.JoinWithConjunction(FileSpec, "."));
         }
 
         internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int firstNewPage)
@@ -49,18 +49,18 @@ namespace WelleNor.Actions
             ForceRemoval = typedOriginal.ForceRemoval;
         }
 
-        internal override void ReadXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.ReadXml(node);
+            base.LoadFromXml(node);
             // Fields are stored under other attribute names: ForceRemoval as "RemoveModified" and
             // RecordOnly as "NoGrep".
             ForceRemoval = CommonHelpers.GetAttribute(node, ForceRemoval, "RemoveModified");
             RecordOnly = CommonHelpers.GetAttribute(node, RecordOnly, "NoGrep");
         }
 
-        internal override void WriteXml(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.WriteXml(node);
+            base.SaveToXml(node);
             XmlAttribute
                 removeModifiedAttr = CommonHelpers.SetAttribute(node, ForceRemoval, "RemoveModified"),
                 noGrepAttr = CommonHelpers.SetAttribute(node, RecordOnly, "NoGrep");
@@ -71,14 +71,14 @@ namespace WelleNor.Actions
             // Base preparation runs first, before the local repository path is looked up and the
             // data is written.
             base.Prepare();
-            GetLocalRepoPath();
-            ResolveMacrosInPath(StringTable.ReadString(55474));
+            ExpandAll();
+            ExpandValue(StringTable.ReadString(55474));
 
             // The names passed for the warnings are the XML attribute names, not the field names.
-            WarnBadSettingToolParameterBool("NoGrep", RecordOnly);
-            WarnBadSettingToolParameterBool("RemoveModified", ForceRemoval);
+            AppendLog("NoGrep", RecordOnly);
+            AppendLog("RemoveModified", ForceRemoval);
 
-            WriteActionData();
+            AppendFileSpecs();
         }
     }
 }

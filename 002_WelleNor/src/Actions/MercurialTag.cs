@@ -24,14 +24,14 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetDescription()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(124438);
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
-            return CommonHelpers.Format(StringTable.ReadString(124465), new object[] { GetDescription(), Repository, Revision, TagName });
+            return CommonHelpers.Format(StringTable.ReadString(124465), new object[] { GetDisplayName(), Repository, Revision, TagName });
         }
 
         public override void InitDefaults()
@@ -89,9 +89,9 @@ namespace WelleNor.Actions
             TagName = CommonHelpers.GetAttribute(node, TagName, StringTable.ReadString(124536));
         }
 
-        internal override void ValidateSettings()
+        internal override void Prepare()
         {
-            base.ValidateSettings();
+            base.Prepare();
 
             ExpandAll();
 

@@ -40,13 +40,13 @@ namespace WelleNor.Actions
 			return StringTable.ReadString(136420);
 		}
 
-		internal override string FormatCommand()
+		internal override string GetDescription()
 		{
 			// The summary format takes two arguments: display name, then destination folder.
 			string info = StringTable.ReadString(26197);
 
 			return CommonHelpers.FormatString(info, new object[] { GetDisplayName(),
-				destinationFolder });
+				Repository });
 		}
 		#endregion
 
@@ -69,9 +69,9 @@ namespace WelleNor.Actions
 
 		#region Load/Save
 
-		internal override void ReadXml(System.Xml.XmlNode actionNode)
+		internal override void LoadFromXml(System.Xml.XmlNode actionNode)
 		{
-			base.ReadXml(actionNode);
+			base.LoadFromXml(actionNode);
 
 			// The current field value is the fallback, so a missing attribute leaves the setting
 			// unchanged.
@@ -83,9 +83,9 @@ namespace WelleNor.Actions
 			TargetPath = CommonHelpers.GetAttribute(actionNode, TargetPath, StringTable.ReadString(12361));
 		}
 
-		internal override void WriteXml(System.Xml.XmlNode actionNode)
+		internal override void SaveToXml(System.Xml.XmlNode actionNode)
 		{
-			base.WriteXml(actionNode);
+			base.SaveToXml(actionNode);
 
 			System.Xml.XmlAttribute revisionAttr = CommonHelpers.SetAttribute(actionNode, Revision, StringTable.ReadString(27001));
 			System.Xml.XmlAttribute cleanAttr = CommonHelpers.SetAttribute(actionNode, Clean, StringTable.ReadString(101998));
@@ -97,18 +97,18 @@ namespace WelleNor.Actions
 
 		#region Execute
 
-		internal override void InitializeSettings()
+		internal override void Prepare()
 		{
-			base.InitializeSettings();
+			base.Prepare();
 
-			StartCommand	();
+			ExpandAll	();
 			// Subcommand first, then flags, then optional valued options; Revision and TargetPath
 			// are skipped when empty.
-			AppendQuoted	(StringTable.ReadString(83228));
-			AppendIf	(StringTable.ReadString(29260), this.Clean);
-			AppendIf	(StringTable.ReadString(136464), this.Merge);
-			AppendQuotedIfNotEmpty	(StringTable.ReadString(29057), this.Revision);
-			AppendQuotedIfNotEmpty	(StringTable.ReadString(29255), this.TargetPath);
+			ExpandValue(StringTable.ReadString(83228));
+			AppendLog	(StringTable.ReadString(29260), this.Clean);
+			AppendLog	(StringTable.ReadString(136464), this.Merge);
+			AppendExpanded	(StringTable.ReadString(29057), this.Revision);
+			AppendExpanded	(StringTable.ReadString(29255), this.TargetPath);
 		}
 		#endregion
 

@@ -11,15 +11,15 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetTitle()
+        internal override string GetDisplayName()
         {
             return ActionConstants.MercurialVerify;
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             const string DESCRIPTION = "{0} - {1}";
-            return string.Format(DESCRIPTION, GetTitle(), repositoryPath);
+            return string.Format(DESCRIPTION, GetDisplayName(), Repository);
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace WelleNor.Actions
 			this.AddPresetVariableDecl("hymloopindex", true);
 		}
 
-		internal override string GetCategoryName()
+		internal override string GetCategory()
 		{
 			return "com.cyleto.files.iteration/shared/datablock";
 		}
@@ -269,21 +269,21 @@ namespace WelleNor.Actions
 							}
 						}
 
-						t = Globals.ResolveAnything(t);
+						t = ConnectionLookup.ResolveReference(t);
 						v.WriteValue(this, t, null);
 
 						c++;
 					}
 
 					//continue for next block
-					ContinueIteration(false);
+					ExecuteChildren(false);
 				}
 			}
 			finally
 			{
 				// Runs even when a value write or an iteration throws, so iterator state is always
 				// released.
-				CleanupIteration();
+				EndIteration();
 			}
 
 			return true;

@@ -19,7 +19,7 @@ namespace WelleNor.Actions
 	    {
 			Options = new NAntOptions();
 
-			BuildManager.Options.Register(Options);
+			BuildManager.Default.Register(Options);
 	    }
 
 		internal string fileName = null;
@@ -31,7 +31,7 @@ namespace WelleNor.Actions
 		internal Dictionary<string, string> properties = new Dictionary<string, string>();
 		internal string targetFramework = null;
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
 			return "NAnt";
         }
@@ -47,10 +47,10 @@ namespace WelleNor.Actions
 
 		internal override string GetDescription()
 		{
-			return String.Format("{0} {1} {2}", GetName(), fileName, targets);
+			return String.Format("{0} {1} {2}", GetDisplayName(), fileName, targets);
 		}
 
-        internal override string GetDisplayName()
+        internal override string GetTooltip()
         {
 			return "Actions/NAntActionEditor";
         }
@@ -126,7 +126,7 @@ namespace WelleNor.Actions
 		{
 			// The executable comes from the shared options, not from this action, so Prepare fails
 			// with an ActionException until it is set in View > Options.
-			ExePath = Options.NAntExecutable;
+			ExePath = Options.Value;
 			if (String.IsNullOrEmpty(ExePath))
 			{
 				throw new ActionException("The NAnt Actions require the NAnt Executable option.  Please set this option using View > Options and try again.");

@@ -19,7 +19,7 @@ namespace WelleNor.Actions
         static NUnit()
         {
             DefaultOptions = new NUnitOptions();
-            BuildManager.Instance.RegisterOptions(DefaultOptions);
+            BuildManager.Default.Register(DefaultOptions);
         }
 
         internal List<string> Parameters = new List<string>();
@@ -44,14 +44,14 @@ namespace WelleNor.Actions
         internal bool ReportOnFailure = false;
         internal bool NoThreads = false;
 
-        internal override string ExecutableName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(107032);
         }
 
-        internal override void AddArguments(List<string> arguments)
+        internal override void AddDependencies(List<string> arguments)
         {
-            base.AddArguments(arguments);
+            base.AddDependencies(arguments);
 
             arguments.Add(StringTable.ReadString(26188));
         }
@@ -60,20 +60,20 @@ namespace WelleNor.Actions
         /// Only the first entry of Parameters goes into the command line. An empty list passes null
         /// to the format, which string.Format renders as empty text.
         /// </summary>
-        internal override string CommandLine()
+        internal override string GetDescription()
         {
             string format = StringTable.ReadString(26197);
             return string.Format(format,
-                ExecutableName(),
+                GetDisplayName(),
                 (Parameters.Count > 0) ? Parameters[0] : null);
         }
 
-        internal override string GetDisplayName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20652);
         }
 
-        internal override System.Drawing.Image Icon()
+        internal override System.Drawing.Image GetIcon()
         {
             return Properties.Resources.NUnitAction;
         }
@@ -92,7 +92,7 @@ namespace WelleNor.Actions
         /// Throws when no executable path is set in the shared options. Nothing else is processed
         /// in that case.
         /// </summary>
-        internal override void ValidateSettings()
+        internal override void Prepare()
         {
             ExePath = DefaultOptions.ExecutablePath;
             if (string.IsNullOrEmpty(ExePath))
@@ -130,7 +130,7 @@ namespace WelleNor.Actions
             }
 
             // The base check runs last, so it sees ExePath and the processed fields set above.
-            base.ValidateSettings();
+            base.Prepare();
         }
 
         /// <summary>

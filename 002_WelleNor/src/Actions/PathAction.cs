@@ -13,7 +13,7 @@ namespace WelleNor.Actions {
 	public class PathAction : StringAction {
 		public PathAction () {
 		}
-		internal override string GetGroupName () {
+		internal override string GetCategory () {
 			return StringTable.ReadString(20579);
 		}
 		internal override Image GetIcon () {
@@ -27,7 +27,7 @@ namespace WelleNor.Actions {
 	public sealed class PathGetFileName : PathAction {
 		public PathGetFileName () {
 		}
-		internal override string GetTitle () {
+		internal override string GetDisplayName () {
 			return StringTable.ReadString(121478);
 		}
 		internal override string GetDescription () {
@@ -56,7 +56,7 @@ namespace WelleNor.Actions {
 	public sealed class PathGetFileNameWithoutExtension : PathAction {
 		public PathGetFileNameWithoutExtension () {
 		}
-		internal override string GetTitle () {
+		internal override string GetDisplayName () {
 			return StringTable.ReadString(121604);
 		}
 		internal override string GetDescription () {
@@ -84,7 +84,7 @@ namespace WelleNor.Actions {
 		internal string newExtension;
 		public PathChangeExtension () {
 		}
-		internal override string GetTitle () {
+		internal override string GetDisplayName () {
 			return StringTable.ReadString(121823);
 		}
 		internal override string GetDescription () {
@@ -120,12 +120,12 @@ namespace WelleNor.Actions {
 			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121927), CedarRegistry.Invoke(), SingletonHolder0683.Invoke(this)));
 			return true;
 		}
-		internal override void WriteXml (XmlNode a) {
-			base.WriteXml(a);
+		internal override void SaveToXml (XmlNode a) {
+			base.SaveToXml(a);
 			XmlAttribute e = CommonHelpers.SetAttribute (a, newExtension, StringTable.ReadString(121944));
 		}
-		internal override void ReadXml (XmlNode a) {
-			base.ReadXml(a);
+		internal override void LoadFromXml (XmlNode a) {
+			base.LoadFromXml(a);
 			// The current value is passed in, presumably as the fallback when the attribute is
 			// absent.
 			newExtension = CommonHelpers.GetAttribute (a, newExtension, StringTable.ReadString(121944));
@@ -149,7 +149,7 @@ namespace WelleNor.Actions {
 		internal string pathToCombine;
 		public PathCombine () {
 		}
-		internal override string GetTitle () {
+		internal override string GetDisplayName () {
 			return StringTable.ReadString(121969);
 		}
 		internal override string GetDescription () {
@@ -182,12 +182,12 @@ namespace WelleNor.Actions {
 			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122097), CedarRegistry.Invoke(), SingletonHolder0683.Invoke(this)));
 			return true;
 		}
-		internal override void WriteXml (XmlNode a) {
-			base.WriteXml(a);
+		internal override void SaveToXml (XmlNode a) {
+			base.SaveToXml(a);
 			XmlAttribute e = CommonHelpers.SetAttribute (a, pathToCombine, StringTable.ReadString(122128));
 		}
-		internal override void ReadXml (XmlNode a) {
-			base.ReadXml(a);
+		internal override void LoadFromXml (XmlNode a) {
+			base.LoadFromXml(a);
 			// The current value is passed in, presumably as the fallback when the attribute is
 			// absent.
 			pathToCombine = CommonHelpers.GetAttribute (a, pathToCombine, StringTable.ReadString(122128));

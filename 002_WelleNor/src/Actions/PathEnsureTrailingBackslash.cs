@@ -14,7 +14,7 @@ namespace WelleNor.Actions
 		{
 		}
 
-		internal override string GetTitle()
+		internal override string GetDisplayName()
 		{
 			return StringTable.ReadString(122715);
 		}
@@ -24,22 +24,22 @@ namespace WelleNor.Actions
 			return CommonHelpers.Format(StringTable.ReadString(122776), new object[] { InputText });
 		}
 
-		internal override bool Run()
+		internal override bool Execute()
 		{
-			InputText = Context.Expand(InputText);
+			InputText = ConnectionLookup.ExpandVariables(InputText);
 
 			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, InputText));
 
-			Output = InputText;
+			OutputString = InputText;
 
 			// Null becomes empty before the helper is called.
 			if (InputText == null)
 				InputText = "";
 
 			// Example: "C:\a" gives "C:\a\".
-			Output = CommonHelpers.EnsureTrailingBackslash(InputText);
+			OutputString = CommonHelpers.EnsureTrailingBackslash(InputText);
 
-			Log(String.Concat(StringTable.ReadString(121927), Environment.NewLine, Output));
+			Log(String.Concat(StringTable.ReadString(121927), Environment.NewLine, OutputString));
 
 			return true;
 		}

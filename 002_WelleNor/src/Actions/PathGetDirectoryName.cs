@@ -16,7 +16,7 @@ namespace WelleNor.Actions
 		{
 		}
 
-		internal override string GetTitle()
+		internal override string GetDisplayName()
 		{
 			return StringTable.ReadString(122155);
 		}
@@ -26,22 +26,22 @@ namespace WelleNor.Actions
 			return CommonHelpers.Format(StringTable.ReadString(122192), new object[] { InputText });
 		}
 
-		internal override bool Run()
+		internal override bool Execute()
 		{
-			InputText = Context.Expand(InputText);
+			InputText = ConnectionLookup.ExpandVariables(InputText);
 
 			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, InputText));
 
-			Output = InputText;
+			OutputString = InputText;
 
 			// Null becomes empty before the call; .NET Framework's Path.GetDirectoryName throws on
 			// an empty string.
 			if (InputText == null)
 				InputText = "";
 			// Example: "C:\a\b.txt" gives "C:\a"; a root such as "C:\" gives null.
-			Output = Path.GetDirectoryName(InputText);
+			OutputString = Path.GetDirectoryName(InputText);
 
-			Log(String.Concat(StringTable.ReadString(122247), Environment.NewLine, Output));
+			Log(String.Concat(StringTable.ReadString(122247), Environment.NewLine, OutputString));
 
 			return true;
 		}

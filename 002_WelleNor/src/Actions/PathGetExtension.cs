@@ -15,7 +15,7 @@ namespace WelleNor.Actions
 		{
 		}
 
-		internal override string GetTitle()
+		internal override string GetDisplayName()
 		{
 			return StringTable.ReadString(122270);
 		}
@@ -25,22 +25,22 @@ namespace WelleNor.Actions
 			return CommonHelpers.Format(StringTable.ReadString(122307), new object[] { InputText });
 		}
 
-		internal override bool Run()
+		internal override bool Execute()
 		{
-			InputText = Context.Expand(InputText);
+			InputText = ConnectionLookup.ExpandVariables(InputText);
 
 			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, InputText));
 
-			Output = InputText;
+			OutputString = InputText;
 
 			// Null becomes empty so the output is an empty string rather than null.
 			if (InputText == null)
 				InputText = "";
 
 			// Example: "C:\a\b.txt" gives ".txt"; a name without a dot gives "".
-			Output = Path.GetExtension(InputText);
+			OutputString = Path.GetExtension(InputText);
 
-			Log(String.Concat(StringTable.ReadString(122362), Environment.NewLine, Output));
+			Log(String.Concat(StringTable.ReadString(122362), Environment.NewLine, OutputString));
 
 			return true;
 		}

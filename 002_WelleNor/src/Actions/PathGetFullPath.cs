@@ -15,7 +15,7 @@ namespace WelleNor.Actions
 		{
 		}
 
-		internal override string GetTitle()
+		internal override string GetDisplayName()
 		{
 			return StringTable.ReadString(122385);
 		}
@@ -25,22 +25,22 @@ namespace WelleNor.Actions
 			return CommonHelpers.Format(StringTable.ReadString(122412), new object[] { InputText });
 		}
 
-		internal override bool Run()
+		internal override bool Execute()
 		{
-			InputText = Context.Expand(InputText);
+			InputText = ConnectionLookup.ExpandVariables(InputText);
 
 			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, InputText));
 
-			Output = InputText;
+			OutputString = InputText;
 
 			if (InputText == null)
 				InputText = "";
 
 			// Relative input is resolved against the process's current directory; an empty string
 			// throws ArgumentException here.
-			Output = Path.GetFullPath(InputText);
+			OutputString = Path.GetFullPath(InputText);
 
-			Log(String.Concat(StringTable.ReadString(122457), Environment.NewLine, Output));
+			Log(String.Concat(StringTable.ReadString(122457), Environment.NewLine, OutputString));
 
 			return true;
 		}

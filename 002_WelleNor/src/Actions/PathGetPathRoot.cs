@@ -15,7 +15,7 @@ namespace WelleNor.Actions
 		{
 		}
 
-		internal override string GetTitle()
+		internal override string GetDisplayName()
 		{
 			return StringTable.ReadString(122480);
 		}
@@ -25,21 +25,21 @@ namespace WelleNor.Actions
 			return CommonHelpers.Format(StringTable.ReadString(122507), new object[] { InputText });
 		}
 
-		internal override bool Run()
+		internal override bool Execute()
 		{
-			InputText = Context.Expand(InputText);
+			InputText = ConnectionLookup.ExpandVariables(InputText);
 
 			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, InputText));
 
-			Output = InputText;
+			OutputString = InputText;
 
 			if (InputText == null)
 				InputText = "";
 
 			// Example: "C:\a\b" gives "C:\"; a relative path such as "a\b" gives "".
-			Output = Path.GetPathRoot(InputText);
+			OutputString = Path.GetPathRoot(InputText);
 
-			Log(String.Concat(StringTable.ReadString(122552), Environment.NewLine, Output));
+			Log(String.Concat(StringTable.ReadString(122552), Environment.NewLine, OutputString));
 
 			return true;
 		}

@@ -17,17 +17,17 @@ namespace WelleNor.Actions
 		{
 		}
 
-		internal override string GetTitle()
+		internal override string GetDisplayName()
 		{
 			return StringTable.ReadString(122575);
 		}
 
-		internal override bool Run()
+		internal override bool Execute()
 		{
 			// Example form: "xk3v1q2m.4ab", eight characters, a dot and three more.
-			Output = Path.GetRandomFileName();
+			OutputString = Path.GetRandomFileName();
 
-			Log(String.Concat(StringTable.ReadString(122614), Environment.NewLine, Output));
+			Log(String.Concat(StringTable.ReadString(122614), Environment.NewLine, OutputString));
 
 			return true;
 		}

@@ -17,18 +17,18 @@ namespace WelleNor.Actions
 		{
 		}
 
-		internal override string GetTitle()
+		internal override string GetDisplayName()
 		{
 			return StringTable.ReadString(122649);
 		}
 		
-		internal override bool Run()
+		internal override bool Execute()
 		{
 			// This call creates a zero-byte file on disk; it throws IOException if no unique name
 			// can be made.
-			Output = Path.GetTempFileName();
+			OutputString = Path.GetTempFileName();
 
-			Log(String.Concat(StringTable.ReadString(122684), Environment.NewLine, Output));
+			Log(String.Concat(StringTable.ReadString(122684), Environment.NewLine, OutputString));
 
 			return true;
 		}

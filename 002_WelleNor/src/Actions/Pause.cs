@@ -24,7 +24,7 @@ namespace WelleNor.Actions
 
         }
 
-        internal override string GetActionName()
+        internal override string GetDisplayName()
         {
             return "Pause";
         }
@@ -34,7 +34,7 @@ namespace WelleNor.Actions
             return Properties.Resources.pausex16;
         }
 
-        internal override string GetCategoryName()
+        internal override string GetCategory()
         {
             return ActionCategory.Utilities;
         }
@@ -53,7 +53,7 @@ namespace WelleNor.Actions
             {
                 // Any parse failure, including text that is not a whole non-negative number, ends
                 // the step with an error rather than pausing.
-                timeVal = Processor.ParseUInt(time);
+                timeVal = ConnectionLookup.TryParseUInt32(time);
             }
             catch (System.Exception e)
             {

@@ -23,7 +23,7 @@ namespace WelleNor.Actions
 
         }
 
-        internal override string GetActionName()
+        internal override string GetDisplayName()
         {
             return "PlaySound";
         }
@@ -33,7 +33,7 @@ namespace WelleNor.Actions
             return Properties.Resources.audiox16;
         }
 
-        internal override string GetCategoryName()
+        internal override string GetCategory()
         {
             return ActionCategory.Utilities;
         }
@@ -54,7 +54,7 @@ namespace WelleNor.Actions
         {
             // Variables are expanded into the stored field itself, so the saved setting is
             // replaced by its expanded form after a run.
-            aliasOrFileName = Processor.ApplyVariables(aliasOrFileName);
+            aliasOrFileName = ConnectionLookup.ExpandVariables(aliasOrFileName);
 
             if (soundType == SoundType.FileName)
             {

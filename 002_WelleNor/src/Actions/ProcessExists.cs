@@ -33,7 +33,7 @@ namespace WelleNor.Actions {
 		/// Gets the name of the action
 		/// </summary>
 		/// <returns></returns>
-		internal override string GetActionName() {
+		internal override string GetDisplayName() {
 			return "Check Process";
 		}
 
@@ -47,7 +47,7 @@ namespace WelleNor.Actions {
 		/// Gets the summary of the action
 		/// </summary>
 		/// <returns></returns>
-		internal override string GetSummary() {
+		internal override string GetDescription() {
 			string s = "Check if the process with the id, name or filename \"{0}\" exists";
 			return CommonHelpers.Format(s, new object[] {ProcessIdentifier});
 		}
@@ -59,17 +59,17 @@ namespace WelleNor.Actions {
 		internal override bool Execute() {
 			// Variables are expanded before the id is parsed, so the id can come from a build
 			// variable. The expanded text replaces the stored identifier.
-			ProcessIdentifier = Parent.ExpandVariables(ProcessIdentifier);
+			ProcessIdentifier = ConnectionLookup.ExpandVariables(ProcessIdentifier);
 			int ProcessId = 0;
 			if(FindMode == WelleNor.Actions.ProcessFindMode.ById) {
 				try {
-					ProcessId = Parent.ParseInt(ProcessIdentifier);
+					ProcessId = ConnectionLookup.TryParseInt32(ProcessIdentifier);
 					Log("No errors" + ProcessId.ToString());
 				} catch (Exception exc) {
-					return SetLastError("Cant convert input to int." + CommonHelpers.FlattenExceptionMessages(exc));
+					return Error("Cant convert input to int." + CommonHelpers.FlattenExceptionMessages(exc));
 				}
 			} else {
-				ProcessIdentifier = Parent.ExpandVariables(ProcessIdentifier);
+				ProcessIdentifier = ConnectionLookup.ExpandVariables(ProcessIdentifier);
 				Log("No errors" + ProcessIdentifier);
 			}
 			// Try to find the process
@@ -128,8 +128,8 @@ namespace WelleNor.Actions {
 		/// Saves the action to an xmlnode
 		/// </summary>
 		/// <param name="node"></param>
-		internal override void WriteXml(XmlNode node) {
-			base.WriteXml(node);
+		internal override void SaveToXml(XmlNode node) {
+			base.SaveToXml(node);
 			// These attribute names are the saved format. Renaming them stops older project files
 			// from loading these settings.
 			XmlAttribute pi = CommonHelpers.SetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");
@@ -140,8 +140,8 @@ namespace WelleNor.Actions {
 		/// Loads the action from an xmlnode
 		/// </summary>
 		/// <param name="node"></param>
-		internal override void ReadXml(XmlNode node) {
-			base.ReadXml(node);
+		internal override void LoadFromXml(XmlNode node) {
+			base.LoadFromXml(node);
 			// The current field values are passed as defaults, so a missing attribute leaves the
 			// field as it was.
 			this.ProcessIdentifier = CommonHelpers.GetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Diagnostics;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 { 
@@ -32,7 +33,7 @@ namespace WelleNor.Actions
         #endregion
 
         #region Override
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(129367);
         }
@@ -81,13 +82,13 @@ namespace WelleNor.Actions
 
                     // Child steps run synchronously for the current process before the fields are
                     // overwritten with the next one.
-                    LoopActions(false);
+                    ExecuteChildren(false);
                 }
             }
             finally
             {
                 // The thread is released even when a child step throws.
-                ReleaseThread();
+                EndIteration();
             }
             return true;
         }
@@ -105,7 +106,7 @@ namespace WelleNor.Actions
             {
                 // Read on the main thread, the value comes from the per-thread store filled by
                 // SetThreadSpecificData; otherwise the current loop field is returned.
-                return IsMainThread() ? (int)ConnectionLookup.CallOnMainThread(this, StringTable.ReadString(129400)) : processId; 
+                return IsAThreadWithSpecificData() ? (int)ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(129400)) : processId; 
             }
         }
         [Help]
@@ -113,7 +114,7 @@ namespace WelleNor.Actions
         {
             get
             {
-                return IsMainThread() ? (string)ConnectionLookup.CallOnMainThread(this, StringTable.ReadString(129419)) : processName; 
+                return IsAThreadWithSpecificData() ? (string)ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(129419)) : processName; 
             }
         }
         [Help]
@@ -121,7 +122,7 @@ namespace WelleNor.Actions
         {
             get
             {
-                return IsMainThread() ? (string)ConnectionLookup.CallOnMainThread(this, StringTable.ReadString(129442)) : processFileName;
+                return IsAThreadWithSpecificData() ? (string)ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(129442)) : processFileName;
             }
         }
         [Help]
@@ -129,7 +130,7 @@ namespace WelleNor.Actions
         {
             get
             {
-                return IsMainThread() ? (Process)ConnectionLookup.CallOnMainThread(this, StringTable.ReadString(129473)) : process;
+                return IsAThreadWithSpecificData() ? (Process)ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(129473)) : process;
             }
         }
         public override void SetThreadSpecificData(string threadID)
@@ -137,10 +138,10 @@ namespace WelleNor.Actions
             base.SetThreadSpecificData(threadID);
             // Copies the current values into the store kept for threadID, so main-thread readers
             // see this thread's process, not the last one written.
-            ConnectionLookup.SetValueOnMainThread(this, threadID, StringTable.ReadString(129473), Process);
-            ConnectionLookup.SetValueOnMainThread(this, threadID, StringTable.ReadString(129442), ProcessFileName);
-            ConnectionLookup.SetValueOnMainThread(this, threadID, StringTable.ReadString(129419), ProcessName);
-            ConnectionLookup.SetValueOnMainThread(this, threadID, StringTable.ReadString(129400), ProcessID);
+            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(129473), Process);
+            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(129442), ProcessFileName);
+            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(129419), ProcessName);
+            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(129400), ProcessID);
         }
         #endregion
     }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Xml;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -47,19 +48,19 @@ namespace WelleNor.Actions
         public PromptForPassword()
         {
             // Runs as soon as it is invoked, so the dialog appears at that point in the build.
-            SetAttribute(ActionFlags.ExecuteOnInvoke, true);
+            SetFlag(ActionFlags.ExecuteOnInvoke, true);
         }
         #endregion
 
         #region Overrides
-        internal override string GetTitle()
+        internal override string GetDisplayName()
         {
             return "microsoft-windows-netshell";
         }
         #endregion
 
         #region Overrides
-        internal override string GetDescription()
+        internal override string GetCategory()
         {
             return "System.IO.FileSystem";
         }
@@ -91,7 +92,7 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(entry);
             XmlAttribute captionAttribute;
-            // Attribute names must match those read in ReadFromXml; renaming either side makes
+            // Attribute names must match those read in LoadFromXml; renaming either side makes
             // saved files fall back to the field defaults.
             captionAttribute = CommonHelpers.SetAttribute(entry, CaptionText, "Caption");
             XmlAttribute promptAttribute;
@@ -104,9 +105,9 @@ namespace WelleNor.Actions
         #endregion
 
         #region Overrides
-        internal override void ReadFromXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.ReadFromXml(node);
+            base.LoadFromXml(node);
             // The current field value is passed as the default, so an attribute missing from the
             // XML keeps the initializer value, for example "Password:".
             CaptionText = CommonHelpers.GetAttribute(node, CaptionText, "Caption");
@@ -132,11 +133,11 @@ namespace WelleNor.Actions
             using (PasswordPromptForm passwordForm = new PasswordPromptForm(this))
             {
                 //Prepare variables
-                CaptionText = HelperFunctions.ExpandVariables(ParentBuild, CaptionText);
-                Message = HelperFunctions.ExpandVariables(ParentBuild, Message);
+                CaptionText = ConnectionLookup.ExpandVariables(CaptionText);
+                Message = ConnectionLookup.ExpandVariables(Message);
 
                 //Show dialog
-                BuildManager bm = ParentBuild;
+                BuildManager bm = ConnectionLookup;
                 // The dialog has to be created and shown on the UI thread, so it is marshalled
                 // through the build; this call waits until the dialog closes.
                 bm.Invoke((MethodInvoker)(() =>
@@ -151,7 +152,7 @@ namespace WelleNor.Actions
                     // off, an empty string is accepted as the result.
                     if (CommonHelpers.IsNullOrEmpty(passwordForm.passwordTextBox.Text))
                     {
-                        return Cancel("Operation cancelled by user");
+                        return Error("Operation cancelled by user");
                     }
                 }
                 if (ValidateInput == true)
@@ -160,7 +161,7 @@ namespace WelleNor.Actions
                     // not match.
                     if (passwordForm.passwordTextBox.Text != passwordForm.confirmTextBox.Text)
                     {
-                        return Cancel("Password does not match confirmation");
+                        return Error("Password does not match confirmation");
                     }
                 }
 

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Xml;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {                
@@ -38,13 +39,13 @@ namespace WelleNor.Actions
         {
             return StringTable.ReadString(20535);
         }
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(128927);
         }
-        internal override void CollectRequiredValues(List<String> list)
+        internal override void AddDependencies(List<String> list)
         {
-            base.CollectRequiredValues(list);
+            base.AddDependencies(list);
             list.Add(StringTable.ReadString(29575));
             list.Add(StringTable.ReadString(128962));
             list.Add(StringTable.ReadString(128967));
@@ -67,9 +68,9 @@ namespace WelleNor.Actions
             PromptMessage = paction.PromptMessage;
             ContinueOnCancel = paction.ContinueOnCancel;
         }
-        internal override void SaveXml(XmlNode xml)
+        internal override void SaveToXml(XmlNode xml)
         {
-            base.SaveXml(xml);
+            base.SaveToXml(xml);
 
             foreach (ActionVariable field in items)
             {
@@ -81,9 +82,9 @@ namespace WelleNor.Actions
             CommonHelpers.SetAttribute(xml, PromptTitle, StringTable.ReadString(105797));
             CommonHelpers.SetAttribute(xml, ContinueOnCancel, StringTable.ReadString(128993));
         }
-        internal override void LoadXml(XmlNode xml)
+        internal override void LoadFromXml(XmlNode xml)
         {
-            base.LoadXml(xml);
+            base.LoadFromXml(xml);
 
             // Cleared first so loading the same action twice does not append a second set of
             // fields.
@@ -114,8 +115,8 @@ namespace WelleNor.Actions
                 DialogResult result;
                 // Title and message are replaced by their evaluated text, so the stored
                 // expressions are overwritten on this instance by the first run.
-                PromptTitle = Host.TryEvaluateExpression(PromptTitle);
-                PromptMessage = Host.TryEvaluateExpression(PromptMessage);
+                PromptTitle = ConnectionLookup.Scripting_Eval_String(ConnectionLookup, PromptTitle);
+                PromptMessage = ConnectionLookup.Scripting_Eval_String(ConnectionLookup, PromptMessage);
                 foreach (ActionVariable field in items)
                 {
                     try
@@ -134,16 +135,16 @@ namespace WelleNor.Actions
                 result = DialogResult.None;
                 // The dialog is shown through the host's invoke so it runs on the UI thread;
                 // result stays None if it never returns a value.
-                Host.Invoke(new MethodInvoker(delegate { result = form.ShowDialog(ActionRegistry.Registrar); }), null);
+                ConnectionLookup.Invoke(new MethodInvoker(delegate { result = form.ShowDialog(ActionRegistry.Registrar); }), null);
                 if (result == DialogResult.Cancel)
-                    SetError(StringTable.ReadString(129083), !ContinueOnCancel);
+                    Error(StringTable.ReadString(129083), ContinueOnCancel);
 
                 string code = "";
                 foreach (ActionVariable field in items)
                 {
                     try
                     {
-                        ConnectionLookup.SetValue(field.valueDisplay, field.defaultValue);
+                        ConnectionLookup.SetVariable(field.valueDisplay, field.defaultValue);
                         // Name and value pairs are joined with no separator between pairs and
                         // handed to the host in one call after the loop.
                         code += field.valueDisplay + StringTable.ReadString(95899) + field.defaultValue;
@@ -164,7 +165,7 @@ namespace WelleNor.Actions
             }
             return true;
         }
-        internal override string GetValuesSummary()
+        internal override string GetDescription()
         {
             return String.Format(StringTable.ReadString(129238), items.Count);
         }

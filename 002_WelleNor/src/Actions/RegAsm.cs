@@ -33,9 +33,9 @@ namespace WelleNor.Actions
         /// </summary>
         public RegAsm() : base() {}
 
-        internal override string GetActionName() { return "wellenor.RegAsm"; }
+        internal override string GetDisplayName() { return "wellenor.RegAsm"; }
 
-        internal override string GetCommandLine()
+        internal override string GetDescription()
         {
             // The template's first slot depends on expandPaths, choosing one of two string-table
             // entries. The second slot is the raw AssemblyFileValue.
@@ -49,7 +49,7 @@ namespace WelleNor.Actions
             return Icons.Create();
         }
 
-        internal override string GetDescription() { return "FileSetGroup"; }
+        internal override string GetCategory() { return "FileSetGroup"; }
         /// <summary>
         /// The base pages are added before the RegAsm page, so the RegAsm page comes after them in
         /// the list.
@@ -105,49 +105,49 @@ namespace WelleNor.Actions
         {
             // The tool path is resolved at run time from toolFilename and the SDK version. An
             // empty result throws here, before any arguments are appended.
-            toolPath = GacInstall.GacIt.GacUtilFilename( toolFilename, DotNetToolAction.SdkVersion );
-            if ( CommonHelpers.IsNullOrEmpty(toolPath) )
+            ExePath = GacInstall.GacIt.GacUtilFilename( FrameworkVersion, DotNetToolAction.SdkVersion );
+            if ( CommonHelpers.IsNullOrEmpty(ExePath) )
                 throw ExceptionFactory.Create( CommonHelpers.Format("The file '{0}' could not be found", new object[] { DotNetToolAction.SdkVersion }) );
 
             // AssemblyFile is overwritten with the value AppendQuoted returns, so Prepare changes
             // the stored setting as well as building the argument list. It is appended before any
             // switch.
-            AssemblyFile = AppendQuoted( AssemblyFile );
+            AssemblyFile = ExpandValue( AssemblyFile );
 
             // The codebase, registered-only, regfile and typelib switches are only emitted when
             // expandPaths is true. Otherwise a single fixed quoted argument from the string table
             // takes their place.
             if ( expandPaths )
             {
-                AppendIf("ca", Codebase );
-                AppendIf("or", OnlyRegistered );
+                AppendLog("ca", Codebase );
+                AppendLog("or", OnlyRegistered );
                 // RegFile is only used, and only replaced by AppendColonPair's return value, when
                 // GenerateRegFile is set. Otherwise a stored file name has no effect on the
                 // command.
                 if (GenerateRegFile)
-                    RegFile = AppendColonPair( "regfile", RegFile );
+                    RegFile = AppendCommand( "regfile", RegFile );
                 // TypeLibFile follows the same rule as RegFile, gated by GenerateTypeLib.
                 if (GenerateTypeLib)
-                    TypeLibFile = AppendColonPair( "typelib", TypeLibFile );
+                    TypeLibFile = AppendCommand( "typelib", TypeLibFile );
             }
             else
-                AppendQuoted( StringTable.ReadString(23567) );
+                ExpandValue( StringTable.ReadString(23567) );
 
             // The verbose, silent and nologo switches are appended in both branches, after the
             // branch-specific arguments.
-            AppendIf("v", Verbose);
-            AppendIf("s", Silent );
-            AppendIf("nologo", NoLogo );
+            AppendLog("v", Verbose);
+            AppendLog("s", Silent );
+            AppendLog("nologo", NoLogo );
 
             // The base class runs only after all arguments have been appended, so it sees the
             // complete list.
             base.Prepare();
         }
 
-        internal override void WriteXml( XmlNode node )
+        internal override void SaveToXml( XmlNode node )
         {
-            // The base attributes are written first, mirroring the order in ReadXml.
-            base.WriteXml( node );
+            // The base attributes are written first, mirroring the order in LoadFromXml.
+            base.SaveToXml( node );
             XmlAttribute codebase_att = CommonHelpers.SetAttribute( node, CodebaseValue, "codebase");
             XmlAttribute onlyRegistered_att = CommonHelpers.SetAttribute( node, OnlyRegisteredValue, "onlyRegistered");
             XmlAttribute noLogo_att = CommonHelpers.SetAttribute( node, NoLogoValue, "noLogo");
@@ -163,12 +163,12 @@ namespace WelleNor.Actions
             XmlAttribute assemblyFile_att = CommonHelpers.SetAttribute( node, AssemblyFileValue, "assemblyFile");
         }
 
-        internal override void ReadXml( XmlNode node )
+        internal override void LoadFromXml( XmlNode node )
         {
             // The base settings are read first. Each field is then read from the attribute of the
-            // same name used in WriteXml, so renaming an attribute in one method needs the same
+            // same name used in SaveToXml, so renaming an attribute in one method needs the same
             // change in the other.
-            base.ReadXml( node );
+            base.LoadFromXml( node );
             CodebaseValue = CommonHelpers.GetAttribute(node, CodebaseValue, "codebase");
             OnlyRegisteredValue = CommonHelpers.GetAttribute(node, OnlyRegisteredValue, "onlyRegistered");
             NoLogoValue = CommonHelpers.GetAttribute(node, NoLogoValue, "noLogo");
@@ -178,7 +178,7 @@ namespace WelleNor.Actions
             TypeLibFileValue = CommonHelpers.GetAttribute(node, TypeLibFileValue, "typeLibFile");
             SilentValue = CommonHelpers.GetAttribute(node, SilentValue, "silent");
             // The expandPaths flag is persisted under the attribute name "verboseLogging", and
-            // WriteXml uses the same name, so the two must change together or existing project
+            // SaveToXml uses the same name, so the two must change together or existing project
             // files will load a different value.
             expandPaths = CommonHelpers.GetAttribute(node, expandPaths, "verboseLogging");
             VerboseValue = CommonHelpers.GetAttribute(node, VerboseValue, "verbose");

@@ -34,7 +34,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Gets the name of the Action.
         /// </summary>
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(113042);
         }
@@ -42,7 +42,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Gets the summary of the Action.
         /// </summary>
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             string result = StringTable.ReadString(113111);
             // Any registerAction other than Register gets the second text, so the summary shows

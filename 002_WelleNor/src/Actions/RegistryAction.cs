@@ -46,7 +46,7 @@ namespace WelleNor.Actions {
 		/// Gets the group name of the action
 		/// </summary>
 		/// <returns></returns>
-		internal override string GetGroupName() {
+		internal override string GetCategory() {
 			return "Registry";
 		}
 
@@ -75,10 +75,10 @@ namespace WelleNor.Actions {
 		/// Saves the action to an xmlnode
 		/// </summary>
 		/// <param name="node"></param>
-		internal override void WriteXml(XmlNode node) {
-			base.WriteXml(node);
+		internal override void SaveToXml(XmlNode node) {
+			base.SaveToXml(node);
 			// The Hive, RegistryType and SubKeyPath attribute names are the saved format and must
-			// stay the same as the names ReadXml reads.
+			// stay the same as the names LoadFromXml reads.
 			XmlAttribute h = CommonHelpers.SetAttribute<RegistryHive>(node, HiveKey, "Hive");
 			XmlAttribute rt = CommonHelpers.SetAttribute<RegistryType>(node, ValueType, "RegistryType");
 			XmlAttribute k = CommonHelpers.SetAttribute(node, SubKey, "SubKeyPath");
@@ -88,8 +88,8 @@ namespace WelleNor.Actions {
 		/// Loads the action from an xmlnode
 		/// </summary>
 		/// <param name="node"></param>
-		internal override void ReadXml(XmlNode node) {
-			base.ReadXml(node);
+		internal override void LoadFromXml(XmlNode node) {
+			base.LoadFromXml(node);
 			// The current values act as defaults, so a missing attribute keeps CurrentUser and an
 			// empty subkey on a fresh object.
 			this.HiveKey = CommonHelpers.GetAttribute<RegistryHive>(node, HiveKey, "Hive");

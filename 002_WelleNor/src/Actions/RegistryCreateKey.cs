@@ -16,14 +16,14 @@ namespace WelleNor.Actions
 		{
 		}
 
-		internal override string GetTitle()
+		internal override string GetDisplayName()
 		{
 			return StringTable.ReadString(123007);
 		}
 
-		internal override bool Run()
+		internal override bool Execute()
 		{
-			SubKey = Context.Expand(SubKey);
+			SubKey = ConnectionLookup.ExpandVariables(SubKey);
 
 			// An empty subkey would open the hive itself, so the step stops with an error first.
 			if (CommonHelpers.IsNullOrEmpty(SubKey))

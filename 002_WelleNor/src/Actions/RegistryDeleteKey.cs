@@ -59,9 +59,9 @@ namespace WelleNor.Actions
 		/// Adds any attributes and values to the XmlNode.
 		/// </summary>
 		/// <param name="actionNode"></param>
-		internal override void WriteXml(XmlNode actionNode)
+		internal override void SaveToXml(XmlNode actionNode)
 		{
-			base.WriteXml(actionNode);
+			base.SaveToXml(actionNode);
 
 			XmlAttribute failIfMissingAttrib			= CommonHelpers.SetAttribute(actionNode, failIfMissing, Resources._Attribute_FailIfNotExists);
 			XmlAttribute recursiveAttrib				= CommonHelpers.SetAttribute(actionNode, recursive, Resources._Attribute_Recursive); 
@@ -71,9 +71,9 @@ namespace WelleNor.Actions
 		/// Loads values from an XmlNode
 		/// </summary>
 		/// <param name="actionNode"></param>
-		internal override void ReadXml(XmlNode actionNode)
+		internal override void LoadFromXml(XmlNode actionNode)
 		{
-			base.ReadXml(actionNode);
+			base.LoadFromXml(actionNode);
 
 			failIfMissing				= CommonHelpers.GetAttribute(actionNode, failIfMissing,	Resources._Attribute_FailIfNotExists);
 			recursive					= CommonHelpers.GetAttribute(actionNode, recursive,		Resources._Attribute_Recursive); 
@@ -98,14 +98,13 @@ namespace WelleNor.Actions
 		{
             // SubKey is overwritten with its substituted value, so the tokens are gone after the
             // first run and later runs see the expanded path.
-            SubKey = VariableOperation.ReplaceTokens(
-                this.GetSubstitutionProperties(), SubKey);
+            SubKey = ConnectionLookup.ExpandVariables(SubKey);
 
 			// An empty path is refused here because otherwise the delete calls would be aimed at
 			// the hive root itself.
 			if (string.IsNullOrEmpty(SubKey))
 			{
-				return Fail(Resources.Action_RegDeleteKey_Fail_NullSubkey);
+				return Error(Resources.Action_RegDeleteKey_Fail_NullSubkey);
 			}
 
 			RegistryKey registryKey = GetRegistryKey();
@@ -128,11 +127,11 @@ namespace WelleNor.Actions
 					catch (InvalidOperationException)
 					{
 						string failMsg = string.Format(Resources.Action_RegDeleteKey_Fail_SubkeyHasChildren, CommonHelpers.GetRegistryKeyAsString(SubKey, registryKey));
-						return Fail(failMsg);
+						return Error(failMsg);
 					}
 				}
 
-				LogAction(string.Format(Resources.RegDeleteKey_DeletedKey, CommonHelpers.GetRegistryKeyAsString(SubKey, registryKey)));
+				Log(string.Format(Resources.RegDeleteKey_DeletedKey, CommonHelpers.GetRegistryKeyAsString(SubKey, registryKey)));
 			}
 			catch (System.ArgumentException)
 			{
@@ -140,7 +139,7 @@ namespace WelleNor.Actions
 				string failMsg = string.Format(Resources.Action_RegDeleteKey_Fail_NoExist, CommonHelpers.GetRegistryKeyAsString(SubKey, registryKey));
 				// With failIfMissing false, the second argument is true and the missing key only
 				// warns. Either way the method returns true after this.
-				thisTask.Fail(failMsg, true != failIfMissing);
+				thisTask.Error(failMsg, true != failIfMissing);
 			}
 
 			// This is reached after a successful delete and also after a missing key.
@@ -165,7 +164,7 @@ namespace WelleNor.Actions
 		/// Returns a short summary of the key that this action deletes.
 		/// </summary>
 		/// <returns></returns>
-		internal override string GetSummary()
+		internal override string GetDescription()
 		{
 			return string.Format(StringTable.ReadString(100030), CommonHelpers.GetEnumDescription(HiveKey), SubKey);
 		}

@@ -23,7 +23,7 @@ namespace WelleNor.Actions
 
         }
 
-        internal override string GetActionName()
+        internal override string GetDisplayName()
         {
             return "RegistryDeleteValue";
         }
@@ -40,9 +40,9 @@ namespace WelleNor.Actions
             set { valueName = value; }
         }
 
-        internal override void WriteXml(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.WriteXml(node);
+            base.SaveToXml(node);
 
             XmlAttribute a;
 
@@ -50,9 +50,9 @@ namespace WelleNor.Actions
             a = CommonHelpers.SetAttribute(node, valueName, "valueName");
         }
 
-        internal override void ReadXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.ReadXml(node);
+            base.LoadFromXml(node);
 
             // The current field value is passed as the default, so an absent attribute keeps
             // whatever the instance already held.
@@ -76,7 +76,7 @@ namespace WelleNor.Actions
         {
             // The expanded subkey is written back into the setting, so later runs and the
             // description see the expanded text, not the original variables.
-            SubKey = Processor.ApplyVariables(SubKey);
+            SubKey = ConnectionLookup.ExpandVariables(SubKey);
 
             if (CommonHelpers.IsNullOrEmpty(SubKey))
                 return Error("Please set a valid subKey (not null or empty).");
@@ -97,7 +97,7 @@ namespace WelleNor.Actions
                 Log(System.String.Format("key \"{0}\" opened",
                       CommonHelpers.PathCombine(SubKey, rootKey)));
 
-                valueName = Processor.ApplyVariables(valueName);
+                valueName = ConnectionLookup.ExpandVariables(valueName);
 
                 try
                 {

@@ -47,7 +47,7 @@ namespace WelleNor.Actions
         /// gets the action name in the treeview.
         /// </summary>
         /// <returns>the action type name.</returns>
-        internal override string GetActionName()
+        internal override string GetDisplayName()
         {
             return "Registry Iterator";
         }
@@ -174,8 +174,8 @@ namespace WelleNor.Actions
             {
                 // Worker threads get the values copied at thread setup rather than the live
                 // fields, which the main loop overwrites on every step.
-                if (this.IsWorkingThread())
-                    return (string)this.GetThreadSpecificData("_currentSubkeyName");
+                if (this.IsAThreadWithSpecificData())
+                    return (string)ConnectionLookup.GetThreadSpecifcVariable(this, "_currentSubkeyName");
 
                 return currentSubKeyName;
             }            
@@ -186,8 +186,8 @@ namespace WelleNor.Actions
             base.SetThreadSpecificData(threadID);
             // Snapshots the current subkey name and path for the given thread so each worker keeps
             // the values that were current when it started.
-            this.AddThreadSpecificData(threadID, "_currentSubkeyName", this.currentSubKeyName);
-            this.AddThreadSpecificData(threadID, "_currentSubkeyPath", this.currentSubKeyPath);
+            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, "_currentSubkeyName", this.currentSubKeyName);
+            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, "_currentSubkeyPath", this.currentSubKeyPath);
         }          
 
         /// <summary>
@@ -198,8 +198,8 @@ namespace WelleNor.Actions
         {
             get
             {
-                if (this.IsWorkingThread())
-                    return (string)this.GetThreadSpecificData("_currentSubkeyPath");
+                if (this.IsAThreadWithSpecificData())
+                    return (string)ConnectionLookup.GetThreadSpecifcVariable(this, "_currentSubkeyPath");
 
                 return currentSubKeyPath;
             }            
@@ -227,12 +227,12 @@ namespace WelleNor.Actions
         {
             // The expanded path replaces the stored one, so variables in the path are resolved
             // once and the result is what gets saved afterwards.
-            this.subKeyPath = this.subKeyPath.VariableContents();
+            this.subKeyPath = ConnectionLookup.ExpandVariables(this.subKeyPath);
 
             // An empty path would open the hive root itself, so it is rejected as a design error
             // before any key is opened.
             if (String.IsNullOrEmpty(subKeyPath))
-                return LogError(InvalidDesignMessage + "make sure registry key is valid.");
+                return Error(InvalidDesignMessage + "make sure registry key is valid.");
 
             RegistryKey baseKey = OpenBaseKey();
 
@@ -242,7 +242,7 @@ namespace WelleNor.Actions
             try
             {
                 if (k == null)                
-                    return LogError(String.Format(InvalidDesignMessage + "cannot find registry key [{0}]", RegistryKeyHelper.BuildKeyPath(subKeyPath, baseKey)));                                    
+                    return Error(String.Format(InvalidDesignMessage + "cannot find registry key [{0}]", RegistryKeyHelper.BuildKeyPath(subKeyPath, baseKey)));                                    
 
                 try
                 {

@@ -23,12 +23,12 @@ namespace WelleNor.Actions
 
         #region Action members
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(113373);
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             string returnString = StringTable.ReadString(113412);
             // The hive is shown through its root name and the sub-key as stored, before any
@@ -39,7 +39,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Checks whether the key exists.
         /// </summary>
-        internal override bool Evaluate()
+        internal override bool Execute()
         {
             // The field is overwritten with the expanded path. Later summaries show the expanded
             // form, and each evaluation expands it again.

@@ -14,7 +14,7 @@ namespace WelleNor.Actions
     {
         internal string valueName;
         /// <summary>
-        /// Starts as an empty string so that WriteXml can call ToString on it before anything has
+        /// Starts as an empty string so that SaveToXml can call ToString on it before anything has
         /// been assigned.
         /// </summary>
         internal object value = "";
@@ -24,7 +24,7 @@ namespace WelleNor.Actions
         public RegistrySetValue()
         {
         }
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "RegistrySetValue";
         }
@@ -66,21 +66,21 @@ namespace WelleNor.Actions
             set { createRegistryKey = value; }
         }
 
-        internal override void WriteXml(XmlNode xmlAction)
+        internal override void SaveToXml(XmlNode xmlAction)
         {
-            base.WriteXml(xmlAction);
+            base.SaveToXml(xmlAction);
 
             var attrValueName = xmlAction.SetAttribute(valueName, "ValueName");
             // Only the string form of the value is written, so a value of any other type comes
-            // back from ReadXml as a string.
+            // back from LoadFromXml as a string.
             var attrValue = xmlAction.SetAttribute(value.ToString(), "Value");
             var attrValueKind = xmlAction.SetAttribute<RegistryValueKind>(valueKind, "ValueKind");
             var attrCreateRegistryKey = xmlAction.SetAttribute(createRegistryKey, "CreateRegistryKey");
         }
 
-        internal override void ReadXml(XmlNode xmlAction)
+        internal override void LoadFromXml(XmlNode xmlAction)
         {
-            base.ReadXml(xmlAction);
+            base.LoadFromXml(xmlAction);
 
             valueName = xmlAction.GetAttribute(valueName, "ValueName");
             // The value is read back as a string and is converted to the data type only when
@@ -110,23 +110,23 @@ namespace WelleNor.Actions
             switch (valueKind)
             {
                 case RegistryValueKind.Binary:
-                    return (byte[])this.Evaluate(value);
+                    return (byte[])ConnectionLookup.Scripting_Eval(ConnectionLookup, value);
 
                 case RegistryValueKind.DWord:
-                    return (int)this.Evaluate(value);
+                    return (int)ConnectionLookup.Scripting_Eval(ConnectionLookup, value);
 
                 case RegistryValueKind.ExpandString:
                 case RegistryValueKind.String:
-                    return this.Evaluate(value).ToString();
+                    return ConnectionLookup.Scripting_Eval(ConnectionLookup, value).ToString();
 
                 case RegistryValueKind.MultiString:
-                    string valueAsString = this.Evaluate(value).ToString();
+                    string valueAsString = ConnectionLookup.Scripting_Eval(ConnectionLookup, value).ToString();
                     // MultiString data is stored as a single string. For example, "a;b;c" is
                     // written as the three strings a, b and c.
                     return CommonHelpers.SplitOnCharacter(valueAsString, ';');
 
                 case RegistryValueKind.QWord:
-                    return (long)this.Evaluate(value);
+                    return (long)ConnectionLookup.Scripting_Eval(ConnectionLookup, value);
 
                 default:
                     throw Exc.Unexpected();
@@ -137,10 +137,10 @@ namespace WelleNor.Actions
         {
             // Variables are replaced in the property itself, so the expanded subkey is what
             // remains after this run.
-            this.SubKey = Context.ReplaceVariables(this, this.SubKey);
+            this.SubKey = ConnectionLookup.ExpandVariables(this.SubKey);
 
             if (CommonHelpers.IsNullOrEmpty(this.SubKey))
-                return FailInvalidSubkey(Loc.RegistryInvalidSubkeyName);
+                return Error(Loc.RegistryInvalidSubkeyName);
 
             RegistryKey rootKey = GetRegistryKey();
 
@@ -151,7 +151,7 @@ namespace WelleNor.Actions
                 // so either case leads to the same write below.
                 subkey = rootKey.CreateSubKey(this.SubKey);
                 if (subkey == null)
-                    return FailInvalidSubkey(Loc.RegistryCreateSubKeyFailed.FormatWith(CommonHelpers.CollapsePathForErrMsg(this.SubKey, rootKey)));
+                    return Error(Loc.RegistryCreateSubKeyFailed.FormatWith(CommonHelpers.CollapsePathForErrMsg(this.SubKey, rootKey)));
             }
             else
             {
@@ -159,23 +159,23 @@ namespace WelleNor.Actions
                 // read-only.
                 subkey = rootKey.OpenSubKey(this.SubKey, true);
                 if (subkey == null)
-                    return FailInvalidSubkey(Loc.RegistryCreateSubKeyFalse.FormatWith(CommonHelpers.CollapsePathForErrMsg(this.SubKey, rootKey)));
+                    return Error(Loc.RegistryCreateSubKeyFalse.FormatWith(CommonHelpers.CollapsePathForErrMsg(this.SubKey, rootKey)));
             }
 
             // The opened key is disposed after the write, whichever branch produced it, but the
             // root key is left open.
             using (subkey)
             {
-                LogTestRun("about to enter subkey '{0}'".FormatWith(CommonHelpers.CollapsePathForErrMsg(this.SubKey, rootKey)));
+                Log("about to enter subkey '{0}'".FormatWith(CommonHelpers.CollapsePathForErrMsg(this.SubKey, rootKey)));
 
                 // This expands the value name in place, so the field keeps the expanded name after
                 // the run. A null or empty name targets the key's default value.
-                this.valueName = Context.ReplaceVariables(this, this.valueName);
+                this.valueName = ConnectionLookup.ExpandVariables(this.valueName);
 
                 object value = GetValueToSet();
                 subkey.SetValue(this.valueName, value, valueKind);
 
-                LogTestRun("set value '{0}' to {1}".FormatWith(this.valueName, value));
+                Log("set value '{0}' to {1}".FormatWith(this.valueName, value));
             }
             return true;
         }

@@ -189,7 +189,7 @@ namespace WelleNor.Actions
         /// <returns>true if successfull, false otherwise</returns>
         internal override bool Execute()
         {            
-            this.subKeyPath = this.subKeyPath.VariableContents();
+            this.subKeyPath = ConnectionLookup.ExpandVariables(this.subKeyPath);
 
             RegistryKey baseKey = OpenBaseKey();
 
@@ -200,11 +200,11 @@ namespace WelleNor.Actions
             {
                 //if k is null then the key doesn't exist
                 if (k == null)
-                    return LogError(String.Format(InvalidDesignMessage + "cannot find registry key [{0}]", RegistryKeyHelper.BuildKeyPath(subKeyPath, baseKey)));
+                    return Error(String.Format(InvalidDesignMessage + "cannot find registry key [{0}]", RegistryKeyHelper.BuildKeyPath(subKeyPath, baseKey)));
 
                 // Expanded only after the key is found, and written back, so later runs use the
                 // resolved name.
-                this.valueName = this.valueName.VariableContents();
+                this.valueName = ConnectionLookup.ExpandVariables(this.valueName);
 
                 //get the value
                 object o = k.GetValue(valueName, value);

@@ -17,7 +17,7 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "RegistryValueIterator";
         }
@@ -29,9 +29,9 @@ namespace WelleNor.Actions
             {
                 // When the action runs thread-specific, the name comes from the per-thread copy
                 // stored by SetThreadSpecificData instead of the shared field.
-                if (this.IsThreadSpecific())
+                if (this.IsAThreadWithSpecificData())
                 {
-                    return (string) ConnectionLookup.GetThreadSpecificValue(this, "CurrentValueName");
+                    return (string) ConnectionLookup.GetThreadSpecifcVariable(this, "CurrentValueName");
                 }
 
                 return this.CurrentValue;
@@ -43,7 +43,7 @@ namespace WelleNor.Actions
             base.SetThreadSpecificData(threadID);
             // Records the current name under the same key that the CurrentValueName getter reads,
             // so the two strings must stay equal.
-            ConnectionLookup.SetThreadSpecificValue(this, threadID, "CurrentValueName", this.CurrentValueName);
+            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, "CurrentValueName", this.CurrentValueName);
         }
 
         internal override bool Execute()
@@ -57,7 +57,7 @@ namespace WelleNor.Actions
             if (CommonHelpers.IsNullOrEmpty(this.subKeyPath))
             {
                 return
-                    this.Fail(
+                    this.Error(
                         "No registry value name was specified.");
             }
 
@@ -72,7 +72,7 @@ namespace WelleNor.Actions
                 if (b == null)
                 {
                     return
-                        this.Fail(
+                        this.Error(
                             "Registry key does not exist: " +
                                 CommonHelpers.CombineKeyPath(
                                     this.subKeyPath,
@@ -94,7 +94,7 @@ namespace WelleNor.Actions
                 {
                     // Runs even when a child throws, and always before the key is closed by the
                     // outer finally.
-                    this.FinishIteration();
+                    this.EndIteration();
                 }
             }
             finally

@@ -15,19 +15,19 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetActionName()
+        internal override string GetTooltip()
         {
             return "     Signing box";
         }
 
-        internal override void AddOptions(List<string> properties)
+        internal override void AddDependencies(List<string> properties)
         {
-            base.AddOptions(properties);
+            base.AddDependencies(properties);
 
             properties.Add("<placeholder>");
         }
 
-        internal override string BuildArguments()
+        internal override string GetDescription()
         {
             string formatPrefix = "Resigns assembly '{0}' using {1}.";
             return CommonHelpers.FormatString(formatPrefix, new object[] {
@@ -37,7 +37,7 @@ namespace WelleNor.Actions
 
         internal override System.Drawing.Image GetIcon()
         {            
-            return WelleNor.Resources.Images.Icons.Sign;
+            return WelleNor.Properties.Resources.Images.Icons.Sign;
         }
 
         internal override string GetDisplayName()

@@ -12,12 +12,12 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetDisplayName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20306);
         }
 
-        internal override string GetDescription()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(124575);
         }
@@ -30,7 +30,7 @@ namespace WelleNor.Actions
         internal override bool RunProgram()
         {
             // The exit mode inherited from the exit action is passed along.
-            FallbackHolder23.Invoke(InstanceHolder020.Call(this), ExitMode);
+            FallbackHolder23.Invoke(InstanceHolder020.Call(this), ExitCode);
 
             // Always reports success.
             return true;

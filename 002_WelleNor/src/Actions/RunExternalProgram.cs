@@ -17,7 +17,7 @@ namespace WelleNor.Actions
 
         #region Standard action methods
 
-        internal override string GetDescription()
+        internal override string GetCategory()
         {
             return "Core.RunExternalProgram";
         }
@@ -27,14 +27,14 @@ namespace WelleNor.Actions
             return Properties.Resources.RunExternalProgram;
         }
 
-        internal override string GetDisplayText()
+        internal override string GetDescription()
         {
             // The format has two placeholders but only ExePath is passed; Safe_Format is relied on
             // for the missing argument.
             return CommonHelpers.Safe_Format("Run External Program Action. Program: {0}{1}", ExePath); ;
         }
 
-        internal override void AddKeywords(List<string> commandLine)
+        internal override void AddDependencies(List<string> commandLine)
         {
             // Each entry is a keyword template for the command line: the program file, then
             // arguments and working directory with replacement applied and quotes added.

@@ -54,9 +54,48 @@ namespace WelleNor.Actions
         internal int ExitCodeValue = 0;
         internal bool IgnoreExitFlag = false;
 
+        /// <summary>
+        /// Time in seconds after which the program is stopped and the action fails; empty for no
+        /// limit. May hold variables.
+        /// </summary>
+        internal string Timeout;
+
         #endregion
 
         public RunExternalProgramAction()
+        {
+        }
+
+        /// <summary>
+        /// Builds the command line afresh through the pre-run hook, runs the program, then the
+        /// post-run hook when the program succeeded.
+        /// </summary>
+        internal override bool Execute()
+        {
+            LogBuilder.Length = 0;
+            OutputBuilder.Length = 0;
+            OutputText = null;
+            Prepare();
+            if (!RunProgram())
+            {
+                return false;
+            }
+            AfterRun();
+            return true;
+        }
+
+        /// <summary>
+        /// Sets the program and its arguments before the run; the append helpers build the
+        /// arguments in LogBuilder.
+        /// </summary>
+        internal virtual void Prepare()
+        {
+        }
+
+        /// <summary>
+        /// Runs after the program ended successfully.
+        /// </summary>
+        internal virtual void AfterRun()
         {
         }
 
@@ -67,12 +106,12 @@ namespace WelleNor.Actions
 
         internal void AppendLog(string text, bool condition)
         {
-            CommonHelpers.AppendIf(LogBuilder, Project.ExpandProperties(text), condition);
+            CommonHelpers.AppendIf(LogBuilder, ConnectionLookup.ExpandVariables(text), condition);
         }
 
         internal string AppendExpanded(string name, string value)
         {
-            value = Project.ExpandProperties(value);
+            value = ConnectionLookup.ExpandVariables(value);
             CommonHelpers.AppendQuotedIfNotEmpty(LogBuilder, name, value);
             return value;
         }
@@ -95,7 +134,7 @@ namespace WelleNor.Actions
 
         internal string ExpandValue(string value)
         {
-            value = Project.ExpandProperties(value);
+            value = ConnectionLookup.ExpandVariables(value);
             CommonHelpers.AppendQuoted(LogBuilder, value);
             return value;
         }
@@ -110,56 +149,56 @@ namespace WelleNor.Actions
                 return value;
             }
 
-            value = Project.ExpandProperties(value);
+            value = ConnectionLookup.ExpandVariables(value);
             CommonHelpers.AppendQuoted(LogBuilder, value);
             return value;
         }
 
         internal string AppendValue(string name, string value)
         {
-            value = Project.ExpandProperties(value);
+            value = ConnectionLookup.ExpandVariables(value);
             CommonHelpers.AppendQuoted(LogBuilder, name, value);
             return value;
         }
 
         internal string AppendPath(string name, string value)
         {
-            value = Project.ExpandProperties(value);
+            value = ConnectionLookup.ExpandVariables(value);
             CommonHelpers.AppendColonPairIfNotEmpty(LogBuilder, name, value);
             return value;
         }
 
         internal string AppendCommand(string name, string value)
         {
-            value = Project.ExpandProperties(value);
+            value = ConnectionLookup.ExpandVariables(value);
             CommonHelpers.AppendColonPair(LogBuilder, name, value);
             return value;
         }
 
         internal string AppendWorkingDir(string name, string value)
         {
-            value = Project.ExpandProperties(value);
+            value = ConnectionLookup.ExpandVariables(value);
             CommonHelpers.AppendPairIfNotEmpty(LogBuilder, name, value);
             return value;
         }
 
         internal string AppendArguments(string name, string value)
         {
-            value = Project.ExpandProperties(value);
+            value = ConnectionLookup.ExpandVariables(value);
             CommonHelpers.AppendPair(LogBuilder, name, value);
             return value;
         }
 
         internal string AppendEnvironment(string name, string value)
         {
-            value = Project.ExpandProperties(value);
+            value = ConnectionLookup.ExpandVariables(value);
             CommonHelpers.AppendAssignmentIfNotEmpty(LogBuilder, name, value);
             return value;
         }
 
         internal string AppendComment(string name, string value)
         {
-            value = Project.ExpandProperties(value);
+            value = ConnectionLookup.ExpandVariables(value);
             CommonHelpers.AppendAssignment(LogBuilder, name, value);
             return value;
         }
@@ -245,28 +284,28 @@ namespace WelleNor.Actions
                 }
                 else
                 {
-                    CmdLineArgs = Project.ExpandProperties(CmdLineArgs);
+                    CmdLineArgs = ConnectionLookup.ExpandVariables(CmdLineArgs);
                 }
-                ExePath = Project.ExpandProperties(ExePath);
-                WorkDirectory = Project.ExpandProperties(WorkDirectory);
+                ExePath = ConnectionLookup.ExpandVariables(ExePath);
+                WorkDirectory = ConnectionLookup.ExpandVariables(WorkDirectory);
 
                 try
                 {
-                    RaiseLogMessage(ActionBaseSR.RunExternalProgramActionProperties, SectionType.Properties, LogMessageType.Detail);
-                    RaiseLogMessage(ActionBaseSR.RunExternalProgramActionProperties_ExecutablePath(ExePath));
-                    RaiseLogMessage(ActionBaseSR.RunExternalProgramActionProperties_CommandLine(CmdLineArgs));
-                    RaiseLogMessage(ActionBaseSR.RunExternalProgramActionProperties_WorkingDir(WorkDirectory));
+                    Log(ActionBaseSR.RunExternalProgramActionProperties, SectionType.Properties, LogMessageType.Detail);
+                    Log(ActionBaseSR.RunExternalProgramActionProperties_ExecutablePath(ExePath));
+                    Log(ActionBaseSR.RunExternalProgramActionProperties_CommandLine(CmdLineArgs));
+                    Log(ActionBaseSR.RunExternalProgramActionProperties_WorkingDir(WorkDirectory));
                 }
                 finally
                 {
-                    RaiseLogMessageSectionEnd();
+                    CloseLogSection();
                 }
 
                 // The empty check comes after property expansion and after the properties are
                 // logged, so a path that expands to nothing is still reported in the log.
                 if (CommonHelpers.IsNullOrEmpty(ExePath))
                 {
-                    return Failed(ActionBaseSR.ProcessExecutableCanNotBeEmpty);
+                    return Error(ActionBaseSR.ProcessExecutableCanNotBeEmpty);
                 }
 
                 // Build start info
@@ -330,15 +369,15 @@ namespace WelleNor.Actions
                     {
                         DateTime startTime = DateTime.Now;
                         ulong timeout = ulong.MaxValue;
-                        if (enableTimer)
+                        if (!CommonHelpers.IsNullOrEmpty(Timeout))
                         {
                             try
                             {
-                                timeout = Project.ExpandTimeProperty(timeoutProperty);
+                                timeout = ConnectionLookup.ExpandTimeProperty(Timeout);
                             }
                             catch(Exception ex)
                             {
-                                return Failed(ActionBaseSR.WrongTimePropertyFormat(CommonHelpers.FlattenExceptionMessages(ex)));
+                                return Error(ActionBaseSR.WrongTimePropertyFormat(CommonHelpers.FlattenExceptionMessages(ex)));
                             }
                         }
 
@@ -359,7 +398,7 @@ namespace WelleNor.Actions
                             while(!StartedProcess.WaitForExit(300))
                             {
                                 LogMessageList();
-                                CheckIfCancelIsNeeded();
+                                CheckForStop();
 
                                 TimeSpan elapsed = DateTime.Now - startTime;
                                 // The timeout is in milliseconds as returned by
@@ -369,7 +408,7 @@ namespace WelleNor.Actions
                                 if (elapsed.TotalMilliseconds > (double)timeout)
                                 {
                                     // timeout exceeded: kill the process and throw an exception
-                                    RaiseLogMessage(ActionBaseSR.ProcessTimeoutExceeded_Timeout(timeout), LogMessageType.Error);
+                                    Log(ActionBaseSR.ProcessTimeoutExceeded_Timeout(timeout), LogMessageType.Error);
                                     Exit();
                                 }
                             }
@@ -395,11 +434,11 @@ namespace WelleNor.Actions
                         LogMessageList();
 
                         ExitCodeValue = StartedProcess.ExitCode;
-                        RaiseLogMessage(string.Format(ActionBaseSR.ProcessExitCode, ExitCodeValue.ToString(), ""));
+                        Log(string.Format(ActionBaseSR.ProcessExitCode, ExitCodeValue.ToString(), ""));
 
                         if (!IsAcceptableExitCode(StartedProcess.ExitCode))
                         {
-                            RaiseLogMessage(ActionBaseSR.ProcessTerminatedWithAByError(""), LogMessageType.Error);
+                            Log(ActionBaseSR.ProcessTerminatedWithAByError(""), LogMessageType.Error);
                             return false;
                         }
                     }
@@ -411,10 +450,10 @@ namespace WelleNor.Actions
                 // path instead of the raw exception.
                 if (ex.NativeErrorCode == 2)
                 {
-                    return Failed(ActionBaseSR.ExecutableNotFoundOnTheDisk, ExePath);
+                    return Error(ActionBaseSR.ExecutableNotFoundOnTheDisk, ExePath);
                 }
 
-                return Failed(ex);
+                return Error(ex);
             }
 
             return true;
@@ -438,7 +477,7 @@ namespace WelleNor.Actions
                 foreach (LogEntry entry in _filteredOutputMessages)
                 {
                     info = entry;
-                    RaiseLogMessage(info.Text, info.Level, LogMessageSource.External);
+                    Log(info.Text, info.Level, LogMessageSource.External);
                 }
                 _filteredOutputMessages.Clear();
             }
@@ -701,6 +740,7 @@ namespace WelleNor.Actions
             WaitForExitEnabled = CommonHelpers.GetAttribute(node, WaitForExitEnabled, ActionSR.AttrWaitForCompletion);
             ArgumentsText = CommonHelpers.GetAttribute(node, ArgumentsText, ActionSR.AttrVerb);
             PriorityValue = CommonHelpers.GetAttribute<ProcessPriorityClass>(node, PriorityValue, ActionSR.AttrPriority);
+            Timeout = CommonHelpers.GetAttribute(node, Timeout, "Timeout");
         }
 
         internal override void SaveToXml(XmlNode node)
@@ -717,6 +757,7 @@ namespace WelleNor.Actions
             XmlAttribute attrVerb = CommonHelpers.SetAttribute(node, ArgumentsText, ActionSR.AttrVerb);
             XmlAttribute attrPriority;
             attrPriority = CommonHelpers.SetAttribute<ProcessPriorityClass>(node, PriorityValue, ActionSR.AttrPriority);
+            CommonHelpers.SetAttribute(node, Timeout, "Timeout");
         }
 
         #endregion
@@ -744,6 +785,7 @@ namespace WelleNor.Actions
             ArgumentsText = source.ArgumentsText;
             PriorityValue = source.PriorityValue;
             IgnoreExitFlag = source.IgnoreExitFlag;
+            Timeout = source.Timeout;
         }
 
         #region schema support

@@ -28,7 +28,7 @@ namespace WelleNor.Actions
 
         #region Description methods
 
-        internal override String GetDisplayText()
+        internal override String GetDescription()
         {
             return CommonHelpers.Safe_Format("Script Action. Code: {0}", GetBlockHierarchyForDescription(), CommonHelpers.Truncate(actionScript.Code, 100));
         }
@@ -75,25 +75,25 @@ namespace WelleNor.Actions
             base.LoadFromXml(node);
             // Loads the script text through the shared helper after the base attributes, using the
             // script's own FilePath.
-            CommonHelpers.ImportIText_XML(node, actionScript, actionScript.FilePath);
+            CommonHelpers.ReadObject(node, actionScript, actionScript.FilePath);
         }
 
         internal override void SaveToXml(System.Xml.XmlNode node)
         {
             base.SaveToXml(node);
-            CommonHelpers.ExportIText_XML(node, actionScript, actionScript.FilePath);
+            CommonHelpers.WriteObject(node, actionScript, actionScript.FilePath);
         }
 
         #endregion
 
         #region Standard action methods
 
-        internal override String GetTitle()
+        internal override String GetDisplayName()
         {
             return "RunScript";
         }
 
-        internal override String GetDescription()
+        internal override String GetCategory()
         {
             return "Core.RunScript";
         }
@@ -107,11 +107,11 @@ namespace WelleNor.Actions
         {
             base.CopyFrom(action);
 
-            // The cast assumes the source is a RunScript; any other type gives null and the Clone
-            // call then throws.
+            // The cast assumes the source is a RunScript; any other type gives null and the
+            // CopyFrom call then throws.
             RunScript sAction = action as RunScript;
 
-            actionScript.Clone(sAction.actionScript);
+            actionScript.CopyFrom(sAction.actionScript);
         }
 
         internal override void AddSettingsPages(System.Collections.Generic.List<WelleNor.ActionSettingsUI.IActionSettingsPage> settingsPages, ref int defaultSelectedIndex)

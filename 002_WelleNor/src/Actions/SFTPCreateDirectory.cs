@@ -11,7 +11,7 @@ using System.Windows.Forms;
 namespace WelleNor.Actions
 {
     [ComVisible(true)]
-    public sealed class SFTPCreateDirectory : WelleNor.Action
+    public sealed class SFTPCreateDirectory : Action
     {
         // settings
         internal string sftpConnectionId;
@@ -26,17 +26,17 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "SFTP Create Directory";
         }
 
-        internal override string GetDescription()
+        internal override string GetTooltip()
         {
             return "Create a directory on server using SFTP";
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             return string.Format("Sucesfully create directory '{0}' on host '{1}'", FormatHelper.GetDisplayForConnectionID((sftpConnectionId)), remoteDirectory);
         }
@@ -60,10 +60,10 @@ namespace WelleNor.Actions
            failIfDirectoryExists = x.failIfDirectoryExists;
         }
 
-        internal override void LoadXml(XmlNode actionNode)
+        internal override void LoadFromXml(XmlNode actionNode)
         {
-            base.LoadXml(actionNode);
-            // These attribute names must match SaveXml. The current field value is passed as the
+            base.LoadFromXml(actionNode);
+            // These attribute names must match SaveToXml. The current field value is passed as the
             // default, so an absent attribute keeps it; for example, LoggingEnabled stays true.
             sftpConnectionId = CommonHelpers.GetAttribute(actionNode, sftpConnectionId, "SFtpConnectionID");
             remoteDirectory = CommonHelpers.GetAttribute(actionNode, remoteDirectory, "RemoteDirectory");
@@ -71,10 +71,10 @@ namespace WelleNor.Actions
             failIfDirectoryExists = CommonHelpers.GetAttribute(actionNode, failIfDirectoryExists, "FailIfDirectoryExists");
         }
 
-        internal override void SaveXml(XmlNode actionNode)
+        internal override void SaveToXml(XmlNode actionNode)
         {
-            base.SaveXml(actionNode);
-            // These attribute names must stay identical to the ones read in LoadXml.
+            base.SaveToXml(actionNode);
+            // These attribute names must stay identical to the ones read in LoadFromXml.
             XmlAttribute sFTPConnectionAttrib = CommonHelpers.SetAttribute(actionNode, sftpConnectionId, "SFtpConnectionID");
             XmlAttribute remoteDirectoryAttrib = CommonHelpers.SetAttribute(actionNode, remoteDirectory, "RemoteDirectory");
             XmlAttribute loggingEnabledAttrib = CommonHelpers.SetAttribute(actionNode, loggingEnabled, "LoggingEnabled");
@@ -136,13 +136,13 @@ namespace WelleNor.Actions
             }
         }
 
-        internal override bool Run()
+        internal override bool Execute()
         {
-            SFTPDefineConnection cp =  ConnectionLookup.GetSSLModule<SFTPDefineConnection>(sftpConnectionId);
+            SFTPDefineConnection cp =  ConnectionLookup.Find<SFTPDefineConnection>(sftpConnectionId);
             // A missing connection id, or one that is not an SFTP connection, fails the step
             // before any network work.
             if (cp == null)
-                return LogErrorAndTellUser("Action can't be used because SFTP information is invalid or not defined");
+                return Error("Action can't be used because SFTP information is invalid or not defined");
             // This starts false so the finally block closes the session only when this run opened
             // it. A connection that was already open is left open.
             bool weConnected = false;
@@ -154,15 +154,15 @@ namespace WelleNor.Actions
                 cp.SetCallback(loggingEnabled, this, true);
                 // Variables are expanded at run time. The expanded path is what is checked,
                 // created and logged.
-                remoteDirectory = Variables.Expand(remoteDirectory);
-                LogMessage(string.Format("Getting legal remote path {0}", remoteDirectory));
+                remoteDirectory = ConnectionLookup.ExpandVariables(remoteDirectory);
+                Log(string.Format("Getting legal remote path {0}", remoteDirectory));
                 // An existing directory counts as success unless failIfDirectoryExists is set.
                 // Either way the early return skips CreateDirectory, and the finally block still
                 // disconnects.
                 if (cp.sftpClient.DirectoryExists(remoteDirectory))
                 {
                     if (failIfDirectoryExists == true)
-                        return LogErrorAndTellUser("Remote directory already exists => not created");
+                        return Error("Remote directory already exists => not created");
                     else
                         return true;
                 }

@@ -22,12 +22,12 @@ namespace WelleNor.Actions
 			timeout = 60000;
 		}
 
-		internal override string GetTitle ()
+		internal override string GetCategory ()
 		{
 			return StringTable.ReadString (20476);
 		}
 
-		internal override string GetCategory ()
+		internal override string GetDisplayName ()
 		{
 			return StringTable.ReadString (21400);
 		}
@@ -252,7 +252,7 @@ namespace WelleNor.Actions
 		public string PrivateKeyFile { get { return privateKeyPath; } set { privateKeyPath = value; } }
 		public SFTPAuthenticationMode AuthenticationMode { get { return authMode; } set { authMode = value; } }
 		
-		internal override bool Run ()
+		internal override bool Execute()
 		{
 			// Logs through this action itself and always connects; the step reports success once
 			// Connect returns without throwing.
@@ -312,7 +312,7 @@ namespace WelleNor.Actions
 				uint mtu = 0;
 				if (useTimeout)
 					try {
-						mtu = InstanceHolder020.Create (this).GetTimeout (timeout);
+						mtu = InstanceHolder020.Create (this).TryParseUInt32(timeout);
 					}
 					catch (Exception e) {
 						// A failure while reading the timeout is rethrown with message 21815 and
@@ -382,7 +382,7 @@ namespace WelleNor.Actions
 			// Without a callback no progress is reported and no stop request is checked.
 			if (progressCallback != null) {
 				try {
-					progressCallback.CheckStop ();
+					progressCallback.CheckForStop();
 				} catch (ActionStopException) {
 					SftpConnectionCloser.Invoke (sftpClient);
 					throw;

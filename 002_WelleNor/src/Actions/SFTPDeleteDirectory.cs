@@ -32,14 +32,14 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetCategory()
+        internal override string GetTooltip()
         {
             return
                 "Delete a directory, including all of its subdirectories and files, from a remote machine via SF" +
                 "TP.";
         }
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "SFTPDeleteDirectory";
         }
@@ -74,12 +74,12 @@ namespace WelleNor.Actions
         }
 
         /// <summary>
-        /// The attribute names here must match those in SaveSettings, since saved build files
+        /// The attribute names here must match those in SaveToXml, since saved build files
         /// depend on them. Each current field value is passed along with its attribute name.
         /// </summary>
-        internal override void LoadSettings(XmlNode a)
+        internal override void LoadFromXml(XmlNode a)
         {
-            base.LoadSettings(a);
+            base.LoadFromXml(a);
             this.SftpConnectionKey = CommonHelpers.GetAttribute(a, this.SftpConnectionKey, "sftpConnectionID");
             this.RemoteDirectoryPath = CommonHelpers.GetAttribute(a, this.RemoteDirectoryPath, "remoteDirectory");
             this.LoggingOn = CommonHelpers.GetAttribute(a, this.LoggingOn, "loggingEnabled");
@@ -87,9 +87,9 @@ namespace WelleNor.Actions
             this.FailWhenMissing = CommonHelpers.GetAttribute(a, this.FailWhenMissing, "failIfNotExists");
         }
 
-        internal override void SaveSettings(XmlNode a)
+        internal override void SaveToXml(XmlNode a)
         {
-            base.SaveSettings(a);
+            base.SaveToXml(a);
             System.Xml.XmlAttribute e = CommonHelpers.SetAttribute(a, this.SftpConnectionKey, "sftpConnectionID");
             System.Xml.XmlAttribute i = CommonHelpers.SetAttribute(a, this.RemoteDirectoryPath, "remoteDirectory");
             System.Xml.XmlAttribute m = CommonHelpers.SetAttribute(a, this.LoggingOn, "loggingEnabled");
@@ -172,11 +172,11 @@ namespace WelleNor.Actions
         {
             // The lookup uses the raw ID as it is stored. A missing connection fails the step
             // before anything touches the server.
-            SFTPDefineConnection a = ConnectionLookup.FindAction<SFTPDefineConnection>(this.SftpConnectionKey);
+            SFTPDefineConnection a = ConnectionLookup.Find<SFTPDefineConnection>(this.SftpConnectionKey);
             if (a == null)
             {
                 return
-                    this.Fail(
+                    this.Error(
                         "No SFTP connection with the given ID could be found.");
             }
 
@@ -211,9 +211,7 @@ namespace WelleNor.Actions
                 {
                     // A missing directory is passed to HandleFailure with FailWhenMissing, which
                     // decides whether the build step fails.
-                    return this.HandleFailure(
-                        "Directory does not exist on the remote machine.",
-                        this.FailWhenMissing);
+                    return this.Error("Directory does not exist on the remote machine.", !this.FailWhenMissing);
                 }
             }
 

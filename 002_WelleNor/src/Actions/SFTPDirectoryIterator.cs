@@ -45,17 +45,17 @@ namespace WelleNor.Actions
 
         #region Standard action methods
 
-        internal override string GetDescription()
+        internal override string GetCategory()
         {
             return "FTP.SFTPDirectoryIterator";
         }
 
-        internal override string GetTitle()
+        internal override string GetDisplayName()
         {
             return "SFTPDirectoryIterator";
         }
 
-        internal override string GetDisplayText()
+        internal override string GetDescription()
         {
             return CommonHelpers.Safe_Format("SFTP Directory Iterator Action. Dir: {0}{1}", FormatHelper.Quoted(ConnectionName), RemoteDirectoryPath);
         }
@@ -306,10 +306,10 @@ namespace WelleNor.Actions
         {
             // ConnectionName is the asset key; a deleted connection asset fails the action instead
             // of throwing.
-            SFTPDefineConnection sftpConnection = ConnectionLookup.LookupAsset<SFTPDefineConnection>(ConnectionName);
+            SFTPDefineConnection sftpConnection = ConnectionLookup.Find<SFTPDefineConnection>(ConnectionName);
             if (sftpConnection == null)
             {
-                return LogActionError("Connection no longer exists in the Assets");
+                return Error("Connection no longer exists in the Assets");
             }
 
             bool lockTaken = false;
@@ -325,10 +325,10 @@ namespace WelleNor.Actions
 
                 // The parsed result is written back into the setting itself, so any later run
                 // parses the already-expanded text.
-                RemoteDirectoryPath = ParseText(RemoteDirectoryPath);
-                LogProgress(String.Format("Remote directory: {0}", RemoteDirectoryPath));
+                RemoteDirectoryPath = ExpandEnvVars(RemoteDirectoryPath);
+                Log(String.Format("Remote directory: {0}", RemoteDirectoryPath));
 
-                WildcardPattern = ParseText(WildcardPattern);
+                WildcardPattern = ExpandEnvVars(WildcardPattern);
 
                 if (!CommonHelpers.IsNullOrEmpty(WildcardPattern))
                 {
@@ -344,7 +344,7 @@ namespace WelleNor.Actions
                 SftpItemCollection iBoxFiles = sftpConnection.sftpClient.GetList(RemoteDirectoryPath);
                 // The count covers every listed item, including ones later skipped by the file and
                 // folder filters.
-                _numIterations = iBoxFiles.Count;
+                m_iterationCount = iBoxFiles.Count;
 
                 try
                 {
@@ -380,14 +380,14 @@ namespace WelleNor.Actions
                             CachedName = nextSftpItem.Name;
                             CachedSize = nextSftpItem.Size;
 
-                            ExecuteChildActionItem(false);
+                            ExecuteChildren(false);
                         }
                     }
                 }
                 finally
                 {
                     // Runs even when a child action throws, so child logging always stops.
-                    StopChildLogging();
+                    EndIteration();
                 }
             }
             finally

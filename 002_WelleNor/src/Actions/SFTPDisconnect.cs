@@ -4,6 +4,7 @@ using System.Xml;
 using System.Windows.Forms;
 using System.Drawing;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -23,7 +24,7 @@ namespace WelleNor.Actions
         {
             return "SFTP - Disconnect";
         }
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             return string.Format("Disconnect With: {0}", sftpConnectionId.Sanatize());
         }
@@ -77,7 +78,7 @@ namespace WelleNor.Actions
         internal override bool Execute()
         {
             // An unknown ID fails the step without touching any connection.
-            var connection = ConnectionLookup.GetCollectionItem<SFTPDefineConnection>(sftpConnectionId);
+            var connection = ConnectionLookup.Find<SFTPDefineConnection>(sftpConnectionId);
             if (connection == null)
             {
                 return Error("Could not find SFTPConnectionID");

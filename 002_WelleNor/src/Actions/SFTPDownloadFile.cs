@@ -17,15 +17,15 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override String Title()
+        internal override String GetDisplayName()
         {
             return "Download File";
         }
-        internal override String Category()
+        internal override String GetTooltip()
         {
             return "Securely download a file from an SFTP/SCP computer";
         }
-        internal override String GetSummary()
+        internal override String GetDescription()
         {
             string s = @"Securely download the remote file ({0}) to {1}";
             return String.Format(s, FormatHelper.Describe(sftpConnectionId), remoteFile);
@@ -166,7 +166,7 @@ namespace WelleNor.Actions
             // only fails here.
             SFTPDefineConnection x = ConnectionLookup.Find<SFTPDefineConnection>(sftpConnectionId);
             if (x == null)
-                return ReportError("The SFTP/SCP connection does not exist.");
+                return Error("The SFTP/SCP connection does not exist.");
 
             // Locking the shared connection keeps two actions from setting its callback or
             // transferring over it at the same time.

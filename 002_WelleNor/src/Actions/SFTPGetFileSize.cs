@@ -47,7 +47,7 @@ namespace WelleNor.Actions
         {
             return "SFTP_GetFileSize";
         }
-        internal override string GetDescription()
+        internal override string GetTooltip()
         {
             return "Create a connection to an SFTP server and return the size of a specified remote file.";
         }
@@ -89,11 +89,11 @@ namespace WelleNor.Actions
             settingsPages.Add(new SftpFileSizeControl());
         }
 
-        public override bool Execute()
+        internal override bool Execute()
         {
             // The stored name is the ID of the connection step; a missing ID or a step of another
             // type yields null and the step fails here.
-            SFTPDefineConnection oSFTPConnection = ConnectionLookup.GetActionByID<SFTPDefineConnection>(this.SftpConnectionName);
+            SFTPDefineConnection oSFTPConnection = ConnectionLookup.Find<SFTPDefineConnection>(this.SftpConnectionName);
             if (oSFTPConnection == null)
             {
                 return (Error("SFTP Connection does not exist."));
@@ -110,11 +110,11 @@ namespace WelleNor.Actions
                 #endregion
 
                 // Replace common values
-                this.RemoteFilePath = ReplaceCommonValues(this.RemoteFilePath);
+                this.RemoteFilePath = ExpandEnvVars(this.RemoteFilePath);
 
 
                 #region Action Logging
-                SetActionStatus("Remote File:" + this.RemoteFilePath);
+                Log("Remote File:" + this.RemoteFilePath);
                 #endregion
 
                 // Failures from the client are not caught here; they propagate to the caller
@@ -126,7 +126,7 @@ namespace WelleNor.Actions
                 this.FormattedFileSize = CommonHelpers.FormatByteSize(this.FileSize);
 
                 #region Action Logging
-                SetActionStatus("File Size of Remote File: " + this.FormattedFileSize);
+                Log("File Size of Remote File: " + this.FormattedFileSize);
                 #endregion
             }
             return (true);

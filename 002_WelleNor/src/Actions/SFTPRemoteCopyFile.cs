@@ -50,7 +50,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// returns the string to display in the ui size.
         /// </summary>
-        internal override string GetActionName()
+        internal override string GetDisplayName()
         {
             return "SCP Download File";
         }
@@ -72,7 +72,7 @@ namespace WelleNor.Actions
         {
             // VariableContents is called on the connection id, so a null id here fails when the
             // caption is built.
-            return string.Format("{0}, {1}, {2}", sftpConnectionId.VariableContents(), oldFilePath, newFilePath);
+            return string.Format("{0}, {1}, {2}", ConnectionLookup.ExpandVariables(sftpConnectionId), oldFilePath, newFilePath);
         }
 
 
@@ -172,12 +172,12 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            SFTPDefineConnection conn = BuildScriptManager.CurrentBuildScript.FindByID<SFTPDefineConnection>(this.sftpConnectionId);
+            SFTPDefineConnection conn = ConnectionLookup.Find<SFTPDefineConnection>(this.sftpConnectionId);
 
             // The id may be null or refer to an action removed from the script; either way the
             // lookup gives null and the action fails without touching the server.
             if (conn == null)
-                return LogError("No connection specified, or connection could not be located in this build script.");
+                return Error("No connection specified, or connection could not be located in this build script.");
 
             bool autoConnect = false;
             SFTPDefineConnection c = null;
@@ -195,8 +195,8 @@ namespace WelleNor.Actions
                 // The resolved paths are written back into the fields, so after one run the
                 // variables are replaced by their values and a later run or save uses the expanded
                 // text.
-                this.newFilePath = this.newFilePath.VariableContents();
-                this.oldFilePath = this.oldFilePath.VariableContents();
+                this.newFilePath = ConnectionLookup.ExpandVariables(this.newFilePath);
+                this.oldFilePath = ConnectionLookup.ExpandVariables(this.oldFilePath);
 
                 Log(String.Format("Source file path: {0}", this.oldFilePath));
                 Log(String.Format("Destination file path: {0}", this.newFilePath));

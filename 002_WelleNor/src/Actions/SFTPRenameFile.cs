@@ -4,6 +4,7 @@ using Rebex.Net;
 using System.Drawing;
 using System.Collections.Generic;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 namespace WelleNor.Actions
 {
@@ -64,21 +65,21 @@ namespace WelleNor.Actions
         #endregion
 
         #region Overrides
-        internal override string GetTitle()
+        internal override string GetDisplayName()
         {
             return "microsoft-sqlserver-database-samples-dbengine-userinstance";
         }
         #endregion
 
         #region Overrides
-        internal override string GetDescription()
+        internal override string GetCategory()
         {
             return "WelleNor_SFTP";
         }
         #endregion
 
         #region Overrides
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             // Example: connection "Main", paths "a.txt" and "b.txt" give the connection text
             // followed by "a.txt -> b.txt".
@@ -108,9 +109,9 @@ namespace WelleNor.Actions
         #endregion
 
         #region Overrides
-        internal override void ReadFromXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.ReadFromXml(node);
+            base.LoadFromXml(node);
             // Attribute names must match those written in SaveToXml, or stored values are lost and
             // the defaults kept.
             ConnectionId = CommonHelpers.GetAttribute(node, ConnectionId, "SftpConnectionID");
@@ -147,11 +148,11 @@ namespace WelleNor.Actions
         internal override bool Execute()
         {
             //Get connection
-            SFTPDefineConnection connection = ConnectionLookup.Get<SFTPDefineConnection>(ConnectionId);
+            SFTPDefineConnection connection = ConnectionLookup.Find<SFTPDefineConnection>(ConnectionId);
             // An unknown or wrongly typed ID cancels the step instead of throwing.
             if (connection == null)
             {
-                return Cancel("ID specified does not refer to a valid connection action");
+                return Error("ID specified does not refer to a valid connection action");
             }
 
             //Lock connection
@@ -168,10 +169,10 @@ namespace WelleNor.Actions
                 connection.SetCallback(Logging, this, true);
 
                 //Prepare paths
-                NewPath = HelperFunctions.ExpandVariables(ParentBuild, NewPath);
+                NewPath = ConnectionLookup.ExpandVariables(NewPath);
                 // The expanded paths overwrite the stored settings, so saving after a run writes
                 // the expanded values instead of the variables.
-                OldPath = HelperFunctions.ExpandVariables(ParentBuild, OldPath);
+                OldPath = ConnectionLookup.ExpandVariables(OldPath);
                 Log(string.Format("Renaming {0}", OldPath));
                 Log(string.Format("to {0}", NewPath));
 

@@ -53,7 +53,7 @@ namespace WelleNor.Actions
 
 		#region PROTECTED-54c758042f19444bb45fa1a13b581ba0
 
-		internal override string GetDisplayName()
+		internal override string GetCategory()
 		{
 			return StringTable.ReadString(20476);
 		}
@@ -61,12 +61,12 @@ namespace WelleNor.Actions
 
 		#region PROTECTED-1b7f2b2a7d7547148470e74f6de885a7
 
-		internal override string GetDescription()
+		internal override string GetDisplayName()
 		{
 			return StringTable.ReadString(99408);
 		}
 
-		internal override string GetSummary()
+		internal override string GetDescription()
 		{
 			string format = StringTable.ReadString(99441);
 			object[] args = new object[2];
@@ -106,12 +106,12 @@ namespace WelleNor.Actions
 
 		#region PROTECTED-02dff5a2f58c4a2c926da0896142context01
 
-		internal override void ReadXml(
+		internal override void LoadFromXml(
 			XmlNode editableVariablesNode)
 		{
 			// Each attribute falls back to the field's current value when absent, so a missing
 			// attribute keeps the defaults set at declaration.
-			base.ReadXml(editableVariablesNode);
+			base.LoadFromXml(editableVariablesNode);
 
 			SftpConnectionId = CommonHelpers.GetAttribute(
 				editableVariablesNode, SftpConnectionId, "sftpConnectionID");
@@ -132,9 +132,9 @@ namespace WelleNor.Actions
 
 		#region PROTECTED-baf2e6be3cc043669bce12a02e859f49
 
-		internal override void WriteXml(XmlNode actionNode)
+		internal override void SaveToXml(XmlNode actionNode)
 		{
-			base.WriteXml(actionNode);
+			base.SaveToXml(actionNode);
 
 			XmlAttribute sftpConnectionIDAttrib = CommonHelpers.SetAttribute(
 				actionNode, SftpConnectionId, "sftpConnectionID");
@@ -208,10 +208,10 @@ namespace WelleNor.Actions
 		}
 		#endregion
 
-		internal override bool Run()
+		internal override bool Execute()
 		{
 			// get the connection
-			SFTPDefineConnection conn = ConnectionLookup.GetNamedDefinitionObject<SFTPDefineConnection>(SftpConnectionId);
+			SFTPDefineConnection conn = ConnectionLookup.Find<SFTPDefineConnection>(SftpConnectionId);
 			// An unknown connection ID fails the action before the lock is taken.
 			if (conn == null)
 			{
@@ -225,14 +225,14 @@ namespace WelleNor.Actions
 				conn.SetCallback(LoggingEnabled2, this, true);
 
 				// resolve the remote file
-				RemoteFile2 = activeProject.ResolveVariablesIn(RemoteFile2);
+				RemoteFile2 = ConnectionLookup.ExpandVariables(RemoteFile2);
 
 				// resolve the local file
-				LocalFile2 = activeProject.ResolveVariablesIn(LocalFile2);
+				LocalFile2 = ConnectionLookup.ExpandVariables(LocalFile2);
 
 				// indicate what is being done
-				OutputMessage(StringTable.ReadString(93640) + LocalFile2);
-				OutputMessage(StringTable.ReadString(93613) + RemoteFile2);
+				Log(StringTable.ReadString(93640) + LocalFile2);
+				Log(StringTable.ReadString(93613) + RemoteFile2);
 
 				// if we are skipping...
 				if (OverwriteMode2 == ExistingFileHandlingMode.Skip)
@@ -241,7 +241,7 @@ namespace WelleNor.Actions
 					if (conn.sftpClient.FileExists(RemoteFile2))
 					{
 						// prompt the user whether to overwrite existing files
-						return PromptIfFileShouldBeOverwritten(
+						return Skip(
 							StringTable.ReadString(99540));
 					}
 				}
@@ -261,7 +261,7 @@ namespace WelleNor.Actions
 					string remoteTempFile = RemoteFile2 + StringTable.ReadString(99595);
 
 					// indicate that we are uploading
-					OutputMessage(StringTable.ReadString(99604) + remoteTempFile);
+					Log(StringTable.ReadString(99604) + remoteTempFile);
 
 					// upload the local file as the remote temp file
 					long uploadedSize = conn.sftpClient.PutFile(LocalFile2, remoteTempFile);
@@ -270,7 +270,7 @@ namespace WelleNor.Actions
 					try
 					{
 						// indicate we are deleting
-						OutputMessage(StringTable.ReadString(66672) + RemoteFile2);
+						Log(StringTable.ReadString(66672) + RemoteFile2);
 
 						// delete the existing remote file
 						conn.sftpClient.DeleteFile(RemoteFile2);
@@ -287,7 +287,7 @@ namespace WelleNor.Actions
 					}
 
 					// indicate that the temp file is being renamed
-					OutputMessage(StringTable.ReadString(99663));
+					Log(StringTable.ReadString(99663));
 
 					// rename the remote temp file to its desired location
 					conn.sftpClient.Rename(remoteTempFile, RemoteFile2);
@@ -296,7 +296,7 @@ namespace WelleNor.Actions
 				else
 				{
 					// indicate that we are uploading
-					OutputMessage(StringTable.ReadString(99712) + RemoteFile2);
+					Log(StringTable.ReadString(99712) + RemoteFile2);
 
 					// upload the local file to the remote file
 					long uploadedSize = conn.sftpClient.PutFile(LocalFile2, RemoteFile2);

@@ -15,12 +15,12 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetCaption()
+        internal override string GetTooltip()
         {
             return "SaveVariables.htm";
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             return CommonHelpers.JoinWithConjunction(variableNames, "Save Variables ");
         }
@@ -53,15 +53,15 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            filePath = ExpandVariables(filePath);
+            filePath = ExpandEnvVars(filePath);
             // A path that expands to null or empty ends the action as an error before any file is
             // written.
             if (CommonHelpers.IsNullOrEmpty(filePath))
             {
-                return ExecuteError("Save Variables -Filepath was not set.");
+                return Error("Save Variables -Filepath was not set.");
             }
 
-            WriteToActivityWindow("Save Variables File: " + filePath);
+            Log("Save Variables File: " + filePath);
 									  
             XmlDocument doc = new XmlDocument();
             XmlNode xmlNodeRoot = CommonHelpers.SelectOrCreateNode(doc, "Variables");
@@ -85,7 +85,7 @@ namespace WelleNor.Actions
 
             // XmlDocument.Save creates the file, or overwrites it if it already exists.
             doc.Save(filePath);
-            WriteToActivityWindow("Total Variables Saved: ");
+            Log("Total Variables Saved: ");
 		
 		    return true;
         }

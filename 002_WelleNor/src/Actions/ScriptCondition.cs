@@ -16,7 +16,7 @@ namespace WelleNor.Actions
 
         public ScriptCondition() { }
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "Script Condition";
         }
@@ -26,19 +26,19 @@ namespace WelleNor.Actions
             return Properties.Resources.scriptCondition;
         }
 
-        internal override void SaveSettings(XmlNode aNode)
+        internal override void SaveToXml(XmlNode aNode)
         {
-            base.SaveSettings(aNode);
+            base.SaveToXml(aNode);
 
-            CommonHelpers.SaveElement(aNode, script, script.FilePath);
+            CommonHelpers.WriteObject(aNode, script, script.FilePath);
         }
 
-        internal override void LoadSettings(XmlNode aNode)
+        internal override void LoadFromXml(XmlNode aNode)
         {
-            base.LoadSettings(aNode);
+            base.LoadFromXml(aNode);
 
             // The cast selects the ISettingsPersistable overload of LoadElement.
-            CommonHelpers.LoadElement(aNode, (ISettingsPersistable)script, script.FilePath);
+            CommonHelpers.ReadObject(aNode, (ISettingsPersistable)script, script.FilePath);
         }
 
         internal override void CopyFrom(Action aSource)
@@ -55,7 +55,7 @@ namespace WelleNor.Actions
 			set { flag = value; }
         }
 
-        internal override bool Evaluate()
+        internal override bool Execute()
         {
 			// The script is expected to set Flag while it runs; the result is whatever flag holds
 			// afterwards, including a value left from an earlier evaluation.

@@ -29,7 +29,7 @@ namespace WelleNor.Actions
         {
             xmlListNames = new string[] { StringTable.ReadString(42190), StringTable.ReadString(524) };
             defaultOptions = new SendEmailOptions();
-            BuildManager.Default.AddOptions(defaultOptions);
+            BuildManager.Default.Register(defaultOptions);
         }
 
         #endregion
@@ -69,12 +69,12 @@ namespace WelleNor.Actions
             return Properties.Resources.SendEMail;
         }
 
-        internal override string GetActionName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(41601);
         }
 
-        internal override string GetRecipientsText()
+        internal override string GetDescription()
         {
             return CommonHelpers.JoinWithConjunction(toAddresses, StringTable.ReadString(41622));
         }
@@ -88,9 +88,9 @@ namespace WelleNor.Actions
         /// The fields are written into the node here. Recipients and their display names are stored
         /// as paired value sets under the names in xmlListNames.
         /// </summary>
-        internal override void ReadXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.ReadXml(node);
+            base.LoadFromXml(node);
             CommonHelpers.SetXmlAttributeTable(node, new IList<string>[] { toAddresses, toNames }, StringTable.ReadString(41651), StringTable.ReadString(20991), xmlListNames);
             CommonHelpers.SetXmlAttributeTable(node, new IList<string>[] { ccAddresses, ccNames }, StringTable.ReadString(41656), StringTable.ReadString(20991), xmlListNames);
             CommonHelpers.SetXmlAttributeTable(node, new IList<string>[] { bccAddresses, bccNames }, StringTable.ReadString(41661), StringTable.ReadString(20991), xmlListNames);
@@ -114,9 +114,9 @@ namespace WelleNor.Actions
         /// or 25 for the port, to be used when the attribute is absent. The port comes back as a
         /// string and is converted to a number only in Execute.
         /// </summary>
-        internal override void WriteXml(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.WriteXml(node);
+            base.SaveToXml(node);
             CommonHelpers.CollectXmlValueSets(node, new ICollection<string>[] { toAddresses, toNames }, StringTable.ReadString(41651), StringTable.ReadString(20991), xmlListNames);
             CommonHelpers.CollectXmlValueSets(node, new ICollection<string>[] { ccAddresses, ccNames }, StringTable.ReadString(41656), StringTable.ReadString(20991), xmlListNames);
             CommonHelpers.CollectXmlValueSets(node, new ICollection<string>[] { bccAddresses, bccNames }, StringTable.ReadString(41661), StringTable.ReadString(20991), xmlListNames);
@@ -141,9 +141,9 @@ namespace WelleNor.Actions
         /// empty entries are skipped. Skipping in one list but not its partner can misalign the
         /// name and address indexes that Execute relies on.
         /// </summary>
-        internal override void CopySettingsFrom(Action action)
+        internal override void CopyFrom(Action action)
         {
-            base.CopySettingsFrom(action);
+            base.CopyFrom(action);
             // This cast yields null for any other action type, and the next line would then throw.
             SendEMail source = action as SendEMail;
             CommonHelpers.AddRangeSkippingEmpty(toAddresses, source.toAddresses, false);
@@ -179,7 +179,7 @@ namespace WelleNor.Actions
             port = defaultOptions.port;
             username = defaultOptions.username;
             password = defaultOptions.password;
-            security = defaultOptions.security;
+            security = defaultOptions.SecurityProtocol;
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace WelleNor.Actions
         /// <returns>True if the message was sent. Otherwise the reported error result</returns>
         internal override bool Execute()
         {
-            BuildManager.Default.LogAction(this, StringTable.ReadString(41798));
+            Log(StringTable.ReadString(41798));
 
             MailMessage msg = new MailMessage();
 
@@ -198,7 +198,7 @@ namespace WelleNor.Actions
             // string is rejected here.
             if (CommonHelpers.IsNullOrEmpty(fromAddress))
             {
-                return ReportError("You didn't specify sender address");
+                return Error("You didn't specify sender address");
             }
             fromName = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, fromName);
             msg.From.Add(new MailAddress(fromAddress, fromName));
@@ -207,7 +207,7 @@ namespace WelleNor.Actions
             // evaluated. Cc or Bcc entries alone do not count as a recipient.
             if (toAddresses.Count == 0)
             {
-                return ReportError("You didn't specify any recipient");
+                return Error("You didn't specify any recipient");
             }
 
             // Receiver
@@ -282,14 +282,14 @@ namespace WelleNor.Actions
             host = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, host);
 
             // Try to connect
-            BuildManager.Default.LogAction(this, StringTable.ReadString(41953));
+            Log(StringTable.ReadString(41953));
             // The connection is made before the credentials are evaluated. A bad host or port
             // therefore fails before any login work.
             smtp.Connect(host, (int)port, null, security);
 
             username = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, username);
             password = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, password);
-            BuildManager.Default.LogAction(this, StringTable.ReadString(42010));
+            Log(StringTable.ReadString(42010));
 
             // If username is specified, try to authenticate
             if (!CommonHelpers.IsNullOrEmpty(username))
@@ -309,16 +309,16 @@ namespace WelleNor.Actions
             // and find nothing left to send.
             smtp_output_stream.Position = 0;
 
-            BuildManager.Default.LogAction(this, StringTable.ReadString(42037));
+            Log(StringTable.ReadString(42037));
 
             // Send the message
             smtp.Send(smtp_output_stream);
 
-            BuildManager.Default.LogAction(this, StringTable.ReadString(42074));
+            Log(StringTable.ReadString(42074));
             // Disconnect runs only after Send returns. Any exception thrown earlier, including a
             // stop raised inside the progress handler, leaves this method before this line.
             smtp.Disconnect();
-            BuildManager.Default.LogAction(this, StringTable.ReadString(42141));
+            Log(StringTable.ReadString(42141));
 
             return true;
         }
@@ -335,7 +335,7 @@ namespace WelleNor.Actions
                 // A stop request surfaces as ActionStopException. Abort tears down the SMTP
                 // transfer so Send does not keep running, and the rethrow lets the stop reach the
                 // build.
-                ThrowIfStopped();
+                CheckForStop();
             }
             catch (ActionStopException)
             {

@@ -17,7 +17,7 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetName()
+        internal override string GetDisplayName()
         {
             return "SetBuildTitle";
         }
@@ -37,7 +37,7 @@ namespace WelleNor.Actions
             return LogMessageIconProvider.Invoke();
         }
 
-        internal override string GetCategory()
+        internal override string GetTooltip()
         {
             return "Sets the title of the current build shown in the WelleNor title bar.";
         }
@@ -77,17 +77,17 @@ namespace WelleNor.Actions
             a.Add(new SetBuildTitleForm());
         }
 
-        internal override void SaveSettings(XmlNode a)
+        internal override void SaveToXml(XmlNode a)
         {
-            base.SaveSettings(a);
-            // "title" must match the attribute that LoadSettings reads.
+            base.SaveToXml(a);
+            // "title" must match the attribute that LoadFromXml reads.
             System.Xml.XmlAttribute e = CommonHelpers.SetAttribute(
                 a, this.BuildTitle, "title");
         }
 
-        internal override void LoadSettings(XmlNode a)
+        internal override void LoadFromXml(XmlNode a)
         {
-            base.LoadSettings(a);
+            base.LoadFromXml(a);
             this.BuildTitle =
                 CommonHelpers.GetAttribute(a, this.BuildTitle, "title");
         }

@@ -5,6 +5,7 @@ using System.IO;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
 using System.Drawing;
+using WelleNor.Properties;
 
 
 namespace WelleNor.Actions
@@ -23,7 +24,7 @@ namespace WelleNor.Actions
             return "Set File Attributes";
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             return CommonHelpers.JoinWithConjunction(files, "Files: {0}");
         }
@@ -71,7 +72,7 @@ namespace WelleNor.Actions
         {
             for (int i = 0; i < files.Count; ++i)
             {
-                string filename = CommonHelpers.MakeAbsoluteString(GetOutProject(), files[i]);
+                string filename = CommonHelpers.MakeAbsoluteString(Project, files[i]);
                 // The resolved absolute path replaces the list entry, so later saves or runs see
                 // the resolved path rather than the original text.
                 files[i] = filename;

@@ -52,13 +52,13 @@ namespace WelleNor.Actions {
             return "General";
         }
 
-        internal override string GetName() {
+        internal override string GetDisplayName() {
             return "Set Variable";
         }
 
         internal override bool Execute() {
             // This step always reports success, whatever the value is.
-            Parser.SetVariable(VariableNameStore, VariableValueStore);
+            ConnectionLookup.SetVariable(VariableNameStore, VariableValueStore);
 
             return true;
         }
@@ -69,8 +69,8 @@ namespace WelleNor.Actions {
             pages.Add(new SetVariableSettingsPanel());
         }
 
-        internal override void SaveXml(XmlNode node) {
-            base.SaveXml(node);
+        internal override void SaveToXml(XmlNode node) {
+            base.SaveToXml(node);
 
             CommonHelpers.SetAttribute(node, VariableNameStore, "variablename");
             // The value is stored as its ToString text, so a non-string value comes back as a
@@ -78,8 +78,8 @@ namespace WelleNor.Actions {
             CommonHelpers.SetAttribute(node, VariableValueStore.ToString(), "variablevalue");
         }
 
-        internal override void LoadXml(XmlNode node) {
-            base.LoadXml(node);
+        internal override void LoadFromXml(XmlNode node) {
+            base.LoadFromXml(node);
 
             // A missing name attribute keeps the current name, but a missing value attribute
             // always resets the value to an empty string.

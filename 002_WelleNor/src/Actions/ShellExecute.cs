@@ -25,7 +25,7 @@ namespace WelleNor.Actions {
 		/// Gets the name of the action
 		/// </summary>
 		/// <returns></returns>
-		internal override string GetActionName() {
+		internal override string GetDisplayName() {
 			return "Shell Execute";
 		}
 
@@ -33,7 +33,7 @@ namespace WelleNor.Actions {
 		/// Gets the summary of the action
 		/// </summary>
 		/// <returns></returns>
-		internal override string GetSummary() {
+		internal override string GetDescription() {
 			string s = "Execute \"{0}\" with the arguments \"{1}\"";
 			return CommonHelpers.Format(s, new object[] {ArgumentsText, ExePath});
 		}

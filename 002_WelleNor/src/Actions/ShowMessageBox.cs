@@ -7,6 +7,7 @@ using System.Xml;
 using System.Windows.Forms;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
+using WelleNor.Properties;
 
 
 /// <summary>
@@ -31,13 +32,13 @@ public sealed class ShowMessageBox : Action
     public ShowMessageBox()
     {
         // The ControlType flag is set on every new instance at construction.
-        SetAttributeValue(ActionFlags.ControlType, true);
+        SetFlag(ActionFlags.ControlType, true);
     }
 
     /// <summary>
     /// Specifies the type of text of this action.
     /// </summary>
-    internal override string GetTitle()
+    internal override string GetDisplayName()
     {
         return "HS_ShowMessageBox";
     }
@@ -45,7 +46,7 @@ public sealed class ShowMessageBox : Action
     /// <summary>
     /// Returns the name of the group the current action belongs to.
     /// </summary>
-    internal override string GetGroupName()
+    internal override string GetTooltip()
     {
         return this["ShowMessageBox01"];
     }
@@ -241,8 +242,8 @@ public sealed class ShowMessageBox : Action
     {
         // Placeholders are expanded and the result is stored back into Text and Caption. Later
         // runs therefore start from the expanded text.
-        Text = ParentSet.TransformValue(Text);
-        Caption = ParentSet.TransformValue(Caption);
+        Text = ConnectionLookup.ExpandVariables(Text);
+        Caption = ConnectionLookup.ExpandVariables(Caption);
         // The delay stays 0 unless WaitBeforeDisplaying is set.
         uint delay_seconds = 0;
         if (WaitBeforeDisplaying == true)
@@ -251,11 +252,11 @@ public sealed class ShowMessageBox : Action
             {
                 // A delay value that cannot be parsed as an unsigned integer stops the action
                 // through RiskError, with the flattened exception messages.
-                delay_seconds = ParentSet.TryParseUInt32(customWaitOrDelayValue);
+                delay_seconds = ConnectionLookup.TryParseUInt32(customWaitOrDelayValue);
             }
             catch (Exception ex)
             {
-                return RiskError(WelleNor.Resources.ActionResources.winvarUexIs1(CommonHelpers.FlattenExceptionMessages(ex)));
+                return Error(WelleNor.Properties.Resources.ActionResources.winvarUexIs1(CommonHelpers.FlattenExceptionMessages(ex)));
             }
         }
 
@@ -265,10 +266,10 @@ public sealed class ShowMessageBox : Action
         {
             this.DialogResult = TimedMessageBox.ShowTimed(ActionRegistry.Registrar, Text, Caption, Buttons, Icon, DefaultButton, delay_seconds);
         };
-        ParentSet.Invoke(invoker, null);
+        ConnectionLookup.Invoke(invoker, null);
         // This line reads DialogResult after Invoke returns, so it depends on the delegate having
         // finished by then. The answer is logged by name, for example "Retry".
-        AddMessage(WelleNor.Resources.ActionResources.variableIs1(this.DialogResult.ToString()));
+        Log(WelleNor.Properties.Resources.ActionResources.variableIs1(this.DialogResult.ToString()));
         // Whatever the user answers, execution always continues. Later steps read the answer
         // through the DialogResult property.
         return true;

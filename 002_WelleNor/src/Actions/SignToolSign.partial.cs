@@ -22,7 +22,7 @@ namespace WelleNor.Actions
         static SignToolSign()
         {
             DefaultOptions = SingletonHolder045.GetInstance();
-            BuildManager.Options.Register(DefaultOptions);
+            BuildManager.Default.Register(DefaultOptions);
         }
 
         /// <summary>
@@ -30,12 +30,12 @@ namespace WelleNor.Actions
         /// </summary>
         internal static SignToolOptions DefaultOptions;
 
-        internal override string GetTitle()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(87140);
         }
 
-        internal override string GetFormattedDescription()
+        internal override string GetDescription()
         {
             string format = StringTable.ReadString(87179);
             object[] args = new object[1] { fileName };
@@ -47,7 +47,7 @@ namespace WelleNor.Actions
             return StaticHolder135.GetImage();
         }
 
-        internal override string GetDisplayName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(1653);
         }
@@ -61,7 +61,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Builds the command line. The order of the calls here is the order of the arguments.
         /// </summary>
-        internal override void ReadOptions()
+        internal override void Prepare()
         {
             // The tool path comes from the shared options, not from this instance, so changing it
             // affects every signing step.
@@ -95,7 +95,7 @@ namespace WelleNor.Actions
             fileName = AppendExpanded("", fileName);
             // Called last, so all arguments added above are in place before the base class
             // continues.
-            base.ReadOptions();
+            base.Prepare();
         }
 
         /// <summary>

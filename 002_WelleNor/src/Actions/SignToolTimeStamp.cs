@@ -17,12 +17,12 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetDisplayName2()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(114815);
         }
 
-        internal override string GetCommandLine()
+        internal override string GetDescription()
         {
             string sFormat = StringTable.ReadString(114864);
             object[] args = new object[1];
@@ -37,7 +37,7 @@ namespace WelleNor.Actions
             return SingletonHolder0052.GetImage();
         }
 
-        internal override string GetDisplayName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(1653);
         }
@@ -102,7 +102,7 @@ namespace WelleNor.Actions
             }
         }
 
-        internal override void InitializeDefaults()
+        internal override void Prepare()
         {
             // The tool path comes from the shared SignToolSign defaults, so both signing steps run
             // the same executable.
@@ -116,7 +116,7 @@ namespace WelleNor.Actions
             fileName = AppendExpanded("", fileName);
 
             // The base defaults run after this step's own fields are set.
-            base.InitializeDefaults();
+            base.Prepare();
         }
 
         internal override void SaveToXml(XmlNode pNode)

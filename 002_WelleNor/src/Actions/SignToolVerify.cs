@@ -49,10 +49,10 @@ namespace WelleNor.Actions
         }
 
         /// <summary>
-        /// The step's names come from the string table; GetDisplayName3 and GetDisplayName read
+        /// The step's names come from the string table; GetDisplayName and GetCategory read
         /// different entries.
         /// </summary>
-        internal override string GetDisplayName3()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(54584);
         }
@@ -70,7 +70,7 @@ namespace WelleNor.Actions
             return Token064.Invoke();
         }
 
-        internal override string GetDisplayName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(1653);
         }
@@ -284,7 +284,7 @@ namespace WelleNor.Actions
         /// Builds the signing tool's options from the settings. Each flag and value is added in a
         /// fixed order, so the option order follows these lines.
         /// </summary>
-        internal override void NormalizeSettings()
+        internal override void Prepare()
         {
             // Reuses the executable path set up for the signing step, so verify and sign always
             // run the same tool.
@@ -310,7 +310,7 @@ namespace WelleNor.Actions
             fileName = AppendExpanded("", fileName);
 
             // The base call runs only after every option has been added.
-            base.NormalizeSettings();
+            base.Prepare();
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace WelleNor.Actions {
 		/// Gets the group name of the action
 		/// </summary>
 		/// <returns></returns>
-		internal override string GetGroupName() {
+		internal override string GetCategory() {
 			return "String operation";
 		}
 
@@ -69,8 +69,8 @@ namespace WelleNor.Actions {
 		/// Saves the action to an xmlnode
 		/// </summary>
 		/// <param name="node"></param>
-		internal override void WriteXml(XmlNode node) {
-			base.WriteXml(node);
+		internal override void SaveToXml(XmlNode node) {
+			base.SaveToXml(node);
 			// The input is stored as a CDATA child rather than an attribute, so multi-line text
 			// and markup characters survive a save and load.
 			XmlNode inpNode = CommonHelpers.SetCDataChild(node, "Input", InputText);
@@ -80,8 +80,8 @@ namespace WelleNor.Actions {
 		/// Loads the action from an xmlnode
 		/// </summary>
 		/// <param name="node"></param>
-		internal override void ReadXml(XmlNode node) {
-			base.ReadXml(node);
+		internal override void LoadFromXml(XmlNode node) {
+			base.LoadFromXml(node);
 			// If the Input child is missing, InputText keeps its current value.
 			this.InputText = CommonHelpers.GetCDataValue(node, "Input", InputText);
 		}

@@ -33,7 +33,7 @@ namespace WelleNor.Actions
     #endregion
     #region method overrides
     ///<summary>Name of the action</summary>
-    internal override String GetActionName()
+    internal override String GetDisplayName()
     {
       return "StringConcat";
     }
@@ -50,13 +50,13 @@ namespace WelleNor.Actions
     {
       //Expand things in setting 
       InputText = ExpandEnvVars(InputText);
-      UpdateLog("String value (expanded) - '{0}'", InputText);
+      Log(string.Format("String value (expanded) - '{0}'", InputText));
       // Expanding overwrites the stored insert text, so the expanded form is what later saves and
       // copies see.
       this.insertText = ExpandEnvVars(this.insertText);
-      UpdateLog(StringTable.ReadString(138378), this.insertText);
-      // Value is set to the expanded input first, so it already holds it before the insert.
-      SetNewValue(InputText);
+      Log(string.Format(StringTable.ReadString(138378), this.insertText));
+      // OutputString is set to the expanded input first, so it already holds it before the insert.
+      OutputString = InputText;
 
       if(InputText == null)
         InputText = "";
@@ -73,8 +73,8 @@ namespace WelleNor.Actions
       if(calcInsertIndex < 0) calcInsertIndex = InputText.Length;
 
       // insert..
-      SetNewValue(InputText.Insert(calcInsertIndex, this.insertText));
-      UpdateLog("    New string value = '{0}'", Value);
+      OutputString = InputText.Insert(calcInsertIndex, this.insertText);
+      Log(string.Format("    New string value = '{0}'", OutputString));
       return true;
     }
     internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref Int32 counter)
@@ -82,15 +82,15 @@ namespace WelleNor.Actions
       base.AddSettingsPages(pages, ref counter);
       pages.Add(new StringConcatSettingsPanel());
     }
-    internal override void WriteXml(XmlNode actionNode)
+    internal override void SaveToXml(XmlNode actionNode)
     {
-      base.WriteXml(actionNode);
+      base.SaveToXml(actionNode);
       XmlAttribute xinsertIndex = CommonHelpers.SetAttribute(actionNode, this.insertAt, "InsertIndex");
       XmlNode insertString = CommonHelpers.SetCDataChild(actionNode, "StringToInsert", this.insertText);
     }
-    internal override void ReadXml(XmlNode actionNode)
+    internal override void LoadFromXml(XmlNode actionNode)
     {
-      base.ReadXml(actionNode);
+      base.LoadFromXml(actionNode);
       this.insertAt = CommonHelpers.GetAttribute(actionNode, this.insertAt, "InsertIndex");
       // The insert text is kept in a CDATA child rather than an attribute, so it can hold markup
       // characters.

@@ -47,7 +47,7 @@ namespace WelleNor.Actions
     #endregion
     #region method overrides
     ///<summary>Name of the action</summary>
-    internal override String GetActionName()
+    internal override String GetDisplayName()
     {
       return "StringPadding";
     }
@@ -62,9 +62,9 @@ namespace WelleNor.Actions
     internal override Boolean Execute()
     {
       InputText = ExpandEnvVars(InputText);
-      UpdateLog("String value (expanded) - '{0}'", InputText);
-      // Value is set to the expanded text first, so it already holds it before padding.
-      SetNewValue(InputText);
+      Log(string.Format("String value (expanded) - '{0}'", InputText));
+      // OutputString is set to the expanded text first, so it already holds it before padding.
+      OutputString = InputText;
 
       // Null input is padded from empty, giving a string made only of padding characters.
       if(InputText == null)
@@ -72,17 +72,17 @@ namespace WelleNor.Actions
 
       switch(this.paddingMode)
       {
-        case StringPaddingMode.End:
+        case StringPaddingMode.PadRight:
           // Example: "42" with length 5 and '0' gives "42000".
-          SetNewValue(InputText.PadRight(this.targetLength, this.padCharacter));
+          OutputString = InputText.PadRight(this.targetLength, this.padCharacter);
           break;
-        // Any mode other than End pads at the start.
+        // Any mode other than PadRight pads at the start.
         default:
           // Example: "42" with length 5 and '0' gives "00042".
-          SetNewValue(InputText.PadLeft(this.targetLength, this.padCharacter));
+          OutputString = InputText.PadLeft(this.targetLength, this.padCharacter);
           break;
       }
-      UpdateLog("    New string value = '{0}'", Value);
+      Log(string.Format("    New string value = '{0}'", OutputString));
       return true;
     }
     internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref Int32 counter)
@@ -90,16 +90,16 @@ namespace WelleNor.Actions
       base.AddSettingsPages(pages, ref counter);
       pages.Add(new StringPaddingPanel());
     }
-    internal override void WriteXml(XmlNode actionNode)
+    internal override void SaveToXml(XmlNode actionNode)
     {
-      base.WriteXml(actionNode);
+      base.SaveToXml(actionNode);
       XmlAttribute xpadChar = CommonHelpers.SetAttribute<Char>(actionNode, this.padCharacter, "PaddingChar");
       XmlAttribute xreqLegth = CommonHelpers.SetAttribute(actionNode, this.targetLength, "RequiredLength");
       XmlAttribute xpadding = CommonHelpers.SetAttribute<StringPaddingMode>(actionNode, this.paddingMode, "Padding");
     }
-    internal override void ReadXml(XmlNode actionNode)
+    internal override void LoadFromXml(XmlNode actionNode)
     {
-      base.ReadXml(actionNode);
+      base.LoadFromXml(actionNode);
       // Current field values are passed as defaults, presumably kept when the attribute is absent.
       this.padCharacter = CommonHelpers.GetAttribute(actionNode, this.padCharacter, "PaddingChar");
       this.targetLength = CommonHelpers.GetAttribute(actionNode, this.targetLength, "RequiredLength");

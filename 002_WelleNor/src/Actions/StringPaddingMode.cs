@@ -5,7 +5,7 @@ namespace WelleNor.Actions
     /// </summary>
     public enum StringPaddingMode
     {
-        Left,
-        Right
+        PadLeft,
+        PadRight
     }
 }

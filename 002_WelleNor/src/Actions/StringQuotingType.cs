@@ -5,7 +5,7 @@ namespace WelleNor.Actions
     /// </summary>
     public enum StringQuotingType
     {
-        SingleQuotes,
-        DoubleQuotes
+        Single,
+        Double
     }
 }

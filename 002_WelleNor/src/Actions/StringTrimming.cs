@@ -22,7 +22,7 @@ namespace WelleNor.Actions
             return "String Trimming";
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             return string.Format("Trims String", InputText);
         }
@@ -48,13 +48,13 @@ namespace WelleNor.Actions
         {
             // Placeholders in the text are resolved against the project before logging and
             // trimming.
-            InputText = CommonHelpers.MakeAbsoluteString(GetOutProject(), InputText);
+            InputText = CommonHelpers.MakeAbsoluteString(Project, InputText);
 
             Log(string.Format("Value: {0}", InputText));
 
             // The untrimmed value is published first, so it stands as the result when the text is
             // null or empty or neither side is enabled.
-            BuildResult(InputText);
+            OutputString = InputText;
 
             if (!string.IsNullOrEmpty(InputText))
             {
@@ -65,15 +65,15 @@ namespace WelleNor.Actions
                 // value stays the result.
                 if (trimStart && trimEnd)
                 {
-                    BuildResult(InputText.Trim(chars));
+                    OutputString = InputText.Trim(chars);
                 }
                 else if (trimStart)
                 {
-                    BuildResult(InputText.TrimStart(chars));
+                    OutputString = InputText.TrimStart(chars);
                 }
                 else if (trimEnd)
                 {
-                    BuildResult(InputText.TrimEnd(chars));
+                    OutputString = InputText.TrimEnd(chars);
                 }
             }
 
@@ -89,18 +89,18 @@ namespace WelleNor.Actions
             pages.Add(new StringTrimmingSettingsControl());
         }
 
-        internal override void WriteXml(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.WriteXml(node);
+            base.SaveToXml(node);
 
             XmlAttribute trimStart_ = CommonHelpers.SetAttribute(node, trimStart, "TrimStart");
             XmlAttribute trimEnd_ = CommonHelpers.SetAttribute(node, trimEnd, "TrimEnd");
             XmlAttribute trimChars_ = CommonHelpers.SetAttribute(node, trimChars, "TrimChars");
         }
 
-        internal override void ReadXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.ReadXml(node);
+            base.LoadFromXml(node);
 
             trimStart = CommonHelpers.GetAttribute(node, trimStart, "TrimStart");
             trimEnd = CommonHelpers.GetAttribute(node, trimEnd, "TrimEnd");
@@ -108,7 +108,7 @@ namespace WelleNor.Actions
         }
 
         /// <summary>
-        /// Both sides are trimmed by default; ReadXml keeps these defaults when an attribute is
+        /// Both sides are trimmed by default; LoadFromXml keeps these defaults when an attribute is
         /// absent.
         /// </summary>
         internal bool trimStart = true;

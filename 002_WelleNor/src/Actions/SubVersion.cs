@@ -14,9 +14,9 @@ namespace WelleNor.Actions
             get { return "SVN("; }
         }
 
-        internal override void AddExecutables( List<string> extra_executables )
+        internal override void AddDependencies( List<string> extra_executables )
         {
-            base.AddExecutables( extra_executables );
+            base.AddDependencies( extra_executables );
             // The check keeps svn.exe listed only once even when the base class or another step
             // already added it.
             Util.AddToListIfNotAlreadyThere( extra_executables, "svn.exe" );
@@ -57,9 +57,9 @@ namespace WelleNor.Actions
             DownloadWithSubproject = svn_action.DownloadWithSubproject;
         }
 
-        internal override void ReadFromXmlNode( XmlNode n )
+        internal override void LoadFromXml( XmlNode n )
         {
-            base.ReadFromXmlNode( n );
+            base.LoadFromXml( n );
             // Each current field value is passed as the fallback, so an attribute missing from
             // older XML leaves the field unchanged instead of clearing it.
             SvnRevision = Xml.ReadAttribute( n, SvnRevision, "SvnRevision" );
@@ -74,12 +74,12 @@ namespace WelleNor.Actions
             DownloadWithSubproject = Xml.ReadAttribute( n, DownloadWithSubproject, "DownloadWithSubproject" );
         }
 
-        internal override void WriteInnerXml( XmlNode n )
+        internal override void SaveToXml( XmlNode n )
         {
-            base.WriteInnerXml( n );
+            base.SaveToXml( n );
 
             // The returned attributes are not used; each call is kept for its effect of writing
-            // the value onto n. Attribute names must match those read in ReadFromXmlNode or saved
+            // the value onto n. Attribute names must match those read in LoadFromXml or saved
             // values are lost on reload.
             XmlAttribute rev = Xml.WriteAttribute( n, SvnRevision, "SvnRevision" );
             XmlAttribute from = Xml.WriteAttribute( n, SvnFrom, "SvnFrom" );
@@ -93,9 +93,9 @@ namespace WelleNor.Actions
             XmlAttribute download_withsubprojects = Xml.WriteAttribute( n, DownloadWithSubproject, "DownloadWithSubproject" );
         }
 
-        internal override void CreateSettingsPages( List<IActionSettingsPage> pages, ref int tab )
+        internal override void AddSettingsPages( List<IActionSettingsPage> pages, ref int tab )
         {
-            base.CreateSettingsPages( pages, ref tab );
+            base.AddSettingsPages( pages, ref tab );
             // The Subversion page is added after the base pages, so it follows them in tab order.
             pages.Add( new UI.SvnPageCtrl() );
         }

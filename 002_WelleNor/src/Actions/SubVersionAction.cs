@@ -21,7 +21,7 @@ namespace WelleNor.Actions
         static SubVersionAction()
         {
             SharedOptions = SingletonHolder002.GetInstance();
-            BuildManager.Current.RegisterActionSettings(SharedOptions);
+            BuildManager.Default.Register(SharedOptions);
         }
 
         #region Переменные
@@ -81,7 +81,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Получает наименование действия.
         /// </summary>
-        internal override string GetDisplayName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20492);
         }
@@ -98,9 +98,9 @@ namespace WelleNor.Actions
         /// Пополняет переданный список.
         /// </summary>
         /// <param name="Descriptions">Список для пополнения.</param>
-        internal override void AddCommandArguments(List<string> Descriptions)
+        internal override void AddDependencies(List<string> Descriptions)
         {
-            base.AddCommandArguments(Descriptions);
+            base.AddDependencies(Descriptions);
             ListAdder.Add(Descriptions, StringTable.ReadString(26977));
         }
 
@@ -261,7 +261,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Проверяет настройки и формирует параметры запуска.
         /// </summary>
-        internal override void ValidateSettings()
+        internal override void Prepare()
         {
             // The executable path always comes from the shared options, never from this step, so
             // every step of this type runs the same client.
@@ -308,7 +308,7 @@ namespace WelleNor.Actions
             AppendLog(StringTable.ReadString(28366), KeepLocalChanges);
             // Called last so the base class validates with ExePath and all arguments from above
             // already in place.
-            base.ValidateSettings();
+            base.Prepare();
         }
 
         /// <summary>

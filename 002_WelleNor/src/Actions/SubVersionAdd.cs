@@ -24,17 +24,17 @@ namespace WelleNor.Actions
 
         #region Action
 
-        internal override string GetDisplayName()
+        internal override string GetCategory()
         {
             return "svn";
         }
 
-        internal override string GetTitle()
+        internal override string GetDisplayName()
         {
             return ActionConstants.SvnAdd;
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             return CommonHelpers.JoinWithConjunction(paths, ", ");
         }
@@ -87,11 +87,11 @@ namespace WelleNor.Actions
         /// The fixed command text is appended before the base checks. The paths are expanded
         /// afterwards, in place, so the saved list then holds the expanded values.
         /// </summary>
-        internal override void ValidateSettings()
+        internal override void Prepare()
         {
             ExpandValue(StringTable.ReadString(55423));
 
-            base.ValidateSettings();
+            base.Prepare();
 
             for (int i = 0; i < paths.Count; ++i)
             {

@@ -62,26 +62,26 @@ namespace WelleNor.Actions
             pages.Add(new SubVersionCheckoutPanel());
         }
 
-        internal override string GetDisplayName()
+        internal override string GetTooltip()
         {
             return "IconFiles.Actions.svn.ico";
         }
 
-        internal override string GetExecutableName()
+        internal override string GetDisplayName()
         {
             return "checkout";
         }
 
-        internal override string GetCommandLine()
+        internal override string GetDescription()
         {
             return CommonHelpers.JoinWithConjunction(Paths, string.Format(StringTable.ReadString(88249), RepositoryUrl2));
         }
 
-        internal override void ValidateSettings()
+        internal override void Prepare()
         {
             string optionsStr = this.ExpandValue("Subversion checkout options");
 
-            base.ValidateSettings();
+            base.Prepare();
 
             // Each path is replaced in place by its expanded form, so after validation the list no
             // longer holds the unexpanded text.

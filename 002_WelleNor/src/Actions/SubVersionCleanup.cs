@@ -17,17 +17,17 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetDisplayName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20492);
         }
 
-        internal override string GetDescription()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(124333);
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             return CommonHelpers.JoinWithConjunction(Paths, StringTable.ReadString(124370));
         }
@@ -66,13 +66,13 @@ namespace WelleNor.Actions
             settingsPages.Add(new SubversionCleanupPanel());
         }
 
-        internal override void ValidateSettings()
+        internal override void Prepare()
         {
             // The fixed value is expanded before the base validation runs; each path is then
             // expanded and logged in list order.
             ExpandValue(StringTable.ReadString(81806));
 
-            base.ValidateSettings();
+            base.Prepare();
 
             for (int c = 0; c < Paths.Count; c++)
             {

@@ -17,17 +17,17 @@ namespace WelleNor.Actions
         {
         }
 
-        internal override string GetDisplayName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20492);
         }
 
-        internal override string GetCommandName()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(135979);
         }
 
-        internal override string GetCommandLine()
+        internal override string GetDescription()
         {
             return CommonHelpers.JoinWithConjunction(Paths, StringTable.ReadString(136014));
         }
@@ -61,11 +61,11 @@ namespace WelleNor.Actions
             pages.Add(new SubVersionCommitSettingsControl());
         }
 
-        internal override void ValidateSettings()
+        internal override void Prepare()
         {
             ExpandValue(StringTable.ReadString(80475));
 
-            base.ValidateSettings();
+            base.Prepare();
 
             for (var i = 0; i < Paths.Count; i++)
             {

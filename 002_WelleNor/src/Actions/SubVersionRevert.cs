@@ -18,11 +18,11 @@ namespace WelleNor.Actions
         {
             return "Revert Sub Version File";
         }
-        internal override string GetCaption()
+        internal override string GetTooltip()
         {
             return "SubVersionRevert.htm";
         }
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             return CommonHelpers.JoinWithConjunction(revertPaths, "Revert ");
         }
@@ -55,10 +55,10 @@ namespace WelleNor.Actions
             pages.Add(new SubVersionRevertSettingsPanel());
         }
 
-        internal override void ValidateSettings()
+        internal override void Prepare()
         {
             ExpandValue("%%Action_SubVersion_Revert_IncludeIgnoredFiles%%");
-            base.ValidateSettings();
+            base.Prepare();
 
             for (int i = 0; i < revertPaths.Count; i++)
             {

@@ -22,7 +22,7 @@ namespace WelleNor.Actions {
 
 		}
 
-		internal override String GetDisplayName4() {
+		internal override String GetDisplayName() {
 			return StringTable.ReadString(22727);
 		}
 
@@ -30,7 +30,7 @@ namespace WelleNor.Actions {
 			return ImageResources4.GetImage();
 		}
 
-		internal override string GetDisplayName() {
+		internal override string GetCategory() {
 			return StringTable.ReadString(20331);
 		}
 
@@ -50,7 +50,7 @@ namespace WelleNor.Actions {
 		}
 
 		// execute
-		internal override void Execute() {
+		internal override void Prepare() {
 			// The external tool runs hidden with no console window.
 			NoWindowFlag = true;
 			WindowStyleValue = ProcessWindowStyle.Hidden;
@@ -76,8 +76,8 @@ namespace WelleNor.Actions {
 		}
 
 		// after execute
-		internal override void AfterExecute() {
-			base.AfterExecute();
+		internal override void AfterRun() {
+			base.AfterRun();
 			// The chosen letter is reported to later steps only in auto mode, where it was not
 			// known beforehand.
 			if(mapToNextAvailableDriveValue) {
@@ -125,7 +125,7 @@ namespace WelleNor.Actions {
 		/// The drive argument depends on the mode: in auto mode a fixed string-table entry is used
 		/// instead of driveValue, so the letter found in Execute is not passed here.
 		/// </summary>
-		internal override string BuildCommandLine() {
+		internal override string GetDescription() {
 			return String.Format(StringTable.ReadString(22960), pathValue,
 				mapToNextAvailableDriveValue ?
 				StringTable.ReadString(23021) :

@@ -11,16 +11,16 @@ namespace WelleNor.Actions
     public sealed class SubstDelete : RunExternalProgramAction
     {
         public SubstDelete() {}
-        internal override string GetDescription() { return StringTable.ReadString(127265); }
+        internal override string GetDisplayName() { return StringTable.ReadString(127265); }
         internal override Image GetIcon() { return ImageResources4.GetImage(); }
-        internal override string GetDisplayName() { return StringTable.ReadString(20331); }
+        internal override string GetCategory() { return StringTable.ReadString(20331); }
         internal string drive;
         public string Drive { get { return drive; } set { drive = value; } }
         /// <summary>
         /// Prepares a run of the external tool in a hidden window, with no window created for the
         /// process.
         /// </summary>
-        internal override void PrepareExecution() {
+        internal override void Prepare() {
             NoWindowFlag = true;
             WindowStyleValue = ProcessWindowStyle.Hidden;
             ExePath = StringTable.ReadString(22758);
@@ -51,7 +51,7 @@ namespace WelleNor.Actions
             SubstDelete other = source as SubstDelete;
             drive = other.drive;
         }
-        internal override string GetSummary() {
+        internal override string GetDescription() {
             // The summary shows the drive as it was last stored or resolved.
             return string.Format(StringTable.ReadString(127302), drive);
         }

@@ -46,7 +46,7 @@ namespace WelleNor.Actions
 
         #region Protected Methods
 
-        internal override string GetLabel()
+        internal override string GetDescription()
         {
             return CommonHelpers.Format(StringTable.ReadString(52912), new object[] { InputValue, SearchText, ReplacementText });
         }
@@ -59,7 +59,7 @@ namespace WelleNor.Actions
             // still needs a non-empty setting.
             if (CommonHelpers.IsNullOrEmpty(InputValue))
             {
-                return FailInvalidSetting(StringTable.ReadString(53013));
+                return Error(StringTable.ReadString(53013));
             }
 
             // The output path is checked before any reading or replacing, so a missing path fails
@@ -68,7 +68,7 @@ namespace WelleNor.Actions
             {
                 if (CommonHelpers.IsNullOrEmpty(OutputFilePath))
                 {
-                    return FailInvalidSetting(StringTable.ReadString(53092));
+                    return Error(StringTable.ReadString(53092));
                 }
             }
 
@@ -77,35 +77,35 @@ namespace WelleNor.Actions
                 // The expanded path is written back into InputValue, so the setting no longer
                 // holds the unexpanded form after a run; the same holds for SearchText,
                 // ReplacementText and OutputFilePath below.
-                InputValue = Project.FormatWithVariables(InputValue);
+                InputValue = ConnectionLookup.ExpandVariables(InputValue);
                 str = File.ReadAllText(InputValue);
-                LogMessage(StringTable.ReadString(53149) + InputValue);
+                Log(StringTable.ReadString(53149) + InputValue);
             }
             else
             {
                 // For a value source the expanded text itself is searched and InputValue is left
                 // unchanged.
-                str = Project.FormatWithVariables(InputValue);
+                str = ConnectionLookup.ExpandVariables(InputValue);
             }
 
-            SearchText = Project.FormatWithVariables(SearchText);
-            LogMessage(StringTable.ReadString(53174) + SearchText);
+            SearchText = ConnectionLookup.ExpandVariables(SearchText);
+            Log(StringTable.ReadString(53174) + SearchText);
             
-            ReplacementText = Project.FormatWithVariables(ReplacementText);
-            LogMessage(StringTable.ReadString(53205) + ReplacementText);
+            ReplacementText = ConnectionLookup.ExpandVariables(ReplacementText);
+            Log(StringTable.ReadString(53205) + ReplacementText);
 
             // The evaluator runs once per match, so MatchCount, LastMatch and LastReplacement are
             // per-call state; MatchCount is never reset here, so a second Execute on the same
             // instance adds to the earlier count.
             ReplacedText = CommonHelpers.Replace(str, SearchText, new MatchEvaluator(EvaluateMatch), MatchMode, IgnoreCaseFlag, RegexFlags);
-            LogMessage(CommonHelpers.Format(StringTable.ReadString(53234), new object[] { MatchCount }));
+            Log(CommonHelpers.Format(StringTable.ReadString(53234), new object[] { MatchCount }));
             
             if (SaveFlag)
             {
                 // The output path is expanded only after the replacement, just before writing.
-                OutputFilePath = Project.FormatWithVariables(OutputFilePath);
+                OutputFilePath = ConnectionLookup.ExpandVariables(OutputFilePath);
                 File.WriteAllText(OutputFilePath, ReplacedText);
-                LogMessage(StringTable.ReadString(53301) + OutputFilePath);
+                Log(StringTable.ReadString(53301) + OutputFilePath);
             }
             
             return true;
@@ -142,7 +142,7 @@ namespace WelleNor.Actions
             // match; the script then runs and may overwrite LastReplacement through
             // CurrentReplacement, and whatever it holds afterwards is what gets inserted.
             LastReplacement = m.Result(ReplacementText);
-            RunScript(ScriptInstance);
+            ExecuteScript(ScriptInstance, false);
             return LastReplacement;
         }
 
@@ -178,15 +178,15 @@ namespace WelleNor.Actions
             return StringTable.ReadString(53356);
         }
 
-        internal override void AddDetails(List<String> attrs)
+        internal override void AddDependencies(List<String> attrs)
         {
-            base.AddDetails(attrs);
+            base.AddDependencies(attrs);
             attrs.Add(StringTable.ReadString(53391));
         }
 
-        internal override void SaveSettings(XmlNode a)
+        internal override void SaveToXml(XmlNode a)
         {
-            base.SaveSettings(a);
+            base.SaveToXml(a);
             XmlAttribute P_InputVariableOrFile = CommonHelpers.SetAttribute(a, InputValue, StringTable.ReadString(53404));
             XmlAttribute P_OutputFile = CommonHelpers.SetAttribute(a, OutputFilePath, StringTable.ReadString(53443));
             XmlAttribute P_TextSource = CommonHelpers.SetAttribute<TextSource>(a, SourceKind, StringTable.ReadString(53464));
@@ -196,15 +196,15 @@ namespace WelleNor.Actions
             XmlAttribute P_SearchMode = CommonHelpers.SetAttribute<StringMatchMode>(a, MatchMode, StringTable.ReadString(53554));
             XmlAttribute P_IgnoreCase = CommonHelpers.SetAttribute(a, IgnoreCaseFlag, StringTable.ReadString(53575));
 
-            // The script's settings are saved between IgnoreCase and RegexOptions; LoadSettings
+            // The script's settings are saved between IgnoreCase and RegexOptions; LoadFromXml
             // and CopyFrom keep the same order.
-            CommonHelpers.SaveChildSettings(a, ScriptInstance, ScriptInstance.FilePath);
+            CommonHelpers.WriteObject(a, ScriptInstance, ScriptInstance.FilePath);
             XmlAttribute P_RegexOptions = CommonHelpers.SetAttribute<RegexOptions>(a, RegexFlags, StringTable.ReadString(53596));
         }
 
-        internal override void LoadSettings(XmlNode a)
+        internal override void LoadFromXml(XmlNode a)
         {
-            base.LoadSettings(a);
+            base.LoadFromXml(a);
             // Each GetAttribute call passes the current field as the fallback, so an attribute
             // absent from the XML keeps the value already held.
             InputValue = CommonHelpers.GetAttribute(a, InputValue, StringTable.ReadString(53404));
@@ -216,7 +216,7 @@ namespace WelleNor.Actions
             MatchMode = CommonHelpers.GetAttribute<StringMatchMode>(a, MatchMode, StringTable.ReadString(53554));
             IgnoreCaseFlag = CommonHelpers.GetAttribute(a, IgnoreCaseFlag, StringTable.ReadString(53575));
 
-            CommonHelpers.LoadChildSettings(a, ScriptInstance, ScriptInstance.FilePath);
+            CommonHelpers.ReadObject(a, ScriptInstance, ScriptInstance.FilePath);
             RegexFlags = CommonHelpers.GetAttribute<RegexOptions>(a, RegexFlags, StringTable.ReadString(53596));
         }
 

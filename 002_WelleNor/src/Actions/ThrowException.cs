@@ -20,19 +20,19 @@ namespace WelleNor.Actions
 			ReExecuteOnFailure = Global.OnByDefault;
 		}
 
-		internal override string GetDisplayName()
+		internal override string GetCategory()
 		{
 			return R.Else;
 		}
 
-		internal override string GetActionName()
+		internal override string GetDisplayName()
 		{
 			return R.ThrowException;
 		}
 
-		internal override void AddFilesToArchive(List<string> archive)
+		internal override void AddDependencies(List<string> archive)
 		{
-			base.AddFilesToArchive(archive);
+			base.AddDependencies(archive);
 			archive.Add(R.Exception);
 		}
 
@@ -45,12 +45,12 @@ namespace WelleNor.Actions
 		{
 			// Parameters in the message are replaced through the owning group, so the result can
 			// differ from the stored text.
-			string s = base.Group.DistributeParameters(ErrorMessage);
+			string s = ConnectionLookup.ExpandVariables(ErrorMessage);
 			// The message is logged only when substitution changed it and left text behind; a
 			// message with no parameters is never logged here.
 			if (s != ErrorMessage) {
 				if (!CommonHelpers.IsNullOrEmpty(s)) {
-					base.Push(s, LogMessageType.Error);
+					base.Log(s, LogMessageType.Error);
 				}
 			}
 			
@@ -65,10 +65,10 @@ namespace WelleNor.Actions
 			set { ErrorMessage = value; }
 		}
 
-		internal override string BuildCommandLine()
+		internal override string GetDescription()
 		{
 			return String.Format(R.ThrowException_01,
-				Group.EnglishName,
+				GetCategory(),
 				( ( (!CommonHelpers.IsNullOrEmpty(ErrorMessage)) ?
 					(R.ARB + ErrorMessage) : (null)) )
 				);

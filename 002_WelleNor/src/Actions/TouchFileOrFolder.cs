@@ -97,17 +97,17 @@ namespace WelleNor.Actions
         #endregion
 
         #region Public and internal methods
-        internal override string GetName( )
+        internal override string GetDisplayName( )
         {
             return "Hit Files / Folders" ;
         }
 
-        internal override string GetDescription( )
+        internal override string GetCategory( )
         {
             return "Touch" ;
         }
 
-        internal override string GetDisplayText( )
+        internal override string GetDescription( )
         {
             return CommonHelpers.JoinWithConjunction(filesOrFolders, "Touch: ");
         }
@@ -116,9 +116,9 @@ namespace WelleNor.Actions
         {
             return Resources._10_media_record ;
         }
-        internal override void AddUsedFiles(List<string> requirements)
+        internal override void AddDependencies(List<string> requirements)
         {
-            base.AddUsedFiles(requirements);
+            base.AddDependencies(requirements);
             requirements.Add("Files");
             requirements.Add("Folders");
         }
@@ -132,11 +132,11 @@ namespace WelleNor.Actions
             DateTime usingDate = useNow ? DateTime.Now : dateTime ;
             // The date is published before any path is resolved, so later actions can read it even
             // if none of the paths exist.
-            DistributionSetVariable( this , new DistributionVariable( "date" , usingDate.ToString( ) , Resources.ActionTouch ) ) ;
+            ConnectionLookup.SetVariable("date", usingDate.ToString()) ;
             for ( int i = 0 ; i < filesOrFolders.Count ; i++ )
             {
                 // Each entry is expanded through the variable engine before it is checked on disk.
-                string fileOrFolder = Program.This( this ).GenerateVariableString( filesOrFolders[i] ) ;
+                string fileOrFolder = ConnectionLookup.ExpandVariables( filesOrFolders[i] ) ;
 
                 // The expanded path overwrites the stored entry, so after one run the list holds
                 // resolved paths and any variables in it are not expanded again.
@@ -156,7 +156,7 @@ namespace WelleNor.Actions
                     // touchedFiles is never cleared here, so repeated runs keep appending,
                     // including duplicates of the same path.
                     touchedFiles.Add( fileOrFolder ) ;
-                    LogFormattedHitFile( "Touching: " + fileOrFolder ) ;
+                    Log( "Touching: " + fileOrFolder ) ;
                 }
                 else if ( File.Exists( fileOrFolder ) )
                 {
@@ -167,13 +167,13 @@ namespace WelleNor.Actions
                     if ( touchDateAccessed )
                         File.SetLastAccessTime( fileOrFolder , usingDate ) ;
                     touchedFiles.Add( fileOrFolder ) ;
-                    LogFormattedHitFile( "Touching: " + fileOrFolder ) ;
+                    Log( "Touching: " + fileOrFolder ) ;
                 }
                 else
                 {
                     // A missing path only fails the action when FailIfNotExist is set; either way
                     // the loop goes on to the remaining entries.
-                    LogMessageFormattedIfNotAlreadyLogged( "The following file or folder does not exist: " + fileOrFolder , !failIfNotExist ) ;
+                    Error( "The following file or folder does not exist: " + fileOrFolder , !failIfNotExist ) ;
                     continue ;
                 }
             }
@@ -184,9 +184,9 @@ namespace WelleNor.Actions
 
         #region Action (Save & Load & Clone)
 
-        internal override void SaveSettings( XmlNode parent )
+        internal override void SaveToXml( XmlNode parent )
         {
-            base.SaveSettings( parent ) ;
+            base.SaveToXml( parent ) ;
             XmlAttribute failIfNotExistAtt = CommonHelpers.SetAttribute( parent , failIfNotExist , "FailIfNotExist" ) ; ;
             CommonHelpers.SetXmlAttributes( parent , filesOrFolders , "FilesOrFolders" , "FilesOrFolder" , "FilesOrFolder" ) ;
 
@@ -198,9 +198,9 @@ namespace WelleNor.Actions
             XmlAttribute dateCreatedAtt = CommonHelpers.SetAttribute( parent , touchDateCreated , "DateCreated" ) ;
         }
 
-        internal override void LoadSettings( XmlNode parent )
+        internal override void LoadFromXml( XmlNode parent )
         {
-            base.LoadSettings( parent ) ;
+            base.LoadFromXml( parent ) ;
             // Each read passes the current field as its default, so attributes absent from older
             // saved files keep the constructor defaults: UseNow true, DateModified true, the
             // others false.

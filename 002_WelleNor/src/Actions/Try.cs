@@ -18,9 +18,10 @@ namespace WelleNor.Actions {
 
 			try {
 				this.IsTry = true;
+				ExecuteChildren(true);
 
 				if (f != null) {
-					Parser.Run(f, false);
+					ConnectionLookup.Run(f, false);
 				}
 			}
 			catch (TryException ex) {
@@ -31,11 +32,11 @@ namespace WelleNor.Actions {
                 Result = ActionResult.Running;
 
                 if (c != null) {
-                    Parser.Run(c, false);
+                    ConnectionLookup.Run(c, false);
                 }
 
                 if (f != null) {
-                    Parser.Run(f, false);
+                    ConnectionLookup.Run(f, false);
                 }
 
                 // The failure counts as handled only when a Catch section exists; otherwise the
@@ -50,7 +51,7 @@ namespace WelleNor.Actions {
 			return "Error Handling";
 		}
 
-		internal override string GetName() {
+		internal override string GetDisplayName() {
 			return "Try";
 		}
 
@@ -58,8 +59,8 @@ namespace WelleNor.Actions {
 			return ErrorHandling.Try;
 		}
 
-		internal override void CollectVariableNames(List<string> errs) {
-			base.CollectVariableNames(errs);
+		internal override void AddDependencies(List<string> errs) {
+			base.AddDependencies(errs);
 			
 			errs.Add("Only 1 Catch Section is allowed");
 		}

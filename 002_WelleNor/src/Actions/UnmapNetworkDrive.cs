@@ -19,7 +19,7 @@ namespace WelleNor.Actions
 
         }
 
-        internal override string GetDisplayName5()
+        internal override string GetDisplayName()
         {
             return StringTable.ReadString(134424);
         }
@@ -29,7 +29,7 @@ namespace WelleNor.Actions
             return Token089.GetImage();
         }
 
-        internal override string GetDisplayName()
+        internal override string GetCategory()
         {
             return StringTable.ReadString(20331);
         }
@@ -76,7 +76,7 @@ namespace WelleNor.Actions
             set { this.forceUnmap = value; }
         }
 
-        internal override void Execute()
+        internal override void Prepare()
         {
             //Setup run information
             this.NoWindowFlag = true;
@@ -168,7 +168,7 @@ namespace WelleNor.Actions
             this.forceUnmap = unmapNetworkDrive.forceUnmap;
         }
 
-        internal override string GetSummary()
+        internal override string GetDescription()
         {
             string format = StringTable.ReadString(134500);
             object[] param = new object[1];

@@ -62,7 +62,7 @@ namespace WelleNor.Actions
                     // Created on first access with AND as the default, so every condition must
                     // evaluate true for the list to count as met.
                     _conditions = new ConditionActionList(this);
-                    _conditions.ExecutionMethod = ConditionActionListExecutionMethod.AND;
+                    _conditions.matchMode = MultiMatchMode.And;
                 }
                 return _conditions;
             }
@@ -84,11 +84,11 @@ namespace WelleNor.Actions
             {
                 try
                 {
-                    timeOut = this.ReplaceVariablesStringToUInt32(_timeOut);
+                    timeOut = ConnectionLookup.TryParseUInt32(_timeOut);
                 }
                 catch (Exception ex)
                 {
-                    return InternalRunFailed(
+                    return Error(
                         String.Format(StringTable.ReadString(21815),
                         CommonHelpers.FlattenExceptionMessages(ex)));
                 }
@@ -98,18 +98,18 @@ namespace WelleNor.Actions
             try
             {
                 // Zero is accepted, which makes the loop re-evaluate with no pause between checks.
-                pollingInterval = this.ReplaceVariablesStringToUInt32(this.pollingInterval);
+                pollingInterval = ConnectionLookup.TryParseUInt32(this.pollingInterval);
             }
             catch (Exception ex)
             {
-                return InternalRunFailed(
+                return Error(
                     String.Format(StringTable.ReadString(39250),
                     CommonHelpers.FlattenExceptionMessages(ex)));
             }
 
             // This is set before waiting, so a stop or timeout during the loop reports this
             // description.
-            this.SetLastErrorDescription(StringTable.ReadString(39329));
+            this.Log(StringTable.ReadString(39329));
 
             // Polling repeats as long as the evaluation returns true. The first check happens
             // immediately, before any sleep.
@@ -118,7 +118,7 @@ namespace WelleNor.Actions
                 System.Threading.Thread.Sleep((Int32)pollingInterval);
                 // This runs after every sleep, so a stop request takes effect within one polling
                 // interval.
-                this.CheckIfStopped();
+                this.CheckForStop();
 
                 //  compare StartTime with TimeOut and return if TimeOut < Now-StartTime
                 if (_useTimeOut)
@@ -131,9 +131,7 @@ namespace WelleNor.Actions
                     if (aDifference.TotalMilliseconds > timeOut)
                     {
                         // When failOnTimeout is false, a timeout does not fail the job.
-                        return InternalRunSuccessfulRetry(
-                            StringTable.ReadString(39350),
-                            failOnTimeout);
+                        return Error(StringTable.ReadString(39350), !failOnTimeout);
                     }
                 }
             }
@@ -141,28 +139,28 @@ namespace WelleNor.Actions
             // This is set only when the loop ends normally, and never on the timeout path.
             this.succeeded = true;
 
-            this.SetLastErrorDescription(StringTable.ReadString(39381));
+            this.Log(StringTable.ReadString(39381));
 
             return true;
         }
 
-        internal override void SaveXml(System.Xml.XmlNode xmlNode)
+        internal override void SaveToXml(System.Xml.XmlNode xmlNode)
         {
-            base.SaveXml(xmlNode);
+            base.SaveToXml(xmlNode);
 
             // ToString keeps the unresolved text, so variables survive a save and reload.
             System.Xml.XmlAttribute aPollingInterval = CommonHelpers.SetAttribute(xmlNode, pollingInterval.ToString(), StringTable.ReadString(39412));
             System.Xml.XmlAttribute aFailOnTimeout = CommonHelpers.SetAttribute(xmlNode, failOnTimeout, StringTable.ReadString(39443));
-            CommonHelpers.ActionToXmlAll(xmlNode, this.Conditions, StringTable.ReadString(39470));
+            CommonHelpers.WriteObject(xmlNode, this.Conditions, StringTable.ReadString(39470));
         }
 
-        internal override void LoadXml(System.Xml.XmlNode xmlNode)
+        internal override void LoadFromXml(System.Xml.XmlNode xmlNode)
         {
-            base.LoadXml(xmlNode);
+            base.LoadFromXml(xmlNode);
 
             pollingInterval = CommonHelpers.GetAttribute(xmlNode, StringTable.ReadString(39491), StringTable.ReadString(39412));
             failOnTimeout = CommonHelpers.GetAttribute(xmlNode, failOnTimeout, StringTable.ReadString(39443));
-            CommonHelpers.XmlToActionAll(xmlNode, (ISettingsPersistable)this.Conditions, StringTable.ReadString(39470));
+            CommonHelpers.ReadObject(xmlNode, (ISettingsPersistable)this.Conditions, StringTable.ReadString(39470));
         }
 
         internal override void CopyFrom(Action actionFrom)
@@ -182,7 +180,7 @@ namespace WelleNor.Actions
             return StringTable.ReadString(20306);
         }
 
-        internal override String GetTypeName()
+        internal override String GetDisplayName()
         {
             return StringTable.ReadString(39500);
         }

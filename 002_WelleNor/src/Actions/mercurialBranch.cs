@@ -23,16 +23,16 @@ namespace WelleNor.Actions
 
         }
 
-        internal override string GetExecutableName()
+        internal override string GetDisplayName()
         {
             return "branch";
         }
 
-        internal override string GetCommandLine()
+        internal override string GetDescription()
         {
             // OptionsText is appended directly after the branch name with no separator, so any
             // space it needs must come from OptionsText itself.
-            return string.Format("{0} {1}{2}", GetExecutableName(), BranchName, OptionsText);
+            return string.Format("{0} {1}{2}", GetDisplayName(), BranchName, OptionsText);
         }
 
         /// <summary>
@@ -69,13 +69,13 @@ namespace WelleNor.Actions
             CommonHelpers.SetAttribute(xmlNode, CloseBranch, "close");
         }
 
-        internal override void PrepareArguments()
+        internal override void Prepare()
         {
-            base.PrepareArguments();
+            base.Prepare();
 
             // Options are replaced after the base preparation has run and before the flags are
             // logged.
-            this._ReplaceOptions();
+            this.ExpandAll();
 
             string options = this.ExpandValue(StringTable.ReadString(88425));
 

@@ -29,29 +29,29 @@ namespace WelleNor.Actions {
 
     static xUnit()
     {
-      BuildManager.Options.Register(Options);
+      BuildManager.Default.Register(Options);
     }
 
     public xUnit() { }
 
     #region Overrides
 
-    internal override string Name() {
+    internal override string GetDisplayName() {
       return "xUnit";
     }
 
-    internal override void CollectFiles(List<string> actionTargetNames) {
-      base.CollectFiles(actionTargetNames);
+    internal override void AddDependencies(List<string> actionTargetNames) {
+      base.AddDependencies(actionTargetNames);
       ListAdder.Add(actionTargetNames, StringTable.ReadString(26188));
     }
 
-    internal override string BuildCommandLine() {
+    internal override string GetDescription() {
       // The assembly path is put in unquoted, so a path that contains spaces reaches the runner as
       // several arguments.
-      return CommonHelpers.Format("\"{0}\" {1}", Name(), AssemblyPath);
+      return CommonHelpers.Format("\"{0}\" {1}", GetDisplayName(), AssemblyPath);
     }
 
-    internal override string GetDisplayName() {
+    internal override string GetTooltip() {
       return @"Invokes the xUnit test running tool for unit tests.
 
 Supports only context-bound tests (xunit.xunit)!!
@@ -59,7 +59,7 @@ Supports only context-bound tests (xunit.xunit)!!
 At least one ""Assembly"" must be specified.";
     }
 
-    internal override Image Icon() {
+    internal override Image GetIcon() {
       return InstanceHolder078.Create();
     }
 
@@ -73,7 +73,7 @@ At least one ""Assembly"" must be specified.";
       DataBinder.Add(pages, new XUnitSettingsPanel());
     }
 
-    internal override void Validate() 
+    internal override void Prepare() 
     {
       // The runner path always comes from the shared options, never from the step's own settings,
       // so a value restored by the base load is replaced on every validation.
@@ -100,7 +100,7 @@ At least one ""Assembly"" must be specified.";
       ExpandAllWith( ExcludeFilters, StringTable.ReadString(107367) );
       
       // The base check runs last, after ExePath and the expanded values are in place.
-      base.Validate();
+      base.Prepare();
     }
 
     internal override void SaveToXml(XmlNode parentNode) {

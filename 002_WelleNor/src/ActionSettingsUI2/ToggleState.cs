@@ -1,0 +1,8 @@
+namespace WelleNor.ActionSettingsUI2
+{
+	internal enum ToggleState
+	{
+		On,
+		Off
+	}
+}

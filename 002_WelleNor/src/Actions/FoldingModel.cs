@@ -1,0 +1,28 @@
+namespace WelleNor.Actions
+{
+	/// <summary>
+	/// Image of the FTP Rename File action.
+	/// Images are one blank placeholder; the strings are plain values that each name implies.
+	/// </summary>
+	internal static class FoldingModel
+	{
+		private static System.Resources.ResourceManager resourceMan;
+
+		private static System.Resources.ResourceManager ResourceManager
+		{
+			get
+			{
+				if (resourceMan == null)
+				{
+					resourceMan = new System.Resources.ResourceManager("WelleNor.Actions.FoldingModel", typeof(FoldingModel).Assembly);
+				}
+				return resourceMan;
+			}
+		}
+
+		internal static System.Drawing.Bitmap GetImage()
+		{
+			return (System.Drawing.Bitmap)ResourceManager.GetObject("GetImage");
+		}
+	}
+}

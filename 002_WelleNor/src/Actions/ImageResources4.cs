@@ -1,0 +1,28 @@
+namespace WelleNor.Actions
+{
+	/// <summary>
+	/// Image of the Subst actions.
+	/// Images are one blank placeholder; the strings are plain values that each name implies.
+	/// </summary>
+	internal static class ImageResources4
+	{
+		private static System.Resources.ResourceManager resourceMan;
+
+		private static System.Resources.ResourceManager ResourceManager
+		{
+			get
+			{
+				if (resourceMan == null)
+				{
+					resourceMan = new System.Resources.ResourceManager("WelleNor.Actions.ImageResources4", typeof(ImageResources4).Assembly);
+				}
+				return resourceMan;
+			}
+		}
+
+		internal static System.Drawing.Bitmap GetImage()
+		{
+			return (System.Drawing.Bitmap)ResourceManager.GetObject("GetImage");
+		}
+	}
+}

@@ -1,0 +1,112 @@
+// Stand-in for DevExpress.XtraEditors (WinForms-based, only the members WelleNor calls): a group
+// of WinForms RadioButtons, one per item of Properties.Items. EditValue is the chosen item's Value.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+	public class RadioGroup : BaseEdit
+	{
+		Panel panel;
+		int lastIndex = -1;
+
+		public RadioGroup()
+		{
+			panel = new Panel();
+			AttachBox(panel);
+			panel.Resize += delegate { LayoutButtons(); };
+		}
+
+		public override string EditorTypeName
+		{
+			get { return "RadioGroup"; }
+		}
+
+		public new RepositoryItemRadioGroup Properties
+		{
+			get { return (RepositoryItemRadioGroup)base.Properties; }
+		}
+
+		/// <summary>Index of the item whose Value is EditValue, or -1.</summary>
+		public int SelectedIndex
+		{
+			get
+			{
+				RadioGroupItemCollection items = Properties.Items;
+				for (int i = 0; i < items.Count; i++)
+				{
+					if (Equals(items[i].Value, EditValue))
+						return i;
+				}
+				return -1;
+			}
+			set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
+		}
+
+		public event EventHandler SelectedIndexChanged
+		{
+			add { Properties.SelectedIndexChanged += value; }
+			remove { Properties.SelectedIndexChanged -= value; }
+		}
+
+		internal override void OnPropertiesChanged()
+		{
+			panel.Controls.Clear();
+			RadioGroupItemCollection items = Properties.Items;
+			for (int i = 0; i < items.Count; i++)
+			{
+				RadioButton button = new RadioButton();
+				button.Text = items[i].Description;
+				button.AutoCheck = false;
+				int index = i;
+				button.Click += delegate
+				{
+					if (!Properties.ReadOnly)
+						SelectedIndex = index;
+				};
+				panel.Controls.Add(button);
+			}
+			LayoutButtons();
+			UpdateBox();
+		}
+
+		/// <summary>Stacks the buttons when there is height for them, else sets them side by side.</summary>
+		void LayoutButtons()
+		{
+			int count = panel.Controls.Count;
+			if (count == 0)
+				return;
+			Size area = panel.ClientSize;
+			bool stacked = area.Height >= count * 20;
+			for (int i = 0; i < count; i++)
+			{
+				Control button = panel.Controls[i];
+				if (stacked)
+					button.Bounds = new Rectangle(2, i * area.Height / count, area.Width - 4, area.Height / count);
+				else
+					button.Bounds = new Rectangle(i * area.Width / count + 2, 0, area.Width / count - 4, area.Height);
+			}
+		}
+
+		internal override void UpdateBox()
+		{
+			int index = SelectedIndex;
+			for (int i = 0; i < panel.Controls.Count; i++)
+				((RadioButton)panel.Controls[i]).Checked = i == index;
+		}
+
+		internal override void OnEditValueChanged()
+		{
+			base.OnEditValueChanged();
+			int index = SelectedIndex;
+			if (index != lastIndex)
+			{
+				lastIndex = index;
+				Properties.RaiseSelectedIndexChanged(this);
+			}
+		}
+	}
+}
