@@ -56,7 +56,7 @@ namespace WelleNor
 		/// <summary>
 		/// Represents settings that are common to all actions in the project.
 		/// </summary>
-		internal BuildProjectHandle OptionsData;
+		internal BuildProjectHandle OptionsData = new BuildProjectHandle();
 
 		/// <summary>
 		/// A copy of the project settings handed to the active build manager.
@@ -1064,6 +1064,7 @@ namespace WelleNor
 
 			eal.ExecuteProjectAction = al.ActionListID;
 			eal.ExecuteProjectActionName = al.Name;
+			eal.Name = al.Name;
 
 			bm.RootAction = eal;
 

@@ -33,6 +33,7 @@ namespace WelleNor
         /// </summary>
         Detail,
         Normal,
+        Success,
         Warning,
         Error
 

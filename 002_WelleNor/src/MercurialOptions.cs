@@ -24,6 +24,12 @@ namespace WelleNor
         internal bool CleanBeforeBuild;
 
         /// <summary>
+        /// The default message of a new tag step and the default branch of a new import step.
+        /// </summary>
+        internal string Message;
+        internal string Branch;
+
+        /// <summary>
         /// Read once for the type and reused as the settings key.
         /// </summary>
         internal static string ToolName = StringTable.ReadString(20667);
@@ -52,6 +58,8 @@ namespace WelleNor
             XmlAttribute a3 = CommonHelpers.SetAttribute(node, FetchBeforeBuild, StringTable.ReadString(24172));
             XmlAttribute a4 = CommonHelpers.SetAttribute(node, Revision, StringTable.ReadString(24187));
             XmlAttribute a5 = CommonHelpers.SetAttribute(node, CleanBeforeBuild, StringTable.ReadString(24196));
+            CommonHelpers.SetAttribute(node, Message, "Message");
+            CommonHelpers.SetAttribute(node, Branch, "Branch");
         }
 
         /// <summary>
@@ -68,6 +76,8 @@ namespace WelleNor
             FetchBeforeBuild = CommonHelpers.GetAttribute(node, FetchBeforeBuild, StringTable.ReadString(24172));
             Revision = CommonHelpers.GetAttribute(node, Revision, StringTable.ReadString(24187));
             CleanBeforeBuild = CommonHelpers.GetAttribute(node, CleanBeforeBuild, StringTable.ReadString(24196));
+            Message = CommonHelpers.GetAttribute(node, Message, "Message");
+            Branch = CommonHelpers.GetAttribute(node, Branch, "Branch");
         }
 
         /// <summary>
@@ -76,7 +86,7 @@ namespace WelleNor
         /// <param name="src"></param>
         public override void CopySettingsFrom(BuildOptions src)
         {
-            // The same six fields handled by SaveSettings and LoadSettings are copied here; a new
+            // The same fields handled by SaveSettings and LoadSettings are copied here; a new
             // setting has to be added in all three places.
             base.CopySettingsFrom(src);
             MercurialOptions srcOptions = src as MercurialOptions;
@@ -86,6 +96,8 @@ namespace WelleNor
             this.FetchBeforeBuild = srcOptions.FetchBeforeBuild;
             this.CleanBeforeBuild = srcOptions.CleanBeforeBuild;
             this.Revision = srcOptions.Revision;
+            this.Message = srcOptions.Message;
+            this.Branch = srcOptions.Branch;
         }
 
         internal override string GetSettingsKey()

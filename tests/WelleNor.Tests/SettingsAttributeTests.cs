@@ -34,6 +34,16 @@ namespace WelleNor.Tests
 		}
 
 		[Fact]
+		public void ChildElementsKeepTheirOrder()
+		{
+			XmlNode node = NewNode();
+			node.SelectOrCreateChild("first");
+			node.SelectOrCreateChild("second");
+			Assert.Equal("first", node.FirstChild.Name);
+			Assert.Equal("second", node.LastChild.Name);
+		}
+
+		[Fact]
 		public void NullStringWritesNothing()
 		{
 			XmlNode node = NewNode();

@@ -94,12 +94,12 @@ namespace WelleNor.ActionSettingsUI {
 		#endregion
 		internal void LoadFromAction(
 				WelleNor.Actions.MercurialFileSpecAction action) {
-			this.leftFilterEditor.SetText(action.LeftPatterns);
+			this.leftFilterEditor.SetText(action.FileSpec);
 			this.rightFilterEditor.SetText(action.RightPatterns);
 		}
 		internal void SaveToAction(
 				WelleNor.Actions.MercurialFileSpecAction action) {
-			this.leftFilterEditor.ReadLines(action.LeftPatterns);
+			this.leftFilterEditor.ReadLines(action.FileSpec);
 			this.rightFilterEditor.ReadLines(action.RightPatterns);
 		}
 	}

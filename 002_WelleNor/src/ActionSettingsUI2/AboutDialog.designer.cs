@@ -205,13 +205,13 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			try
 			{
-				RegisterRequest request = new RegisterRequest(ErrorReporter2.Client);
-				request.SetSubject(StringTable.ReadString(438));
-				request.SetUrl(StringTable.ReadString(2537));
-				request.Details = ErrorReporter2.GetMachineInfo();
+				RegisterRequest request = new RegisterRequest(ErrorReporter2.Manager);
+				request.SetCaption(StringTable.ReadString(438));
+				request.SetMessage(StringTable.ReadString(2537));
+				request.Details = ErrorReporter2.GetDetails();
 				request.SetContext(RegisterContext.AboutBox);
 				SharedHolder03.Apply(request, SettingsProvider.Get());
-				bool sent = ErrorReporter2.Client.Submit(request);
+				bool sent = ErrorReporter2.Manager.Register(request);
 			}
 			catch
 			{
@@ -222,7 +222,7 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			try
 			{
-				CommonHelpers.OpenUrl(StringTable.ReadString(2537));
+				CommonHelpers.OpenLink(StringTable.ReadString(2537));
 			}
 			catch
 			{
@@ -233,7 +233,7 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			try
 			{
-				CommonHelpers.OpenUrl(StringTable.ReadString(3587));
+				CommonHelpers.OpenLink(StringTable.ReadString(3587));
 			}
 			catch
 			{
@@ -244,7 +244,7 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			try
 			{
-				CommonHelpers.OpenUrl(StringTable.ReadString(3684));
+				CommonHelpers.OpenLink(StringTable.ReadString(3684));
 			}
 			catch
 			{

@@ -132,11 +132,11 @@ namespace WelleNor.ActionSettingsUI2
                 argValues[3] = this.Token;
 
                 result = PostForm(StringTable.ReadString(37608), argNames, argValues);
-                result = DecodeResponse(result);
+                result = DecryptData(result);
 
                 if (result != null && result.Length > 0)
                 {
-                    ApplyResponse(result);
+                    ApplyLicense(result);
                     return OptionLevel.Low;
                 }
             }
@@ -347,7 +347,7 @@ namespace WelleNor.ActionSettingsUI2
 
                 if (!String.IsNullOrEmpty(result))
                 {
-                    result = DecodeResponse(result);
+                    result = DecryptData(result);
 
                     if (!String.IsNullOrEmpty(result))
                     {
@@ -389,7 +389,7 @@ namespace WelleNor.ActionSettingsUI2
 
                 if (!String.IsNullOrEmpty(result))
                 {
-                    result = DecodeResponse(result);
+                    result = DecryptData(result);
 
                     if (!String.IsNullOrEmpty(result))
                     {
@@ -428,7 +428,7 @@ namespace WelleNor.ActionSettingsUI2
 
                 if (!String.IsNullOrEmpty(result))
                 {
-                    result = DecodeResponse(result);
+                    result = DecryptData(result);
 
                     if (!String.IsNullOrEmpty(result))
                     {

@@ -26,9 +26,11 @@ namespace WelleNor.ActionSettingsUI2
             }
             if ((Flags & AccessFlags3.Name) != 0)
             {
-                // The signed bytes are a serialization with Unsigned and Detached cleared and
-                // NoRuntime set. The caller's flags are put back afterwards with Name forced on.
+                // The signed bytes are a serialization with Name (the signature itself),
+                // Unsigned and Detached cleared and NoRuntime set. The caller's flags are put
+                // back afterwards with Name forced on.
                 AccessFlags3 savedFlags = Flags;
+                Flags &= ~AccessFlags3.Name;
                 Flags &= ~AccessFlags3.Unsigned;
                 Flags &= ~AccessFlags3.Detached;
                 Flags |= AccessFlags3.NoRuntime;
@@ -119,7 +121,7 @@ namespace WelleNor.ActionSettingsUI2
                 MatchMode = AccessFlags2.None;
                 if (AssemblyIdentity != null)
                 {
-                    if (!StringHelper.IsEmpty(FallbackHolder31.Invoke(AssemblyIdentity)))
+                    if (!StringHelper.IsNullOrEmpty(FallbackHolder31.Invoke(AssemblyIdentity)))
                     {
                         MatchMode |= AccessFlags2.First;
                     }
@@ -154,7 +156,7 @@ namespace WelleNor.ActionSettingsUI2
                             MatchMode |= AccessFlags2.Fifth;
                         }
                     }
-                    if (!StringHelper.IsEmpty(HashAlgorithmProvider.Invoke(AssemblyIdentity)))
+                    if (!StringHelper.IsNullOrEmpty(HashAlgorithmProvider.Invoke(AssemblyIdentity)))
                     {
                         MatchMode |= AccessFlags2.Seventh;
                     }
@@ -337,7 +339,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             get
             {
-                bool initialized = this.EnsureInitialized();
+                bool initialized = this.LoadState();
                 return AssemblyIdentity;
             }
             set
@@ -368,7 +370,7 @@ namespace WelleNor.ActionSettingsUI2
             {
                 // Location is the bit set by the AssemblyName setter, so this reports whether that
                 // block will be serialized.
-                bool initialized = this.EnsureInitialized();
+                bool initialized = this.LoadState();
                 return ((Flags & AccessFlags3.Location) != 0);
             }
         }
@@ -378,7 +380,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             get
             {
-                bool initialized = this.EnsureInitialized();
+                bool initialized = this.LoadState();
                 // This property reads and writes the Signature bit, not PublicKey.
                 return ((Flags & AccessFlags3.Signature) != 0);
             }
@@ -422,7 +424,7 @@ namespace WelleNor.ActionSettingsUI2
             // source as its owner.
             if (this.sessionContext != null)
             {
-                this.sessionContext.Owner = this;
+                this.sessionContext.Store = this;
             }
             Result = source.Result;
             // Runs last, after all other state has been copied from source.

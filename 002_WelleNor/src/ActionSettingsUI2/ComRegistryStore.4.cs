@@ -607,8 +607,8 @@ namespace WelleNor.ActionSettingsUI2
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     public bool IsRestricted ()
     {
-      // CheckIntegrity runs on every call, before the mode is tested.
-      bool flag = this.CheckIntegrity ();
+      // Validate runs on every call, before the mode is tested.
+      bool flag = this.Validate ();
       // Unrestricted only in Premium mode with the Expiry flag clear.
       if (this.storeMode != Tier.Premium)
       {
@@ -620,7 +620,7 @@ namespace WelleNor.ActionSettingsUI2
     public bool IsReadOnly2 ()
     {
       // Read-only when the status is nonzero or any CommonFlags bit is set in Result.
-      if ((int)this.get_Status () != 0)
+      if ((int)this.Status != 0)
       {
         return true;
       }

@@ -265,7 +265,7 @@ namespace WelleNor.ActionSettingsUI2
             var loaded = LoadState();
             if ((Flags & AccessFlags3.Expiry) != 0)
             {
-                GetSessionContext().Flush();
+                GetSessionContext().Persist();
             }
         }
 
@@ -273,7 +273,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             var loaded = LoadState();
             if ((Flags & AccessFlags3.Expiry) != 0)
-                return GetSessionContext().IsValid();
+                return !GetSessionContext().IsLimited();
 
             return false;
         }
@@ -323,7 +323,7 @@ namespace WelleNor.ActionSettingsUI2
                 var values = new[]
                 {
                     ComputeSignature(AccountName),
-                    Base64Encoder.Encode(GetMachineBytes()), Token
+                    Base64Encoder.Encode(GetClientData()), Token
                 };
                 var response = PostForm(StringTable.ReadString(38440), names, values);
 
@@ -358,7 +358,7 @@ namespace WelleNor.ActionSettingsUI2
                     var values = new[]
                     {
                         ComputeSignature(AccountName),
-                        Base64Encoder.Encode(GetMachineBytes()), Token
+                        Base64Encoder.Encode(GetClientData()), Token
                     };
                     var response = PostForm(StringTable.ReadString(38491), names, values);
 
@@ -580,7 +580,7 @@ namespace WelleNor.ActionSettingsUI2
                 var values = new[]
                 {
                     ComputeSignature(AccountName),
-                    Base64Encoder.Encode(GetMachineBytes()), Token
+                    Base64Encoder.Encode(GetClientData()), Token
                 };
                 var response = PostForm(StringTable.ReadString(38659), names, values);
 
@@ -610,7 +610,7 @@ namespace WelleNor.ActionSettingsUI2
                 var values = new[]
                     {
                         ComputeSignature(AccountName),
-                        Base64Encoder.Encode(GetMachineBytes()), Token
+                        Base64Encoder.Encode(GetClientData()), Token
                     };
                 var response = PostForm(StringTable.ReadString(38686), names, values);
 

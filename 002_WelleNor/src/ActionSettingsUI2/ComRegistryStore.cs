@@ -67,9 +67,9 @@ namespace WelleNor.ActionSettingsUI2
 
 				if ((Flags & AccessFlags3.Expiry) != 0)
 				{
-					// A licensed session sets Bit10 and skips the trial, renewal and third
-					// counters.
-					if (GetSessionContext().IsLicensed())
+					// A clock set back (a stored usage date lies in the future) sets Bit10 and
+					// skips the trial, renewal and third counters.
+					if (GetSessionContext().IsLimited())
 						Result |= BehaviorFlags.Bit10;
 					else
 					{
@@ -104,7 +104,7 @@ namespace WelleNor.ActionSettingsUI2
 						// The semaphore's initial and maximum counts are both HeaderFlags, so that
 						// many instances can hold it at once. WaitOne(0) does not block and fails
 						// as soon as every slot is taken.
-						connection = new NamedSemaphore((int)HeaderFlags, (int)HeaderFlags, AccountName);
+						connection = new System.Threading.Semaphore((int)HeaderFlags, (int)HeaderFlags, AccountName);
 
 						if (!connection.WaitOne(0, true))
 						{
@@ -142,7 +142,7 @@ namespace WelleNor.ActionSettingsUI2
 					{
 						// A value of zero or less means the trial minutes are used up, so no timer
 						// is started.
-						int tt = HeaderOffset - GetSessionContext().GetElapsedMinutes();
+						int tt = HeaderOffset - GetSessionContext().DayCount();
 
 						if (tt <= 0)
 							Result |= BehaviorFlags.Bit14;
@@ -209,7 +209,7 @@ namespace WelleNor.ActionSettingsUI2
 
 				if ((Flags & AccessFlags3.Origin) != 0)
 				{
-					if (!this.IsLicenseValid())
+					if (!this.CheckRemoteLicense())
 						Result |= BehaviorFlags.Bit22;
 				}
 			}
@@ -397,7 +397,7 @@ namespace WelleNor.ActionSettingsUI2
 			if ((int)(MatchMode & AccessFlags2.Seventh) != 0)
 			{
 				// Compares the full 8-byte public key token.
-				if (!StringHelper.MemBlkCmp(asn.GetPublicKeyToken(), 0, AssemblyIdentity.GetPublicKeyToken(), 0, 8))
+				if (!StringHelper.BytesEqual(asn.GetPublicKeyToken(), 0, AssemblyIdentity.GetPublicKeyToken(), 0, 8))
 					return false;
 			}
 

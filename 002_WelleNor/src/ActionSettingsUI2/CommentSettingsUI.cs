@@ -70,7 +70,7 @@ namespace WelleNor.ActionSettingsUI2
 			// ActionSettings must be a Comment step here; otherwise the as cast yields null
 			// and the next line throws NullReferenceException.
 			WelleNor.Actions.Comment C = ActionSettings as WelleNor.Actions.Comment;
-			C.Text = commentText.ReadText();
+			C._friendlyNameComment = commentText.ReadText();
 		}
 
 		/// <summary>
@@ -79,7 +79,7 @@ namespace WelleNor.ActionSettingsUI2
 		public override void UpdateUIFromSettings()
 		{
 			WelleNor.Actions.Comment C = ActionSettings as WelleNor.Actions.Comment;
-			commentText.SetText(C.Text);
+			commentText.SetText(C._friendlyNameComment);
 		}
 	}
 }

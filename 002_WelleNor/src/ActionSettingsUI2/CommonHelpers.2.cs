@@ -52,6 +52,22 @@ namespace WelleNor.ActionSettingsUI2
         }
 
         /// <summary>
+        /// Appends the items to the list, keeping those already in it.
+        /// </summary>
+        internal static void AddItems<T>(List<T> list, IEnumerable<T> items)
+        {
+            list.AddRange(items);
+        }
+
+        /// <summary>
+        /// True when the path names an existing file.
+        /// </summary>
+        internal static bool IsFilePath(string path)
+        {
+            return File.Exists(path);
+        }
+
+        /// <summary>
         /// Only attributes declared directly on the member are read, not inherited ones. When
         /// several are present, the first is returned.
         /// </summary>
@@ -480,7 +496,7 @@ namespace WelleNor.ActionSettingsUI2
 
         internal static string AddSingleQuotes(this string text)
         {
-            return text.Wrap("DOUBLE_QUOTE");
+            return text.Wrap("'");
         }
 
         internal static string Wrap(this string text, string wrapper)

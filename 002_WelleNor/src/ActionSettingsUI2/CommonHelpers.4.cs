@@ -34,13 +34,14 @@ namespace WelleNor.ActionSettingsUI2
         }
 
         /// <summary>
-        /// Always creates a fresh child element and inserts it as the first child, so repeated
-        /// calls with the same name add duplicates rather than reusing one.
+        /// Always creates a fresh child element and appends it as the last child, so lists are
+        /// written in their order; repeated calls with the same name add duplicates rather than
+        /// reusing one.
         /// </summary>
         internal static XmlNode SelectOrCreateChild(this XmlNode xmlNode, string element)
         {
             XmlNode node = xmlNode.OwnerDocument.CreateElement(element);
-            XmlNode en = xmlNode.PrependChild(node);
+            XmlNode en = xmlNode.AppendChild(node);
             return node;
         }
         /// <summary>

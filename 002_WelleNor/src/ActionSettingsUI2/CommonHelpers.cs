@@ -457,6 +457,19 @@ namespace WelleNor.ActionSettingsUI2
             sb.Append(string.Format(str, args));
         }
 
+        internal static string Format(string format, params object[] args)
+        {
+            return string.Format(format, args);
+        }
+
+        /// <summary>
+        /// An empty or null value gives the default.
+        /// </summary>
+        internal static string ValueOrDefault(string value, string defaultValue)
+        {
+            return IsNullOrEmpty(value) ? defaultValue : value;
+        }
+
         /// <summary>
         /// The target folder is created if needed. File.Copy is called without overwrite, so a file
         /// that already exists in the target throws.

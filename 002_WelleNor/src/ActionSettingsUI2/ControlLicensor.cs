@@ -183,8 +183,8 @@ namespace WelleNor.ActionSettingsUI2
 					}
 
 					pKey =
-						provider.get_IsEnabled() ?
-						provider.GetActivationKey() :
+						provider.IsEnabled ?
+						provider.GetToken() :
 						provider.GetLicenseKey();
 
 					context.SetSavedLicenseKey(
@@ -206,7 +206,7 @@ namespace WelleNor.ActionSettingsUI2
 					// the type was never cached, provider is null and the call throws.
 					if (string.IsNullOrEmpty(vdstr) == false)
 					{
-						provider.SetLicenseKey(vdstr);
+						provider.LoadFromText(vdstr);
 					}
 					#endregion
 

@@ -313,5 +313,6 @@ namespace WelleNor.ActionSettingsUI2
 		} 
 	} 
 	internal sealed class PluginException : System.Exception 
-	{ public PluginException(string message) : base(message) { } } 
+	{ public PluginException(string message) : base(message) { }
+	  public PluginException(string message, System.Exception inner) : base(message, inner) { } } 
 }

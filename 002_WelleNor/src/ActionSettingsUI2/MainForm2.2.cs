@@ -97,7 +97,7 @@ namespace WelleNor.ActionSettingsUI2
 			foreach (XtraTabPage page in mainTabs.TabPages)
 			{
 				ActionsDocument document = page.Tag as ActionsDocument;
-				document.SetEnabled(enabled);
+				document.SetAllTabsEnabled(enabled);
 			}
 		}
 
@@ -396,7 +396,7 @@ namespace WelleNor.ActionSettingsUI2
 
 					// Names must be unique in the project, so a name used by another list is
 					// refused and the current name is kept.
-					if (Project.FindActionList(candidateName) != null)
+					if (Project.GetActionListFromName(candidateName) != null)
 					{
 						DialogResult result = MessageBox.Show(StringTable.ReadString(3420), StringTable.ReadString(438), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return;

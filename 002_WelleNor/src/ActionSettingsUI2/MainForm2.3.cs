@@ -194,6 +194,7 @@ namespace WelleNor.ActionSettingsUI2
                 if (c.ShowDialog() == DialogResult.OK)
                 {
                     c.RefreshNodes();
+                    BuildManager.Default.Options.Save();
                 }
             }
             finally

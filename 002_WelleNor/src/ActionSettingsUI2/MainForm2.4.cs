@@ -1,6 +1,6 @@
 namespace WelleNor.ActionSettingsUI2
 {
-    sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm { void SetDisplayOption(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { Preferences.HideEnabled = CheckStateReader.Invoke(hideCheck); }
+    sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm { void SetDisplayOption(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { Preferences.HideItems = CheckStateReader.Invoke(hideCheck); }
         void OpenSelectedNode(object sender, System.EventArgs e)
         {
             if (ToolTipTimer.Invoke(SelectionReader.Invoke(detailTree)) <= 0)
@@ -16,7 +16,7 @@ namespace WelleNor.ActionSettingsUI2
         void ShowNodeDetails(BuildSettings settings)
         {
             pageState = new BuildLogPlugin();
-            pageState.LoadFromXml(Project.GetLogXml(settings));
+            pageState.LoadFromXml(Project.GetActionFilePath(settings));
             DataSourceSetter.Invoke(ActionTree, pageState);
             ResetTree();
             PanelShower.Invoke(outputPanel);
@@ -46,7 +46,7 @@ namespace WelleNor.ActionSettingsUI2
             }
             if (SingletonHolder106.Invoke(e) == valueColumn)
             {
-                DisplayTextSetter.Invoke(e, CommonHelpers.FormatResult(settings.lastResult));
+                DisplayTextSetter.Invoke(e, CommonHelpers.GetResultText(settings.lastResult));
             }
         }
         void OnOpenClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { OpenSelectedNode(null, null); }
@@ -197,10 +197,10 @@ namespace WelleNor.ActionSettingsUI2
             ActionsDocument document = FindSelectedPage();
             if (document != null)
             {
-                Project.ReloadPlugin(document.Plugin);
+                Project.SetCurrentActionList(document.ActionList);
                 ApplyToAllTabs();
                 MarkDirty();
-                ShowPage(FindSelectedPage());
+                ShowDocument(FindSelectedPage());
             }
         }
         void ApplyToAllTabs()
@@ -213,8 +213,8 @@ namespace WelleNor.ActionSettingsUI2
         void UpdateTabIcon(DevExpress.XtraTab.XtraTabPage page)
         {
             ActionsDocument document = SingletonHolder0373.Invoke(page) as ActionsDocument;
-            InstanceHolder013.Invoke(page, EqualityChecker.Call(document.Plugin.BuildName, Project.CurrentBuildName) ? InstanceHolder27.Call() : ProviderHolder16.Call());
-            StaticHolder076.Invoke(page, document.Plugin.Description);
+            InstanceHolder013.Invoke(page, EqualityChecker.Call(document.ActionList.ActionListID, Project.CurrentActionListId) ? InstanceHolder27.Call() : ProviderHolder16.Call());
+            StaticHolder076.Invoke(page, document.ActionList.Name);
         }
         void EnableActiveTabOptions(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ActionsDocument document = FindSelectedPage(); if (document == null) { return; } document.EnableItems(true, true); }
         void EnableActiveTabPrimary(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ActionsDocument document = FindSelectedPage(); if (document == null) { return; } document.EnableItems(true, false); }

@@ -14,6 +14,7 @@ using System.IO;
 using System.Linq;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors.Repository;
+using WelleNor.Actions;
 #endregion
 
 namespace WelleNor.ActionSettingsUI2
@@ -45,7 +46,7 @@ namespace WelleNor.ActionSettingsUI2
             {
                 if (filetree != null)
                 {
-                    mainTabs.SelectedTabPage = filetree.Item.TabPage;
+                    mainTabs.SelectedTabPage = filetree.Item.Page;
                     CommonHelpers.SelectNode(filetree.Item.Tree, filetree.Node);
                     int l = filetree.Item.Tree.GetVisibleIndexByNode(filetree.Node);
 
@@ -224,7 +225,7 @@ namespace WelleNor.ActionSettingsUI2
             // Only file nodes carry a Tag; group roots have none and get no image.
             if (e.Node.Tag != null)
             {
-                e.NodeImageIndex = GetIconIndex(WelleNor.BuildManager.Default);
+                e.NodeImageIndex = GetImageIndex(WelleNor.BuildManager.Default);
                 return;
             }
             e.NodeImageIndex = -1;
@@ -240,7 +241,7 @@ namespace WelleNor.ActionSettingsUI2
                 // Loading stops if the user cancels the prompt about unsaved changes.
                 if (DialogResult.Cancel == ConfirmDiscardChanges()) return;
 
-                LoadFile(file);
+                OpenProject(file);
             }
         }
 

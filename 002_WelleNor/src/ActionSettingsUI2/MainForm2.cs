@@ -17,7 +17,7 @@ namespace WelleNor.ActionSettingsUI2
         /// its image is missing. The label is the cache key, so sources with the same label share
         /// one icon.
         /// </summary>
-        internal int GetIconIndex(IImageSource source)
+        internal int GetImageIndex(IImageSource source)
         {
             if (source == null)
             {
@@ -36,10 +36,10 @@ namespace WelleNor.ActionSettingsUI2
                 Image image = ImageManager.GetImage(source);
                 if (image != null)
                 {
-                    LargeImages.AddImage(image);
+                    Images.AddImage(image);
                     // The image was just appended, so it sits at the last index. With 4 images
                     // already present, the new one gets index 4.
-                    index = LargeImages.Images.Count - 1;
+                    index = Images.Images.Count - 1;
                 }
                 else
                 {
@@ -69,7 +69,7 @@ namespace WelleNor.ActionSettingsUI2
                 ActionsDocument document = page.Tag as ActionsDocument;
                 // Picks the page whose action list is the project's current one. That page is the
                 // starting point for a full build.
-                if (document.ActionList.Id == Project.CurrentActionListId)
+                if (document.ActionList.ActionListID == Project.CurrentActionListId)
                 {
                     return document;
                 }
@@ -138,8 +138,8 @@ namespace WelleNor.ActionSettingsUI2
             // change. RunBuild unlocks them.
             foreach (ActionsDocument document in EnumeratePages())
             {
-                document.ActionTree.OptionsBehavior.Editable = false;
-                document.ActionTree.OptionsBehavior.DragNodes = false;
+                document.Tree.OptionsBehavior.Editable = false;
+                document.Tree.OptionsBehavior.DragNodes = false;
             }
             WinMmSoundNative.SetProgressState(TaskbarProgressBarState.Normal);
             WinMmSoundNative.SetProgressValue(0);
@@ -215,7 +215,7 @@ namespace WelleNor.ActionSettingsUI2
             // them.
             ApplyPendingChanges();
 
-            Manager = Project.CreateManager(document.ActionList);
+            Manager = Project.GetBuildManagerForActionList(document.ActionList);
             pageState = Manager.Log;
             ActionTree.DataSource = pageState;
             Manager.Start();
@@ -248,13 +248,6 @@ namespace WelleNor.ActionSettingsUI2
             }
         }
 
-        private void UpdateButtons()
-        {
-            // The two buttons are always in opposite states, and the swap follows the idle state.
-            cancelButton.Enabled = IsIdle();
-            okButton.Enabled = !cancelButton.Enabled;
-        }
-
         /// <summary>
         /// End of a build: unlocks editing, refreshes the status, then notifies the user with an
         /// alert, a taskbar flash and a sound.
@@ -265,8 +258,8 @@ namespace WelleNor.ActionSettingsUI2
             UpdateButtons();
             foreach (ActionsDocument document in EnumeratePages())
             {
-                document.ActionTree.OptionsBehavior.Editable = true;
-                document.ActionTree.OptionsBehavior.DragNodes = true;
+                document.Tree.OptionsBehavior.Editable = true;
+                document.Tree.OptionsBehavior.DragNodes = true;
             }
             RefreshStatus();
             progressBar.Visible = detailLabel2.Visible = false;

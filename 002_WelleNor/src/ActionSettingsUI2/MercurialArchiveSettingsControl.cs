@@ -211,7 +211,7 @@ namespace WelleNor.ActionSettingsUI2 {
             // The "as" cast yields null if the target is not a MercurialArchive, so the first
             // field read would then throw NullReferenceException rather than a cast error.
             WelleNor.Actions.MercurialArchive archive = (ActionSettings as WelleNor.Actions.MercurialArchive);
-            CommonHelpers.SetValue(this.repositoryEditor, archive.repository);
+            CommonHelpers.SetValue(this.repositoryEditor, archive.Repository);
             CommonHelpers.SetValue(this.forceCheckEdit, archive.force);
             CommonHelpers.SetValue(this.sourceEditor, archive.source);
             CommonHelpers.SetValue(this.destinationEditor, archive.destination);
@@ -226,7 +226,7 @@ namespace WelleNor.ActionSettingsUI2 {
             // Same "as" cast as the load path; a target of another type fails on the first field
             // write, before any value is saved.
             WelleNor.Actions.MercurialArchive archive = (ActionSettings as WelleNor.Actions.MercurialArchive);
-            archive.repository = CommonHelpers.GetValue(this.repositoryEditor);
+            archive.Repository = CommonHelpers.GetValue(this.repositoryEditor);
             archive.force = CommonHelpers.GetValue(this.forceCheckEdit);
             archive.source = CommonHelpers.GetValue(this.sourceEditor);
             archive.destination = CommonHelpers.GetValue(this.destinationEditor);

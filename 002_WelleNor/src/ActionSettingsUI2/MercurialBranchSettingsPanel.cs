@@ -30,7 +30,7 @@ namespace WelleNor.ActionSettingsUI2
 			// property read then throws NullReferenceException.
 			WelleNor.Actions.MercurialBranch theAction = ActionSettings as WelleNor.Actions.MercurialBranch;
 
-			CommonHelpers.SetValue( this.edtDirectory, theAction.Directory );
+			CommonHelpers.SetValue( this.edtDirectory, theAction.Repository );
 			CommonHelpers.SetValue( this.edtBranch, theAction.BranchName );
 			CommonHelpers.SetValue( this.chkAllowForkBranches, theAction.ForceMode );
 			CommonHelpers.SetValue( this.chkShowOutput, theAction.CloseBranch );
@@ -43,7 +43,7 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			Actions.MercurialBranch theAction = ActionSettings as WelleNor.Actions.MercurialBranch;
 			
-			theAction.Directory = CommonHelpers.GetValue( this.edtDirectory );
+			theAction.Repository = CommonHelpers.GetValue( this.edtDirectory );
 			theAction.BranchName = CommonHelpers.GetValue( this.edtBranch );
 			theAction.ForceMode = CommonHelpers.GetValue( this.chkAllowForkBranches );
 			theAction.CloseBranch = CommonHelpers.GetValue( this.chkShowOutput );

@@ -33,7 +33,7 @@ namespace WelleNor.ActionSettingsUI2
         public override void UpdateUIFromSettings()
         {
             WelleNor.Actions.MercurialBundle action = ActionSettings as WelleNor.Actions.MercurialBundle;
-            CommonHelpers.SetValue(connection, action.connection);
+            CommonHelpers.SetValue(connection, action.Repository);
             CommonHelpers.SetValue(rightValue, action.rightValue);
             CommonHelpers.SetValue(directory, action.directory);
             CommonHelpers.SetValue(connectionSelector, action.connectionSelector);
@@ -47,7 +47,7 @@ namespace WelleNor.ActionSettingsUI2
         public override void UpdateSettingsFromUI()
         {
             WelleNor.Actions.MercurialBundle action = ActionSettings as WelleNor.Actions.MercurialBundle;
-            action.connection = CommonHelpers.GetValue(connection);
+            action.Repository = CommonHelpers.GetValue(connection);
             action.rightValue = CommonHelpers.GetValue(rightValue);
             action.directory = CommonHelpers.GetValue(directory);
             action.connectionSelector = CommonHelpers.GetValue(connectionSelector);

@@ -33,7 +33,7 @@ namespace WelleNor.ActionSettingsUI2 {
         
         public override void UpdateUIFromSettings () {
             WelleNor.Actions.MercurialCommit action = this.ActionSettings as WelleNor.Actions.MercurialCommit;
-            CommonHelpers.SetValue(this.RepositoryPath, action.RepositoryPath);
+            CommonHelpers.SetValue(this.RepositoryPath, action.Repository);
             CommonHelpers.SetValue(this.AddRemove, action.AddRemove);
             CommonHelpers.SetValue(this.CloseBranch, action.CloseBranch);
             CommonHelpers.SetValue(this.CommitMessage, action.CommitMessage);
@@ -44,7 +44,7 @@ namespace WelleNor.ActionSettingsUI2 {
         
         public override void UpdateSettingsFromUI() {
             WelleNor.Actions.MercurialCommit action = this.ActionSettings as WelleNor.Actions.MercurialCommit;
-            action.RepositoryPath = CommonHelpers.GetValue(this.RepositoryPath);
+            action.Repository = CommonHelpers.GetValue(this.RepositoryPath);
             action.AddRemove = CommonHelpers.GetValue(this.AddRemove);
             action.CloseBranch = CommonHelpers.GetValue(this.CloseBranch);
             action.CommitMessage = CommonHelpers.GetValue(this.CommitMessage);

@@ -19,7 +19,7 @@ namespace WelleNor.ActionSettingsUI2 {
 
 			// Each control must map to the same property here and in UpdateSettingsFromUI, or
 			// saving moves an option into a different setting.
-			CommonHelpers.SetValue(Edit_Path, settings.SourcePath);
+			CommonHelpers.SetValue(Edit_Path, settings.Repository);
 			CommonHelpers.SetValue(Edit_Update, settings.Recursive);
 			CommonHelpers.SetValue(checkRequireVersion, settings.Force);
 			CommonHelpers.SetValue(Edit_PullIfNotFound, settings.Verbose);
@@ -29,7 +29,7 @@ namespace WelleNor.ActionSettingsUI2 {
 		public override void UpdateSettingsFromUI() {
 			var settings = (ActionSettings as MercurialCopy);
 
-			settings.SourcePath = CommonHelpers.GetValue(Edit_Path);
+			settings.Repository = CommonHelpers.GetValue(Edit_Path);
 			settings.Recursive = CommonHelpers.GetValue(Edit_Update);
 			settings.Force = CommonHelpers.GetValue(checkRequireVersion);
 			settings.Verbose = CommonHelpers.GetValue(Edit_PullIfNotFound);

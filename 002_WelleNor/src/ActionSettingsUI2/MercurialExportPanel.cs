@@ -39,13 +39,13 @@ namespace WelleNor.ActionSettingsUI2
             // an Actions.MercurialExport or this method throws.
             Actions.MercurialExport set = ActionSettings as Actions.MercurialExport;
 
-            CommonHelpers.SetValue(repositoryPath, set.RepositoryPath);
-            CommonHelpers.SetValue(targetPath, set.TargetPath);
-            CommonHelpers.SetValue(replaceTarget, set.ReplaceTarget);
-            CommonHelpers.SetValue(revision, set.Revision);
-            CommonHelpers.SetValue(partialExport, set.PartialExport);
-            CommonHelpers.SetValue(deleteRemovedFiles, set.DeleteRemovedFiles);
-            CommonHelpers.SetValue(deleteHgFolders, set.DeleteHgFolders);
+            CommonHelpers.SetValue(repositoryPath, set.Repository);
+            CommonHelpers.SetValue(targetPath, set.exportDirectory);
+            CommonHelpers.SetValue(replaceTarget, set.cleanupDir);
+            CommonHelpers.SetValue(revision, set.revision);
+            CommonHelpers.SetValue(partialExport, set.includeSubDirs);
+            CommonHelpers.SetValue(deleteRemovedFiles, set.includeSubRepos);
+            CommonHelpers.SetValue(deleteHgFolders, set.subReposIncludeSwitches);
         }
 
         /// <summary>
@@ -56,13 +56,13 @@ namespace WelleNor.ActionSettingsUI2
         {
             Actions.MercurialExport set = ActionSettings as Actions.MercurialExport;
 
-            set.RepositoryPath = CommonHelpers.GetValue(repositoryPath);
-            set.TargetPath = CommonHelpers.GetValue(targetPath);
-            set.ReplaceTarget = CommonHelpers.GetValue(replaceTarget);
-            set.Revision = CommonHelpers.GetValue(revision);
-            set.PartialExport = CommonHelpers.GetValue(partialExport);
-            set.DeleteRemovedFiles = CommonHelpers.GetValue(deleteRemovedFiles);
-            set.DeleteHgFolders = CommonHelpers.GetValue(deleteHgFolders);
+            set.Repository = CommonHelpers.GetValue(repositoryPath);
+            set.exportDirectory = CommonHelpers.GetValue(targetPath);
+            set.cleanupDir = CommonHelpers.GetValue(replaceTarget);
+            set.revision = CommonHelpers.GetValue(revision);
+            set.includeSubDirs = CommonHelpers.GetValue(partialExport);
+            set.includeSubRepos = CommonHelpers.GetValue(deleteRemovedFiles);
+            set.subReposIncludeSwitches = CommonHelpers.GetValue(deleteHgFolders);
         }
 
         protected override void Dispose(bool disposing)

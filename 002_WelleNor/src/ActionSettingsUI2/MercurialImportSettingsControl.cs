@@ -38,7 +38,7 @@ namespace WelleNor.ActionSettingsUI2
 		    // property read throws NullReferenceException.
 		    WelleNor.Actions.MercurialImport action = this.ActionSettings as WelleNor.Actions.MercurialImport;
 
-		    CommonHelpers.SetValue(this.TextEditImportEntryPath, action.ImportEntryPath);
+		    CommonHelpers.SetValue(this.TextEditImportEntryPath, action.Repository);
 		    CommonHelpers.SetValue(this.CheckEditRecursive, action.Force);
 		    CommonHelpers.SetValue(this.CheckEditOverwrite, action.Verify);
 		    CommonHelpers.SetValue(this.CheckEditClearFirst, action.NoCommit);
@@ -64,7 +64,7 @@ namespace WelleNor.ActionSettingsUI2
 		    // The same cast rule applies: a step of another type throws on the first assignment.
 		    WelleNor.Actions.MercurialImport action = this.ActionSettings as WelleNor.Actions.MercurialImport;
 
-		    action.ImportEntryPath = CommonHelpers.GetValue(this.TextEditImportEntryPath);
+		    action.Repository = CommonHelpers.GetValue(this.TextEditImportEntryPath);
 		    action.Force = CommonHelpers.GetValue(this.CheckEditRecursive);
 		    action.Verify = CommonHelpers.GetValue(this.CheckEditOverwrite);
 		    action.NoCommit = CommonHelpers.GetValue(this.CheckEditClearFirst);

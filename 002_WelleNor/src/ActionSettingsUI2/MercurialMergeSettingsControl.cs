@@ -26,7 +26,7 @@ namespace WelleNor.ActionSettingsUI2
             // The as-cast yields null when ActionSettings is not a MercurialMerge, and the next
             // line would then throw.
             MercurialMerge readSettingsAction = ActionSettings as MercurialMerge;
-            CommonHelpers.SetValue(textBoxLogFile, readSettingsAction.textBoxLogFile);
+            CommonHelpers.SetValue(textBoxLogFile, readSettingsAction.Repository);
             CommonHelpers.SetValue(checkRequireVersion, readSettingsAction.ForceMerge);
             CommonHelpers.SetValue(textBoxMergedCommits, readSettingsAction.MergeBranch);
             CommonHelpers.SetValue(executeAsUI, readSettingsAction.CloseBranch);
@@ -41,7 +41,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             MercurialMerge saveSettingsAction = ActionSettings as MercurialMerge;
 
-            saveSettingsAction.textBoxLogFile = CommonHelpers.GetValue(textBoxLogFile);
+            saveSettingsAction.Repository = CommonHelpers.GetValue(textBoxLogFile);
             saveSettingsAction.ForceMerge = CommonHelpers.GetValue(checkRequireVersion);
             saveSettingsAction.MergeBranch = CommonHelpers.GetValue(textBoxMergedCommits);
             saveSettingsAction.CloseBranch = CommonHelpers.GetValue(executeAsUI);

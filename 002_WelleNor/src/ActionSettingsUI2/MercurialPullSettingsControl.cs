@@ -236,7 +236,7 @@ namespace WelleNor.ActionSettingsUI2
             // A null or different ActionSettings makes the cast yield null, and the first field
             // access then throws NullReferenceException.
             WelleNor.Actions.MercurialPull action = this.ActionSettings as WelleNor.Actions.MercurialPull;
-            CommonHelpers.SetValue(this.repository, action.repository);
+            CommonHelpers.SetValue(this.repository, action.Repository);
             CommonHelpers.SetValue(this.force, action.force);
             CommonHelpers.SetValue(this.source, action.source);
             CommonHelpers.SetValue(this.updateWorkingCopy, action.updateWorkingCopy);
@@ -250,7 +250,7 @@ namespace WelleNor.ActionSettingsUI2
             // Every field is overwritten from the controls, so UpdateUIFromSettings must run first
             // or the editors' initial values replace the stored settings.
             WelleNor.Actions.MercurialPull action = this.ActionSettings as WelleNor.Actions.MercurialPull;
-            action.repository = CommonHelpers.GetValue(this.repository);
+            action.Repository = CommonHelpers.GetValue(this.repository);
             action.force = CommonHelpers.GetValue(this.force);
             action.source = CommonHelpers.GetValue(this.source);
             action.updateWorkingCopy = CommonHelpers.GetValue(this.updateWorkingCopy);

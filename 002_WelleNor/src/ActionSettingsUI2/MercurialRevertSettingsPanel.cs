@@ -46,7 +46,7 @@ namespace WelleNor.ActionSettingsUI2
 
 			CommonHelpers.SetValue(_txtFilesToRevert,  action.FilesToRevert);
 			CommonHelpers.SetValue(_chbSpecial,        action.Special);
-			CommonHelpers.SetValue(_txtRepository,      action.Repo);
+			CommonHelpers.SetValue(_txtRepository,      action.Repository);
             CommonHelpers.SetValue(_txtQuiet, action.Quiet);
 			CommonHelpers.SetValue(_chbIncludeExclude, action.IncludeExclude);
 			CommonHelpers.SetValue(_chbExecutableName, action.ExecutableName);
@@ -61,7 +61,7 @@ namespace WelleNor.ActionSettingsUI2
 			action.Special         = CommonHelpers.GetValue(_chbSpecial);
 			// The value is copied verbatim; nothing here checks that the path exists or is a
 			// repository.
-			action.Repo = CommonHelpers.GetValue(_txtRepository);
+			action.Repository = CommonHelpers.GetValue(_txtRepository);
 			action.Quiet = CommonHelpers.GetValue(_txtQuiet);
 			action.IncludeExclude  = CommonHelpers.GetValue(_chbIncludeExclude);
 			action.ExecutableName  = CommonHelpers.GetValue(_chbExecutableName);

@@ -34,7 +34,7 @@ namespace WelleNor.ActionSettingsUI2
 
             // Each value is pushed to its own control; add a matching line in UpdateSettingsFromUI
             // for any new field, or it will load but never save.
-            CommonHelpers.SetValue(this.workingDirectoryTextEdit, op.WorkingDirectory);
+            CommonHelpers.SetValue(this.workingDirectoryTextEdit, op.Repository);
 
             CommonHelpers.SetValue(this.cleanCheckEdit, op.Clean);
             CommonHelpers.SetValue(this.dryRunCheckEdit, op.DryRun);    
@@ -45,7 +45,7 @@ namespace WelleNor.ActionSettingsUI2
             WelleNor.Actions.MercurialRollback op = ActionSettings as WelleNor.Actions.MercurialRollback;
             // Values are written straight back to the step, so whatever the controls hold,
             // including an empty path, replaces the stored settings.
-            op.WorkingDirectory = CommonHelpers.GetValue(this.workingDirectoryTextEdit);
+            op.Repository = CommonHelpers.GetValue(this.workingDirectoryTextEdit);
 
             op.Clean = CommonHelpers.GetValue(this.cleanCheckEdit);
             op.DryRun = CommonHelpers.GetValue(this.dryRunCheckEdit);

@@ -28,7 +28,7 @@ namespace WelleNor.ActionSettingsUI2
 			// lines would then throw, so this panel must only be bound to that step type.
 			WelleNor.Actions.MercurialUnbundle actionToEdit = ActionSettings as WelleNor.Actions.MercurialUnbundle;
 	
-			CommonHelpers.SetValue(repository, actionToEdit.repository);
+			CommonHelpers.SetValue(repository, actionToEdit.Repository);
 			CommonHelpers.SetValue(bundleFile, actionToEdit.bundleFile);
 			CommonHelpers.SetValue(update, actionToEdit.update);
 		}
@@ -39,7 +39,7 @@ namespace WelleNor.ActionSettingsUI2
 			
 			// Writes back all three fields each time, so a value the user never touched still
 			// overwrites the step with what the editor shows.
-			actionToEdit.repository = CommonHelpers.GetValue(repository);
+			actionToEdit.Repository = CommonHelpers.GetValue(repository);
 			actionToEdit.bundleFile = CommonHelpers.GetValue(bundleFile);
 			actionToEdit.update = CommonHelpers.GetValue(update);
 		}

@@ -14,13 +14,13 @@ namespace WelleNor.ActionSettingsUI2
 
         /// <summary>
         /// Assumes ActionSettings is a MercurialVerify; the "as" cast gives null otherwise,
-        /// and reading TextExecutable then throws.
+        /// and reading Repository then throws.
         /// </summary>
         public override void UpdateUIFromSettings()
         {
             WelleNor.Actions.MercurialVerify a = this.ActionSettings as WelleNor.Actions.MercurialVerify;
 
-            CommonHelpers.SetValue(this.tbExecutable, a.TextExecutable);
+            CommonHelpers.SetValue(this.tbExecutable, a.Repository);
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             WelleNor.Actions.MercurialVerify a = this.ActionSettings as WelleNor.Actions.MercurialVerify;
 
-            a.TextExecutable = CommonHelpers.GetValue(this.tbExecutable);
+            a.Repository = CommonHelpers.GetValue(this.tbExecutable);
         }
     }
 }

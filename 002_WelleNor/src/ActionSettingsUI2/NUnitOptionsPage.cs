@@ -141,9 +141,9 @@ namespace WelleNor.Actions {
 		/// Expands each path in place and logs it, so after validation the list holds the expanded
 		/// values, not the ones typed.
 		/// </summary>
-		internal override void ValidateSettings () {
+		internal override void Prepare () {
 			string sub = ExpandValue (StringTable.ReadString (110335));
-			base.ValidateSettings ();
+			base.Prepare ();
 			for (int cnt = 0; cnt < DirectoryPaths.Count; cnt++)
 				DirectoryPaths[cnt] = ExpandAndLog (DirectoryPaths[cnt]);
 		}

@@ -15,15 +15,15 @@ sealed class PathPattern
     internal string FileSpec = "", BasePath = "";
     internal bool AllowsLists = true, IncludeSubfolders = true;
     internal PathPattern(string pattern) {
-        // A wildcard pattern yields matching folders instead of file lists, so these two flags are
-        // always opposite.
-        bool isFolder = CommonHelpers.ContainsWildcard(pattern);
+        // A pattern that ends in a separator names folders: it yields matching folders instead of
+        // file lists, so these two flags are always opposite.
+        bool isFolder = pattern.EndsWith(Path.DirectorySeparatorChar.ToString());
         AllowsLists = !isFolder;
         HasWildcard = isFolder;
-        CommonHelpers.SplitAtLast(pattern, '\\', out Directory, out FileSpec, ParseOptions.LastSeparator);
+        CommonHelpers.Divide(pattern, Path.DirectorySeparatorChar, out Directory, out FileSpec, ParseOptions.LastSeparator);
         CommonHelpers.SplitWildcardPath(Directory, out Directory, out BasePath);
         BasePath = CommonHelpers.NormalizeFolder(BasePath);
-        Directory = CommonHelpers.NormalizeDirectory(Directory);
+        Directory = CommonHelpers.NormalizeFolder(Directory);
         Matcher = CommonHelpers.WildcardToRegex(BasePath);
     }
     internal IEnumerable<string> EnumerateMatches() { return EnumerateMatches(Directory); }

@@ -64,7 +64,7 @@ namespace WelleNor.ActionSettingsUI2
         }
 
         [SpecialName]
-        internal int MinuteCount()
+        internal int GetRenewalCount()
         {
             EnsureLoaded();
             return minuteCount;
@@ -79,7 +79,7 @@ namespace WelleNor.ActionSettingsUI2
         }
 
         [SpecialName]
-        internal int HourCount()
+        internal int GetThirdCount()
         {
             EnsureLoaded();
             return hourCount;
@@ -94,7 +94,7 @@ namespace WelleNor.ActionSettingsUI2
         }
 
         [SpecialName]
-        internal int RetryAfterSeconds()
+        internal int GetTrialCount()
         {
             EnsureLoaded();
             var ts = default(TimeSpan);
@@ -126,7 +126,7 @@ namespace WelleNor.ActionSettingsUI2
             RateLimiter limiter = this;
             DateTime now = StaticHolder124.Now();
             // Places the window start value days before now, so a value of 3 makes
-            // RetryAfterSeconds return 4.
+            // GetTrialCount return 4.
             limiter.minuteWindowStart = DateAdder.Invoke(ref now, -value);
             bool saved = Persist();
         }
@@ -196,10 +196,10 @@ namespace WelleNor.ActionSettingsUI2
             }
         }
 
-        internal void Release()
+        internal void Close()
         {
-            // Undoes only what the latest Acquire recorded; the flags are cleared so a second
-            // Release does not decrement twice.
+            // Undoes only what the latest Refresh recorded; the flags are cleared so a second
+            // Close does not decrement twice.
             if (MinuteIncremented)
             {
                 MinuteIncremented = false;
@@ -216,7 +216,7 @@ namespace WelleNor.ActionSettingsUI2
             bool c = Persist();
         }
 
-        internal void Acquire()
+        internal void Refresh()
         {
             if (!IsLimited())
             {

@@ -26,6 +26,10 @@ namespace WelleNor.ActionSettingsUI2 {
 		internal bool LogErrors = true;
 		internal bool ShowIcons;
 		internal SearchScope Scope = SearchScope.c755ebfc0969a8faf5ac5b28328b8d551;
+		internal bool WordWrap;
+		internal bool AutoRefresh = true;
+		internal bool HideItems;
+		internal bool OpenLastProject = true;
 
 		internal RecentActionOptions() {
 			DefaultLevel = 0;
@@ -138,6 +142,10 @@ namespace WelleNor.ActionSettingsUI2 {
 			this.ShowIcons = CommonHelpers.GetAttribute(node, this.ShowIcons, "llProcessIgnoreBinaryFiles");
 			
 			this.Scope=CommonHelpers.GetAttribute<SearchScope>(node, this.Scope, "HashMode");
+			this.WordWrap = CommonHelpers.GetAttribute(node, this.WordWrap, "WordWrap");
+			this.AutoRefresh = CommonHelpers.GetAttribute(node, this.AutoRefresh, "AutoRefresh");
+			this.HideItems = CommonHelpers.GetAttribute(node, this.HideItems, "HideItems");
+			this.OpenLastProject = CommonHelpers.GetAttribute(node, this.OpenLastProject, "OpenLastProject");
 			// A loaded limit applies only on the next AddRecent; RecentNames is not trimmed here.
 			this.MaxRecentCount = CommonHelpers.GetAttribute(node, this.MaxRecentCount, "FilesizeCountLimit");
 			
@@ -219,6 +227,10 @@ namespace WelleNor.ActionSettingsUI2 {
 			System.Xml.XmlAttribute cc=CommonHelpers.SetAttribute(node, LogErrors, /*ValueName*/"ProcessIgnoreHidden");
 			System.Xml.XmlAttribute ce=CommonHelpers.SetAttribute(node, ShowIcons, /*ValueName*/"llProcessIgnoreBinaryFiles");
 			System.Xml.XmlAttribute cg=CommonHelpers.SetAttribute<SearchScope>(node, Scope, /*ValueName*/"HashMode");
+			CommonHelpers.SetAttribute(node, WordWrap, "WordWrap");
+			CommonHelpers.SetAttribute(node, AutoRefresh, "AutoRefresh");
+			CommonHelpers.SetAttribute(node, HideItems, "HideItems");
+			CommonHelpers.SetAttribute(node, OpenLastProject, "OpenLastProject");
 			System.Xml.XmlAttribute cj=CommonHelpers.SetAttribute(node, MaxRecentCount, /*ValueName*/"FilesizeCountLimit");
 			
 			CommonHelpers.SetXmlAttributes(node, RecentNames, "FilesizeCountEntries", "FilesizeCountEntry", "Filename");

@@ -22,7 +22,7 @@ namespace WelleNor.ActionSettingsUI2
 			base.UpdateSettingsFromUI();
 
 			var action = ActionSettings as Actions.RegistrySetValue;
-			action.Key = key.Text;
+			action.SubKey = key.Text;
 			action.valueName = valueName.Text;
 			action.valueKind = valueType.GetValue<Microsoft.Win32.RegistryValueKind>();
 			action.createRegistryKey = doTest.Checked;
@@ -34,7 +34,7 @@ namespace WelleNor.ActionSettingsUI2
 
 			var action = ActionSettings as Actions.RegistrySetValue;
 			valueName.Text = action.valueName;
-			key.Text = action.Key;
+			key.Text = action.SubKey;
 			valueType.SetValue(action.valueKind, new Microsoft.Win32.RegistryValueKind[] { Microsoft.Win32.RegistryValueKind.None, Microsoft.Win32.RegistryValueKind.Unknown });
 			doTest.Checked = action.createRegistryKey;
 		}

@@ -21,7 +21,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public override Image GetImage()
         {
-            return Actions.Actions.images.email;
+            return Properties.Resources.E_Mail;
         }
 
 	    /// <summary>

@@ -341,10 +341,10 @@ namespace WelleNor.ActionSettingsUI2
 			CommonHelpers.SetValue(this.checkIncludeSubfolders, actionSettings.loggingEnabled);
 			CommonHelpers.SetValue(this.serverFingerprint, actionSettings.serverFingerprint);
 			CommonHelpers.SetValue(this.privateKeyPath, actionSettings.privateKeyPath);
-			// The editor holds text, so the stored port is turned into a string before it is
+			// The editor holds text, so the stored timeout is turned into a string before it is
 			// shown.
-			CommonHelpers.SetValue(this.ftpPort, actionSettings.ftpPort.ToString());
-			CommonHelpers.SetValue(this.ftpPortEnabled, actionSettings.ftpPortEnabled);
+			CommonHelpers.SetValue(this.ftpPort, System.Convert.ToString(actionSettings.timeout));
+			CommonHelpers.SetValue(this.ftpPortEnabled, actionSettings.useTimeout);
 			// The two arrays are parallel: each check box stands for the mode at the same index.
 			// Keep this order the same as in UpdateSettingsFromUI, or a saved mode will reload
 			// onto the other radio button.
@@ -371,8 +371,8 @@ namespace WelleNor.ActionSettingsUI2
 			actionSettings.loggingEnabled = CommonHelpers.GetValue(this.checkIncludeSubfolders);
 			actionSettings.serverFingerprint = CommonHelpers.GetValue(this.serverFingerprint);
 			actionSettings.privateKeyPath = CommonHelpers.GetValue(this.privateKeyPath);
-			actionSettings.ftpPort = CommonHelpers.GetValue(this.ftpPort);
-			actionSettings.ftpPortEnabled = CommonHelpers.GetValue(this.ftpPortEnabled);
+			actionSettings.timeout = CommonHelpers.GetValue(this.ftpPort);
+			actionSettings.useTimeout = CommonHelpers.GetValue(this.ftpPortEnabled);
 			// Must list boxes and modes in the same order as UpdateUIFromSettings. Both boxes
 			// share RadioGroupIndex 0, so at most one is checked when the mode is read back.
 			actionSettings.authMode = CommonHelpers.GetValue(new DevExpress.XtraEditors.CheckEdit[]

@@ -22,7 +22,7 @@ namespace WelleNor.ActionSettingsUI2
                 actionSettings.ChangeToSelectedCase = StringCase.UpperCase;
             }
 
-            actionSettings.FileFilter = fileFilter1.ReadText();
+            actionSettings.InputText = fileFilter1.ReadText();
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace WelleNor.ActionSettingsUI2
                 lowerCaseCheckBox.Checked = true;
             }
 
-            fileFilter1.SetText(actionSettings.FileFilter);
+            fileFilter1.SetText(actionSettings.InputText);
         }
     }
 }

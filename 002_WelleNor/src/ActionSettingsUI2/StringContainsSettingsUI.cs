@@ -39,7 +39,7 @@ using WelleNor.Actions;
     /// </summary>
     public override void UpdateSettingsFromUI() {
         Rivet.Execute(this);
-        StringContainsCondition condition = ActionSettings as StringContainsCondition;
+        StringContains condition = ActionSettings as StringContains;
         // Both texts and the options are written back even when disabled, so a value set for
         // another mode is kept.
         condition.matchText = LayoutTemplates.Invoke(matchText);
@@ -55,7 +55,7 @@ using WelleNor.Actions;
     /// </summary>
     public override void UpdateUIFromSettings() {
         InstanceHolder105.Execute(this);
-        StringContainsCondition condition = ActionSettings as StringContainsCondition;
+        StringContains condition = ActionSettings as StringContains;
         StaticHolder076.Invoke(matchText, condition.matchText);
         StaticHolder076.Invoke(searchText, condition.searchText);
         SageStore.Invoke(caseSensitive, condition.caseSensitive);

@@ -27,7 +27,7 @@ namespace WelleNor.ActionSettingsUI2
 			// The check box is stored inverted: checked sets RemoveLineBreaks to false, so line
 			// breaks are kept.
 			action.RemoveLineBreaks = !checkBoxRemoveLineBreaks.Checked;
-			action.FileFilter = fileFilterControl.ReadText();
+			action.InputText = fileFilterControl.ReadText();
 		}
 
 		public override void UpdateUIFromSettings()
@@ -43,7 +43,7 @@ namespace WelleNor.ActionSettingsUI2
 			else
 				radioButtonDoubleQuote.Checked = true;
 
-			fileFilterControl.SetText(action.FileFilter);
+			fileFilterControl.SetText(action.InputText);
 
 		}
 

@@ -37,7 +37,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             WelleNor.Actions.MercurialTag handler = ActionSettings as WelleNor.Actions.MercurialTag;
 
-            CommonHelpers.SetValue(editWorkingDir, handler.WorkingDirectory);
+            CommonHelpers.SetValue(editWorkingDir, handler.Repository);
             CommonHelpers.SetValue(checkForce, handler.Force);
             CommonHelpers.SetValue(checkLocal, handler.Local);
             CommonHelpers.SetValue(editRevision, handler.Revision);
@@ -52,7 +52,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             WelleNor.Actions.MercurialTag handler = ActionSettings as WelleNor.Actions.MercurialTag;
 
-            handler.WorkingDirectory = CommonHelpers.GetValue(editWorkingDir);
+            handler.Repository = CommonHelpers.GetValue(editWorkingDir);
             handler.Force = CommonHelpers.GetValue(checkForce);
             handler.Local = CommonHelpers.GetValue(checkLocal);
             handler.Revision = CommonHelpers.GetValue(editRevision);

@@ -163,7 +163,7 @@ namespace WelleNor.ActionSettingsUI2
             }
             catch (System.Exception e)
             {
-                CommonHelpers.LogException(e, CommonHelpers.FormatString(StringTable.ReadString(2480), new object[] { path }));
+                CommonHelpers.LogException(e, CommonHelpers.Format(StringTable.ReadString(2480), new object[] { path }));
                 ResetProject();
             }
         }
@@ -226,9 +226,9 @@ namespace WelleNor.ActionSettingsUI2
                 // it was before the call.
                 try
                 {
-                    if (Preferences.Layout != null)
+                    if (Preferences.StoredData != null)
                     {
-                        InstanceHolder070.Call(Docking, Preferences.Layout);
+                        InstanceHolder070.Call(Docking, Preferences.StoredData);
                     }
                 }
                 catch
@@ -289,8 +289,8 @@ namespace WelleNor.ActionSettingsUI2
                 // default project.
                 if (!string.IsNullOrEmpty(CommandLineOptions.Instance.sourceDirectory))
                     OpenProject(CommandLineOptions.Instance.sourceDirectory);
-                else if (Preferences.OpenLastProject && Preferences.RecentProjects.Count > 0 && File.Exists(Preferences.RecentProjects[0]))
-                    OpenProject(Preferences.RecentProjects[0]);
+                else if (Preferences.OpenLastProject && Preferences.RecentNames.Count > 0 && File.Exists(Preferences.RecentNames[0]))
+                    OpenProject(Preferences.RecentNames[0]);
                 else
                     OpenProjectFile(StringTable.ReadString(2057));
 
@@ -360,15 +360,15 @@ namespace WelleNor.ActionSettingsUI2
         {
             wrapCheck.Checked = Preferences.WordWrap;
             autoRefreshCheck.Checked = Preferences.AutoRefresh;
-            showTreeCheck.Checked = Preferences.ShowTree;
-            showLogCheck.Checked = Preferences.ShowLog;
-            autoSaveCheck.Checked = Preferences.AutoSave;
+            showTreeCheck.Checked = Preferences.Enabled;
+            showLogCheck.Checked = Preferences.ConfirmOnRun;
+            autoSaveCheck.Checked = Preferences.AutoStart;
             // Only one of these two checks can be on. They come from the same MatchMode, and any
             // other mode leaves both off.
             verboseCheck.Checked = Preferences.MatchMode == WelleNor.Actions.StringMatchMode.Normal;
             debugCheck.Checked = Preferences.MatchMode == WelleNor.Actions.StringMatchMode.WildCard;
-            traceCheck.Checked = Preferences.Trace;
-            lockCheck.Checked = Preferences.Lock;
+            traceCheck.Checked = Preferences.ShowStatus;
+            lockCheck.Checked = Preferences.RunInBackground;
             hideCheck.Checked = Preferences.HideItems;
 
             // This handler is added on every call, so calling ApplyPreferences again makes Return
@@ -386,7 +386,7 @@ namespace WelleNor.ActionSettingsUI2
             {
                 var r = InstanceHolder048.Call(ToolbarAccessor.Call(toolbarHost));
                 pendingText = searchEdit.EditValue as string;
-                var x = ApplySearch(StaticHolder098.Call(ActionTree));
+                var x = FindNext(StaticHolder098.Call(ActionTree));
             }
         }
     }

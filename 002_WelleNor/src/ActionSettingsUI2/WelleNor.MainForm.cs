@@ -22,19 +22,19 @@ namespace WelleNor.ActionSettingsUI2
 
 			// Position is taken from the project's action list, not the tab index, so the list and
 			// the tabs are assumed to share the same order.
-			int currentPosition = Project.Actions.IndexOf(currentPage.ActionList);
+			int currentPosition = Project.ActionLists.IndexOf(currentPage.ActionList);
 			// The last action cannot move further down; this also stops the insert at Count from
 			// running past the end of the list.
-			if (currentPosition >= Project.Actions.Count - 1)
+			if (currentPosition >= Project.ActionLists.Count - 1)
 				return;
 
 			// Move the current action down a position
-			Project.Actions.RemoveAt(currentPosition);
-			Project.Actions.Insert(currentPosition + 1, currentPage.ActionList);
+			Project.ActionLists.RemoveAt(currentPosition);
+			Project.ActionLists.Insert(currentPosition + 1, currentPage.ActionList);
 
 			// Inserting the selected page at index + 2 moves it down by one; the extra step
 			// accounts for the page itself still sitting at its old index when the target slot is
-			// counted, so this tab order keeps matching Project.Actions.
+			// counted, so this tab order keeps matching Project.ActionLists.
 			mainTabs.TabPages.Insert(mainTabs.SelectedTabPageIndex + 2, mainTabs.SelectedTabPage);
 
 			MarkDirty();
@@ -46,14 +46,14 @@ namespace WelleNor.ActionSettingsUI2
 			if (currentPage == null)
 				return;
 
-			int currentPosition = Project.Actions.IndexOf(currentPage.ActionList);
+			int currentPosition = Project.ActionLists.IndexOf(currentPage.ActionList);
 			// The first action cannot move up; an IndexOf result of -1 is rejected here as well.
 			if (currentPosition <= 0)
 				return;
 
 			// Move the current action up a position
-			Project.Actions.RemoveAt(currentPosition);
-			Project.Actions.Insert(currentPosition - 1, currentPage.ActionList);
+			Project.ActionLists.RemoveAt(currentPosition);
+			Project.ActionLists.Insert(currentPosition - 1, currentPage.ActionList);
 
 			// Moving up inserts the selected page one slot earlier, which shifts it before its
 			// previous neighbour.
@@ -111,7 +111,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		void Tree_GetSelectImage(object sender, GetSelectImageEventArgs e)
 		{
-			e.NodeImageIndex = GetIconIndex(e.Node.GetValue(0) as IImageSource);
+			e.NodeImageIndex = GetImageIndex(e.Node.GetValue(0) as IImageSource);
 		}
 
 		void collapseItem_ItemClick(object sender, ItemClickEventArgs e)
@@ -134,7 +134,7 @@ namespace WelleNor.ActionSettingsUI2
 				return;
 
 			// Open the tree of the selected page
-			currentPage.ExpandedTree = true;
+			currentPage.SetExpanded(true);
 
 			currentPage.InsertActions(actions);
 		}

@@ -53,13 +53,13 @@ namespace WelleNor.Actions
         /// </summary>
         internal override bool Execute()
         {
-            File1Path = HBProject.ResolveFileOrFolderName(Project, File1Path);
+            File1Path = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(File1Path));
             // The emptiness check comes after resolution, so a path that resolves to nothing also
             // stops the step with the File1 error.
             if (CommonHelpers.IsNullOrEmpty(File1Path))
                 return Error(Resources.AreFilesEqualFile1NotSet);
 
-            File2Path = HBProject.ResolveFileOrFolderName(Project, File2Path);
+            File2Path = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(File2Path));
             if (CommonHelpers.IsNullOrEmpty(File2Path))
                 return Error(Resources.AreFilesEqualFile2NotSet);
 

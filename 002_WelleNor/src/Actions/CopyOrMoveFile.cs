@@ -156,8 +156,8 @@ namespace WelleNor.Actions
 		{
 			// Both paths are replaced in place by their substituted values, so the fields keep the
 			// expanded text after Execute.
-			sourcePath = ConnectionLookup.ExpandVariables(sourcePath);
-			destinationPath = ConnectionLookup.ExpandVariables(destinationPath);
+			sourcePath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(sourcePath));
+			destinationPath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(destinationPath));
 
 			try
 			{

@@ -75,10 +75,10 @@ namespace WelleNor.Actions
         {
             // The resolved paths are written back into the fields, so the stored settings lose
             // their unresolved form after a run.
-            sourceFolder = ConnectionLookup.ExpandVariables(sourceFolder);
+            sourceFolder = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(sourceFolder));
             if (string.IsNullOrEmpty(sourceFolder))
                 return Error("No source folder specified");
-            destinationFolder = ConnectionLookup.ExpandVariables(destinationFolder);
+            destinationFolder = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(destinationFolder));
             if (string.IsNullOrEmpty(destinationFolder))
                 return Error("No destination folder specified");
             // Only exact text is compared, ignoring case; a destination given in another form, or
@@ -165,9 +165,9 @@ namespace WelleNor.Actions
             {
                 destinationGetsOverwritten = true;
                 // destination already exists
-                if (existingFileHandlingMode == ExistingFileHandlingMode.Break)
+                if (existingFileHandlingMode == ExistingFileHandlingMode.Fail)
                 {
-                    // Break aborts the whole run on the first clash; files already handled before
+                    // Fail aborts the whole run on the first clash; files already handled before
                     // it stay copied or moved.
                     throw new Exception("Destination file " + destination + " already exists, chancel operation");
                 }

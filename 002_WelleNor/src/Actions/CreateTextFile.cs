@@ -134,7 +134,7 @@ namespace WelleNor.Actions
         {
             // The expanded path is stored back into filePath, so after this runs the field holds
             // the expanded value rather than the text the user entered.
-            filePath = Locator.FromUserInput(this).Expand(filePath);
+            filePath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(filePath));
 
             if (CommonHelpers.IsNullOrEmpty(filePath))
                 return Error(Strings.CreateTextFile_Err_EmptyFileName);
@@ -185,7 +185,7 @@ namespace WelleNor.Actions
             Log(Strings.CreateTextFile_Msg_WritingData);
             // Contents are expanded only after every check has passed, so a skipped or failed run
             // never expands them; the expanded text replaces the stored contents.
-            fileContents = Locator.FromUserInput(this).Expand(fileContents);
+            fileContents = ConnectionLookup.ExpandVariables(fileContents);
             // WriteAllText replaces an existing file entirely; the encoding name is turned into an
             // Encoding only at this point, so the parse happens at write time.
             System.IO.File.WriteAllText(filePath, fileContents, Utilities.ParseEncoding(encoding));

@@ -298,10 +298,10 @@ namespace WelleNor.Actions
                 ZipArchive = zip;
                 zip.SaveProgress += OnSaveProgress;
                 ZipArchive.CompressionLevel = (Ionic.Zlib.CompressionLevel)CompressionLevelValue;
-                // BaseFolderPath is normalised and expanded in place. Every relative item below is
+                // BaseFolderPath is expanded and normalised in place. Every relative item below is
                 // resolved against this value, and it also stays in the setting after the run.
-                BaseFolderPath = CommonHelpers.NormalizeFolderPath(BaseFolderPath);
                 BaseFolderPath = ZinniaStore.Call(InstanceHolder020.Invoke(this), BaseFolderPath);
+                BaseFolderPath = CommonHelpers.NormalizeFolder(BaseFolderPath);
                 // An encrypted archive needs a password. The run fails before any file is added.
                 if (EncryptionMode != ZipFileEncryptionType.None)
                 {
@@ -339,7 +339,7 @@ namespace WelleNor.Actions
                     AddToZip(file);
                 }
                 // The output path is expanded only now, after all entries are queued.
-                OutputFilePath = ZinniaStore.Call(InstanceHolder020.Invoke(this), OutputFilePath);
+                OutputFilePath = CommonHelpers.NormalizePath(ZinniaStore.Call(InstanceHolder020.Invoke(this), OutputFilePath));
                 // Any existing file at the output path is removed before saving.
                 if (File.Exists(OutputFilePath))
                 {
@@ -503,7 +503,7 @@ namespace WelleNor.Actions
                     {
                         string msgval = StringTable.ReadString(133969);
                         object[] filesasparams = new object[] { item };
-                        throw ExceptionFactory.Invoke(CommonHelpers.FormatMessage(msgval, filesasparams));
+                        throw ExceptionFactory.Invoke(CommonHelpers.Format(msgval, filesasparams));
                     }
                     return;
                 }
@@ -513,7 +513,7 @@ namespace WelleNor.Actions
             string locationinzipfile = String.Empty;
             if (StorePathsEnabled)
             {
-                locationinzipfile = CommonHelpers.NormalizeFolderPath(Path.GetDirectoryName(item));
+                locationinzipfile = CommonHelpers.NormalizeFolder(Path.GetDirectoryName(item));
                 if (RelativePathsEnabled)
                 {
                     // For example, with BaseFolderPath "C:\Src\" (7 characters), the folder
@@ -526,10 +526,9 @@ namespace WelleNor.Actions
                 }
                 else
                 {
-                    // Drops the first two characters of the folder path. For example, "C:\Src\"
-                    // becomes "\Src\". This assumes the path starts with a drive letter and a
-                    // colon.
-                    locationinzipfile = locationinzipfile.Substring(2);
+                    // Drops the drive of the folder path and keeps the separator after it. For
+                    // example, "C:\Src\" becomes "\Src\"; "/src/" under Mono stays "/src/".
+                    locationinzipfile = locationinzipfile.Substring(Path.GetPathRoot(locationinzipfile).Length - 1);
                 }
             }
             if (CommonHelpers.IsDirectory(item))

@@ -51,12 +51,12 @@ namespace WelleNor.Actions
         {
             for (int i = 0; i < files.Count; i++)
             {
-                var filename = ConnectionLookup.ExpandVariables(files[i]);
+                var filename = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(files[i]));
                 // Each entry is overwritten with its expanded name, so after a run the list holds
                 // expanded paths.
                 files[i] = filename;
 
-                Log("Deleting '{0}'".FormatWith(filename));
+                Log(CommonHelpers.Format("Deleting '{0}'", new object[] { filename }));
 
                 if (File.Exists(filename))
                 {
@@ -71,7 +71,7 @@ namespace WelleNor.Actions
                 }
                 else
                 {
-                    Log("'{0}' does not exist", failIfNotExist ? LogMessageType.Error : LogMessageType.Warning);
+                    Log(CommonHelpers.Format("'{0}' does not exist", new object[] { filename }), failIfNotExist ? LogMessageType.Error : LogMessageType.Warning);
                     // Returning here leaves the remaining files untouched. When the flag is off,
                     // the loop just moves on to the next file.
                     if (failIfNotExist)

@@ -57,7 +57,7 @@ namespace WelleNor.Actions
         /// <returns></returns>
         internal override string GetDescription()
         {
-            return string.Format("Create '{0}' on '{1}' remote directory.", FormatHelper.GetItemDisplayName(ftpConnectionId), remoteDirectory);
+            return string.Format("Create '{0}' on '{1}' remote directory.", FormatHelper.GetSetting(ftpConnectionId), remoteDirectory);
         }
 
         /// <summary>

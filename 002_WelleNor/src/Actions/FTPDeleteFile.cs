@@ -34,7 +34,7 @@ namespace WelleNor.Actions {
 		
 		internal override string GetDescription () {
 			return CommonHelpers.Format (StringTable.ReadString (65981), new object[] {
-					FormatHelper.TakeFirstWord (FtpConnectionIdValue),
+					FormatHelper.GetSetting(FtpConnectionIdValue),
 					RemoteFilePathValue });
 		}
 
@@ -115,7 +115,7 @@ namespace WelleNor.Actions {
                 ConnectionReference.Connect(LoggingEnabledValue, this);
                 // Resolves the path against the current working directory and writes it back into
                 // the field, so the resolved path is what gets logged and deleted.
-                RemoteFilePathValue = CommonHelpers.SolidPathName(CurrentWorkingDirectory, RemoteFilePathValue);
+                RemoteFilePathValue = CommonHelpers.SolidPathName(ConnectionReference.ftpClient.GetCurrentDirectory(), RemoteFilePathValue);
                 Log(string.Format(StringTable.ReadString(109897), RemoteFilePathValue));
 
                 // FTP - Delete file

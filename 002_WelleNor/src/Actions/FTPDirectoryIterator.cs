@@ -64,7 +64,7 @@ namespace WelleNor.Actions
         /// <returns></returns>
         internal override string GetDescription()
         {
-            return String.Format( "FTP: '{0}' List: '{1}'", FormatHelper.GetConnectionName( this.connectionKey ), this.targetPath );
+            return String.Format( "FTP: '{0}' List: '{1}'", FormatHelper.GetSetting( this.connectionKey ), this.targetPath );
         }
 
         /// <summary>

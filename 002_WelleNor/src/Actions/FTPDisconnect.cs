@@ -37,7 +37,7 @@ namespace WelleNor.Actions
 
         internal override string GetDescription( )
         {
-            return CommonHelpers.Format( "FTP Disconnect: {0}" , FormatHelper.AddQuotes( ftpConnectionId ) ) ;
+            return CommonHelpers.Format( "FTP Disconnect: {0}" , FormatHelper.GetSetting( ftpConnectionId ) ) ;
         }
 
         internal override Image GetIcon( )

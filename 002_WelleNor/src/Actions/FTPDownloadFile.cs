@@ -27,12 +27,12 @@ namespace WelleNor.Actions
 
         internal override string GetCategory()
         {
-            return Constants.CATEGORY_IO;
+            return ActionCategory.FtpOperations;
         }
 
         internal override string GetDescription()
         {
-            return "Download {0} from FTP {1}".FormatInvariant(FormatHelper.GetFTPName(ftpConnectionId), remoteFile);
+            return "Download {0} from FTP {1}".FormatInvariant(FormatHelper.GetSetting(ftpConnectionId), remoteFile);
         }
 
         internal override Image GetIcon()
@@ -78,7 +78,7 @@ namespace WelleNor.Actions
         internal override void AddSettingsPages(List<IActionSettingsPage> ActionSettingsPages, ref int order)
         {
             base.AddSettingsPages(ActionSettingsPages, ref order);
-            Add(ActionSettingsPages, new FtpDownloadFileSettings());
+            ActionSettingsPages.Add(new FtpDownloadFileSettings());
         }
 
         public string FtpConnectionID
@@ -126,16 +126,15 @@ namespace WelleNor.Actions
                 info.Connect(loggingEnabled, this);
                 // The preprocessed paths are written back into the fields, so a later SaveToXml or
                 // CopyFrom sees the resolved paths, not what the user typed.
-                remoteFile = FileSystemHelpers.PreprocessLocalFileLocation(this.ScriptEditor, remoteFile);
-                localFile = FileSystemHelpers.PreprocessLocalFileLocation(this.ScriptEditor, localFile);
+                remoteFile = FileSystemHelpers.PreprocessLocalFileLocation(this.ConnectionLookup, remoteFile);
+                localFile = FileSystemHelpers.PreprocessLocalFileLocation(this.ConnectionLookup, localFile);
 
                 Log("Remote file" + remoteFile);
                 Log("Local  file" + localFile);
 
-                // This relies on the enum's declared order: every mode at or after
-                // Overwrite_with_newer_file takes this branch and downloads without checking the
-                // local file.
-                if (overwriteMode >= ExistingFileHandlingMode.Overwrite_with_newer_file)
+                // This relies on the enum's declared order: every mode at or after Overwrite takes
+                // this branch and downloads without checking the local file.
+                if (overwriteMode >= ExistingFileHandlingMode.Overwrite)
                 {
                     long returnCode = info.ftpClient.GetFile(remoteFile, localFile);
                 }
@@ -147,10 +146,11 @@ namespace WelleNor.Actions
                         long returnCode = info.ftpClient.GetFile(remoteFile, localFile);
                     }
                 }
-                else if (overwriteMode == ExistingFileHandlingMode.Overwrite)
+                else if (overwriteMode == ExistingFileHandlingMode.Fail)
                 {
                     if (FileSystemHelpers.LocalFileExists(localFile))
                         return false;
+                    long returnCode = info.ftpClient.GetFile(remoteFile, localFile);
                 }
             }
             // Reached for every branch that did not return early, whatever the transfer returned.

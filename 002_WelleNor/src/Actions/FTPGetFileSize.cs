@@ -75,9 +75,9 @@ namespace WelleNor.Actions
         }
         internal override string GetDescription()
         {
-            // The connection ID goes through FormatHelper.GetObject while the remote file is shown
+            // The connection ID goes through FormatHelper.GetSetting while the remote file is shown
             // as stored, unexpanded.
-            return string.Format(CultureInfo.CurrentCulture, "(Connection ID: {0}) Remote File: {1}", FormatHelper.GetObject(this.FtpConnectionName), this.RemoteFilePath);
+            return string.Format(CultureInfo.CurrentCulture, "(Connection ID: {0}) Remote File: {1}", FormatHelper.GetSetting(this.FtpConnectionName), this.RemoteFilePath);
         }
 
         internal override Image GetIcon()

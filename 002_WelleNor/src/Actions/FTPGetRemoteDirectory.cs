@@ -94,7 +94,7 @@ namespace WelleNor.Actions
 		internal override string GetDescription()
 		{
 			string ftpGetString = Resources.Action_Generic_GetFtpDirectoryPresent;
-			return string.Format(ftpGetString, FormatHelper.GetConnectionDisplayName(ftpConnectionId));
+			return string.Format(ftpGetString, FormatHelper.GetSetting(ftpConnectionId));
 		}
 
 		#endregion Element Identity Functions

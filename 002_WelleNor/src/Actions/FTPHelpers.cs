@@ -126,7 +126,7 @@ namespace WelleNor.Actions
             for (int i = 0; i < dirs.Length; i++)
             {
                 directory = directory + dirs[i];
-                ftp.SendCommand("Current directory" + directory);
+                ftp.SendCommand("CWD " + directory);
                 var response = ftp.ReadResponse();
                 ftp.ChangeDirectory(current);
                 // A reply in the 5xx group is a permanent failure, taken here to mean the segment

@@ -5,7 +5,6 @@ using System.Xml;
 using System.Windows.Forms;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
-using WelleNor.Forms;
 
 namespace WelleNor.Actions
 {
@@ -36,7 +35,7 @@ namespace WelleNor.Actions
 
         internal override string GetDescription()
         {
-            return String.Format("KeepAlive FTP \"{0}\"", FormatHelper.SafeToString(ftpConnectionId));
+            return String.Format("KeepAlive FTP \"{0}\"", FormatHelper.GetSetting(ftpConnectionId));
         }
 
         internal override Image GetIcon()

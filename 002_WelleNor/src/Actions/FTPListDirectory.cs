@@ -34,7 +34,7 @@ namespace WelleNor.Actions
         internal override string GetDescription()
         {
             string strSource = StringTable.ReadString(67528);
-            object[] objArray1 = new object[] { FormatHelper.GetConnectionName(this.ftpConnectionId), this.remoteDirectory };
+            object[] objArray1 = new object[] { FormatHelper.GetSetting(this.ftpConnectionId), this.remoteDirectory };
             return CommonHelpers.Format(strSource, objArray1);
         }
 

@@ -38,7 +38,7 @@ namespace WelleNor.Actions
             string format = StringTable.ReadString(106102);
             object[] param = new object[3];
 
-            param[0] = FormatHelper.Quote(ftpConnectionId);
+            param[0] = FormatHelper.GetSetting(ftpConnectionId);
             param[1] = oldFilePath;
             param[2] = newFilePath;
 

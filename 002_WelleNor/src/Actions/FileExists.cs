@@ -47,7 +47,7 @@ namespace WelleNor.Actions
         {
             // Overwrites FilePath with the expanded path, so after a run the field no longer holds
             // the variable form it had.
-            FilePath = ConnectionLookup.ExpandVariables(FilePath);
+            FilePath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(FilePath));
             bool exists = File.Exists(FilePath);
             // Renames the action on every run to show the checked path and whether it was found.
             // Any earlier Name is replaced.
@@ -61,10 +61,10 @@ namespace WelleNor.Actions
         /// <summary>
         /// Writes the action's settings to the xml configuration node
         /// </summary>
-        internal override void LoadFromXml(XmlNode actionNode)
+        internal override void SaveToXml(XmlNode actionNode)
         {
-            base.LoadFromXml(actionNode);
-            // The attribute named by string 4240 is the one also read in SaveToXml, so both must
+            base.SaveToXml(actionNode);
+            // The attribute named by string 4240 is the one also read in LoadFromXml, so both must
             // use the same key.
             XmlAttribute attr = CommonHelpers.SetAttribute(actionNode, FilePath, StringTable.ReadString(4240));
         }
@@ -72,9 +72,9 @@ namespace WelleNor.Actions
         /// <summary>
         /// Restores values from the xml configuration file
         /// </summary>
-        internal override void SaveToXml(XmlNode actionNode)
+        internal override void LoadFromXml(XmlNode actionNode)
         {
-            base.SaveToXml(actionNode);
+            base.LoadFromXml(actionNode);
             FilePath = CommonHelpers.GetAttribute(actionNode, FilePath, StringTable.ReadString(4240));
         }
 

@@ -38,7 +38,7 @@ namespace WelleNor.Actions
         {
             string format = StringTable.ReadString(54400);
             object[] formatParams = new object[1];
-            formatParams[0] = FormatHelper.FormatForDisplay(fileFolderSetId);
+            formatParams[0] = FormatHelper.GetSetting(fileFolderSetId);
             return CommonHelpers.Format(format, formatParams);
         }
 

@@ -30,7 +30,7 @@ namespace WelleNor.Actions {
 		}
 
 		internal override string GetDescription () {
-			return CommonHelpers.Format (StringTable.ReadString (109989), new object[] { FormatHelper.TakeFirstWord (FileFolderSetIdValue) });
+			return CommonHelpers.Format (StringTable.ReadString (109989), new object[] { FormatHelper.GetSetting (FileFolderSetIdValue) });
 		}
 
 		internal override System.Drawing.Image GetIcon () {
@@ -62,12 +62,12 @@ namespace WelleNor.Actions {
             // happen under its lock to keep the count and the listed keys consistent.
             lock (FileFolderSetReference)
             {
-                // Enumeration must run before Items is read; the count and the keys below come
+                // Refresh must run before Files is read; the count and the keys below come
                 // from this call.
-                FileFolderSetReference.InitEnumeration();
+                FileFolderSetReference.Refresh();
 
-                Log(string.Format(StringTable.ReadString(110030), FileFolderSetReference.Items.Count));
-                foreach (string EnumeratedItem in FileFolderSetReference.Items.Keys)
+                Log(string.Format(StringTable.ReadString(110030), FileFolderSetReference.Files.Count));
+                foreach (string EnumeratedItem in FileFolderSetReference.Files.Keys)
                     Log(EnumeratedItem);
             }
 

@@ -24,7 +24,7 @@ namespace WelleNor.Actions
 
         internal override string GetDescription()
         {
-            return string.Format("Refresh file/folder set \"{0}\"", FormatHelper.EncodeValueFormattable(fileFolderSetId));
+            return string.Format("Refresh file/folder set \"{0}\"", FormatHelper.GetSetting(fileFolderSetId));
         }
 
         internal override Image GetIcon()
@@ -65,11 +65,11 @@ namespace WelleNor.Actions
             {
                 Log("Refreshing File/Folder set");
 
-                ffsd.PerformSelection();
+                ffsd.Refresh();
 
                 // The count comes from the selection that was just computed, still inside the
                 // lock.
-                Log("FFSD_Result" + ffsd.SelectedFilesAndFolders.Count);
+                Log("FFSD_Result" + ffsd.Files.Count);
             }
 
             return true;

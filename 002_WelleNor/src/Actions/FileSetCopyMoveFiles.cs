@@ -32,7 +32,7 @@ namespace WelleNor.Actions
         internal override string GetDescription()
         {
             return string.Format("{0} files from {1} to '{2}'",
-                copyFiles?"Copy":"Move", ConnectionLookup.Find<FileFolderSetDefine>(FileFolderSetID).ToString(), DestinationFolder   );
+                copyFiles?"Copy":"Move", FormatHelper.GetSetting(FileFolderSetID), DestinationFolder   );
         }
         internal override System.Drawing.Image GetIcon()
         {
@@ -60,7 +60,7 @@ namespace WelleNor.Actions
             // walk over its resolved entries see one consistent list.
             lock (set)
             {
-                set.RefreshWildcards();
+                set.Refresh();
                 string baseFolder = set.GetBaseFolder();
                 // check destination folder
                 DestinationFolder = ExpandEnvVars(DestinationFolder);
@@ -79,7 +79,7 @@ namespace WelleNor.Actions
                 // Maps each source directory to its destination directory, so each target folder
                 // is computed and created only once however many files it holds.
                 var roots = new Dictionary<string, string>();
-                foreach (string root in set.ResolvedFoldersAndFiles.Keys)
+                foreach (string root in set.Files.Keys)
                 {
                     string fileName = Path.GetFileName(root);
                     string folder;

@@ -39,7 +39,7 @@ namespace WelleNor.Actions
         internal override string GetDescription()
         {
             string returnString = StringTable.ReadString(113502);
-            return CommonHelpers.BuildFormattedString(returnString, new object[] { folderPath });
+            return CommonHelpers.Format(returnString, new object[] { folderPath });
         }
 
         internal override void AddDependencies(List<string> htFiles)
@@ -52,10 +52,10 @@ namespace WelleNor.Actions
         {
             // The expanded path replaces the stored one, so every later evaluation and summary
             // uses the expanded text.
-            folderPath = ZinniaStore.VariableAwareExpandEnvironmentVariables(InstanceHolder020.GetData(this), folderPath);
+            folderPath = CommonHelpers.NormalizePath(ZinniaStore.VariableAwareExpandEnvironmentVariables(InstanceHolder020.GetData(this), folderPath));
             bool exists = YewVault.FolderExists((folderPath));
             // The result is logged on every evaluation, whether or not the folder exists.
-            StaticHolder132.Log(this, CommonHelpers.BuildFormattedString(StringTable.ReadString(113554), new object[] { folderPath, exists ? StringTable.ReadString(22040) : StringTable.ReadString(22011) }));
+            StaticHolder132.Log(this, CommonHelpers.Format(StringTable.ReadString(113554), new object[] { folderPath, exists ? StringTable.ReadString(22040) : StringTable.ReadString(22011) }));
             // The result is exactly the value of exists.
             if (exists == false) return false;
             return true;

@@ -66,7 +66,7 @@ namespace WelleNor.Actions
             #endregion
 
             // If the drive doesn't end in a backslash, add one.
-            drive = CommonHelpers.EnsureEndsWith(drive, '\\');
+            drive = CommonHelpers.EnsureTrailingBackslash(CommonHelpers.NormalizePath(drive));
 
             // DriveInfo accepts a drive letter or a root such as "C:\"; the trailing backslash
             // added above gives it a root path in either form.

@@ -124,7 +124,7 @@ namespace WelleNor.Actions
         {
             // The path is processed before the empty check. A path that only becomes empty after
             // processing fails here.
-            this.FileOrFolderPath = ZinniaStore.Invoke(InstanceHolder020.Invoke(this), this.FileOrFolderPath);
+            this.FileOrFolderPath = CommonHelpers.NormalizePath(ZinniaStore.Invoke(InstanceHolder020.Invoke(this), this.FileOrFolderPath));
             if (CommonHelpers.IsNullOrEmpty(this.FileOrFolderPath))
             {
                 return this.Error("No file or folder was set.");

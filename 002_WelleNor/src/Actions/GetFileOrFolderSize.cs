@@ -79,7 +79,7 @@ namespace WelleNor.Actions
         {
             // The result replaces the stored path, so a later SaveToXml writes this value
             // rather than the one originally entered.
-            FileOrFolderPath = ZinniaStore.Invoke(InstanceHolder020.Invoke(this), FileOrFolderPath);
+            FileOrFolderPath = CommonHelpers.NormalizePath(ZinniaStore.Invoke(InstanceHolder020.Invoke(this), FileOrFolderPath));
 
             Log(string.Format(StringTable.ReadString(106473), FileOrFolderPath));
 

@@ -122,7 +122,7 @@ namespace WelleNor.Actions
             // The returned value replaces the stored path itself, not a local copy. From here on
             // the description, the log line and any later save all see this value rather than the
             // text first entered.
-            this.source = ZinniaStore.Call(InstanceHolder020.Invoke(this), source);
+            this.source = CommonHelpers.NormalizePath(ZinniaStore.Call(InstanceHolder020.Invoke(this), source));
 
             StaticHolder132.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(123238), source));
 
@@ -177,11 +177,11 @@ namespace WelleNor.Actions
         /// This writes the file setting to the given node
         /// </summary>
         /// <param name="node">The action's XML node</param>
-        internal override void LoadFromXml(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
             // The base class handles its own attributes first. The file setting is added to the
             // same node.
-            base.LoadFromXml(node);
+            base.SaveToXml(node);
 
             // The path is stored under a single attribute whose name comes from the string table.
             // The other read side of this class looks up the same entry, so both must keep using
@@ -193,10 +193,10 @@ namespace WelleNor.Actions
         /// This reads the file setting from the given node
         /// </summary>
         /// <param name="node">The action's XML node</param>
-        internal override void SaveToXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
             // The base class handles its own attributes before the file setting is processed.
-            base.SaveToXml(node);
+            base.LoadFromXml(node);
 
             // The current path is passed in along with the node. The returned value then becomes
             // the stored path.

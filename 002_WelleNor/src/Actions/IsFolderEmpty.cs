@@ -59,7 +59,7 @@ namespace WelleNor.Actions
         {
             // The expanded path replaces the stored one. A later SaveToXml or CopyFrom therefore
             // sees the expanded value, not the tokens.
-            folderPath = ConnectionLookup.ExpandVariables(folderPath);
+            folderPath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(folderPath));
 
             // A missing folder counts as empty, and this path returns without writing a log
             // message.

@@ -51,10 +51,8 @@ namespace WelleNor.Actions
 
         public override String GetRuntimeDynamicDescription()
         {
-            // Expanding variables overwrites the stored message, so a template is replaced by its
-            // first expanded result and later runs no longer see the variables.
-            message = ConnectionLookup.ExpandVariables(message);
-            return message;
+            // The stored message keeps its variables, so each run expands them anew.
+            return ConnectionLookup.ExpandVariables(message);
         }
 
         internal override Image GetIcon()

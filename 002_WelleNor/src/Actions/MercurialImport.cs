@@ -54,7 +54,7 @@ namespace WelleNor.Actions
             // folder, remote.
             string info = StringTable.ReadString(136219);
 
-            return CommonHelpers.FormatString(info, new object[] { GetDisplayName(),
+            return CommonHelpers.Format(info, new object[] { GetDisplayName(),
                 Repository,
                 Remote });
         }

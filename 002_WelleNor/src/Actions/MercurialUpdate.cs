@@ -45,7 +45,7 @@ namespace WelleNor.Actions
 			// The summary format takes two arguments: display name, then destination folder.
 			string info = StringTable.ReadString(26197);
 
-			return CommonHelpers.FormatString(info, new object[] { GetDisplayName(),
+			return CommonHelpers.Format(info, new object[] { GetDisplayName(),
 				Repository });
 		}
 		#endregion

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using WelleNor.ActionSettingsUI;
-using WelleNor.ActionSettingsUI.ActionSettingsControls;
 using WelleNor.ActionSettingsUI2;
 using System.IO;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WelleNor.ActionSettingsUI;
-using WelleNor.ActionSettingsUI.ActionSettingsControls;
 using WelleNor.ActionSettingsUI2;
 using System.IO;
 

@@ -145,9 +145,9 @@ namespace WelleNor.Actions
                     try
                     {
                         ConnectionLookup.SetVariable(field.valueDisplay, field.defaultValue);
-                        // Name and value pairs are joined with no separator between pairs and
-                        // handed to the host in one call after the loop.
-                        code += field.valueDisplay + StringTable.ReadString(95899) + field.defaultValue;
+                        // Name and value pairs, one per line, are handed to the build in one call
+                        // after the loop.
+                        code += field.valueDisplay + StringTable.ReadString(95899) + field.defaultValue + Environment.NewLine;
                     }
                     catch (Exception ex)
                     {
@@ -155,7 +155,7 @@ namespace WelleNor.Actions
                     }
                     Log(CommonHelpers.Format(StringTable.ReadString(129201), field.valueDisplay, field.defaultValue), LogMessageType.Detail);
                 }
-                Host.UserVars(code);
+                ConnectionLookup.UserVars(code);
             }
             finally
             {

@@ -38,7 +38,7 @@ namespace WelleNor.Actions
 
         internal override string GetDescription()
         {
-            return string.Format("Sucesfully create directory '{0}' on host '{1}'", FormatHelper.GetDisplayForConnectionID((sftpConnectionId)), remoteDirectory);
+            return string.Format("Sucesfully create directory '{0}' on host '{1}'", FormatHelper.GetSetting((sftpConnectionId)), remoteDirectory);
         }
 
         internal override Image GetIcon()

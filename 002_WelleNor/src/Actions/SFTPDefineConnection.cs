@@ -34,7 +34,7 @@ namespace WelleNor.Actions
 
 		internal override string GetDescription ()
 		{
-			return CommonHelpers.FormatString (
+			return CommonHelpers.Format (
 				StringTable.ReadString (21445),
 				new object[] {
 					serverHost
@@ -69,6 +69,8 @@ namespace WelleNor.Actions
 			serverFingerprint = oa.serverFingerprint;
 			authMode = oa.authMode;
 			useProxyFlag = oa.useProxyFlag;
+			timeout = oa.timeout;
+			useTimeout = oa.useTimeout;
 		}
 		
 		/// <summary>
@@ -150,6 +152,8 @@ namespace WelleNor.Actions
 				useProxyFlag,
 				"UseProxy"
 			);
+			timeout = CommonHelpers.GetAttribute (n, System.Convert.ToString (timeout), "Timeout");
+			useTimeout = CommonHelpers.GetAttribute (n, useTimeout, "UseTimeout");
 		}
 
 		/// <summary>
@@ -201,6 +205,8 @@ namespace WelleNor.Actions
 			XmlAttribute uprx = CommonHelpers.SetAttribute (
 				n, useProxyFlag, "UseProxy"
 			);
+			XmlAttribute tmo = CommonHelpers.SetAttribute (n, System.Convert.ToString (timeout), "Timeout");
+			XmlAttribute utmo = CommonHelpers.SetAttribute (n, useTimeout, "UseTimeout");
 		}
 
 		internal override void AddSettingsPages (List<IActionSettingsPage> pages, ref int activePageIndex)
@@ -233,6 +239,12 @@ namespace WelleNor.Actions
 		internal string privateKeyPath;
 		internal string serverFingerprint;
 		internal SFTPAuthenticationMode authMode;
+		/// <summary>
+		/// Milliseconds allowed to connect and for each request (text that may hold variables),
+		/// used only when useTimeout is on.
+		/// </summary>
+		internal object timeout;
+		internal bool useTimeout;
 		internal Rebex.Net.Sftp sftpClient;
 		internal Action progressCallback;
 		internal bool logResponses = true;
@@ -271,6 +283,16 @@ namespace WelleNor.Actions
 			
 			if (reinit)
 				Connect ();
+		}
+
+		/// <summary>
+		/// Connects when the client is not open; connected tells whether this call opened it, so
+		/// that the caller closes only a session it opened.
+		/// </summary>
+		internal void Connect (out bool connected)
+		{
+			connected = sftpClient == null || CategoryTree.Invoke (sftpClient) == Rebex.Net.SftpState.Disconnected;
+			Connect ();
 		}
 
 		internal void Connect ()
@@ -322,9 +344,9 @@ namespace WelleNor.Actions
 				SingletonHolder1222.Invoke (sftpClient, (int)mtu);
 				
 				Flag3.Invoke (sftpClient, serverHost, portNumber);
-				// Any mode other than Password falls through to key-file login, so a new enum
+				// Any mode other than UsingPassword falls through to key-file login, so a new enum
 				// value would be treated as key authentication.
-				if (authMode == SFTPAuthenticationMode.Password)
+				if (authMode == SFTPAuthenticationMode.UsingPassword)
 					Token125.Invoke (sftpClient, loginUsername, loginPassword);
 				else {
 					privateKeyPath = ZinniaStore.Invoke (InstanceHolder020.Create (this), privateKeyPath);

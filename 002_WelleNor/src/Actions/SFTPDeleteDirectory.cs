@@ -48,7 +48,7 @@ namespace WelleNor.Actions
         {
             string b = "Delete directory \'{0}\' from the remote machine specifed by {1}.";
             object[] a = new object[2];
-            a[0] = FormatHelper.Format(this.SftpConnectionKey);
+            a[0] = FormatHelper.GetSetting(this.SftpConnectionKey);
             a[1] = this.RemoteDirectoryPath;
             return string.Format(b, a);
         }

@@ -57,7 +57,7 @@ namespace WelleNor.Actions
 
         internal override string GetDescription()
         {
-            return CommonHelpers.Safe_Format("SFTP Directory Iterator Action. Dir: {0}{1}", FormatHelper.Quoted(ConnectionName), RemoteDirectoryPath);
+            return CommonHelpers.Safe_Format("SFTP Directory Iterator Action. Dir: {0}{1}", FormatHelper.GetSetting(ConnectionName), RemoteDirectoryPath);
         }
 
         internal override System.Drawing.Image GetIcon()

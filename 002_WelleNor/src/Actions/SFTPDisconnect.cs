@@ -26,7 +26,7 @@ namespace WelleNor.Actions
         }
         internal override string GetDescription()
         {
-            return string.Format("Disconnect With: {0}", sftpConnectionId.Sanatize());
+            return string.Format("Disconnect With: {0}", FormatHelper.GetSetting(sftpConnectionId));
         }
         internal override Image GetIcon()
         {

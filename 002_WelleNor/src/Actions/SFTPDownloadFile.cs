@@ -7,7 +7,6 @@ using System.Drawing;
 using WelleNor.Properties;
 using Rebex.Net;
 using System.IO;
-using WelleNor.NetworkOperations;
 
 namespace WelleNor.Actions
 {
@@ -28,7 +27,7 @@ namespace WelleNor.Actions
         internal override String GetDescription()
         {
             string s = @"Securely download the remote file ({0}) to {1}";
-            return String.Format(s, FormatHelper.Describe(sftpConnectionId), remoteFile);
+            return String.Format(s, FormatHelper.GetSetting(sftpConnectionId), remoteFile);
         }
         internal override Image GetIcon()
         {
@@ -201,13 +200,13 @@ namespace WelleNor.Actions
                         Int64 filesize = x.sftpClient.GetFile(remoteFile, localFile);
                     }
                 }
-                else if (overwriteMode == ExistingFileHandlingMode.EmitError)
+                else if (overwriteMode == ExistingFileHandlingMode.Fail)
                 {
                     bool client_exists;
                     client_exists = File.Exists(localFile);
                     if (client_exists)
                     {
-                        // In EmitError mode an existing local file makes the step fail with no
+                        // In Fail mode an existing local file makes the step fail with no
                         // error message and no download.
                         return false;
                     }

@@ -186,7 +186,7 @@ namespace WelleNor.Actions
                 c = conn;
                 // When the connection is not already open this connects it and sets autoConnect,
                 // and the finally block then disconnects only a connection opened here.
-                Utility.AttemptAutoConnect(c, ref autoConnect);
+                c.Connect(out autoConnect);
 
                 // Routes the connection's output through this action's log, honouring the logging
                 // flag, before any command is sent.
@@ -211,7 +211,7 @@ namespace WelleNor.Actions
             finally
             {
                 if (autoConnect)
-                    Utility.DisconnectAutoConnect(c);
+                    c.Disconnect();
             }
         }
     }

@@ -83,7 +83,7 @@ namespace WelleNor.Actions
         {
             // Example: connection "Main", paths "a.txt" and "b.txt" give the connection text
             // followed by "a.txt -> b.txt".
-            return string.Format("{0} {1} -> {2}", FormatHelper.FormatConnectionId(ConnectionId), OldPath, NewPath);
+            return string.Format("{0} {1} -> {2}", FormatHelper.GetSetting(ConnectionId), OldPath, NewPath);
         }
         #endregion
 

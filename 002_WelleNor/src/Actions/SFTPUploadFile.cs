@@ -70,9 +70,9 @@ namespace WelleNor.Actions
 		{
 			string format = StringTable.ReadString(99441);
 			object[] args = new object[2];
-			args[0] = FormatHelper.FormatValue(SftpConnectionId);
+			args[0] = FormatHelper.GetSetting(SftpConnectionId);
 			args[1] = LocalFile2;
-			return CommonHelpers.FormatString(format, args);
+			return CommonHelpers.Format(format, args);
 		}
 		#endregion
 

@@ -88,9 +88,9 @@ namespace WelleNor.Actions
         /// The fields are written into the node here. Recipients and their display names are stored
         /// as paired value sets under the names in xmlListNames.
         /// </summary>
-        internal override void LoadFromXml(XmlNode node)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.LoadFromXml(node);
+            base.SaveToXml(node);
             CommonHelpers.SetXmlAttributeTable(node, new IList<string>[] { toAddresses, toNames }, StringTable.ReadString(41651), StringTable.ReadString(20991), xmlListNames);
             CommonHelpers.SetXmlAttributeTable(node, new IList<string>[] { ccAddresses, ccNames }, StringTable.ReadString(41656), StringTable.ReadString(20991), xmlListNames);
             CommonHelpers.SetXmlAttributeTable(node, new IList<string>[] { bccAddresses, bccNames }, StringTable.ReadString(41661), StringTable.ReadString(20991), xmlListNames);
@@ -114,9 +114,9 @@ namespace WelleNor.Actions
         /// or 25 for the port, to be used when the attribute is absent. The port comes back as a
         /// string and is converted to a number only in Execute.
         /// </summary>
-        internal override void SaveToXml(XmlNode node)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.SaveToXml(node);
+            base.LoadFromXml(node);
             CommonHelpers.CollectXmlValueSets(node, new ICollection<string>[] { toAddresses, toNames }, StringTable.ReadString(41651), StringTable.ReadString(20991), xmlListNames);
             CommonHelpers.CollectXmlValueSets(node, new ICollection<string>[] { ccAddresses, ccNames }, StringTable.ReadString(41656), StringTable.ReadString(20991), xmlListNames);
             CommonHelpers.CollectXmlValueSets(node, new ICollection<string>[] { bccAddresses, bccNames }, StringTable.ReadString(41661), StringTable.ReadString(20991), xmlListNames);

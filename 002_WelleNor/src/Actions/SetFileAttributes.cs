@@ -72,7 +72,7 @@ namespace WelleNor.Actions
         {
             for (int i = 0; i < files.Count; ++i)
             {
-                string filename = CommonHelpers.MakeAbsoluteString(Project, files[i]);
+                string filename = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(files[i]));
                 // The resolved absolute path replaces the list entry, so later saves or runs see
                 // the resolved path rather than the original text.
                 files[i] = filename;

@@ -48,7 +48,7 @@ namespace WelleNor.Actions
         {
             // Placeholders in the text are resolved against the project before logging and
             // trimming.
-            InputText = CommonHelpers.MakeAbsoluteString(Project, InputText);
+            InputText = ConnectionLookup.ExpandVariables(InputText);
 
             Log(string.Format("Value: {0}", InputText));
 
@@ -77,9 +77,7 @@ namespace WelleNor.Actions
                 }
             }
 
-            // This logs InputText, which is never reassigned after trimming, so it shows the
-            // resolved input rather than the trimmed result.
-            Log(string.Format("Result: {0}", InputText));
+            Log(string.Format("Result: {0}", OutputString));
             return true;
         }
 

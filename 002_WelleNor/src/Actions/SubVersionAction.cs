@@ -30,6 +30,10 @@ namespace WelleNor.Actions
         /// executable path read in ValidateSettings.
         /// </summary>
         internal static SubversionOptions SharedOptions;
+        /// <summary>
+        /// The tab title of the Subversion settings page.
+        /// </summary>
+        internal const string CONTROL_NAME = "Subversion";
         internal string RepositoryUrl;
         internal string WorkingCopyPath;
         internal string ExportTargetPath;

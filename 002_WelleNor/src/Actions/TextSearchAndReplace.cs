@@ -77,7 +77,7 @@ namespace WelleNor.Actions
                 // The expanded path is written back into InputValue, so the setting no longer
                 // holds the unexpanded form after a run; the same holds for SearchText,
                 // ReplacementText and OutputFilePath below.
-                InputValue = ConnectionLookup.ExpandVariables(InputValue);
+                InputValue = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(InputValue));
                 str = File.ReadAllText(InputValue);
                 Log(StringTable.ReadString(53149) + InputValue);
             }
@@ -103,7 +103,7 @@ namespace WelleNor.Actions
             if (SaveFlag)
             {
                 // The output path is expanded only after the replacement, just before writing.
-                OutputFilePath = ConnectionLookup.ExpandVariables(OutputFilePath);
+                OutputFilePath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(OutputFilePath));
                 File.WriteAllText(OutputFilePath, ReplacedText);
                 Log(StringTable.ReadString(53301) + OutputFilePath);
             }
@@ -251,7 +251,7 @@ namespace WelleNor.Actions
         {
             // The action counts as scripted when the base does or when its own script has content
             // to serialize.
-            return base.HasScript() || ScriptInstance.SerializeToSettings();
+            return base.HasScript() || ScriptInstance.HasCode();
         }
 
         #endregion

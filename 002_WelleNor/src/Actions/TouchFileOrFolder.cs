@@ -136,7 +136,7 @@ namespace WelleNor.Actions
             for ( int i = 0 ; i < filesOrFolders.Count ; i++ )
             {
                 // Each entry is expanded through the variable engine before it is checked on disk.
-                string fileOrFolder = ConnectionLookup.ExpandVariables( filesOrFolders[i] ) ;
+                string fileOrFolder = CommonHelpers.NormalizePath( ConnectionLookup.ExpandVariables( filesOrFolders[i] ) ) ;
 
                 // The expanded path overwrites the stored entry, so after one run the list holds
                 // resolved paths and any variables in it are not expanded again.

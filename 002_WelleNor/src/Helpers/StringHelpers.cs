@@ -351,13 +351,15 @@ namespace WelleNor.ActionSettingsUI2
 	}
 
 	/// <summary>
-	/// Calls <see cref="string.Equals(string, string)"/>.
+	/// Invoke (ComRegistryStore's registry paths: the hive prefix, the marker text) calls
+	/// <see cref="string.Contains(string)"/>; the other member calls
+	/// <see cref="string.Equals(string, string)"/>.
 	/// </summary>
 	internal static class UmbraStore
 	{
 		internal static bool Invoke(string a, string b)
 		{
-			return string.Equals(a, b);
+			return a.Contains(b);
 		}
 
 		internal static bool cfb353a796b0be43a831406ef1bf92336(string a, string b)

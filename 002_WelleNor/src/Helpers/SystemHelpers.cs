@@ -86,7 +86,9 @@ namespace WelleNor.ActionSettingsUI2
 	}
 
 	/// <summary>
-	/// Calls <see cref="RegistryKey.OpenSubKey(string)"/>.
+	/// Open calls <see cref="RegistryKey.OpenSubKey(string)"/>; Invoke, which opens the key that
+	/// ComRegistryStore saves to and deletes from, calls <see cref="RegistryKey.CreateSubKey(string)"/>
+	/// (opened for writing, made when missing).
 	/// </summary>
 	internal static class ProviderHolder37
 	{
@@ -97,7 +99,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		internal static RegistryKey Invoke(RegistryKey key, string name)
 		{
-			return key.OpenSubKey(name);
+			return key.CreateSubKey(name);
 		}
 	}
 

@@ -27,8 +27,6 @@ namespace DevExpress.Utils
 		public bool UseFont { get; set; }
 
 		public bool UseBackColor { get; set; }
-
-		public bool UseForeColor { get; set; }
 	}
 
 	public class TextOptions
@@ -92,7 +90,6 @@ namespace DevExpress.Utils
 			ForeColor = source.ForeColor;
 			Options.UseFont = source.Options.UseFont;
 			Options.UseBackColor = source.Options.UseBackColor;
-			Options.UseForeColor = source.Options.UseForeColor;
 			TextOptions.HAlignment = source.TextOptions.HAlignment;
 		}
 	}

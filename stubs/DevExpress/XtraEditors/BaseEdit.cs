@@ -1,9 +1,11 @@
 // Stand-in for DevExpress.XtraEditors (WinForms-based, only the members WelleNor calls): the base
 // of every editor. An editor is a WinForms control holding one WinForms control that does the
 // editing (its "box"); keys typed in the box reach the editor's own key handlers, and focus given
-// to the editor goes on to the box. The editor's settings (Properties) come from the repository
+// to the editor goes on to the box; keys the editor says it needs (IsNeededKey) stay with the box
+// instead of acting on the form. The editor's settings (Properties) come from the repository
 // item registered under its EditorTypeName.
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors.Registrator;
@@ -21,6 +23,11 @@ namespace DevExpress.XtraEditors
 		public BaseEdit()
 		{
 			SetStyle(ControlStyles.Selectable, false);
+		}
+
+		protected override Size DefaultSize
+		{
+			get { return new Size(100, 20); }
 		}
 
 		/// <summary>The name this editor type is registered under in EditorRegistrationInfo.</summary>
@@ -90,6 +97,11 @@ namespace DevExpress.XtraEditors
 		{
 			box = control;
 			box.Dock = DockStyle.Fill;
+			box.PreviewKeyDown += delegate(object sender, PreviewKeyDownEventArgs e)
+			{
+				if (IsNeededKey(new KeyEventArgs(e.KeyData)) || (e.KeyCode == Keys.Enter && EnterMoveNextControl))
+					e.IsInputKey = true;
+			};
 			box.KeyDown += delegate(object sender, KeyEventArgs e) { OnKeyDown(e); };
 			box.KeyUp += delegate(object sender, KeyEventArgs e) { OnKeyUp(e); };
 			box.KeyPress += delegate(object sender, KeyPressEventArgs e) { OnKeyPress(e); };
@@ -148,7 +160,7 @@ namespace DevExpress.XtraEditors
 			Properties.RaiseKeyDown(this, e);
 			if (!e.Handled && e.KeyCode == Keys.Enter && EnterMoveNextControl && Parent != null)
 			{
-				Parent.SelectNextControl(this, true, true, true, true);
+				Parent.SelectNextControl(box, true, true, true, true);
 				e.Handled = true;
 			}
 		}

@@ -93,11 +93,6 @@ namespace DevExpress.XtraEditors
 			return comboBox;
 		}
 
-		public override void ShowPopup()
-		{
-			ComboBox.DroppedDown = true;
-		}
-
 		internal override void OnPropertiesChanged()
 		{
 			base.OnPropertiesChanged();
@@ -164,10 +159,15 @@ namespace DevExpress.XtraEditors
 			return imageItem != null ? imageItem.Value : item;
 		}
 
+		/// <summary>The description of the item whose Value is value.</summary>
 		internal override string GetDisplayText(object value)
 		{
-			int index = SelectedIndex;
-			return index >= 0 ? Properties.Items[index].ToString() : base.GetDisplayText(value);
+			foreach (object item in Properties.Items)
+			{
+				if (Equals(ItemValue(item), value))
+					return item.ToString();
+			}
+			return base.GetDisplayText(value);
 		}
 	}
 }

@@ -70,12 +70,10 @@ namespace DevExpress.XtraEditors
 	{
 		public IDXDropDownControl DropDownControl { get; set; }
 
-		public IDXMenuManager MenuManager { get; set; }
-
 		public void ShowDropDown()
 		{
 			if (DropDownControl != null)
-				DropDownControl.Show(MenuManager, this, new Point(0, Height));
+				DropDownControl.Show(null, this, new Point(0, Height));
 		}
 	}
 

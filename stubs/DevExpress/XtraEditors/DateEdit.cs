@@ -50,11 +50,6 @@ namespace DevExpress.XtraEditors
 			return picker;
 		}
 
-		public override void ShowPopup()
-		{
-			Picker.Focus();
-		}
-
 		internal override void OnPropertiesChanged()
 		{
 			base.OnPropertiesChanged();

@@ -3,7 +3,6 @@
 // a memo), with the popup events of DevExpress: QueryPopUp, Popup, then as it closes
 // QueryResultValue (normal close of a popup container), CloseUp and Closed.
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -47,7 +46,7 @@ namespace DevExpress.XtraEditors
 			remove { Properties.Closed -= value; }
 		}
 
-		public bool IsPopupOpen
+		internal bool IsPopupOpen
 		{
 			get { return popupForm != null && popupForm.Visible; }
 		}
@@ -74,12 +73,6 @@ namespace DevExpress.XtraEditors
 		public void ClosePopup()
 		{
 			ClosePopup(PopupCloseMode.Normal);
-		}
-
-		/// <summary>Closes the popup, leaving the value as it was.</summary>
-		public void CancelPopup()
-		{
-			ClosePopup(PopupCloseMode.Cancel);
 		}
 
 		internal void ClosePopup(PopupCloseMode mode)

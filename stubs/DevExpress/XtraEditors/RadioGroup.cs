@@ -11,7 +11,6 @@ namespace DevExpress.XtraEditors
 	public class RadioGroup : BaseEdit
 	{
 		Panel panel;
-		int lastIndex = -1;
 
 		public RadioGroup()
 		{
@@ -44,12 +43,6 @@ namespace DevExpress.XtraEditors
 				return -1;
 			}
 			set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
-		}
-
-		public event EventHandler SelectedIndexChanged
-		{
-			add { Properties.SelectedIndexChanged += value; }
-			remove { Properties.SelectedIndexChanged -= value; }
 		}
 
 		internal override void OnPropertiesChanged()
@@ -96,17 +89,6 @@ namespace DevExpress.XtraEditors
 			int index = SelectedIndex;
 			for (int i = 0; i < panel.Controls.Count; i++)
 				((RadioButton)panel.Controls[i]).Checked = i == index;
-		}
-
-		internal override void OnEditValueChanged()
-		{
-			base.OnEditValueChanged();
-			int index = SelectedIndex;
-			if (index != lastIndex)
-			{
-				lastIndex = index;
-				Properties.RaiseSelectedIndexChanged(this);
-			}
 		}
 	}
 }

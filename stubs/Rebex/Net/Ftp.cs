@@ -257,6 +257,7 @@ namespace Rebex.Net
 		{
 			serverHost = serverName;
 			serverPort = port;
+			client?.Dispose();
 			client = CreateClient();
 			client.LegacyLogger = OnLog;
 			client.Config.LogUserName = true;

@@ -4,7 +4,8 @@
 // the host key is checked then, through FingerprintCheck. SSH.NET keeps no log of SFTP requests, so
 // CommandSent and ResponseRead report each request this class makes and how it ended. Transfers
 // copy through SSH.NET's file stream here, so progress is raised on the caller's thread and a
-// handler may call Abort.
+// handler may call Abort. A path that does not exist comes out as an FtpException with reply 550,
+// which is what the callers catch.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -217,6 +218,7 @@ namespace Rebex.Net
 		{
 			userName = user;
 			authentication = method;
+			Session?.Close();
 			client?.Dispose();
 			client = new SftpClient(CreateConnectionInfo());
 			client.OperationTimeout = client.ConnectionInfo.Timeout;
@@ -304,6 +306,13 @@ namespace Rebex.Net
 			try
 			{
 				result = operation();
+			}
+			catch (SftpPathNotFoundException e)
+			{
+				// The callers catch a missing file as an FtpException with reply 550 (file
+				// unavailable), as they do on FTP.
+				ResponseRead?.Invoke(this, new SftpResponseReadEventArgs(e.Message));
+				throw new FtpException(e.Message, new FtpResponse("550"), e);
 			}
 			catch (Exception e)
 			{

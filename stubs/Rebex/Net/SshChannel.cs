@@ -89,13 +89,14 @@ namespace Rebex.Net
 		}
 
 		/// <summary>
-		/// Waits up to the given microseconds (negative: without limit) until output has arrived or
-		/// the command has ended; false if neither happened in time.
+		/// Waits up to the given microseconds until output has arrived or the command has ended;
+		/// false if neither happened in time. 0 or less waits without limit, as Sftp.Timeout does
+		/// (callers pass Timeout * 1000).
 		/// </summary>
 		public bool Poll(int microSeconds, SocketSelectMode mode)
 		{
 			return SpinWait.SpinUntil(() => execution.IsCompleted || command.OutputStream.Length > 0,
-				microSeconds < 0 ? Timeout.Infinite : microSeconds / 1000);
+				microSeconds <= 0 ? Timeout.Infinite : Math.Max(1, microSeconds / 1000));
 		}
 
 		/// <summary>

@@ -24,15 +24,13 @@ namespace DevExpress.XtraEditors.Registrator
 
 	public class EditorClassInfo
 	{
+		/// <summary>The view info, painter and image serve drawing only, which the WinForms controls
+		/// beneath the editors do themselves, so they are not kept.</summary>
 		public EditorClassInfo(string name, Type editorType, Type repositoryType, Type viewInfoType, BaseEditPainter painter, bool designTimeVisible, Image image)
 		{
 			Name = name;
 			EditorType = editorType;
 			RepositoryType = repositoryType;
-			ViewInfoType = viewInfoType;
-			Painter = painter;
-			DesignTimeVisible = designTimeVisible;
-			Image = image;
 		}
 
 		public string Name { get; private set; }
@@ -40,14 +38,6 @@ namespace DevExpress.XtraEditors.Registrator
 		public Type EditorType { get; private set; }
 
 		public Type RepositoryType { get; private set; }
-
-		public Type ViewInfoType { get; private set; }
-
-		public BaseEditPainter Painter { get; private set; }
-
-		public bool DesignTimeVisible { get; private set; }
-
-		public Image Image { get; private set; }
 	}
 
 	public class EditorClassInfoCollection : CollectionBase

@@ -543,8 +543,6 @@ namespace DevExpress.XtraEditors.Repository
 
 	public class RepositoryItemRadioGroup : RepositoryItem
 	{
-		static readonly object selectedIndexChanged = new object();
-
 		public RepositoryItemRadioGroup()
 		{
 			Items = new RadioGroupItemCollection();
@@ -557,19 +555,6 @@ namespace DevExpress.XtraEditors.Repository
 		}
 
 		public RadioGroupItemCollection Items { get; private set; }
-
-		public event EventHandler SelectedIndexChanged
-		{
-			add { AddHandler(selectedIndexChanged, value); }
-			remove { RemoveHandler(selectedIndexChanged, value); }
-		}
-
-		internal void RaiseSelectedIndexChanged(object sender)
-		{
-			EventHandler handler = (EventHandler)GetHandler(selectedIndexChanged);
-			if (handler != null)
-				handler(sender, EventArgs.Empty);
-		}
 
 		public override void Assign(RepositoryItem item)
 		{

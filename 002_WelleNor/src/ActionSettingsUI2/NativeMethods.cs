@@ -1,0 +1,53 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Security;
+
+namespace WelleNor.ActionSettingsUI2
+{
+	/// <summary>
+	/// Calls into the operating system.
+	/// </summary>
+	internal static class NativeMethods
+	{
+		/// <summary>
+		/// Throws a SecurityException when a debugger is attached to the process: a managed
+		/// debugger (Debugger.IsAttached), or a native one (IsDebuggerPresent on Windows, a tracer
+		/// in /proc/self/status elsewhere).
+		/// </summary>
+		internal static void ThrowIfDebugged()
+		{
+			if (Debugger.IsAttached || IsNativeDebuggerAttached())
+			{
+				throw new SecurityException("The program does not run under a debugger.");
+			}
+		}
+
+		private static bool IsNativeDebuggerAttached()
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+			{
+				return IsDebuggerPresent();
+			}
+			const string status = "/proc/self/status";
+			if (!File.Exists(status))
+			{
+				return false;
+			}
+			foreach (string line in File.ReadAllLines(status))
+			{
+				// "TracerPid:\t0" when no process traces this one.
+				if (line.StartsWith("TracerPid:", StringComparison.Ordinal))
+				{
+					return line.Substring("TracerPid:".Length).Trim() != "0";
+				}
+			}
+			return false;
+		}
+
+		[DllImport("kernel32.dll")]
+		[return: MarshalAs(UnmanagedType.Bool)]
+		private static extern bool IsDebuggerPresent();
+	}
+}

@@ -1,0 +1,10 @@
+namespace WelleNor.ActionSettingsUI2
+{
+	/// <summary>
+	/// Which end <see cref="StringHelper.Strip"/> trims.
+	/// </summary>
+	internal enum StringTrimMode
+	{
+		Trailing
+	}
+}
