@@ -654,7 +654,7 @@ namespace WelleNor
 			// WriteProperties always writes 1, so saved files pass this check.
 			if (ThreadCount <= 0)
 			{
-				throw new SettingsLoadException(CommonHelpers.FormatString(StringTable.ReadString(632), new object[] { StringTable.ReadString(438) }));
+				throw new SettingsLoadException(CommonHelpers.Format(StringTable.ReadString(632), new object[] { StringTable.ReadString(438) }));
 			}
 			ReadReferencePaths(project);
 			ReadExcludedPaths(project);
@@ -1042,7 +1042,7 @@ namespace WelleNor
 
 			// An unknown name or id throws instead of returning null.
 			if (ret == null)
-				throw new Exception(CommonHelpers.FormatString(StringTable.ReadString(930), new object[] { nameOrID }));
+				throw new Exception(CommonHelpers.Format(StringTable.ReadString(930), new object[] { nameOrID }));
 
 			return GetBuildManagerForActionList(ret);
 		}

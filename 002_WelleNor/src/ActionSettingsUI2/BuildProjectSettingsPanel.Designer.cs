@@ -92,7 +92,7 @@ namespace WelleNor.ActionSettingsUI2
                 if (System.IO.File.Exists (CommonHelpers.GetValue (filePath))) {
                     try {
                         project = new BuildProject();
-                        project.FileName = fileName;
+                        project.LoadProject(fileName);
                     } catch (Exception error) {
                         string msg = CommonHelpers.Format ("UI_Project_LoadingError", new object[] { fileName, error.Message });
                         MessageBox.Show (msg, "Cap_Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -106,6 +106,15 @@ namespace WelleNor.ActionSettingsUI2
             return builder.ToString ();
         }
 
+        /// <summary>
+        /// Adds the value unless the list already holds it.
+        /// </summary>
+        static internal void AddIfNotContains(this global::System.Collections.Generic.List<string> list, string value)
+        {
+            if (!list.Contains (value))
+                list.Add (value);
+        }
+
         static internal void AddNonEmptyRange(this global::System.Collections.Generic.List<string> list, global::System.Collections.Generic.IEnumerable<string> values)
         {
             AddRangeSkippingEmpty(list, values, true);

@@ -15,15 +15,15 @@ namespace WelleNor.ActionSettingsUI2
             // The cast yields null if ActionSettings is not a DefineLocalVariables, and the next
             // line then throws; this panel assumes that action type.
             WelleNor.Actions.DefineLocalVariables action = this.ActionSettings as WelleNor.Actions.DefineLocalVariables;
-            action.UsageMessage = txtUsageMessage.GetText();
+            action.GetVariables().OverwriteBy(txtUsageMessage.GetValue());
         }
 
         public override void UpdateUIFromSettings()
         {
             WelleNor.Actions.DefineLocalVariables action = this.ActionSettings as WelleNor.Actions.DefineLocalVariables;
-            // The whole variable list travels as one text through UsageMessage, mirroring
+            // The whole variable list is shown as "name=value" lines, mirroring
             // UpdateSettingsFromUI.
-            txtUsageMessage.SetText(action.UsageMessage);
+            txtUsageMessage.SetValue(action.GetVariables());
         }
     }
 }

@@ -30,8 +30,8 @@ namespace WelleNor.ActionSettingsUI2
             p.messageOptions = (MessageBoxOptions)(Options.SelectedItem == null ? 0 : Enum.Parse(typeof(MessageBoxOptions), Options.SelectedItem as string));
             p.messageText = txtPrompt.Text;
             p.messageCaption = txtTitle.Text;
-            p.blockAction = CommonHelpers.GetValue(checkEdit_BlockAction);
-            p.clickResult = CommonHelpers.GetValue((TextEdit)txtClickResult);
+            p.WaitBeforeDisplaying = CommonHelpers.GetValue(checkEdit_BlockAction);
+            p.customWaitOrDelayValue = CommonHelpers.GetValue((TextEdit)txtClickResult);
         }
 
         /// <summary>
@@ -50,10 +50,10 @@ namespace WelleNor.ActionSettingsUI2
             // MessageBoxOptions.
             Options.Properties.Items.AddRange(Enum.GetNames(typeof(MessageBoxOptions)));
             Options.SelectedItem = p.messageOptions.ToString();
-            CommonHelpers.SetValue(checkEdit_BlockAction, p.blockAction);
-            // Convert.ToString turns a null clickResult into an empty string, so the editor never
+            CommonHelpers.SetValue(checkEdit_BlockAction, p.WaitBeforeDisplaying);
+            // Convert.ToString turns a null delay into an empty string, so the editor never
             // gets null.
-            CommonHelpers.SetValue((TextEdit)txtClickResult, Convert.ToString(p.clickResult));
+            CommonHelpers.SetValue((TextEdit)txtClickResult, Convert.ToString(p.customWaitOrDelayValue));
 
             // CheckedChanged fires only when the value actually changes, so this direct call keeps
             // txtClickResult in step with the loaded setting.

@@ -24,6 +24,21 @@ namespace WelleNor.ActionSettingsUI2
 			}
 		}
 
+		/// <summary>
+		/// Flashes the taskbar button of the main window of the build count times (through the
+		/// WinMmSoundNative stand-in); on the command line there is no window, so the handle is zero.
+		/// </summary>
+		internal static void FlashWindow(BuildManager build, int count)
+		{
+			MainForm2 form = build.MainForm;
+			IntPtr handle = IntPtr.Zero;
+			if (form != null)
+			{
+				handle = (IntPtr)build.Invoke((Func<IntPtr>)delegate { return form.Handle; }, null);
+			}
+			WinMmSoundNative.FlashWindow(handle, count);
+		}
+
 		private static bool IsNativeDebuggerAttached()
 		{
 			if (Environment.OSVersion.Platform == PlatformID.Win32NT)

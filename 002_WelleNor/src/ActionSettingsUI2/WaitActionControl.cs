@@ -19,8 +19,8 @@ namespace WelleNor.ActionSettingsUI2
 			Actions.Wait waitP = this.ActionSettings as Actions.Wait;
 
 			waitP.pollingInterval = CommonHelpers.GetValue( ( TextEdit ) inputFileName_TextBox );
-			waitP.condition_WildcardFilePath = CommonHelpers.GetValue( ( TextEdit ) condition_WildcardFilePath_TextBox );
-			waitP.positiveCondition = CommonHelpers.GetValue( positiveCondition_CheckBox );
+			waitP._timeOut = CommonHelpers.GetValue( ( TextEdit ) condition_WildcardFilePath_TextBox );
+			waitP._useTimeOut = CommonHelpers.GetValue( positiveCondition_CheckBox );
 			waitP.failOnTimeout = CommonHelpers.GetValue( condition_InputFileExists_CheckBox );
 		}
 
@@ -29,8 +29,8 @@ namespace WelleNor.ActionSettingsUI2
 			Actions.Wait waitP = this.ActionSettings as Actions.Wait;
 
 			CommonHelpers.SetValue( ( TextEdit ) inputFileName_TextBox, Util.NNString( waitP.pollingInterval ) );
-			CommonHelpers.SetValue( ( TextEdit ) condition_WildcardFilePath_TextBox, Util.NNString( waitP.condition_WildcardFilePath ) );
-			CommonHelpers.SetValue( positiveCondition_CheckBox, waitP.positiveCondition );
+			CommonHelpers.SetValue( ( TextEdit ) condition_WildcardFilePath_TextBox, Util.NNString( waitP._timeOut ) );
+			CommonHelpers.SetValue( positiveCondition_CheckBox, waitP._useTimeOut );
 			CommonHelpers.SetValue( condition_InputFileExists_CheckBox, waitP.failOnTimeout );
 
 			// Rerun the enable rule after loading values, because setting the check box here may

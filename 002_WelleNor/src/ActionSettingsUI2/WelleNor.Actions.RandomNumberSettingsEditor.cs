@@ -13,9 +13,9 @@ namespace WelleNor.ActionSettingsUI2
         {
             WelleNor.Actions.GenerateRandomNumber obj = (WelleNor.Actions.GenerateRandomNumber)ActionSettings;
 
-            // Only the random radio is tested; any other state, including neither radio checked,
-            // saves as sequential incremental.
-            obj.ModeValue = (radioFilesKeepRandom.Checked? Actions.RandomNumberGenerationMode.RandomMersenneTwister : Actions.RandomNumberGenerationMode.SequentialIncremental);
+            // Only the random radio (an integer between the bounds) is tested; any other state,
+            // including neither radio checked, saves as the double mode.
+            obj.ModeValue = (radioFilesKeepRandom.Checked? Actions.RandomNumberGenerationMode.Integer : Actions.RandomNumberGenerationMode.Double);
             obj.MaximumValue       = (int)numMaximumNumber.Value;
             // The cast to int drops any fractional part of the spin value; minimum is not checked
             // against maximum here.
@@ -26,8 +26,8 @@ namespace WelleNor.ActionSettingsUI2
         {
             WelleNor.Actions.GenerateRandomNumber obj = (WelleNor.Actions.GenerateRandomNumber)ActionSettings;
 
-            // Any mode other than the Mersenne Twister one selects the sequential radio.
-            if (obj.ModeValue == Actions.RandomNumberGenerationMode.RandomMersenneTwister)
+            // Any mode other than the integer one selects the other radio.
+            if (obj.ModeValue == Actions.RandomNumberGenerationMode.Integer)
                 radioFilesKeepRandom.Checked = true;
             else
                 radioSSI.Checked = true;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using WelleNor.Properties;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
-using WelleNor.LogFileUIDisplay;
 
 namespace WelleNor.Actions
 {
@@ -15,6 +14,11 @@ namespace WelleNor.Actions
     /// </summary>
     public sealed class ActionGroup : ActionWithChildren
     {
+        /// <summary>
+        /// The find and replace values edited on the group's page, one per line.
+        /// </summary>
+        internal string findReplaceSettings;
+
         public ActionGroup()
         {
             
@@ -39,6 +43,24 @@ namespace WelleNor.Actions
         {
             base.AddSettingsPages(pages, ref firstNewPage);
             pages.Add(new ActionGroupSettingsControl());
+        }
+
+        internal override void SaveToXml(System.Xml.XmlNode node)
+        {
+            base.SaveToXml(node);
+            CommonHelpers.SetAttribute(node, findReplaceSettings, "FindReplace");
+        }
+
+        internal override void LoadFromXml(System.Xml.XmlNode node)
+        {
+            base.LoadFromXml(node);
+            findReplaceSettings = CommonHelpers.GetAttribute(node, findReplaceSettings, "FindReplace");
+        }
+
+        internal override void CopyFrom(Action action)
+        {
+            base.CopyFrom(action);
+            findReplaceSettings = ((ActionGroup)action).findReplaceSettings;
         }
 
         internal override bool Execute()

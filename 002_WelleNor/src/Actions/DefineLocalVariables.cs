@@ -44,9 +44,11 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            // Publishes this action's local variable declarations under the fixed key "X"; each
-            // run replaces whatever that key held before.
-            ConnectionLookup.SetProperty("X", GetVariables());
+            // Publishes a copy of this action's local variable declarations under the fixed key
+            // "X", so that what the build writes to them leaves the declared values as they are.
+            BuildProjectHandle locals = new BuildProjectHandle();
+            locals.OverwriteBy(GetVariables());
+            ConnectionLookup.SetProperty("X", locals);
 
             //done
             return true;

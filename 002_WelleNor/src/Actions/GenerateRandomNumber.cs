@@ -52,6 +52,16 @@ namespace WelleNor.Actions
         }
 
         /// <summary>
+        /// The build keeps the generator that all steps share under this key; {0} is the store's key.
+        /// </summary>
+        internal const string StoreKeyFormat = "{0}.Generator";
+
+        static class GlobalStore
+        {
+            internal const string Key = "GenerateRandomNumber";
+        }
+
+        /// <summary>
         /// Determine if randomness should come from local context or be consistent accross program
         /// </summary>
         private void InitializeGenerator()

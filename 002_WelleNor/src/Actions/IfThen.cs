@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using System.Drawing;
 
-using WelleNor.Core;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
 using WelleNor.Properties;

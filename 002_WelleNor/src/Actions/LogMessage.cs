@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
 using DevExpress.XtraEditors;
-using WelleNor.Forms;
 
 namespace WelleNor.Actions
 {

@@ -18,6 +18,8 @@ namespace WelleNor.Actions
         /// </summary>
         internal List<string> loggedVariables = new List<string>();
 
+        internal bool enabled;
+
         public LogVariables()
         {
             enabled = true;

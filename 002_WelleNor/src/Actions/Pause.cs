@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Forms;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
-using WelleNor.Forms;
 
 namespace WelleNor.Actions
 {

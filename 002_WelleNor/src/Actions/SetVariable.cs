@@ -98,6 +98,15 @@ namespace WelleNor.Actions {
 
         #endregion
 
+        /// <summary>
+        /// Images of the step; the blank placeholder image.
+        /// </summary>
+        static class Array {
+            internal static Image SetVariable {
+                get { return WelleNor.Properties.Resources.Placeholder; }
+            }
+        }
+
     }
 
 }

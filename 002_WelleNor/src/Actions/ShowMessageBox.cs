@@ -24,6 +24,12 @@ public sealed class ShowMessageBox : Action
     /// </summary>
     internal MessageBoxDefaultButton messageDefaultButton = MessageBoxDefaultButton.Button3;
     internal MessageBoxOptions messageOptions;
+    /// <summary>
+    /// Whether the box closes itself after customWaitOrDelayValue (which may hold variables) with
+    /// its default button.
+    /// </summary>
+    internal bool WaitBeforeDisplaying;
+    internal object customWaitOrDelayValue = "";
     private System.Windows.Forms.DialogResult dialogResult;
 
     /// <summary>
@@ -168,6 +174,8 @@ public sealed class ShowMessageBox : Action
         XmlAttribute xmlAttributeicon = CommonHelpers.SetAttribute<MessageBoxIcon>(actionNode, messageIcon, "Icon");
         XmlAttribute xmlAttributedefaultButton = CommonHelpers.SetAttribute<MessageBoxDefaultButton>(actionNode, messageDefaultButton, "DefaultButton");
         XmlAttribute xmlAttributeoptions = CommonHelpers.SetAttribute<MessageBoxOptions>(actionNode, messageOptions, "Options");
+        CommonHelpers.SetAttribute(actionNode, WaitBeforeDisplaying, "CloseAfterDelay");
+        CommonHelpers.SetAttribute(actionNode, Convert.ToString(customWaitOrDelayValue), "Delay");
     }
 
     /// <summary>
@@ -183,6 +191,8 @@ public sealed class ShowMessageBox : Action
         this.messageIcon = CommonHelpers.GetAttribute<MessageBoxIcon>(actionNode, messageIcon, "Icon");
         this.messageDefaultButton = CommonHelpers.GetAttribute<MessageBoxDefaultButton>(actionNode, messageDefaultButton, "DefaultButton");
         this.messageOptions = CommonHelpers.GetAttribute<MessageBoxOptions>(actionNode, messageOptions, "Options");
+        this.WaitBeforeDisplaying = CommonHelpers.GetAttribute(actionNode, WaitBeforeDisplaying, "CloseAfterDelay");
+        this.customWaitOrDelayValue = CommonHelpers.GetAttribute(actionNode, Convert.ToString(customWaitOrDelayValue), "Delay");
     }
 
     /// <summary>
@@ -200,6 +210,8 @@ public sealed class ShowMessageBox : Action
         this.messageIcon = action.messageIcon;
         this.messageDefaultButton = action.messageDefaultButton;
         this.messageOptions = action.messageOptions;
+        this.WaitBeforeDisplaying = action.WaitBeforeDisplaying;
+        this.customWaitOrDelayValue = action.customWaitOrDelayValue;
     }
 
     /// <summary>

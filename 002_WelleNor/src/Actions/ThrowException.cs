@@ -14,6 +14,8 @@ namespace WelleNor.Actions
 	public sealed class ThrowException : Action
 	{
 		internal string ErrorMessage;
+
+		internal bool ReExecuteOnFailure;
 		
 		public ThrowException() {
 			// The starting value comes from Global.OnByDefault rather than a fixed setting.
@@ -46,17 +48,13 @@ namespace WelleNor.Actions
 			// Parameters in the message are replaced through the owning group, so the result can
 			// differ from the stored text.
 			string s = ConnectionLookup.ExpandVariables(ErrorMessage);
-			// The message is logged only when substitution changed it and left text behind; a
-			// message with no parameters is never logged here.
-			if (s != ErrorMessage) {
-				if (!CommonHelpers.IsNullOrEmpty(s)) {
-					base.Log(s, LogMessageType.Error);
-				}
+			if (!CommonHelpers.IsNullOrEmpty(s)) {
+				base.Log(s, LogMessageType.Error);
 			}
 			
-			// Success is always returned; the message is the only sign of the error.
+			// The step fails, so an enclosing Try runs its Catch.
 			BuildManager.CurrentActionForThread = this;
-			return true;
+			return false;
 		}
 
 		public string Message

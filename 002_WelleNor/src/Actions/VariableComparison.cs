@@ -37,12 +37,12 @@ public sealed class VariableComparison : ConditionAction
     /// </summary>
     internal override string GetDescription()
     {
-        // The format string takes three placeholders: the variable name, the operator in English,
+        // The format string takes three placeholders: the variable name, the operator symbol,
         // and the comparison value.
         string format = this["VariableComparison01"];
         object[] args = new object[3];
         args[0] = this.variableName;
-        args[1] = this.comparisonOperator.ToEnglish();
+        args[1] = CommonHelpers.GetEnumDisplayName(this.comparisonOperator);
         args[2] = this.compareValue;
 
         return string.Format(format, args);

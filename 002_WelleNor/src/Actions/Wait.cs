@@ -30,6 +30,13 @@ namespace WelleNor.Actions
             set { pollingInterval = value; }
         }
 
+        /// <summary>
+        /// Whether the wait gives up after _timeOut milliseconds; _timeOut may hold variables and
+        /// is resolved only in Execute, like the polling interval.
+        /// </summary>
+        internal Boolean _useTimeOut;
+        internal Object _timeOut = "";
+
         [Help]
         public Boolean WaitSucceeded
         {
@@ -151,6 +158,8 @@ namespace WelleNor.Actions
             // ToString keeps the unresolved text, so variables survive a save and reload.
             System.Xml.XmlAttribute aPollingInterval = CommonHelpers.SetAttribute(xmlNode, pollingInterval.ToString(), StringTable.ReadString(39412));
             System.Xml.XmlAttribute aFailOnTimeout = CommonHelpers.SetAttribute(xmlNode, failOnTimeout, StringTable.ReadString(39443));
+            CommonHelpers.SetAttribute(xmlNode, _useTimeOut, "UseTimeOut");
+            CommonHelpers.SetAttribute(xmlNode, _timeOut.ToString(), "TimeOut");
             CommonHelpers.WriteObject(xmlNode, this.Conditions, StringTable.ReadString(39470));
         }
 
@@ -160,6 +169,8 @@ namespace WelleNor.Actions
 
             pollingInterval = CommonHelpers.GetAttribute(xmlNode, StringTable.ReadString(39491), StringTable.ReadString(39412));
             failOnTimeout = CommonHelpers.GetAttribute(xmlNode, failOnTimeout, StringTable.ReadString(39443));
+            _useTimeOut = CommonHelpers.GetAttribute(xmlNode, _useTimeOut, "UseTimeOut");
+            _timeOut = CommonHelpers.GetAttribute(xmlNode, _timeOut.ToString(), "TimeOut");
             CommonHelpers.ReadObject(xmlNode, (ISettingsPersistable)this.Conditions, StringTable.ReadString(39470));
         }
 
@@ -173,6 +184,8 @@ namespace WelleNor.Actions
             this.Conditions.CopyFrom(aWait.Conditions, true);
             pollingInterval = aWait.pollingInterval;
             failOnTimeout = aWait.failOnTimeout;
+            _useTimeOut = aWait._useTimeOut;
+            _timeOut = aWait._timeOut;
         }
 
         internal override String GetCategory()

@@ -8,7 +8,7 @@ namespace WelleNor.Properties
 	{
 		private static System.Resources.ResourceManager resourceMan;
 
-		private static System.Resources.ResourceManager ResourceManager
+		internal static System.Resources.ResourceManager ResourceManager
 		{
 			get
 			{
