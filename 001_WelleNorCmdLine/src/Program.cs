@@ -6,13 +6,13 @@ namespace WelleNorCmdLine
 	class Program
 	{
 		/// <summary>
-		/// Exit code is 0 on success, 1 on any exception.
+		/// Exit code is Start's: 0 when the build's result action passed, else 1; 1 on any exception.
 		/// </summary>
 		static int Main(string[] args)
 		{
 			try
 			{
-				WelleNor.Program.Start(args, Driver.CommandLine);
+				return WelleNor.Program.Start(args, Driver.CommandLine);
 			}
 			catch (Exception e)
 			{
@@ -20,7 +20,6 @@ namespace WelleNorCmdLine
 				Console.WriteLine(e.Message);
 				return 1;
 			}
-			return 0;
 		}
 	}
 }

@@ -385,10 +385,11 @@ namespace WelleNor
 			catch (FlowException flow)
 			{
 				// Continue, break and return from a list end this action normally; a break of
-				// this loop goes no further.
+				// this action (a loop, or a group left by ExitActionGroup) goes no further and ends
+				// it with the break's result.
 				if (flow.Kind == FlowKind.Break && flow.Target == action)
 				{
-					ok = true;
+					ok = flow.Result != ActionResult.Failure;
 				}
 				else
 				{

@@ -120,6 +120,17 @@ namespace WelleNor
 		internal List<BuildSettings> FileItems = new List<BuildSettings>();
 
 		/// <summary>
+		/// The items of the build history that the user unchecked in the history view; kept
+		/// while the project is open.
+		/// </summary>
+		readonly List<BuildSettings> disabledFileItems = new List<BuildSettings>();
+
+		/// <summary>
+		/// The name of the action list whose actions are on the clipboard; null while none are.
+		/// </summary>
+		internal string ClipboardActionName;
+
+		/// <summary>
 		/// Represents the number of items whose files are kept.
 		/// </summary>
 		internal int RecentHistoryLimit = 10;
@@ -540,6 +551,58 @@ namespace WelleNor
 			{
 				bool success = FileItems.Remove(itm);
 			}
+		}
+
+		/// <summary>
+		/// Whether the item of the build history is checked in the history view; items are checked
+		/// until the user unchecks them.
+		/// </summary>
+		internal bool IsEnabled(BuildSettings itm)
+		{
+			return !disabledFileItems.Contains(itm);
+		}
+
+		/// <summary>
+		/// Checks or unchecks the item of the build history.
+		/// </summary>
+		internal void SetEnabled(BuildSettings itm, bool enabled)
+		{
+			disabledFileItems.Remove(itm);
+			if (!enabled)
+				disabledFileItems.Add(itm);
+		}
+
+		/// <summary>
+		/// Writes the build history after items of it were changed.
+		/// </summary>
+		internal void NotifyChanged()
+		{
+			AddToBuildHistory();
+		}
+
+		/// <summary>
+		/// The action of the project with the given Name, or null.
+		/// </summary>
+		internal Actions.Action FindAction(string name)
+		{
+			foreach (ProjectActionList list in ActionLists)
+			{
+				foreach (Actions.Action action in list.EnumerateAllActions())
+				{
+					if (action.Name == name)
+						return action;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Replaces the %name% references in the text by the values the project, the user settings
+		/// and the environment give them, as a build of the project would.
+		/// </summary>
+		internal string ExpandVariables(string text)
+		{
+			return BuildManager.CreateBuildManager(this).ExpandVariables(text);
 		}
 
 		/// <summary>

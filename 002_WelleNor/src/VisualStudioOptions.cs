@@ -41,6 +41,13 @@ namespace WelleNor
         /// Path to VS2013 devenv.exe
         /// </summary>
         internal string Vs2013InstallPath;
+        /// <summary>
+        /// The other paths of the options page (Tools > Options), kept as they are typed.
+        /// </summary>
+        internal string VSPath;
+        internal string VSParam;
+        internal string WindowsSdk71APath;
+        internal string WindowsSdk71Path;
 
         internal static string SettingsName = StringTable.ReadString(102804);
         /// <summary>
@@ -125,6 +132,10 @@ namespace WelleNor
             var xvisualStudio2010Path = CommonHelpers.SetAttribute(node, Vs2010InstallPath, StringTable.ReadString(106798));
             var xvisualStudio2012Path = CommonHelpers.SetAttribute(node, Vs2012InstallPath, StringTable.ReadString(106839));
             var xvisualStudio2013Path = CommonHelpers.SetAttribute(node, Vs2013InstallPath, StringTable.ReadString(106880));
+            CommonHelpers.SetAttribute(node, VSPath, "VSPath");
+            CommonHelpers.SetAttribute(node, VSParam, "VSParam");
+            CommonHelpers.SetAttribute(node, WindowsSdk71APath, "WindowsSdk71APath");
+            CommonHelpers.SetAttribute(node, WindowsSdk71Path, "WindowsSdk71Path");
         }
 
         public override void LoadSettings(XmlNode node)
@@ -139,6 +150,10 @@ namespace WelleNor
             Vs2010InstallPath = CommonHelpers.GetAttribute(node, Vs2010InstallPath, StringTable.ReadString(106798));
             Vs2012InstallPath = CommonHelpers.GetAttribute(node, Vs2012InstallPath, StringTable.ReadString(106839));
             Vs2013InstallPath = CommonHelpers.GetAttribute(node, Vs2013InstallPath, StringTable.ReadString(106880));
+            VSPath = CommonHelpers.GetAttribute(node, VSPath, "VSPath");
+            VSParam = CommonHelpers.GetAttribute(node, VSParam, "VSParam");
+            WindowsSdk71APath = CommonHelpers.GetAttribute(node, WindowsSdk71APath, "WindowsSdk71APath");
+            WindowsSdk71Path = CommonHelpers.GetAttribute(node, WindowsSdk71Path, "WindowsSdk71Path");
         }
 		
 		public override void CopySettingsFrom(BuildOptions src)
@@ -156,6 +171,10 @@ namespace WelleNor
             Vs2010InstallPath = ssrc.Vs2010InstallPath;
             Vs2012InstallPath = ssrc.Vs2012InstallPath;
             Vs2013InstallPath = ssrc.Vs2013InstallPath;
+            VSPath = ssrc.VSPath;
+            VSParam = ssrc.VSParam;
+            WindowsSdk71APath = ssrc.WindowsSdk71APath;
+            WindowsSdk71Path = ssrc.WindowsSdk71Path;
 		}
 
         internal override string GetSettingsKey()

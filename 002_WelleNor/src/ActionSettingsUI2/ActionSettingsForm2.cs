@@ -19,7 +19,7 @@ private FileListEditor referencePathsEditor,excludedPathsEditor;private DevExpre
 DevExpress.XtraEditors.SpinEdit recentHistoryLimitEdit;private DevExpress.XtraEditors.LabelControl historyLimitLabel,historyUnitLabel;private
 CenteredLabel pathsHintLabel;internal WelleNor.BuildProject project;private PropertyPopupEditor
 propertyPopupEditor=null;public ActionSettingsForm2(WelleNor.BuildProject buildProject){project=buildProject;SharedHolder03.
-Invoke(this,CommonHelpers.Prepare(KrillStore.Invoke()));
+Invoke(this,CommonHelpers.ToIcon(KrillStore.Invoke()));
 // Disposes designer components only when disposing is true, then lets the base form clean up.
 InitializeComponent();}protected override void Dispose(bool disposing){if(disposing){if(components!=
 null){Holder43.Apply(components);}}BaseDisposer.Invoke(this,
@@ -157,9 +157,9 @@ PropertyPopupEditor();}return propertyPopupEditor;}private void Form_FormClosing
 // fails with a compile error, answering OK in the message box cancels the close so the user can
 // keep editing; Cancel lets it close with the new values already saved. Any exception is logged,
 // and the dialog closes anyway.
-try{if(DialogResultGetter.Invoke(this)==DialogResult.OK){if(scriptEditor.Language()!=project.
+try{if(DialogResultGetter.Invoke(this)==DialogResult.OK){if(scriptEditor.Language!=project.
 ProjectScript.Language||PathValidator.Invoke(ScriptNameGetter.
-Apply(EditorDocumentAccessor.Apply(scriptEditor.CodeEditor)),project.ProjectScript.Text))project.ResetCompiledState();
+Apply(EditorDocumentAccessor.Apply(scriptEditor.CodeEditor)),project.ProjectScript.Code))project.ResetCompiledState();
 SaveToProject();if(SingletonHolder0453.Invoke(project.CompileAssembly(),null)&&
 project.CompileError!=null){if(StaticHolder009.Invoke(SingletonHolder0842.Invoke(
 CommonHelpers.FlattenExceptionMessages(project.CompileError),StringTable.ReadString(132467)),StringTable.ReadString(438),MessageBoxButtons.

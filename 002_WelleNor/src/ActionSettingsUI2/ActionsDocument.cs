@@ -74,6 +74,7 @@ namespace WelleNor.ActionSettingsUI2
 			actionColumn.VisibleIndex = -1;
 			nameColumn.Caption = "Name";
 			nameColumn.Name = "nameColumn";
+			nameColumn.OptionsColumn.AllowEdit = false;
 			nameColumn.VisibleIndex = 0;
 			nameColumn.Width = 200;
 			typeColumn.Caption = "Action";
@@ -95,7 +96,6 @@ namespace WelleNor.ActionSettingsUI2
 			Tree.SelectImageList = owner.Images;
 			Tree.DoubleClick += new EventHandler(OnTreeDoubleClick);
 			Tree.KeyDown += new KeyEventHandler(OnTreeKeyDown);
-			Tree.CellValueChanged += new CellValueChangedEventHandler(OnCellValueChanged);
 			Tree.NodeCellStyle += new GetCustomNodeCellStyleEventHandler(OnNodeCellStyle);
 			((System.ComponentModel.ISupportInitialize)Tree).EndInit();
 
@@ -459,26 +459,6 @@ namespace WelleNor.ActionSettingsUI2
 				PerformThirdCommand();
 				e.Handled = true;
 			}
-		}
-
-		/// <summary>
-		/// A name edited in the tree becomes the action's name.
-		/// </summary>
-		private void OnCellValueChanged(object sender, CellValueChangedEventArgs e)
-		{
-			if (e.Column != nameColumn)
-			{
-				return;
-			}
-			Action action = (Action)e.Node.Tag;
-			string name = e.Value as string;
-			if (action.Name == name)
-			{
-				return;
-			}
-			action.Name = name;
-			Rebuild();
-			OnChanged();
 		}
 
 		#endregion

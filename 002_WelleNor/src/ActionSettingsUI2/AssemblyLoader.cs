@@ -23,6 +23,14 @@ namespace WelleNor.ActionSettingsUI2
 
         internal static AssemblyLoader Instance = new AssemblyLoader();
 
+        /// <summary>
+        /// Loads the assembly with the given name.
+        /// </summary>
+        internal static Assembly Call(string name)
+        {
+            return Assembly.Load(name);
+        }
+
         // Methods
         internal AssemblyLoader()
         {

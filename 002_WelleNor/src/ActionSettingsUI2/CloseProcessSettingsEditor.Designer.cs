@@ -37,8 +37,8 @@ namespace WelleNor.ActionSettingsUI2
             }
 
             act.ProcessIdentifier = this.textboxPlaylistFilter.Text;
-            act.EnterAsDefault = this.checkAll.Checked;
-            act.ProcessPath = CommonHelpers.GetValue(this.textboxProcessProcess);
+            act.Wait = this.checkAll.Checked;
+            act.WaitTime = CommonHelpers.GetValue(this.textboxProcessProcess);
         }
 
         public override void UpdateUIFromSettings()
@@ -59,8 +59,8 @@ namespace WelleNor.ActionSettingsUI2
             }
 
             this.textboxPlaylistFilter.Text = action.ProcessIdentifier;
-            this.checkAll.Checked = action.EnterAsDefault;
-            CommonHelpers.SetValue(this.textboxProcessProcess, action.ProcessPath);
+            this.checkAll.Checked = action.Wait;
+            CommonHelpers.SetValue(this.textboxProcessProcess, action.WaitTime);
         }
 
         protected override void Dispose(bool disposing)

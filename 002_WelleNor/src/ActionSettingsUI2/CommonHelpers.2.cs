@@ -173,9 +173,12 @@ namespace WelleNor.ActionSettingsUI2
 
         internal static IEnumerable<string> EnumerateLines(this string text)
         {
-            var iterator = new CommonHelpers.ChunkIterator(-2);
-            iterator.sourceArgument = text;
-            return iterator;
+            using (StringReader reader = new StringReader(text))
+            {
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                    yield return line;
+            }
         }
 
         /// <summary>

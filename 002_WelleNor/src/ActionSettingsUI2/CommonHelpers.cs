@@ -51,6 +51,32 @@ namespace WelleNor.ActionSettingsUI2
         internal static string LastError;
 
         /// <summary>
+        /// The hidden caption of this class with the given number. Like StringTable.ReadString it
+        /// decodes nothing and holds no text: it gives a token made from the number alone, "capt"
+        /// and the number in the invariant culture (capt(4) is "capt4").
+        /// </summary>
+        internal static string capt(int id)
+        {
+            return "capt" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The image as an icon (for a form's title bar).
+        /// </summary>
+        internal static System.Drawing.Icon ToIcon(System.Drawing.Image image)
+        {
+            return System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(image).GetHicon());
+        }
+
+        /// <summary>
+        /// The folder of the program's own files.
+        /// </summary>
+        internal static string GetMyPath()
+        {
+            return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+        }
+
+        /// <summary>
         /// Tries Directory.Delete up to 3 times, pausing 10 ms after each IOException, and rethrows
         /// the last one if every attempt fails. Exceptions other than IOException are not retried.
         /// </summary>

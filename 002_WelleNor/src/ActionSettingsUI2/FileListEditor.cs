@@ -304,7 +304,7 @@ namespace WelleNor.ActionSettingsUI2
 
 				// Resolves against ActionRegistry.CurrentProject and replaces the selection with
 				// the result.
-				string resolved = ActionRegistry.CurrentProject.ResolvePath(textEditor.SelectedText);
+				string resolved = ActionRegistry.CurrentProject.ExpandVariables(textEditor.SelectedText);
 				InsertText(resolved);
 				
 				return;

@@ -158,13 +158,13 @@ namespace WelleNor.ActionSettingsUI2
         {
             try
             {
-                RegisterRequest request = new RegisterRequest(ErrorReporter2.Client);
-                request.SetTitle(StringTable.ReadString(438));
-                request.SetAddress(StringTable.ReadString(2537));
+                RegisterRequest request = new RegisterRequest(ErrorReporter2.Manager);
+                request.SetCaption(StringTable.ReadString(438));
+                request.SetMessage(StringTable.ReadString(2537));
                 request.Details = ErrorReporter2.GetDetails();
                 request.SetContext(RegisterContext.Default);
                 SharedHolder03.Invoke(request, OwnerProvider.Call());
-                bool sent = ErrorReporter2.Client.Send(request);
+                bool sent = ErrorReporter2.Manager.Register(request);
             }
             catch { }
         }

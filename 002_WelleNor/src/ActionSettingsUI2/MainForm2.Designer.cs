@@ -155,6 +155,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.okButton = new DevExpress.XtraEditors.SimpleButton();
 			this.mainTabs = new DevExpress.XtraTab.XtraTabControl();
 			this.alertControl = new DevExpress.XtraBars.Alerter.AlertControl(this.components);
+			this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
 			this.refreshTimer = new System.Windows.Forms.Timer(this.components);
 			this.smallImages = new DevExpress.Utils.ImageCollection(this.components);
 			this.Images = new DevExpress.Utils.ImageCollection(this.components);
@@ -733,6 +734,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.detailsCaption.Text = "Project variables (name=value)";
 			this.actionBar.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.actionBar.Name = "actionBar";
+			this.actionBar.Modified += new System.EventHandler(this.Editor_Modified);
 			//
 			// queuePanel (global variables)
 			//
@@ -750,6 +752,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.queueCaption.Text = "Global variables (name=value)";
 			this.alternateIcon.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.alternateIcon.Name = "alternateIcon";
+			this.alternateIcon.Modified += new System.EventHandler(this.Editor_Closing);
 			//
 			// outputPanel (build log)
 			//
@@ -885,37 +888,35 @@ namespace WelleNor.ActionSettingsUI2
 			this.alertPanel.Size = new System.Drawing.Size(800, 52);
 			this.alertPanel.Text = "Build summary";
 			this.alertPanel.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
-			this.logoPicture.Location = new System.Drawing.Point(8, 10);
+			this.logoPicture.Location = new System.Drawing.Point(184, 10);
 			this.logoPicture.Name = "logoPicture";
 			this.logoPicture.Size = new System.Drawing.Size(32, 32);
 			this.logoPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
 			this.logoPicture.TabStop = false;
-			this.logoLabel.Location = new System.Drawing.Point(48, 8);
+			this.logoLabel.Location = new System.Drawing.Point(224, 8);
 			this.logoLabel.Name = "logoLabel";
-			this.countLabel.Location = new System.Drawing.Point(48, 28);
+			this.countLabel.Location = new System.Drawing.Point(224, 28);
 			this.countLabel.Name = "countLabel";
-			this.busyLabel.Location = new System.Drawing.Point(420, 8);
+			this.busyLabel.Location = new System.Drawing.Point(470, 8);
 			this.busyLabel.Name = "busyLabel";
-			this.elapsedLabel.Location = new System.Drawing.Point(420, 28);
+			this.elapsedLabel.Location = new System.Drawing.Point(470, 28);
 			this.elapsedLabel.Name = "elapsedLabel";
-			this.detailLabel.Location = new System.Drawing.Point(560, 8);
+			this.detailLabel.Location = new System.Drawing.Point(580, 8);
 			this.detailLabel.Name = "detailLabel";
-			this.detailLabel2.Location = new System.Drawing.Point(560, 28);
+			this.detailLabel2.Location = new System.Drawing.Point(580, 28);
 			this.detailLabel2.Name = "detailLabel2";
 			this.detailLabel2.Text = "Progress:";
 			this.detailLabel2.Visible = false;
-			this.progressBar.Location = new System.Drawing.Point(620, 27);
+			this.progressBar.Location = new System.Drawing.Point(640, 27);
 			this.progressBar.Name = "progressBar";
-			this.progressBar.Size = new System.Drawing.Size(160, 16);
+			this.progressBar.Size = new System.Drawing.Size(100, 16);
 			this.progressBar.Visible = false;
-			this.cancelButton.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-			this.cancelButton.Location = new System.Drawing.Point(628, 12);
+			this.cancelButton.Location = new System.Drawing.Point(8, 12);
 			this.cancelButton.Name = "cancelButton";
 			this.cancelButton.Size = new System.Drawing.Size(80, 28);
 			this.cancelButton.Text = "Build";
 			this.cancelButton.Click += new System.EventHandler(this.OnStartupRequested);
-			this.okButton.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-			this.okButton.Location = new System.Drawing.Point(712, 12);
+			this.okButton.Location = new System.Drawing.Point(92, 12);
 			this.okButton.Name = "okButton";
 			this.okButton.Size = new System.Drawing.Size(80, 28);
 			this.okButton.Text = "Stop";
@@ -935,6 +936,10 @@ namespace WelleNor.ActionSettingsUI2
 			this.alertControl.FormLoad += new DevExpress.XtraBars.Alerter.AlertFormLoadEventHandler(this.OnAlertFormLoad);
 			this.alertControl.AlertClick += new DevExpress.XtraBars.Alerter.AlertClickEventHandler(this.OnAlertClick);
 			this.alertControl.GetDesiredAlertFormWidth += new DevExpress.XtraBars.Alerter.AlertFormWidthEventHandler(this.alertControl_GetDesiredAlertFormWidth);
+			//
+			// toolTipController (the tips of the action-list trees)
+			//
+			this.toolTipController.GetActiveObjectInfo += new DevExpress.Utils.ToolTipControllerGetActiveObjectInfoEventHandler(this.toolTipController_GetActiveObjectInfo);
 			//
 			// refreshTimer
 			//
@@ -1108,6 +1113,7 @@ namespace WelleNor.ActionSettingsUI2
 		private DevExpress.XtraEditors.SimpleButton okButton;
 		private DevExpress.XtraTab.XtraTabControl mainTabs;
 		private DevExpress.XtraBars.Alerter.AlertControl alertControl;
+		private DevExpress.Utils.ToolTipController toolTipController;
 		private System.Windows.Forms.Timer refreshTimer;
 		private DevExpress.Utils.ImageCollection smallImages;
 

@@ -265,6 +265,7 @@ namespace WelleNor.ActionSettingsUI2
 			document.Tree.SelectionChanged += new EventHandler(Tree_SelectionChanged);
 			document.Tree.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(Tree_FocusedNodeChanged);
 			document.Tree.GetSelectImage += new DevExpress.XtraTreeList.GetSelectImageEventHandler(Tree_GetSelectImage);
+			document.Tree.ToolTipController = toolTipController;
 			document.Changed += new EventHandler(ActionList_Changed);
 			mainTabs.TabPages.Add(page);
 			UpdateTabIcon(page);

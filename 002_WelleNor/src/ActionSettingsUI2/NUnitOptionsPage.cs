@@ -25,12 +25,12 @@ namespace WelleNor.ActionSettingsUI2 {
 		public override void Refresh () {
 			base.Refresh ();
 			WelleNor.NUnitOptions opts = Options as WelleNor.NUnitOptions;
-			opts.NUnitPathValue = CommonHelpers.GetValue (pathEdit);
+			opts.ConsoleRunnerPath = CommonHelpers.GetValue (pathEdit);
 		}
 		public override void Reset () {
 			base.Reset ();
 			WelleNor.NUnitOptions opts = Options as WelleNor.NUnitOptions;
-			CommonHelpers.SetValue (pathEdit, opts.NUnitPathValue);
+			CommonHelpers.SetValue (pathEdit, opts.ConsoleRunnerPath);
 		}
 
 		/// <summary>

@@ -64,5 +64,25 @@ namespace WelleNor.ActionSettingsUI2
 		[DllImport("kernel32.dll")]
 		[return: MarshalAs(UnmanagedType.Bool)]
 		private static extern bool IsDebuggerPresent();
+
+		/// <summary>
+		/// Creates or opens a named event (Windows); the last error tells whether it existed.
+		/// </summary>
+		[DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Unicode)]
+		internal static extern IntPtr CreateEvent(IntPtr eventAttributes, int manualReset, int initialState, string name);
+
+		[DllImport("kernel32.dll", EntryPoint = "WaitForSingleObject", SetLastError = true)]
+		private static extern uint WaitForSingleObjectCore(IntPtr handle, uint milliseconds);
+
+		/// <summary>
+		/// Waits for the object (Windows); result is the wait's outcome (0 signalled, 0x102 timed
+		/// out). False when the wait itself failed.
+		/// </summary>
+		internal static bool WaitForSingleObject(IntPtr handle, int milliseconds, out int result)
+		{
+			uint outcome = WaitForSingleObjectCore(handle, (uint)milliseconds);
+			result = (int)outcome;
+			return outcome != 0xFFFFFFFF;
+		}
 	}
 }

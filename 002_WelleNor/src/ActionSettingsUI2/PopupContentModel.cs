@@ -64,6 +64,20 @@ namespace WelleNor.ActionSettingsUI2
 			SelectedAction = item.Action;
 			if (Popup != null && Popup.OwnerEdit != null)
 				Popup.OwnerEdit.ClosePopup();
+
+			// Docked in the main window there is no popup to close: the pick goes straight to the
+			// action list shown there, if any.
+			if (State == ToggleState.On && ActionRegistry.ActionListOps != null)
+				ActionRegistry.ActionListOps.SelectAction(SelectedAction);
+		}
+
+		/// <summary>
+		/// Help on the selected action type, or on the action list itself when none is selected.
+		/// </summary>
+		internal void ShowHelp()
+		{
+			ActionItem item = actionList.SelectedItem as ActionItem;
+			HelpLauncher.ShowHelp(item != null ? item.Action.GetType() : GetType());
 		}
 
 		private sealed class ActionItem

@@ -196,7 +196,7 @@ namespace WelleNor.ActionSettingsUI2
 
             w__Action.filePath = comboBox_File.Text;
             w__Action.registerAction = ( checkEdit_RegisterSilently.Checked == true ) ? RegisterAction.Register
-                                                                                       : RegisterAction.RegisterAsDynamicLinkLibrary;
+                                                                                       : RegisterAction.Unregister;
             w__Action.callDllInstall = checkEdit_Unregister.Checked;
             w__Action.dllInstallArguments = comboBox_CustomArguments.Text;
             w__Action.dontCallDllRegisterServer = checkEdit_CustomArguments.Checked;

@@ -35,10 +35,10 @@ namespace WelleNor.ActionSettingsUI2
             switch (Language)
             {
                 case ScriptLanguage.CSharp:
-                    code = code.Replace("##TASKTYPE##", AssemblyCompiler.JoinLines(ActionRegistry.CurrentProject.ImportedNamespaces));
+                    code = code.Replace("##TASKTYPE##", AssemblyCompiler.JoinLines(ActionRegistry.CurrentProject.ReferencePaths));
                     break;
                 case ScriptLanguage.VB:
-                    code = code.Replace("##TASKTYPE##", AssemblyLoader.JoinLines(ActionRegistry.CurrentProject.ImportedNamespaces));
+                    code = code.Replace("##TASKTYPE##", AssemblyLoader.JoinLines(ActionRegistry.CurrentProject.ReferencePaths));
                     break;
             }
 

@@ -12,15 +12,34 @@ namespace WelleNor.ActionSettingsUI2
 	{
 		private readonly DevExpress.XtraEditors.MemoEdit linesEdit = new DevExpress.XtraEditors.MemoEdit();
 
+		/// <summary>
+		/// True while SetText or SetValue fill the lines, so that filling does not count as a change.
+		/// </summary>
+		private bool filling;
+
+		/// <summary>
+		/// Raised when the user changes the lines.
+		/// </summary>
+		internal event System.EventHandler Modified;
+
 		public VariableListControl()
 		{
 			linesEdit.Dock = DockStyle.Fill;
+			linesEdit.EditValueChanged += new System.EventHandler(OnLinesChanged);
 			Controls.Add(linesEdit);
+		}
+
+		private void OnLinesChanged(object sender, System.EventArgs e)
+		{
+			if (!filling && Modified != null)
+				Modified(this, e);
 		}
 
 		internal void SetText(string text)
 		{
+			filling = true;
 			linesEdit.Text = text;
+			filling = false;
 		}
 
 		internal string GetText()
@@ -39,7 +58,9 @@ namespace WelleNor.ActionSettingsUI2
 				foreach (VariableSetting variable in handle.GetVariables())
 					lines.Add(variable.Name + "=" + (variable.Value == null ? "" : variable.Value.ToString()));
 			}
+			filling = true;
 			linesEdit.Lines = lines.ToArray();
+			filling = false;
 		}
 
 		/// <summary>

@@ -21,9 +21,9 @@ namespace WelleNor.ActionSettingsUI2
             WelleNor.VisualStudioOptions options = this.Options as WelleNor.VisualStudioOptions;
             options.VSPath = CommonHelpers.GetValue(this.textEditVSPath);
             options.VSParam = CommonHelpers.GetValue(this.textEditVSParam);
-            options.VS2005Param = CommonHelpers.GetValue(this.textEditVS2005Param);
-            options.VS2008Param = CommonHelpers.GetValue(this.textEditVS2008Param);
-            options.VS2010Param = CommonHelpers.GetValue(this.textEditVS2010Param);
+            options.Vs2005InstallPath = CommonHelpers.GetValue(this.textEditVS2005Param);
+            options.Vs2008InstallPath = CommonHelpers.GetValue(this.textEditVS2008Param);
+            options.Vs2010InstallPath = CommonHelpers.GetValue(this.textEditVS2010Param);
             options.WindowsSdk71APath = CommonHelpers.GetValue(this.textEditWindowsSdk71APath);
             options.WindowsSdk71Path = CommonHelpers.GetValue(this.textEditWindowsSdk71Path);
         }
@@ -39,9 +39,9 @@ namespace WelleNor.ActionSettingsUI2
             WelleNor.VisualStudioOptions options = this.Options as WelleNor.VisualStudioOptions;
             CommonHelpers.SetValue(this.textEditVSPath, options.VSPath);
             CommonHelpers.SetValue(this.textEditVSParam, options.VSParam);
-            CommonHelpers.SetValue(this.textEditVS2005Param, options.VS2005Param);
-            CommonHelpers.SetValue(this.textEditVS2008Param, options.VS2008Param);
-            CommonHelpers.SetValue(this.textEditVS2010Param, options.VS2010Param);
+            CommonHelpers.SetValue(this.textEditVS2005Param, options.Vs2005InstallPath);
+            CommonHelpers.SetValue(this.textEditVS2008Param, options.Vs2008InstallPath);
+            CommonHelpers.SetValue(this.textEditVS2010Param, options.Vs2010InstallPath);
             CommonHelpers.SetValue(this.textEditWindowsSdk71APath, options.WindowsSdk71APath);
             CommonHelpers.SetValue(this.textEditWindowsSdk71Path, options.WindowsSdk71Path);
         }

@@ -295,7 +295,7 @@ namespace WelleNor.Actions {
                         i < ListCounter.Invoke(this.folders);
                         i++)
             {
-                string dir = ZinniaStore.Invoke(InstanceHolder020.Call(this), Holder80.Invoke(this.folders, i));
+                string dir = CommonHelpers.NormalizePath(ZinniaStore.Invoke(InstanceHolder020.Call(this), Holder80.Invoke(this.folders, i)));
                 // The expanded path is written back into the list, so after Execute the configured
                 // folders hold resolved paths and a second run expands them again.
                 ListSetter.Invoke(this.folders, i, dir);

@@ -115,11 +115,11 @@ namespace WelleNor.Actions
             // The IDE path is looked up per selected version in the shared options; an empty
             // result stops the build here, before any value is expanded or the base class resolves
             // its paths.
-            ExePath = LoadPath(sharedOptions, vsVersion);
+            ExePath = sharedOptions.GetDevEnvPath(vsVersion);
             if (CommonHelpers.IsNullOrEmpty(ExePath))
             {
                 string msg = "IDE file path for version {0} found in WelleNor options";
-                throw new Exception(String.Format(msg, VisualStudioOptions.VisualStudioVersions));
+                throw new Exception(String.Format(msg, vsVersion));
             }
 
             fileName = ExpandValue(fileName);

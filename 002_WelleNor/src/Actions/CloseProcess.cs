@@ -25,6 +25,17 @@ namespace WelleNor.Actions {
 		internal ProcessFindMode FindMode;
 
 		/// <summary>
+		/// Whether to wait for the process to end after asking it to close, and kill it when it
+		/// does not end within WaitTime
+		/// </summary>
+		internal bool Wait;
+
+		/// <summary>
+		/// How long to wait, in milliseconds; may hold variables
+		/// </summary>
+		internal string WaitTime;
+
+		/// <summary>
 		/// Default constructor
 		/// </summary>
 		public CloseProcess() {}
@@ -83,7 +94,7 @@ namespace WelleNor.Actions {
 		internal override bool Execute() {
 			// In id mode the identifier is parsed exactly as stored, without variable expansion.
 			int ProcessId = 0;
-			if(FindMode == WelleNor.Actions.ProcessFindMode.ById) {
+			if(FindMode == WelleNor.Actions.ProcessFindMode.ByID) {
 				try {
 					ProcessId = ConnectionLookup.TryParseInt32(ProcessIdentifier);
 					Log("No errors" + ProcessId.ToString());
@@ -97,7 +108,7 @@ namespace WelleNor.Actions {
 			// Find the process
 			Process p = null;
 			foreach(Process processByIterator in Process.GetProcesses()) {
-				if(FindMode == WelleNor.Actions.ProcessFindMode.ById) {
+				if(FindMode == WelleNor.Actions.ProcessFindMode.ByID) {
 					if(processByIterator.Id == ProcessId) {p = processByIterator; break;}
 				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByName) {
 					if(processByIterator.ProcessName == ProcessIdentifier) {p = processByIterator; break;}
@@ -166,6 +177,8 @@ namespace WelleNor.Actions {
 			base.SaveToXml(node);
 			XmlAttribute pi = CommonHelpers.SetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");
 			XmlAttribute pm = CommonHelpers.SetAttribute<ProcessFindMode>(node, FindMode, "ProcessFindMode");
+			CommonHelpers.SetAttribute(node, Wait, "Wait");
+			CommonHelpers.SetAttribute(node, WaitTime, "WaitTime");
 		}
 
 		/// <summary>
@@ -176,6 +189,8 @@ namespace WelleNor.Actions {
 			base.LoadFromXml(node);
 			this.ProcessIdentifier = CommonHelpers.GetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");
 			this.FindMode = CommonHelpers.GetAttribute<ProcessFindMode>(node, FindMode, "ProcessFindMode");
+			this.Wait = CommonHelpers.GetAttribute(node, Wait, "Wait");
+			this.WaitTime = CommonHelpers.GetAttribute(node, WaitTime, "WaitTime");
 		}
 
 		/// <summary>
@@ -187,6 +202,8 @@ namespace WelleNor.Actions {
 			CloseProcess copy = a as CloseProcess;
 			 FindMode = copy.FindMode;
 			 ProcessIdentifier = copy.ProcessIdentifier;
+			 Wait = copy.Wait;
+			 WaitTime = copy.WaitTime;
 		}
 	}
 }

@@ -21,6 +21,16 @@ namespace WelleNor.Actions
         /// </summary>
         internal WindowsServiceAction ActionValue = WindowsServiceAction.Continue;
 
+        /// <summary>
+        /// Whether the wait for the target state is bounded by WelleNorThreshold.
+        /// </summary>
+        internal bool APIVersion;
+
+        /// <summary>
+        /// The longest wait for the target state, in milliseconds; may hold variables.
+        /// </summary>
+        internal string WelleNorThreshold;
+
         public ControlWindowsService()
         {
 
@@ -142,7 +152,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Returns true only when the service ends in the target state for the chosen action.
         /// </summary>
-        internal bool ApplyServiceAction()
+        internal override bool Execute()
         {
             System.ServiceProcess.ServiceController ctrl = new System.ServiceProcess.ServiceController(ServiceNameValue, ComputerNameValue);
             // ContinuePending is a placeholder that only the GetStatus path keeps, since no other

@@ -89,7 +89,7 @@ namespace WelleNor.Actions
         internal override void Prepare()
         {
             // resolve GAC paths
-            ExePath = GacInstall.Default.Path(FrameworkVersion, ToolName);
+            ExePath = GacInstall.ToolLocator.FindToolPath(FrameworkVersion, ToolName);
             if (string.IsNullOrEmpty(ExePath))
             {
                 throw new CustomActionVerificationException(string.Format("Unable to locate assembly '{0}' in the Global Assembly Cache. Install the missing assembly or specify path explicitly.", ToolName));

@@ -79,7 +79,7 @@ namespace WelleNor.Actions
         /// </summary>
         internal override void Prepare()
         {
-            ExePath = GacInstall.Instance.GetToolInPath(FrameworkVersion, DotNetToolAction.ToolName);
+            ExePath = GacInstall.ToolLocator.FindToolPath(FrameworkVersion, DotNetToolAction.ToolName);
 
             // Fails before any argument is appended, so a missing tool leaves the argument list
             // untouched.

@@ -5,7 +5,6 @@ using System.Drawing;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
 using WelleNor.Actions;
-using WelleNor.Actions.Common;
 
 namespace WelleNor.Actions
 {

@@ -89,7 +89,7 @@ namespace WelleNor.Actions
         {
             // The tool is looked up for the selected framework version. If it is not found, the
             // step stops here with an error naming the tool file, before any arguments are built.
-            this.ExePath = GacInstall.ToolLocator.FindTool(this.FrameworkVersion, DotNetToolAction.ToolName);
+            this.ExePath = GacInstall.ToolLocator.FindToolPath(this.FrameworkVersion, DotNetToolAction.ToolName);
             if (CommonHelpers.IsNullOrEmpty(this.ExePath))
             {
                 string str = StringTable.ReadString(23399);

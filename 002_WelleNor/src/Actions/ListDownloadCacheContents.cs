@@ -28,7 +28,7 @@ namespace WelleNor.Actions {
 		/// action with an error naming the tool.
 		/// </summary>
 		internal override void Prepare () {
-            ExePath = GacInstall.SharedOptions.FindTool(FrameworkVersion, DotNetToolAction.GacUtilFilename);
+            ExePath = GacInstall.ToolLocator.FindToolPath(FrameworkVersion, DotNetToolAction.GacUtilFilename);
             if (CommonHelpers.IsNullOrEmpty(ExePath))
                 throw new Exception(CommonHelpers.Format(StringTable.ReadString(23399), new object[] { DotNetToolAction.GacUtilFilename }));
  

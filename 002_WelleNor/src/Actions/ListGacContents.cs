@@ -63,7 +63,7 @@ namespace WelleNor.Actions
         {
             // The tool is chosen for the target framework; an empty result means it was not found,
             // and preparation stops with an exception.
-            ExePath = GacInstall.Locator.FindGacUtil(FrameworkVersion, DotNetToolAction.GacUtilFilename);
+            ExePath = GacInstall.ToolLocator.FindToolPath(FrameworkVersion, DotNetToolAction.GacUtilFilename);
             if (CommonHelpers.IsNullOrEmpty(ExePath))
                 throw new Exception(String.Format(Strings.ListGacContents_Err_NotFound, DotNetToolAction.GacUtilFilename));
             // Reference-count mode and plain listing are alternative switches; exactly one is

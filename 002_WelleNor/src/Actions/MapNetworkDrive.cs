@@ -86,7 +86,7 @@ namespace WelleNor.Actions
 
             ExePath = "net.exe";
 
-            string argumentsPrefix = ExpandValue("@");
+            string argumentsPrefix = ExpandValue("use");
             if (mapToNextAvailableDrive)
             {
                 // The found letter overwrites the stored drive field, so after Prepare the field
@@ -111,11 +111,9 @@ namespace WelleNor.Actions
             // expands text that is already expanded.
             path = ExpandValue(path);
             password = ExpandAndLog(password);
-            username = ExpandAndLog(username);
+            username = AppendPath("/USER", username);
 
-            string userCommand = AppendCommand(
-                "use",
-                persistent ? "/PERSISTENT:YES" : "/PERSISTENT:NO" );
+            string userCommand = ExpandValue(persistent ? "/PERSISTENT:YES" : "/PERSISTENT:NO");
 
         }
 
@@ -127,7 +125,7 @@ namespace WelleNor.Actions
             // known from the settings.
             if (mapToNextAvailableDrive)
             {
-                Log(CommonHelpers.FormatString("Successfully mapped drive '{0}:'.", new object[] { drive }));
+                Log(CommonHelpers.Format("Successfully mapped drive '{0}:'.", new object[] { drive }));
             }
         }
 
@@ -198,7 +196,7 @@ namespace WelleNor.Actions
         {
             string formatPrefix = "Maps network drive '{0}' to '{1}.";
             return SingletonHolder119.Invoke(
-                CommonHelpers.FormatString(formatPrefix, new object[] {
+                CommonHelpers.Format(formatPrefix, new object[] {
                                                   path,
                                                   mapToNextAvailableDrive ? "[Next Available Drive]" : drive }),
                 new object[0]);

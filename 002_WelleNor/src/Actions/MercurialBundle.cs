@@ -85,7 +85,7 @@ namespace WelleNor.Actions
 			CommonHelpers.SetAttribute(node, nameHint, "BundleFile");
 			CommonHelpers.SetAttribute(node, directory, "Destination");
 			CommonHelpers.SetAttribute(node, connectionSelector, "Branch");
-			CommonHelpers.SetAttribute(node, mode, "Type");
+			CommonHelpers.SetAttribute(node, mode, "BundleType");
 			CommonHelpers.SetAttribute(node, leftValue, "Base");
 			CommonHelpers.SetAttribute(node, rightValue, "Revision");
 			CommonHelpers.SetAttribute(node, checkRequireVersion, "Force");
@@ -98,7 +98,7 @@ namespace WelleNor.Actions
 			nameHint = CommonHelpers.GetAttribute(node, nameHint, "BundleFile");
 			directory = CommonHelpers.GetAttribute(node, directory, "Destination");
 			connectionSelector = CommonHelpers.GetAttribute(node, connectionSelector, "Branch");
-			mode = CommonHelpers.GetAttribute(node, mode, "Type");
+			mode = CommonHelpers.GetAttribute(node, mode, "BundleType");
 			leftValue = CommonHelpers.GetAttribute(node, leftValue, "Base");
 			rightValue = CommonHelpers.GetAttribute(node, rightValue, "Revision");
 			checkRequireVersion = CommonHelpers.GetAttribute(node, checkRequireVersion, "Force");

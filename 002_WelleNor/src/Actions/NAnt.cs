@@ -215,7 +215,7 @@ namespace WelleNor.Actions
 
             // Entries are added to this action's dictionary instead of sharing the source's
             // instance, and entries already present are not cleared first.
-            CommonHelpers.AddAllEntries<String, String>(properties, source.properties);
+            CommonHelpers.AddAllEntries(properties, source.properties);
         }
     }
 }

@@ -94,7 +94,7 @@ namespace WelleNor.Actions
         /// </summary>
         internal override void Prepare()
         {
-            ExePath = DefaultOptions.ExecutablePath;
+            ExePath = DefaultOptions.ConsoleRunnerPath;
             if (string.IsNullOrEmpty(ExePath))
             {
                 throw new Exception(StringTable.ReadString(139385));

@@ -61,7 +61,7 @@ namespace WelleNor.Actions {
 			// variable. The expanded text replaces the stored identifier.
 			ProcessIdentifier = ConnectionLookup.ExpandVariables(ProcessIdentifier);
 			int ProcessId = 0;
-			if(FindMode == WelleNor.Actions.ProcessFindMode.ById) {
+			if(FindMode == WelleNor.Actions.ProcessFindMode.ByID) {
 				try {
 					ProcessId = ConnectionLookup.TryParseInt32(ProcessIdentifier);
 					Log("No errors" + ProcessId.ToString());
@@ -77,7 +77,7 @@ namespace WelleNor.Actions {
 			// The first match wins. If several processes share a name or path fragment, which one
 			// gets reported depends on the order the system lists them.
 			foreach(Process processByIterator in Process.GetProcesses()) {
-				if(FindMode == WelleNor.Actions.ProcessFindMode.ById) {
+				if(FindMode == WelleNor.Actions.ProcessFindMode.ByID) {
 					if(processByIterator.Id == ProcessId) {
 						p = processByIterator; break;
 					}

@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 
-using WelleNor.Core;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
 
@@ -105,7 +104,7 @@ namespace WelleNor.Actions
         {
             // The tool path is resolved at run time from toolFilename and the SDK version. An
             // empty result throws here, before any arguments are appended.
-            ExePath = GacInstall.GacIt.GacUtilFilename( FrameworkVersion, DotNetToolAction.SdkVersion );
+            ExePath = GacInstall.ToolLocator.FindToolPath( FrameworkVersion, DotNetToolAction.SdkVersion );
             if ( CommonHelpers.IsNullOrEmpty(ExePath) )
                 throw ExceptionFactory.Create( CommonHelpers.Format("The file '{0}' could not be found", new object[] { DotNetToolAction.SdkVersion }) );
 

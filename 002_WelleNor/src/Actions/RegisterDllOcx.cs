@@ -47,7 +47,7 @@ namespace WelleNor.Actions
             string result = StringTable.ReadString(113111);
             // Any registerAction other than Register gets the second text, so the summary shows
             // one of exactly two words.
-            return CommonHelpers.BuildFormattedString(result, new object[] { filePath, registerAction == RegisterAction.Register ? StringTable.ReadString(35047) : StringTable.ReadString(34997) }); 
+            return CommonHelpers.Format(result, new object[] { filePath, registerAction == RegisterAction.Register ? StringTable.ReadString(35047) : StringTable.ReadString(34997) }); 
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace WelleNor.Actions
             // that field unchanged.
             filePath = CommonHelpers.GetAttribute(privateDataNode, filePath, StringTable.ReadString(4240));
             registerAction = CommonHelpers.GetAttribute<RegisterAction>(privateDataNode, registerAction, StringTable.ReadString(5406));
-            callDllInstall = CommonHelpers.GetAttribute(privateDataNode, callDllInstall, StringTable.ReadString(113344));
+            callDllInstall = CommonHelpers.GetAttribute(privateDataNode, callDllInstall, StringTable.ReadString(113225));
             dllInstallArguments = CommonHelpers.GetAttribute(privateDataNode, dllInstallArguments, StringTable.ReadString(113254));
             dontCallDllRegisterServer = CommonHelpers.GetAttribute(privateDataNode, dontCallDllRegisterServer, StringTable.ReadString(113293));
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using WelleNor.ActionSettingsUI.ActionSettingsControls;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
 using Microsoft.Win32;
@@ -37,7 +36,7 @@ namespace WelleNor.Actions
 			try
 			{
 				if (newKey == null)
-					return Error(String.Format(StringTable.ReadString(66474), CommonHelpers.Combine(SubKey, k)));
+					return Error(String.Format(StringTable.ReadString(66474), RegistryKeyHelper.BuildKeyPath(SubKey, k)));
 
 				Log(String.Format(StringTable.ReadString(123046), newKey.Name));
 			}
@@ -59,7 +58,7 @@ namespace WelleNor.Actions
 
 		internal override string GetDescription()
 		{
-			return CommonHelpers.Format(StringTable.ReadString(123073), new object[] { CommonHelpers.EnumToString(HiveKey), SubKey });
+			return CommonHelpers.Format(StringTable.ReadString(123073), new object[] { Utility.GetDescription(HiveKey), SubKey });
 		}
 	}
 }

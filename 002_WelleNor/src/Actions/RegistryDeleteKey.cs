@@ -126,17 +126,17 @@ namespace WelleNor.Actions
 					}
 					catch (InvalidOperationException)
 					{
-						string failMsg = string.Format(Resources.Action_RegDeleteKey_Fail_SubkeyHasChildren, CommonHelpers.GetRegistryKeyAsString(SubKey, registryKey));
+						string failMsg = string.Format(Resources.Action_RegDeleteKey_Fail_SubkeyHasChildren, RegistryKeyHelper.BuildKeyPath(SubKey, registryKey));
 						return Error(failMsg);
 					}
 				}
 
-				Log(string.Format(Resources.RegDeleteKey_DeletedKey, CommonHelpers.GetRegistryKeyAsString(SubKey, registryKey)));
+				Log(string.Format(Resources.RegDeleteKey_DeletedKey, RegistryKeyHelper.BuildKeyPath(SubKey, registryKey)));
 			}
 			catch (System.ArgumentException)
 			{
 				RegistryDeleteKey thisTask = this;
-				string failMsg = string.Format(Resources.Action_RegDeleteKey_Fail_NoExist, CommonHelpers.GetRegistryKeyAsString(SubKey, registryKey));
+				string failMsg = string.Format(Resources.Action_RegDeleteKey_Fail_NoExist, RegistryKeyHelper.BuildKeyPath(SubKey, registryKey));
 				// With failIfMissing false, the second argument is true and the missing key only
 				// warns. Either way the method returns true after this.
 				thisTask.Error(failMsg, true != failIfMissing);
@@ -166,7 +166,7 @@ namespace WelleNor.Actions
 		/// <returns></returns>
 		internal override string GetDescription()
 		{
-			return string.Format(StringTable.ReadString(100030), CommonHelpers.GetEnumDescription(HiveKey), SubKey);
+			return string.Format(StringTable.ReadString(100030), Utility.GetDescription(HiveKey), SubKey);
 		}
 		#endregion //Presenters
 	}

@@ -91,11 +91,11 @@ namespace WelleNor.Actions
                 if (key == null)
                 {
                     return Error(System.String.Format("Failed to delete value because key \"{0}\" doesn't xist.",
-                         CommonHelpers.PathCombine(SubKey, rootKey)));
+                         RegistryKeyHelper.BuildKeyPath(SubKey, rootKey)));
                 }
 
                 Log(System.String.Format("key \"{0}\" opened",
-                      CommonHelpers.PathCombine(SubKey, rootKey)));
+                      RegistryKeyHelper.BuildKeyPath(SubKey, rootKey)));
 
                 valueName = ConnectionLookup.ExpandVariables(valueName);
 

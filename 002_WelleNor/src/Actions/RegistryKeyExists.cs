@@ -33,7 +33,7 @@ namespace WelleNor.Actions
             string returnString = StringTable.ReadString(113412);
             // The hive is shown through its root name and the sub-key as stored, before any
             // expansion.
-            return CommonHelpers.BuildFormattedString(returnString, new object[] { CommonHelpers.GetStringRegRoot(hive), subKeyPath });
+            return CommonHelpers.Format(returnString, new object[] { Utility.GetDescription(hive), subKeyPath });
         }
 
         /// <summary>

@@ -102,8 +102,9 @@ namespace WelleNor.Actions
         }
 
         /// <summary>
-        /// Turns the stored value into the CLR type that SetValue expects for valueKind. A cast
-        /// throws when Evaluate returns a different type, and any kind not listed here throws.
+        /// Turns the stored value into the CLR type that SetValue expects for valueKind. Numbers
+        /// are converted from their text (as saved in the project) and throw when it is not a
+        /// number; binary data must be a byte array; any kind not listed here throws.
         /// </summary>
         private object GetValueToSet()
         {
@@ -113,7 +114,7 @@ namespace WelleNor.Actions
                     return (byte[])ConnectionLookup.Scripting_Eval(ConnectionLookup, value);
 
                 case RegistryValueKind.DWord:
-                    return (int)ConnectionLookup.Scripting_Eval(ConnectionLookup, value);
+                    return ConnectionLookup.Convert_ToInt32(ConnectionLookup.Scripting_Eval(ConnectionLookup, value));
 
                 case RegistryValueKind.ExpandString:
                 case RegistryValueKind.String:
@@ -126,7 +127,7 @@ namespace WelleNor.Actions
                     return CommonHelpers.SplitOnCharacter(valueAsString, ';');
 
                 case RegistryValueKind.QWord:
-                    return (long)ConnectionLookup.Scripting_Eval(ConnectionLookup, value);
+                    return Convert.ToInt64(ConnectionLookup.Scripting_Eval(ConnectionLookup, value), System.Globalization.CultureInfo.InvariantCulture);
 
                 default:
                     throw Exc.Unexpected();
@@ -151,7 +152,7 @@ namespace WelleNor.Actions
                 // so either case leads to the same write below.
                 subkey = rootKey.CreateSubKey(this.SubKey);
                 if (subkey == null)
-                    return Error(Loc.RegistryCreateSubKeyFailed.FormatWith(CommonHelpers.CollapsePathForErrMsg(this.SubKey, rootKey)));
+                    return Error(CommonHelpers.Format(Loc.RegistryCreateSubKeyFailed, RegistryKeyHelper.BuildKeyPath(this.SubKey, rootKey)));
             }
             else
             {
@@ -159,14 +160,14 @@ namespace WelleNor.Actions
                 // read-only.
                 subkey = rootKey.OpenSubKey(this.SubKey, true);
                 if (subkey == null)
-                    return Error(Loc.RegistryCreateSubKeyFalse.FormatWith(CommonHelpers.CollapsePathForErrMsg(this.SubKey, rootKey)));
+                    return Error(CommonHelpers.Format(Loc.RegistryCreateSubKeyFalse, RegistryKeyHelper.BuildKeyPath(this.SubKey, rootKey)));
             }
 
             // The opened key is disposed after the write, whichever branch produced it, but the
             // root key is left open.
             using (subkey)
             {
-                Log("about to enter subkey '{0}'".FormatWith(CommonHelpers.CollapsePathForErrMsg(this.SubKey, rootKey)));
+                Log(CommonHelpers.Format("about to enter subkey '{0}'", RegistryKeyHelper.BuildKeyPath(this.SubKey, rootKey)));
 
                 // This expands the value name in place, so the field keeps the expanded name after
                 // the run. A null or empty name targets the key's default value.
@@ -175,7 +176,7 @@ namespace WelleNor.Actions
                 object value = GetValueToSet();
                 subkey.SetValue(this.valueName, value, valueKind);
 
-                Log("set value '{0}' to {1}".FormatWith(this.valueName, value));
+                Log(CommonHelpers.Format("set value '{0}' to {1}", this.valueName, value));
             }
             return true;
         }
@@ -188,8 +189,8 @@ namespace WelleNor.Actions
 
         internal override string GetDescription()
         {
-            return Loc.RegistrySetValueDesc.FormatWith(
-                    CommonHelpers.FormatLoc((RegistryRootKey)HiveKey),
+            return CommonHelpers.Format(Loc.RegistrySetValueDesc,
+                    Utility.GetDescription(HiveKey),
                     SubKey,
                     valueName);
         }

@@ -74,7 +74,7 @@ namespace WelleNor.Actions
                     return
                         this.Error(
                             "Registry key does not exist: " +
-                                CommonHelpers.CombineKeyPath(
+                                RegistryKeyHelper.BuildKeyPath(
                                     this.subKeyPath,
                                     a));
                 }

@@ -30,7 +30,7 @@ namespace WelleNor.Actions
         internal override string GetDescription()
         {
             string formatPrefix = "Resigns assembly '{0}' using {1}.";
-            return CommonHelpers.FormatString(formatPrefix, new object[] {
+            return CommonHelpers.Format(formatPrefix, new object[] {
                                                   assembly,
                                                   keyFileOrContainer });
         }
@@ -98,10 +98,10 @@ namespace WelleNor.Actions
 
             // The tool path depends on FrameworkVersion, so a machine without that framework's
             // tool fails here with a message naming the tool.
-            ExePath = GacInstall.ToolLocator.Find(FrameworkVersion, DotNetToolAction.ToolName);
+            ExePath = GacInstall.ToolLocator.FindToolPath(FrameworkVersion, DotNetToolAction.ToolName);
             if (CommonHelpers.IsNullOrEmpty(ExePath))
             {
-                throw new Exception(CommonHelpers.FormatString("This action requires an installation of the '{0}' .NET Framework tool.", new object[] { DotNetToolAction.ToolName }));
+                throw new Exception(CommonHelpers.Format("This action requires an installation of the '{0}' .NET Framework tool.", new object[] { DotNetToolAction.ToolName }));
             }
 
             AppendLog("/quiet:", quiet);

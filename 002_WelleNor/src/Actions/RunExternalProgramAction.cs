@@ -5,18 +5,13 @@ using System.Xml;
 using Microsoft.Win32;
 using System.Threading;
 using System.Text;
-using WelleNor.Actions.FileProperties;
 using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
-using WelleNor.PropertyEditorControles;
 using WelleNor.Properties;
 using WelleNor;
 using D = System.Diagnostics;
-using WelleNor.Code;
 using System.ComponentModel;
 using System.Diagnostics;
-using WelleNor.Plugins;
-using WelleNor.Actions.ConfigFile;
 
 namespace WelleNor.Actions
 {
@@ -55,8 +50,8 @@ namespace WelleNor.Actions
         internal bool IgnoreExitFlag = false;
 
         /// <summary>
-        /// Time in seconds after which the program is stopped and the action fails; empty for no
-        /// limit. May hold variables.
+        /// Time in seconds after which the program is stopped and the action fails; empty or 0
+        /// (what the settings page writes when no time is given) for no limit. May hold variables.
         /// </summary>
         internal string Timeout;
 
@@ -374,6 +369,10 @@ namespace WelleNor.Actions
                             try
                             {
                                 timeout = ConnectionLookup.ExpandTimeProperty(Timeout);
+                                if (timeout == 0)
+                                {
+                                    timeout = ulong.MaxValue;
+                                }
                             }
                             catch(Exception ex)
                             {
@@ -409,6 +408,13 @@ namespace WelleNor.Actions
                                 {
                                     // timeout exceeded: kill the process and throw an exception
                                     Log(ActionBaseSR.ProcessTimeoutExceeded_Timeout(timeout), LogMessageType.Error);
+                                    try
+                                    {
+                                        StartedProcess.Kill();
+                                    }
+                                    catch
+                                    {
+                                    }
                                     Exit();
                                 }
                             }
@@ -562,7 +568,7 @@ namespace WelleNor.Actions
                 int start;
                 int end;
 
-                CommonHelpers.Split(exitCode, ':', out from, out to, ParseOptions.Trim);
+                CommonHelpers.Divide(exitCode, ':', out from, out to, ParseOptions.Trim);
                 if (to == null)
                 {
                     // not a range

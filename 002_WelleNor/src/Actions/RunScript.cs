@@ -52,7 +52,7 @@ namespace WelleNor.Actions
 
         public override bool HasScript()
         {
-            return actionScript.HasValue();
+            return actionScript.HasCode();
         }
 
         #endregion

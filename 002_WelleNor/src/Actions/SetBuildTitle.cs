@@ -66,8 +66,10 @@ namespace WelleNor.Actions
             StaticHolder132.Invoke(
                 this,
                 "Setting build title to " + this.BuildTitle);
-            // Applies the title to the main form.
-            ThumbnailCache.Invoke(ConnectionLookup.MainForm, this.BuildTitle);
+            // Applies the title to the main form, on its thread; the command line has no main form.
+            MainForm2 form = ConnectionLookup.MainForm;
+            if (form != null)
+                ConnectionLookup.Invoke((System.Windows.Forms.MethodInvoker)delegate { ThumbnailCache.Invoke(form, this.BuildTitle); }, null);
             return true;
         }
 

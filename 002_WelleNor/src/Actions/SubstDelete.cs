@@ -27,7 +27,7 @@ namespace WelleNor.Actions
             // The drive is resolved first and then the trailing backslash is stripped, because the
             // resolved value may still end in one.
             drive = ZinniaStore.Resolve(InstanceHolder020.GetContext(this), drive);
-            drive = CommonHelpers.RemoveTrailingBackslash(drive);
+            drive = CommonHelpers.EnsureNoTrailingBackslash(drive);
             string workingFolder = ExpandValue(drive);
             string toolDiskSourceFolder = ExpandValue(StringTable.ReadString(95894));
         }

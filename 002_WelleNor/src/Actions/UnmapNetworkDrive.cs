@@ -101,7 +101,7 @@ namespace WelleNor.Actions
                 this.driveLetter = ZinniaStore.Safeguard(InstanceHolder020.GetDocument(this), this.driveLetter);
                 // Normalization runs after the value is safeguarded against the owning document,
                 // so it works on the expanded text rather than the raw setting.
-                this.driveLetter = CommonHelpers.Normalize(this.driveLetter);
+                this.driveLetter = CommonHelpers.NormalizeDriveLetter(this.driveLetter);
 
                 //Set arguments
                 ExpandValue(this.driveLetter);

@@ -49,6 +49,9 @@ namespace DevExpress.XtraTab
 		// A page chosen before it was added is selected once it is added.
 		private XtraTabPage pendingPage;
 
+		// The images put in ImageList, in its order.
+		private readonly System.Collections.Generic.List<Image> shownImages = new System.Collections.Generic.List<Image>();
+
 		private int changing;
 
 		public XtraTabControl()
@@ -184,10 +187,13 @@ namespace DevExpress.XtraTab
 				ImageList.ColorDepth = ColorDepth.Depth32Bit;
 				ImageList.ImageSize = new Size(16, 16);
 			}
-			int index = ImageList.Images.IndexOf(page.Image);
+			// ImageList.Images cannot look an image up (IndexOf is not supported), so the images
+			// added are kept in step here.
+			int index = shownImages.IndexOf(page.Image);
 			if (index < 0)
 			{
 				ImageList.Images.Add(page.Image);
+				shownImages.Add(page.Image);
 				index = ImageList.Images.Count - 1;
 			}
 			page.ImageIndex = index;

@@ -49,6 +49,8 @@ namespace DevExpress.XtraTreeList
 
 		private object dataSource;
 
+		private ToolTipController toolTipController;
+
 		private object selectImageList;
 
 		private LineStyle treeLineStyle = LineStyle.Percent50;
@@ -147,6 +149,24 @@ namespace DevExpress.XtraTreeList
 		public TreeListOptionsSelection OptionsSelection { get; private set; }
 
 		public TreeListAppearanceCollection Appearance { get; private set; }
+
+		/// <summary>The controller that gives the tips of the tree's cells.</summary>
+		public ToolTipController ToolTipController
+		{
+			get { return toolTipController; }
+			set
+			{
+				if (toolTipController != null)
+				{
+					toolTipController.Detach(this);
+				}
+				toolTipController = value;
+				if (value != null)
+				{
+					value.Attach(this);
+				}
+			}
+		}
 
 		public RepositoryItemCollection RepositoryItems { get; private set; }
 

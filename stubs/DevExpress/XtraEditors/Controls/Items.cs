@@ -27,6 +27,12 @@ namespace DevExpress.XtraEditors.Controls
 				List.Add(item);
 		}
 
+		public void AddRange(ICollection collection)
+		{
+			foreach (object item in collection)
+				List.Add(item);
+		}
+
 		public int IndexOf(object item)
 		{
 			return List.IndexOf(item);

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using WelleNor.Actions;
+using WelleNor.ActionSettingsUI2;
+using Xunit;
+
+using Action = WelleNor.Actions.Action;
+
+namespace WelleNor.Tests
+{
+	/// <summary>
+	/// The settings pages of the string, path, file, folder, file set and zip actions show the
+	/// settings of an action and write them back unchanged when the dialog is closed with OK.
+	/// Needs a display (run under xvfb-run).
+	/// </summary>
+	public class FileAndStringPageTests
+	{
+		private static string Xml(Action action)
+		{
+			XmlDocument document = new XmlDocument();
+			XmlElement element = document.CreateElement("Action");
+			document.AppendChild(element);
+			action.SaveSettings(element);
+			return element.OuterXml;
+		}
+
+		private static List<Action> Actions(ActionTestProject p)
+		{
+			FileFolderSetDefine set = p.Add(new FileFolderSetDefine());
+			set.FolderSet.Add("C:\\src\\**\\*.txt");
+			set.txOutputFile = "C:\\list.txt";
+			List<Action> actions = new List<Action> { set };
+			actions.Add(new StringConcat { InputText = "abc", insertAt = 2, insertText = "X" });
+			actions.Add(new StringPadding { InputText = "42", targetLength = 5, padCharacter = '0', paddingMode = StringPaddingMode.PadRight });
+			actions.Add(new StringTrimming { InputText = " a ", trimEnd = false, trimChars = "-" });
+			actions.Add(new StringCasing { InputText = "abc", ChangeToSelectedCase = StringCase.LowerCase });
+			actions.Add(new StringQuoting { InputText = "a b", QuotingType = StringQuotingType.Single, RemoveLineBreaks = true });
+			actions.Add(new PathChangeExtension { InputText = "a.txt", newExtension = ".log" });
+			actions.Add(new PathCombine { InputText = "C:\\a", pathToCombine = "b" });
+			actions.Add(new PathGetFileName { InputText = "C:\\a\\b.txt" });
+			actions.Add(new StringContains { matchText = "Hello", searchText = "l+", matchMode = StringMatchMode.Regex, caseSensitive = true });
+			SortStringList sortStrings = new SortStringList { SortType = SortType.NormalSort, SortOrder = SortOrder.Descending };
+			sortStrings.Files.AddRange(new[] { "b", "a" });
+			actions.Add(sortStrings);
+			actions.Add(new SortTextFile { InputFile = "C:\\in.txt", OutputFile = "C:\\out.txt", SortType = SortType.NormalSortCaseInsensitive });
+			actions.Add(new CopyOrMoveFile { sourcePath = "C:\\a.txt", destinationPath = "C:\\b\\a.txt", copy = false, existingFileHandlingMode = ExistingFileHandlingMode.Skip });
+			actions.Add(new CopyOrMoveFolder { sourceFolder = "C:\\a", destinationFolder = "C:\\b", copy = false });
+			actions.Add(new CreateTextFile { filePath = "C:\\a.txt", fileContents = "text", createFolderIfRequired = true });
+			actions.Add(new ReadTextFile { FileName = "C:\\a.txt", Encoding = System.Text.Encoding.ASCII.EncodingName });
+			actions.Add(new DeleteFile { failIfNotExist = true, files = { "C:\\a.txt", "C:\\b.txt" } });
+			actions.Add(new DeleteFolder { failIfNotExist = true, folders = { "C:\\a" } });
+			actions.Add(new TouchFileOrFolder { filesOrFolders = { "C:\\a.txt" }, useNow = false, dateTime = new DateTime(2001, 2, 3) });
+			actions.Add(new SetFileAttributes { files = { "C:\\a.txt" }, attributesMask = System.IO.FileAttributes.ReadOnly, attributesValue = System.IO.FileAttributes.ReadOnly });
+			actions.Add(new GetFileOrFolderDate { FileOrFolderPath = "C:\\a.txt" });
+			actions.Add(new GetFileOrFolderSize { FileOrFolderPath = "C:\\a" });
+			actions.Add(new GetFileVersionInfo { source = "C:\\a.dll" });
+			actions.Add(new GetFileHash { strPathToFile = "C:\\a.txt", HashType = HashType.SHA1 });
+			actions.Add(new VerifyFileTime { FileFilter = { "C:\\a.txt" } });
+			actions.Add(new FileExists { FilePath = "C:\\a.txt" });
+			actions.Add(new FolderExists { folderPath = "C:\\a" });
+			actions.Add(new IsFolderEmpty { folderPath = "C:\\a" });
+			actions.Add(new AreFilesEqual { File1Path = "C:\\a.txt", File2Path = "C:\\b.txt" });
+			actions.Add(new TextSearchAndReplace { InputValue = "C:\\a.txt", SearchText = "a", ReplacementText = "b", OutputFilePath = "C:\\b.txt", MatchMode = StringMatchMode.WildCard });
+			actions.Add(new FileFolderSetIterator { fileFolderSetId = set.ActionID });
+			actions.Add(new FileFolderSetLogItems { FileFolderSetIdValue = set.ActionID });
+			actions.Add(new FileFolderSetRefresh { fileFolderSetId = set.ActionID });
+			actions.Add(new FileFolderSetDelete { SetName = set.ActionID, DeleteContents = true, IgnoreException = true });
+			actions.Add(new FileSetCopyMoveFiles { fileFolderSetId = set.ActionID, destinationFolder = "C:\\b", copyFiles = false });
+			actions.Add(new CSVFileIterator { Source = "C:\\a,C:\\b", File = "*.txt", AllFiles = true });
+			actions.Add(new GetDriveInfo { drive = "C:" });
+			actions.Add(new ExtractZipFile { m_sZipFilePath = "C:\\a.zip", m_sDestPath = "C:\\a", m_sPattern = "*.txt", m_sHandlingMode = ExistingFileHandlingMode.Skip });
+			CreateZipFile zip = new CreateZipFile { OutputFilePath = "C:\\a.zip", BaseFolderPath = "C:\\src", RelativePathsEnabled = true };
+			zip.FileOrFolderList.Add("C:\\src\\*.txt");
+			actions.Add(zip);
+			for (int i = 1; i < actions.Count; i++)
+				p.Add(actions[i]);
+			return actions;
+		}
+
+		[Fact]
+		public void PagesWriteBackWhatTheyShow()
+		{
+			RunOnStaThread(() =>
+			{
+				using (ActionTestProject p = new ActionTestProject())
+				{
+					foreach (Action action in Actions(p))
+					{
+						string before = Xml(action);
+						using (ActionSettingsForm form = new ActionSettingsForm(action))
+						{
+							form.Shown += (sender, e) => form.BeginInvoke(new MethodInvoker(() => form.AcceptButton.PerformClick()));
+							Assert.Equal(DialogResult.OK, form.ShowDialog());
+						}
+						Assert.Equal(before, Xml(action));
+					}
+				}
+			});
+		}
+
+		/// <summary>
+		/// Windows Forms needs a single-threaded apartment; a failure on that thread is rethrown
+		/// here.
+		/// </summary>
+		private static void RunOnStaThread(System.Action body)
+		{
+			Exception failure = null;
+			Thread thread = new Thread(() =>
+			{
+				try
+				{
+					body();
+				}
+				catch (Exception e)
+				{
+					failure = e;
+				}
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			thread.Join();
+			if (failure != null)
+				throw new Exception("failed on the UI thread", failure);
+		}
+	}
+}
