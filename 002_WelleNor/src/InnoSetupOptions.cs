@@ -48,5 +48,10 @@ namespace WelleNor
 		{
 			return "Inno Setup";
 		}
+
+		internal override IBuildOptionsView CreateOptionItem()
+		{
+			return new InnoSetupOptionsPage();
+		}
 	}
 }

@@ -22,7 +22,7 @@ namespace WelleNor.Stubs.WindowsTools
 				{
 					case "/build": case "/rebuild": case "/clean": case "/deploy":
 						action = arg.Substring(1);
-						if (i + 1 < args.Length && !args[i + 1].StartsWith("/"))
+						if (i + 1 < args.Length && !Program.IsSwitch(args[i + 1]))
 						{
 							configuration = args[++i];
 						}
@@ -40,7 +40,7 @@ namespace WelleNor.Stubs.WindowsTools
 						log = Program.LocalPath(args[i]);
 						break;
 					default:
-						if (arg.StartsWith("/") || solution != null)
+						if (Program.IsSwitch(arg) || solution != null)
 						{
 							return Fail("Invalid command line switch for \"devenv.exe\": " + arg);
 						}

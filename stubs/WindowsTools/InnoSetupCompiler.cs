@@ -25,7 +25,7 @@ namespace WelleNor.Stubs.WindowsTools
 				{
 					continue;
 				}
-				if (arg[0] == '/' || arg[0] == '-')
+				if (arg.Length > 1 && (arg[0] == '-' || (arg[0] == '/' && "DQOFSEJ".IndexOf(char.ToUpperInvariant(arg[1])) >= 0 && !File.Exists(Program.LocalPath(arg)))))
 				{
 					char option = char.ToUpperInvariant(arg.Length > 1 ? arg[1] : ' ');
 					string value = arg.Substring(2);

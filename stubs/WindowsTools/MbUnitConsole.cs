@@ -35,7 +35,7 @@ namespace WelleNor.Stubs.WindowsTools
 				{
 					continue;
 				}
-				if (arg[0] == '/' || arg[0] == '-')
+				if (Program.IsSwitch(arg))
 				{
 					string option = arg.Substring(1);
 					string value = "";

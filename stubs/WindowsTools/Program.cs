@@ -23,6 +23,8 @@ namespace WelleNor.Stubs.WindowsTools
 			{ "gacutil", GacUtil.Run },
 			{ "MSBuild", MSBuild.Run },
 			{ "MbUnit.Cons", MbUnitConsole.Run },
+			{ "net", NetUse.Run },
+			{ "subst", Subst.Run },
 		};
 
 		private static int Main(string[] args)
@@ -43,6 +45,25 @@ namespace WelleNor.Stubs.WindowsTools
 		internal static string LocalPath(string path)
 		{
 			return path.Replace('\\', Path.DirectorySeparatorChar);
+		}
+
+		/// <summary>
+		/// True for a command-line switch ("-x", or "/x" with an optional ":value"). A path of this
+		/// machine starts with "/" too: a switch has no further "/" in its name.
+		/// </summary>
+		internal static bool IsSwitch(string arg)
+		{
+			if (arg.StartsWith("-"))
+			{
+				return arg.Length > 1;
+			}
+			if (!arg.StartsWith("/") || arg.Length < 2)
+			{
+				return false;
+			}
+			string name = arg.Substring(1);
+			int colon = name.IndexOf(':');
+			return (colon >= 0 ? name.Substring(0, colon) : name).IndexOf('/') < 0;
 		}
 
 		/// <summary>

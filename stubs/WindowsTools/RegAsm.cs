@@ -31,7 +31,7 @@ namespace WelleNor.Stubs.WindowsTools
 			bool codebase = false, unregister = false, silent = false, nologo = false, verbose = false;
 			foreach (string arg in args)
 			{
-				if (arg.StartsWith("/") || arg.StartsWith("-"))
+				if (Program.IsSwitch(arg))
 				{
 					string option = arg.Substring(1);
 					string value = null;

@@ -34,7 +34,7 @@ namespace WelleNor.Stubs.WindowsTools
 			for (int i = 1; i < args.Length; i++)
 			{
 				string arg = args[i];
-				if (arg.Length > 1 && (arg[0] == '/' || arg[0] == '-'))
+				if (Program.IsSwitch(arg))
 				{
 					string name = arg.Substring(1);
 					if (withValue.Contains(name))

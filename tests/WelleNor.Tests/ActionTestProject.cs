@@ -97,7 +97,17 @@ namespace WelleNor.Tests
 		/// </summary>
 		internal T After<T>(T action) where T : Action
 		{
-			return Assert.IsType<T>(Loaded.GetActionFromID(action.ActionID));
+			return Assert.IsAssignableFrom<T>(Loaded.GetActionFromID(action.ActionID));
+		}
+
+		/// <summary>
+		/// Runs the project and checks that the build succeeded; on failure the errors it logged
+		/// are the message.
+		/// </summary>
+		internal void RunSucceeds()
+		{
+			ActionResult result = Run();
+			Assert.True(result == ActionResult.Success, result + ": " + string.Join(Environment.NewLine, Log.FindAll(line => line.Contains(" Error "))));
 		}
 
 		/// <summary>

@@ -133,7 +133,7 @@ namespace WelleNor.Tests
 				sortInPlace.SortOrder = SortOrder.Descending;
 
 				VerifyFileTime verify = p.Add(new VerifyFileTime());
-				verify.FileFilter.AddRange(new[] { create.filePath, copy.destinationPath });
+				verify.FileFilter.AddRange(new[] { create.filePath, replaceInFile.OutputFilePath });
 
 				GetFileVersionInfo version = p.Add(new GetFileVersionInfo());
 				version.source = p.WinPath("src/tool.dll");
@@ -154,10 +154,10 @@ namespace WelleNor.Tests
 				different.File1Path = p.WinPath("src/a.txt");
 				different.File2Path = p.WinPath("src/b.txt");
 
-				DeleteFile delete = p.Add(new DeleteFile());
+				WelleNor.Actions.DeleteFile delete = p.Add(new WelleNor.Actions.DeleteFile());
 				delete.files.AddRange(new[] { p.WinPath("out/moved.log"), p.WinPath("src/missing.txt") });
 
-				Assert.Equal(ActionResult.Success, p.Run());
+				p.RunSucceeds();
 
 				Assert.Equal("hello world", File.ReadAllText(p.RealPath("out/new/created.txt")));
 				Assert.True(p.Logged(skip, LogMessageType.Warning, ""));
@@ -223,7 +223,7 @@ namespace WelleNor.Tests
 				DeleteFolder delete = p.Add(new DeleteFolder());
 				delete.folders.AddRange(new[] { p.WinPath("moved"), p.WinPath("nothing") });
 
-				Assert.Equal(ActionResult.Success, p.Run());
+				p.RunSucceeds();
 
 				Assert.True(Directory.Exists(p.RealPath("tree/x/y")));
 				Assert.True(p.Logged(createAgain, LogMessageType.Normal, "exists already"));
@@ -244,13 +244,13 @@ namespace WelleNor.Tests
 		{
 			using (ActionTestProject p = new ActionTestProject())
 			{
-				Write(p, "set/a.txt", "set/b.log", "set/sub/c.txt", "set/sub/deep/d.txt");
+				Write(p, "set/a.txt", "set/b.log", "set/sub/c.txt", "set/sub/deep/d.txt", "victim/x/1.txt", "victim/x/y/2.txt", "victim/z.txt");
 
 				FileFolderSetDefine define = p.Add(new FileFolderSetDefine());
 				define.FolderSet.Add(p.WinPath("set/**/*.txt"));
 				define.txOutputFile = p.WinPath("list.txt");
 				FileFolderSetDefine folders = p.Add(new FileFolderSetDefine());
-				folders.FolderSet.Add(p.WinPath("copy/*/"));
+				folders.FolderSet.Add(p.WinPath("victim/*/"));
 
 				FileFolderSetLogItems logItems = p.Add(new FileFolderSetLogItems());
 				logItems.FileFolderSetIdValue = define.ActionID;
@@ -271,7 +271,7 @@ namespace WelleNor.Tests
 				csv.File = "*.txt";
 				LogMessage file = Echo(p, csv, "file %" + csv.ActionID + ".CurrentFile%");
 
-				Assert.Equal(ActionResult.Success, p.Run());
+				p.RunSucceeds();
 
 				string[] expected = { p.RealPath("set/a.txt"), p.RealPath("set/sub/c.txt"), p.RealPath("set/sub/deep/d.txt") };
 				Assert.Equal(expected, File.ReadAllLines(p.RealPath("list.txt")));
@@ -282,9 +282,9 @@ namespace WelleNor.Tests
 				Assert.Equal("d.txt", File.ReadAllText(p.RealPath("copy/sub/deep/d.txt")));
 				Assert.True(p.Logged(refresh, LogMessageType.Normal, "1"));
 				// The folder of the set was emptied, and the file beside it stays.
-				Assert.True(Directory.Exists(p.RealPath("copy/sub")));
-				Assert.Empty(Directory.GetFileSystemEntries(p.RealPath("copy/sub")));
-				Assert.True(File.Exists(p.RealPath("copy/a.txt")));
+				Assert.True(Directory.Exists(p.RealPath("victim/x")));
+				Assert.Empty(Directory.GetFileSystemEntries(p.RealPath("victim/x")));
+				Assert.True(File.Exists(p.RealPath("victim/z.txt")));
 				Assert.True(p.Logged(file, LogMessageType.Normal, "file " + p.RealPath("set/sub/c.txt")));
 				Assert.True(p.Logged(file, LogMessageType.Normal, "file " + p.RealPath("set/b.log")));
 				Assert.False(p.Logged(file, LogMessageType.Normal, "d.txt"));
@@ -302,12 +302,12 @@ namespace WelleNor.Tests
 				zip.FileOrFolderList.Add(p.WinPath("zipsrc/**/*.txt"));
 				zip.BaseFolderPath = p.WinPath("zipsrc");
 				zip.RelativePathsEnabled = true;
-				zip.OutputFilePath = p.WinPath("out/z.zip");
+				zip.OutputFilePath = p.WinPath("z.zip");
 				CreateZipFile flat = p.Add(new CreateZipFile());
 				flat.FileOrFolderList.Add("sub\\c.txt");
 				flat.BaseFolderPath = zip.BaseFolderPath;
 				flat.StorePathsEnabled = false;
-				flat.OutputFilePath = p.WinPath("out/flat.zip");
+				flat.OutputFilePath = p.WinPath("flat.zip");
 
 				ExtractZipFile extract = p.Add(new ExtractZipFile());
 				extract.m_sZipFilePath = zip.OutputFilePath;
@@ -321,7 +321,7 @@ namespace WelleNor.Tests
 				pattern.m_sDestPath = p.WinPath("flat");
 				pattern.m_sPattern = "*.log";
 
-				Assert.Equal(ActionResult.Success, p.Run());
+				p.RunSucceeds();
 
 				Assert.Equal("a.txt", File.ReadAllText(p.RealPath("unz/a.txt")));
 				Assert.Equal("c.txt", File.ReadAllText(p.RealPath("unz/sub/c.txt")));
@@ -329,7 +329,7 @@ namespace WelleNor.Tests
 				Assert.Equal(2, p.After(extract).ExtractedCount);
 				Assert.Equal(0, p.After(again).ExtractedCount);
 				Assert.Equal(0, p.After(pattern).ExtractedCount);
-				using (Ionic.Zip.ZipFile flatZip = Ionic.Zip.ZipFile.Read(p.RealPath("out/flat.zip")))
+				using (Ionic.Zip.ZipFile flatZip = Ionic.Zip.ZipFile.Read(p.RealPath("flat.zip")))
 					Assert.Equal(new[] { "c.txt" }, new List<string>(flatZip.EntryFileNames));
 			}
 		}
@@ -345,7 +345,7 @@ namespace WelleNor.Tests
 				DriveIterator drives = p.Add(new DriveIterator());
 				LogMessage drive = Echo(p, drives, "drive %" + drives.ActionID + ".Drive%");
 
-				Assert.Equal(ActionResult.Success, p.Run());
+				p.RunSucceeds();
 
 				Assert.Equal(root, p.After(info).RootDirectory);
 				Assert.True(p.After(info).IsReady);
@@ -383,7 +383,7 @@ namespace WelleNor.Tests
 				add(new GetDriveInfo(), "");
 				add(new FileFolderSetIterator { fileFolderSetId = "NoSuchSet" }, "");
 				add(new FileFolderSetDelete { SetName = "NoSuchSet" }, "");
-				add(new DeleteFile { failIfNotExist = true, files = { p.WinPath("none.txt") } }, "none.txt");
+				add(new WelleNor.Actions.DeleteFile { failIfNotExist = true, files = { p.WinPath("none.txt") } }, "none.txt");
 				add(new DeleteFolder { failIfNotExist = true, folders = { p.WinPath("none") } }, "");
 				add(new TouchFileOrFolder { failIfNotExist = true, filesOrFolders = { p.WinPath("none") } }, "none");
 				add(new SetFileAttributes { failIfNotExist = true, files = { p.WinPath("none.txt") } }, "File not found");
@@ -391,7 +391,7 @@ namespace WelleNor.Tests
 				zip.FileOrFolderList.Add(p.WinPath("none.txt"));
 				add(zip, "");
 
-				Assert.Equal(ActionResult.Success, p.Run());
+				p.RunSucceeds();
 
 				foreach (KeyValuePair<Action, string> mistake in mistakes)
 				{

@@ -14,8 +14,10 @@ namespace WelleNor.Tests
 	/// <summary>
 	/// The settings pages of the string, path, file, folder, file set and zip actions show the
 	/// settings of an action and write them back unchanged when the dialog is closed with OK.
-	/// Needs a display (run under xvfb-run).
+	/// Needs a display (run under xvfb-run). In the collection of the tests that run builds: the
+	/// dialog disables OK while a build runs.
 	/// </summary>
+	[Collection("Console")]
 	public class FileAndStringPageTests
 	{
 		private static string Xml(Action action)
@@ -30,6 +32,8 @@ namespace WelleNor.Tests
 		private static List<Action> Actions(ActionTestProject p)
 		{
 			FileFolderSetDefine set = p.Add(new FileFolderSetDefine());
+			// The main window names a new action after its ActionID; the set selectors show names.
+			set.Name = set.ActionID;
 			set.FolderSet.Add("C:\\src\\**\\*.txt");
 			set.txOutputFile = "C:\\list.txt";
 			List<Action> actions = new List<Action> { set };
@@ -42,7 +46,7 @@ namespace WelleNor.Tests
 			actions.Add(new PathCombine { InputText = "C:\\a", pathToCombine = "b" });
 			actions.Add(new PathGetFileName { InputText = "C:\\a\\b.txt" });
 			actions.Add(new StringContains { matchText = "Hello", searchText = "l+", matchMode = StringMatchMode.Regex, caseSensitive = true });
-			SortStringList sortStrings = new SortStringList { SortType = SortType.NormalSort, SortOrder = SortOrder.Descending };
+			SortStringList sortStrings = new SortStringList { SortType = SortType.NormalSort, SortOrder = WelleNor.Actions.SortOrder.Descending };
 			sortStrings.Files.AddRange(new[] { "b", "a" });
 			actions.Add(sortStrings);
 			actions.Add(new SortTextFile { InputFile = "C:\\in.txt", OutputFile = "C:\\out.txt", SortType = SortType.NormalSortCaseInsensitive });
@@ -50,7 +54,7 @@ namespace WelleNor.Tests
 			actions.Add(new CopyOrMoveFolder { sourceFolder = "C:\\a", destinationFolder = "C:\\b", copy = false });
 			actions.Add(new CreateTextFile { filePath = "C:\\a.txt", fileContents = "text", createFolderIfRequired = true });
 			actions.Add(new ReadTextFile { FileName = "C:\\a.txt", Encoding = System.Text.Encoding.ASCII.EncodingName });
-			actions.Add(new DeleteFile { failIfNotExist = true, files = { "C:\\a.txt", "C:\\b.txt" } });
+			actions.Add(new WelleNor.Actions.DeleteFile { failIfNotExist = true, files = { "C:\\a.txt", "C:\\b.txt" } });
 			actions.Add(new DeleteFolder { failIfNotExist = true, folders = { "C:\\a" } });
 			actions.Add(new TouchFileOrFolder { filesOrFolders = { "C:\\a.txt" }, useNow = false, dateTime = new DateTime(2001, 2, 3) });
 			actions.Add(new SetFileAttributes { files = { "C:\\a.txt" }, attributesMask = System.IO.FileAttributes.ReadOnly, attributesValue = System.IO.FileAttributes.ReadOnly });
@@ -72,7 +76,7 @@ namespace WelleNor.Tests
 			actions.Add(new CSVFileIterator { Source = "C:\\a,C:\\b", File = "*.txt", AllFiles = true });
 			actions.Add(new GetDriveInfo { drive = "C:" });
 			actions.Add(new ExtractZipFile { m_sZipFilePath = "C:\\a.zip", m_sDestPath = "C:\\a", m_sPattern = "*.txt", m_sHandlingMode = ExistingFileHandlingMode.Skip });
-			CreateZipFile zip = new CreateZipFile { OutputFilePath = "C:\\a.zip", BaseFolderPath = "C:\\src", RelativePathsEnabled = true };
+			CreateZipFile zip = new CreateZipFile { OutputFilePath = "C:\\a.zip", BaseFolderPath = "C:\\src", RelativePathsEnabled = true, PasswordValue = "" };
 			zip.FileOrFolderList.Add("C:\\src\\*.txt");
 			actions.Add(zip);
 			for (int i = 1; i < actions.Count; i++)
@@ -87,16 +91,39 @@ namespace WelleNor.Tests
 			{
 				using (ActionTestProject p = new ActionTestProject())
 				{
+					// The main window (not shown), which the action selectors take their icons from, with
+					// the project it has open.
+					MainForm2 window = new MainForm2();
+					ActionRegistry.SetProject(p.Project);
 					foreach (Action action in Actions(p))
 					{
 						string before = Xml(action);
 						using (ActionSettingsForm form = new ActionSettingsForm(action))
 						{
-							form.Shown += (sender, e) => form.BeginInvoke(new MethodInvoker(() => form.AcceptButton.PerformClick()));
-							Assert.Equal(DialogResult.OK, form.ShowDialog());
+							// OK is clicked once the dialog's message loop runs.
+							System.Windows.Forms.Timer click = new System.Windows.Forms.Timer { Interval = 50 };
+							click.Tick += (sender, e) =>
+							{
+								click.Stop();
+								form.AcceptButton.PerformClick();
+							};
+							form.Shown += (sender, e) => click.Start();
+							DialogResult result;
+							try
+							{
+								result = form.ShowDialog();
+							}
+							catch (Exception e)
+							{
+								throw new Exception(action.GetType().Name, e);
+							}
+							Assert.Equal(DialogResult.OK, result);
 						}
-						Assert.Equal(before, Xml(action));
+						Assert.True(before == Xml(action), action.GetType().Name + ": " + before + " became " + Xml(action));
 					}
+					ActionRegistry.SetProject(null);
+					ActionRegistry.Registrar = null;
+					window.Dispose();
 				}
 			});
 		}

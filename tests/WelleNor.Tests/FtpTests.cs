@@ -8,6 +8,7 @@ namespace WelleNor.Tests
 	/// <summary>
 	/// The FTP actions run from a saved project against vsftpd on 127.0.0.1.
 	/// </summary>
+	[Collection("Console")]
 	public class FtpTests
 	{
 		private static string Connect(ActionTestProject test, FtpServer server)

@@ -9,6 +9,7 @@ namespace WelleNor.Tests
 	/// HttpDownloadFile against an HTTP server on 127.0.0.1 and SendEMail against an SMTP sink on
 	/// 127.0.0.1, each run from a saved project.
 	/// </summary>
+	[Collection("Console")]
 	public class HttpAndMailTests
 	{
 		[Fact]

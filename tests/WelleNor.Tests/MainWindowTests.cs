@@ -93,6 +93,9 @@ namespace WelleNor.Tests
 			}
 			finally
 			{
+				// The window is gone: later tests see no main window and no open project.
+				ActionRegistry.Registrar = null;
+				ActionRegistry.SetProject(null);
 				ErrorReporter2.Manager = null;
 				CommandLineOptions.Parse(new string[0]);
 				Directory.Delete(folder, true);

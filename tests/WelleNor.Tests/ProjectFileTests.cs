@@ -13,7 +13,7 @@ namespace WelleNor.Tests
 	{
 		private static XmlElement Add(XmlNode parent, string name, params string[] attributes)
 		{
-			XmlElement element = parent.OwnerDocument.CreateElement(name);
+			XmlElement element = (parent as XmlDocument ?? parent.OwnerDocument).CreateElement(name);
 			for (int i = 0; i < attributes.Length; i += 2)
 				element.SetAttribute(attributes[i], attributes[i + 1]);
 			parent.AppendChild(element);

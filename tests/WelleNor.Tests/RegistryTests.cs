@@ -87,7 +87,7 @@ namespace WelleNor.Tests
 					hasChildren.Recursive = false;
 					hasChildren.IgnoreError = true;
 
-					Assert.Equal(ActionResult.Success, p.Run());
+					ToolTestSupport.RunsWith(ActionResult.Success, p);
 
 					Assert.True(p.Logged(got, LogMessageType.Normal, "got hello world"));
 					Assert.NotNull(p.Manager.Variables.Find("keyExists"));

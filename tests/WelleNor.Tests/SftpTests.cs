@@ -8,6 +8,7 @@ namespace WelleNor.Tests
 	/// <summary>
 	/// The SFTP actions run from a saved project against sshd on 127.0.0.1.
 	/// </summary>
+	[Collection("Console")]
 	public class SftpTests
 	{
 		private static SFTPDefineConnection Connect(ActionTestProject test, SshServer server)
@@ -48,7 +49,7 @@ namespace WelleNor.Tests
 				test.Add(new SFTPDeleteDirectory { SftpConnectionKey = id, RemoteDirectoryPath = remote + "/gone", RecursiveDelete = true });
 				SFTPDirectoryIterator iterator = test.Add(new SFTPDirectoryIterator { ConnectionName = id, RemoteDirectoryPath = remote, WildcardPattern = "*.txt" });
 				LogMessage item = test.AddChild(iterator, new LogMessage());
-				item.Message = "item %" + iterator.ActionID + ".CurrentItemName%";
+				item.Message = "item %" + iterator.ActionID + ".Name%";
 				test.Add(new SFTPUploadFile { SftpConnectionId = id, LocalFile2 = test.RealPath("a.txt"), RemoteFile2 = remote + "/e.txt" });
 				test.Add(new SFTPDeleteFile { Connection = id, FilePath = remote + "/e.txt" });
 				test.Add(new SFTPDisconnect { sftpConnectionId = id });
@@ -57,7 +58,7 @@ namespace WelleNor.Tests
 				Assert.Equal(new[] { "b.txt", "c.txt", "x" }, Directory.GetFileSystemEntries(remote).Select(Path.GetFileName).OrderBy(n => n));
 				Assert.Equal("first file", File.ReadAllText(test.RealPath("c.txt")));
 				Assert.Equal(19L, test.After(size).FileSize);
-				Assert.True(test.Logged(item, LogMessageType.Normal, "item b.txt"));
+				Assert.True(test.Logged(item, LogMessageType.Normal, "item b.txt"), string.Join("\n", test.Log));
 				Assert.True(test.Logged(item, LogMessageType.Normal, "item c.txt"));
 				Assert.False(test.Logged(item, LogMessageType.Normal, "item x"));
 			}

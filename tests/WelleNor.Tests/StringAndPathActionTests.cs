@@ -64,7 +64,7 @@ namespace WelleNor.Tests
 				SortStringList sortEmpty = p.Add(new SortStringList());
 				sortEmpty.SortOrder = SortOrder.Descending;
 
-				Assert.Equal(ActionResult.Success, p.Run());
+				p.RunSucceeds();
 
 				Assert.Equal("aXbc", p.After(insert).OutputString);
 				Assert.Equal("abcX", p.After(pastEnd).OutputString);
@@ -115,7 +115,7 @@ namespace WelleNor.Tests
 				PathGetTempFileName temp1 = p.Add(new PathGetTempFileName());
 				PathGetTempFileName temp2 = p.Add(new PathGetTempFileName());
 
-				Assert.Equal(ActionResult.Success, p.Run());
+				p.RunSucceeds();
 
 				char s = Path.DirectorySeparatorChar;
 				Assert.Equal("f.txt", p.After(name).OutputString);
@@ -192,7 +192,7 @@ namespace WelleNor.Tests
 				StringContains noSearch = Condition(new StringContains(), "%text%", "", StringMatchMode.Normal);
 				AddIf(p, noSearch, "noSearch");
 
-				Assert.Equal(ActionResult.Success, p.Run());
+				p.RunSucceeds();
 
 				Assert.NotNull(p.Manager.Variables.Find("contains"));
 				Assert.Null(p.Manager.Variables.Find("containsCase"));

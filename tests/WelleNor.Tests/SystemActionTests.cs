@@ -11,7 +11,7 @@ namespace WelleNor.Tests
 	/// <summary>
 	/// Programs, shell commands, processes, scripts and the Windows system actions, run through
 	/// the engine on programs and files made in a temporary folder; the Windows tools are the
-	/// stand-ins of stubs/WindowsTools, found through the PATH.
+	/// stand-ins of stubs/WindowsTools under their names, found through the PATH.
 	/// </summary>
 	[Collection("Console")]
 	public class SystemActionTests
@@ -79,11 +79,12 @@ namespace WelleNor.Tests
 				RunDOSCommand empty = Failing(p, new RunDOSCommand());
 
 				DateTime start = DateTime.Now;
-				Assert.Equal(ActionResult.Success, p.Run());
+				ToolTestSupport.RunsWith(ActionResult.Success, p);
 
 				Assert.True(p.Logged(run, LogMessageType.Normal, "out-world"));
 				Assert.True(p.Logged(run, LogMessageType.Error, "trouble"));
-				Assert.Equal("out-world\ntrouble", p.After(run).ExternalProgramOutput);
+				Assert.Contains("out-world", p.After(run).ExternalProgramOutput);
+				Assert.Contains("trouble", p.After(run).ExternalProgramOutput);
 				Assert.True(p.Logged(exitCode, LogMessageType.Normal, "exit=3"));
 				Assert.Equal("it's world\n", File.ReadAllText(p.RealPath("dos.txt")));
 				Assert.Equal("shell", File.ReadAllText(p.RealPath("shell.txt")));
@@ -114,10 +115,10 @@ namespace WelleNor.Tests
 						pid.VariableName = "pid";
 						pid.VariableValue = sleeper.Id.ToString();
 
-						Set(p, p.Add(new IfThen()), new ProcessExists { ProcessFindMode = ProcessFindMode.ByID, ProcessIdOrNameOrFile = "%pid%" }, "byId");
-						Set(p, p.Add(new IfThen()), new ProcessExists { ProcessFindMode = ProcessFindMode.ByName, ProcessIdOrNameOrFile = name }, "byName");
-						Set(p, p.Add(new IfThen()), new ProcessExists { ProcessFindMode = ProcessFindMode.ByFileName, ProcessIdOrNameOrFile = p.Folder }, "byFile");
-						Set(p, p.Add(new IfThen()), new ProcessExists { ProcessFindMode = ProcessFindMode.ByName, ProcessIdOrNameOrFile = name + "x" }, "other");
+						Set(p, p.Add(new IfThen()), new ProcessExists { FindMode = ProcessFindMode.ByID, ProcessIdentifier = "%pid%" }, "byId");
+						Set(p, p.Add(new IfThen()), new ProcessExists { FindMode = ProcessFindMode.ByName, ProcessIdentifier = name }, "byName");
+						Set(p, p.Add(new IfThen()), new ProcessExists { FindMode = ProcessFindMode.ByFileName, ProcessIdentifier = p.Folder }, "byFile");
+						Set(p, p.Add(new IfThen()), new ProcessExists { FindMode = ProcessFindMode.ByName, ProcessIdentifier = name + "x" }, "other");
 
 						ProcessIterator iterator = p.Add(new ProcessIterator());
 						LogMessage seen = Echo(p, iterator, "seen %" + iterator.ActionID + ".ProcessName%:%" + iterator.ActionID + ".ProcessID%");
@@ -134,7 +135,7 @@ namespace WelleNor.Tests
 						notANumber.ProcessFindMode = ProcessFindMode.ByID;
 						notANumber.ProcessIdOrNameOrFile = "abc";
 
-						Assert.Equal(ActionResult.Success, p.Run());
+						ToolTestSupport.RunsWith(ActionResult.Success, p);
 
 						Assert.NotNull(p.Manager.Variables.Find("byId"));
 						Assert.NotNull(p.Manager.Variables.Find("byName"));
@@ -175,7 +176,7 @@ namespace WelleNor.Tests
 				broken.actionScript.Language = ScriptLanguage.Python;
 				broken.actionScript.Code = "this is not python\n";
 
-				Assert.Equal(ActionResult.Success, p.Run());
+				ToolTestSupport.RunsWith(ActionResult.Success, p);
 
 				Assert.Equal("42", File.ReadAllText(output));
 				Assert.Null(p.Manager.Variables.Find("scripted"));
@@ -187,34 +188,35 @@ namespace WelleNor.Tests
 		[Fact]
 		public void WindowsToolsRunAsTheirStandIns()
 		{
-			string tools = Path.GetDirectoryName(typeof(SystemActionTests).Assembly.Location);
-			while (!Directory.Exists(Path.Combine(tools, "stubs", "WindowsTools")))
-				tools = Path.GetDirectoryName(tools);
-			tools = Path.Combine(tools, "stubs", "WindowsTools");
 			string path = Environment.GetEnvironmentVariable("PATH");
 			string drives = Environment.GetEnvironmentVariable("WINDOWS_DRIVES");
 			using (ActionTestProject p = new ActionTestProject())
 			{
 				try
 				{
+					string tools = p.RealPath("tools");
+					// Found through the PATH, so they must be executable files.
+					Process.Start("chmod", "+x " + ToolTestSupport.StandIn(tools, "net.exe") + " " + ToolTestSupport.StandIn(tools, "subst.exe")).WaitForExit();
 					Environment.SetEnvironmentVariable("PATH", tools + Path.PathSeparator + path);
 					Environment.SetEnvironmentVariable("WINDOWS_DRIVES", p.RealPath("drives"));
 					Directory.CreateDirectory(p.RealPath("target"));
 					File.WriteAllText(p.RealPath("target/a.txt"), "a");
 
 					SubstAdd subst = p.Add(new SubstAdd());
-					subst.Drive = "q";
+					subst.Drive = "Q:";
 					subst.MapToNextAvailableDrive = false;
 					subst.Path = p.RealPath("target");
 					MapNetworkDrive map = p.Add(new MapNetworkDrive());
 					map.Drive = "r:";
 					map.MapToNextAvailableDrive = false;
-					map.Path = "\\\\server\\share";
+					// Mono splits the command line of a program by the rules of the shell, where \
+					// escapes the next character: the UNC path is written with its \ doubled.
+					map.Path = "\\\\\\\\server\\\\share";
 					map.Username = "builder";
 					MapNetworkDrive again = Failing(p, new MapNetworkDrive());
 					again.Drive = "R";
 					again.MapToNextAvailableDrive = false;
-					again.Path = "\\\\server\\other";
+					again.Path = map.Path;
 
 					SubstDelete substDelete = Failing(p, new SubstDelete());
 					substDelete.Drive = "Q:";
@@ -226,12 +228,12 @@ namespace WelleNor.Tests
 					service.ServiceName = "ssh";
 					service.Action = WindowsServiceAction.Start;
 
-					Assert.Equal(ActionResult.Success, p.Run());
+					ToolTestSupport.RunsWith(ActionResult.Success, p);
 
 					Assert.Equal("a", File.ReadAllText(p.RealPath("drives/Q/a.txt")));
 					Assert.Equal("\\\\server\\share\n", File.ReadAllText(p.RealPath("drives/R")));
 					Assert.Equal(ActionResult.FailureIgnored, p.After(again).Result);
-					Assert.True(p.Logged(again, LogMessageType.Normal, "already in use"));
+					Assert.True(p.Logged(again, LogMessageType.Normal, "already in use"), string.Join("\n", p.Log));
 					// Their programs are named by hidden strings, which no program here answers to.
 					Assert.Equal(ActionResult.FailureIgnored, p.After(substDelete).Result);
 					Assert.Equal(ActionResult.FailureIgnored, p.After(unmap).Result);

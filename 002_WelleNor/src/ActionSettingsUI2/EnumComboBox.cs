@@ -8,13 +8,19 @@ namespace WelleNor.ActionSettingsUI2
 	internal sealed class EnumComboBox : DevExpress.XtraEditors.ComboBoxEdit
 	{
 		/// <summary>
-		/// The selected member; default(T) when nothing is selected.
+		/// The value last given to SetValue.
+		/// </summary>
+		private object setValue;
+
+		/// <summary>
+		/// The selected member; when nothing is selected (the value given to SetValue was left
+		/// out of the list), that value, so that it is kept.
 		/// </summary>
 		internal T GetValue<T>()
 		{
 			EnumLabel item = SelectedItem as EnumLabel;
 			if (item == null)
-				return default(T);
+				return setValue is T ? (T)setValue : default(T);
 			return (T)(object)item.EnumValue;
 		}
 
@@ -32,6 +38,7 @@ namespace WelleNor.ActionSettingsUI2
 		/// </summary>
 		internal void SetValue<T>(T value, T[] excluded)
 		{
+			setValue = value;
 			Properties.Items.Clear();
 			foreach (T v in Enum.GetValues(typeof(T)))
 			{

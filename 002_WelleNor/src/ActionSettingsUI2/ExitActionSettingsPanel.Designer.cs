@@ -30,8 +30,8 @@ namespace WelleNor.ActionSettingsUI2
 			this.rgExitCode.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
 			this.rgExitCode.Properties.Appearance.Options.UseBackColor = true;
 			this.rgExitCode.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Success"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Failure")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Failure"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Success")});
 			this.rgExitCode.Size = new System.Drawing.Size(138, 46);
 			this.rgExitCode.TabIndex = 1;
 			// 

@@ -184,7 +184,7 @@ namespace WelleNor.ActionSettingsUI2 {
             a.QuietMode = CommonHelpers.GetValue(QuietMode);
             // The check edits and the modes are paired by position, so the two arrays must stay
             // the same length and in the same order here and in UpdateUIFromSettings.
-            a.KeyExtractionMode = CommonHelpers.GetValue<WelleNor.Actions.PublciKeyExtractionMode>(new DevExpress.XtraEditors.CheckEdit[]{fromPublicKeyFileCheckEdit, fromKeyFileCheckEdit, fromContainerCheckEdit}, new WelleNor.Actions.PublciKeyExtractionMode[]{WelleNor.Actions.PublciKeyExtractionMode.FromKeyFile, WelleNor.Actions.PublciKeyExtractionMode.FromKeyFile, WelleNor.Actions.PublciKeyExtractionMode.FromContainer});
+            a.KeyExtractionMode = CommonHelpers.GetValue<WelleNor.Actions.PublciKeyExtractionMode>(new DevExpress.XtraEditors.CheckEdit[]{fromPublicKeyFileCheckEdit, fromKeyFileCheckEdit, fromContainerCheckEdit}, new WelleNor.Actions.PublciKeyExtractionMode[]{WelleNor.Actions.PublciKeyExtractionMode.FromAssembly, WelleNor.Actions.PublciKeyExtractionMode.FromKeyFile, WelleNor.Actions.PublciKeyExtractionMode.FromContainer});
             a.OutputPath = CommonHelpers.GetValue(OutputPath);
         }
 
@@ -197,7 +197,7 @@ namespace WelleNor.ActionSettingsUI2 {
             CommonHelpers.SetValue(QuietMode, a.QuietMode);
             // Uses the same check-edit-to-mode pairing as UpdateSettingsFromUI, so a mode written
             // out and read back selects the same radio button.
-            CommonHelpers.SetValue(new DevExpress.XtraEditors.CheckEdit[]{fromPublicKeyFileCheckEdit, fromKeyFileCheckEdit, fromContainerCheckEdit}, new WelleNor.Actions.PublciKeyExtractionMode[]{WelleNor.Actions.PublciKeyExtractionMode.FromKeyFile, WelleNor.Actions.PublciKeyExtractionMode.FromKeyFile, WelleNor.Actions.PublciKeyExtractionMode.FromContainer}, a.KeyExtractionMode);
+            CommonHelpers.SetValue(new DevExpress.XtraEditors.CheckEdit[]{fromPublicKeyFileCheckEdit, fromKeyFileCheckEdit, fromContainerCheckEdit}, new WelleNor.Actions.PublciKeyExtractionMode[]{WelleNor.Actions.PublciKeyExtractionMode.FromAssembly, WelleNor.Actions.PublciKeyExtractionMode.FromKeyFile, WelleNor.Actions.PublciKeyExtractionMode.FromContainer}, a.KeyExtractionMode);
             CommonHelpers.SetValue(OutputPath, a.OutputPath);
         }
     }

@@ -25,10 +25,31 @@ namespace WelleNor.ActionSettingsUI2
 			variablesEdit.SetValue(a.GetVariables());
 		}
 
+		/// <summary>
+		/// A variable that keeps its name keeps its declaration and takes the new expression; the
+		/// others are dropped or added.
+		/// </summary>
 		public override void UpdateSettingsFromUI()
 		{
 			WelleNor.Actions.IterateOverVariables a = ActionSettings as WelleNor.Actions.IterateOverVariables;
-			a.GetVariables().OverwriteBy(variablesEdit.GetValue());
+			BuildProjectHandle variables = a.GetVariables();
+			System.Collections.Generic.List<VariableSetting> edited = new System.Collections.Generic.List<VariableSetting>();
+			foreach (VariableSetting variable in variablesEdit.GetValue().GetVariables())
+			{
+				VariableSetting old = variables.Find(variable.Name);
+				if (old == null)
+				{
+					edited.Add(variable);
+				}
+				else
+				{
+					old.Value = variable.Value;
+					edited.Add(old);
+				}
+			}
+			variables.Reset();
+			foreach (VariableSetting variable in edited)
+				variables.Add(variable);
 		}
 
 		protected override void Dispose(bool disposing)

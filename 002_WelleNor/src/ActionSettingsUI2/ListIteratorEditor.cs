@@ -40,15 +40,17 @@ namespace WelleNor.ActionSettingsUI2
 		}
 
 		/// <summary>
-		/// Replaces the iterator's variables and values with the lines; a line without '='
-		/// declares a variable with no values.
+		/// Replaces the iterator's variables and values with the lines; a line without '=' or
+		/// with nothing after it declares a variable with no values. A variable that keeps its
+		/// name keeps its declaration.
 		/// </summary>
 		public override void UpdateSettingsFromUI()
 		{
 			WelleNor.Actions.ListIterator a = ActionSettings as WelleNor.Actions.ListIterator;
 			List<string> lines = new List<string>();
 			valuesEdit.ReadLines(lines);
-			a.GetVariables().Reset();
+			BuildProjectHandle variables = a.GetVariables();
+			List<VariableSetting> declared = new List<VariableSetting>();
 			a.columns.Clear();
 			foreach (string line in lines)
 			{
@@ -58,14 +60,21 @@ namespace WelleNor.ActionSettingsUI2
 				int separator = line.IndexOf('=');
 				string name = separator < 0 ? line.Trim() : line.Substring(0, separator).Trim();
 				List<object> values = new List<object>();
-				if (separator >= 0)
+				if (separator >= 0 && separator < line.Length - 1)
 				{
 					foreach (string value in line.Substring(separator + 1).Split(';'))
 						values.Add(value);
 				}
-				a.GetVariables().Add(new ActionSettingProvider(name, null));
+				VariableSetting variable = variables.Find(name);
+				declared.Add(variable != null ? variable : new ActionSettingProvider(name, null));
 				a.columns.Add(values);
 			}
+			// Trailing variables without values need no column.
+			while (a.columns.Count > 0 && a.columns[a.columns.Count - 1].Count == 0)
+				a.columns.RemoveAt(a.columns.Count - 1);
+			variables.Reset();
+			foreach (VariableSetting variable in declared)
+				variables.Add(variable);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -100,6 +100,14 @@ namespace WelleNor.ActionSettingsUI2
 
 		#region Preferences
 
+		/// <summary>
+		/// Declared so that Preferences are read at their first use (after the action types have
+		/// registered their options), not whenever the runtime chooses to set up the type.
+		/// </summary>
+		static MainForm2()
+		{
+		}
+
 		private static RecentActionOptions LoadPreferences()
 		{
 			RecentActionOptions preferences = new RecentActionOptions();

@@ -78,7 +78,14 @@ namespace WelleNor.ActionSettingsUI2
     {
       //Start the timeout only if there is a timeout...
       if(timeout > 0)
-        StartMsgBoxTimeout(caption, timeout);
+      {
+        // The hook and timer below are Windows calls; elsewhere a WinForms timer of this thread
+        // ends the box the same way, with its default button.
+        if(Environment.OSVersion.Platform == PlatformID.Win32NT)
+          StartMsgBoxTimeout(caption, timeout);
+        else
+          StartManagedTimeout(caption, timeout, buttons, defButton);
+      }
 
       return System.Windows.Forms.MessageBox.Show(owner, text, caption, buttons, icon, defButton);
     }
@@ -93,6 +100,41 @@ namespace WelleNor.ActionSettingsUI2
       // Null caption becomes empty so the title compare in OnCallWndProc has a string to match.
       m_caption = caption != null ? caption : "";
       m_hHook = SetWindowsHookEx(HookType, m_hookProc, IntPtr.Zero, GetCurrentThreadId());
+    }
+    /// <summary>
+    /// Closes the modal box with the caption after the timeout, with the result of its default
+    /// button (the first one when it has fewer buttons than defButton names).
+    /// </summary>
+    private static void StartManagedTimeout(String caption, UInt32 timeout, MessageBoxButtons buttons, MessageBoxDefaultButton defButton)
+    {
+      DialogResult[] results;
+      switch(buttons)
+      {
+        case MessageBoxButtons.OKCancel: results = new DialogResult[] { DialogResult.OK, DialogResult.Cancel }; break;
+        case MessageBoxButtons.AbortRetryIgnore: results = new DialogResult[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore }; break;
+        case MessageBoxButtons.YesNoCancel: results = new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }; break;
+        case MessageBoxButtons.YesNo: results = new DialogResult[] { DialogResult.Yes, DialogResult.No }; break;
+        case MessageBoxButtons.RetryCancel: results = new DialogResult[] { DialogResult.Retry, DialogResult.Cancel }; break;
+        default: results = new DialogResult[] { DialogResult.OK }; break;
+      }
+      int index = defButton == MessageBoxDefaultButton.Button3 ? 2 : defButton == MessageBoxDefaultButton.Button2 ? 1 : 0;
+      DialogResult result = index < results.Length ? results[index] : results[0];
+      String title = caption != null ? caption : "";
+      Timer timer = new Timer();
+      timer.Interval = (int)Math.Min(timeout, (UInt32)Int32.MaxValue);
+      timer.Tick += delegate
+      {
+        foreach(Form form in Application.OpenForms)
+        {
+          if(form.Modal && form.Text == title)
+          {
+            timer.Dispose();
+            form.DialogResult = result;
+            return;
+          }
+        }
+      };
+      timer.Start();
     }
     private static IntPtr OnCallWndProc(Int32 code, IntPtr wParam, IntPtr lParam)
     {

@@ -131,8 +131,8 @@ namespace WelleNor.Actions
             // otherwise both keep their values as stored.
             if (!CommonHelpers.IsNullOrEmpty(projectName))
             {
-                projectName = AppendValue("", projectName);
-                projectConfigurationName = AppendValue("", projectConfigurationName);
+                projectName = AppendValue("/project", projectName);
+                projectConfigurationName = AppendValue("/projectconfig", projectConfigurationName);
             }
 
             // Runs last so the base class sees the resolved executable path and the expanded file

@@ -111,7 +111,11 @@ namespace WelleNor.Actions {
 				if(FindMode == WelleNor.Actions.ProcessFindMode.ByID) {
 					if(processByIterator.Id == ProcessId) {p = processByIterator; break;}
 				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByName) {
-					if(processByIterator.ProcessName == ProcessIdentifier) {p = processByIterator; break;}
+					// Under Mono the name is read from the running process, so one that has ended
+					// since the list was taken throws; it is skipped.
+					try {
+						if(processByIterator.ProcessName == ProcessIdentifier) {p = processByIterator; break;}
+					} catch (InvalidOperationException) {}
 				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByFileName) {
 					try {
 						if(processByIterator.MainModule.FileName.Contains(ProcessIdentifier)) {p = processByIterator; break;}

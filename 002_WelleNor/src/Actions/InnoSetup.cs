@@ -163,7 +163,7 @@ namespace WelleNor.Actions
 			// ExtraArguments and the paths are overwritten with their expanded forms, so a saved
 			// project written after Prepare keeps the expanded text.
 			ExtraArguments = AppendWorkingDir(StringTable.ReadString(113215), ExtraArguments);
-			OutputPath = ExpandValue(OutputPath);
+			OutputPath = AppendWorkingDir("/O", OutputPath);
 			ScriptPath = ExpandValue(ScriptPath);
 			
 			// The base class runs last so that it sees ExePath and the expanded values set above.

@@ -83,10 +83,13 @@ namespace WelleNor.Actions {
 					}
 				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByName) {
 					// The name comparison is exact and case-sensitive, and ProcessName has no
-					// ".exe" extension.
-					if(processByIterator.ProcessName == ProcessIdentifier) {
-						p = processByIterator; break;
-					}
+					// ".exe" extension. Under Mono the name is read from the running process, so
+					// one that has ended since the list was taken throws; it is skipped.
+					try {
+						if(processByIterator.ProcessName == ProcessIdentifier) {
+							p = processByIterator; break;
+						}
+					} catch (InvalidOperationException) {}
 				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByFileName) {
 					try {
 						// Matches any process whose main module path contains the identifier

@@ -109,7 +109,7 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
             XmlAttribute action_private_failIfNotExist = CommonHelpers.SetAttribute(node, failIfNotExist, "FailIfNotExist");
-            CommonHelpers.SetXmlAttributes(node, files, "Files", null, "File");
+            CommonHelpers.SetXmlAttributes(node, files, "Files", "File", "File");
 
             XmlAttribute attributesMask_ = CommonHelpers.SetAttribute<FileAttributes>(node, attributesMask, "attrMask");
 
@@ -121,7 +121,7 @@ namespace WelleNor.Actions
             base.LoadFromXml(node);
             failIfNotExist = CommonHelpers.GetAttribute(node, failIfNotExist, "FailIfNotExist");
             // Loaded entries are added to whatever the files list already holds.
-            CommonHelpers.CollectXmlValues(node, files, "Files", null, "File");
+            CommonHelpers.CollectXmlValues(node, files, "Files", "File", "File");
             attributesMask = CommonHelpers.GetAttribute<FileAttributes>(node, attributesMask, "attrMask");
 
             attributesValue = CommonHelpers.GetAttribute<FileAttributes>(node, attributesValue, "attrValue");

@@ -77,13 +77,14 @@ namespace WelleNor.ActionSettingsUI2
 	}
 
 	/// <summary>
-	/// Calls <see cref="CodeDomProvider.CompileAssemblyFromFile"/>.
+	/// Calls <see cref="CodeDomProvider.CompileAssemblyFromSource"/>: AssemblyCompiler is given
+	/// the source text of a script (the project script in its template, an action's script).
 	/// </summary>
 	internal static class FileCompiler
 	{
-		internal static CompilerResults Invoke(CodeDomProvider provider, CompilerParameters parameters, string[] files)
+		internal static CompilerResults Invoke(CodeDomProvider provider, CompilerParameters parameters, string[] sources)
 		{
-			return provider.CompileAssemblyFromFile(parameters, files);
+			return provider.CompileAssemblyFromSource(parameters, sources);
 		}
 	}
 

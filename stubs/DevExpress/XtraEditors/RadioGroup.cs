@@ -29,12 +29,18 @@ namespace DevExpress.XtraEditors
 			get { return (RepositoryItemRadioGroup)base.Properties; }
 		}
 
-		/// <summary>Index of the item whose Value is EditValue, or -1.</summary>
+		/// <summary>The index last set, kept so that items sharing a Value stay apart.</summary>
+		int selectedIndex = -1;
+
+		/// <summary>Index of the item whose Value is EditValue (the one last selected, when several
+		/// items share that Value), or -1.</summary>
 		public int SelectedIndex
 		{
 			get
 			{
 				RadioGroupItemCollection items = Properties.Items;
+				if (selectedIndex >= 0 && selectedIndex < items.Count && Equals(items[selectedIndex].Value, EditValue))
+					return selectedIndex;
 				for (int i = 0; i < items.Count; i++)
 				{
 					if (Equals(items[i].Value, EditValue))
@@ -42,7 +48,14 @@ namespace DevExpress.XtraEditors
 				}
 				return -1;
 			}
-			set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
+			set
+			{
+				selectedIndex = value >= 0 && value < Properties.Items.Count ? value : -1;
+				EditValue = selectedIndex >= 0 ? Properties.Items[selectedIndex].Value : null;
+				// EditValue does not change between items that share a Value, so the buttons are
+				// updated here too.
+				UpdateBox();
+			}
 		}
 
 		internal override void OnPropertiesChanged()
