@@ -167,7 +167,8 @@ namespace WelleNor.ActionSettingsUI2
 		}
 
 		/// <summary>
-		/// Opens the project file, or starts a new project when there is no such file.
+		/// Opens the project file, or starts a new project for that file when there is no such
+		/// file yet: Save then writes it there.
 		/// </summary>
 		private void OpenProjectFile(string path)
 		{
@@ -178,6 +179,8 @@ namespace WelleNor.ActionSettingsUI2
 			else
 			{
 				ResetProject();
+				Project.ProjectFileLocation = Path.GetFullPath(path);
+				UpdateTitle();
 			}
 		}
 
