@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
-using System.Windows.Forms;
-using System.Xml;
 using WelleNor.Actions;
 using WelleNor.ActionSettingsUI2;
 using Xunit;
-
-using Action = WelleNor.Actions.Action;
 
 namespace WelleNor.Tests
 {
@@ -180,111 +175,6 @@ namespace WelleNor.Tests
 				Assert.True(test.Logged(nothing, LogMessageType.Error, "No match critera specified."));
 				Assert.Equal(new[] { "end" }, Messages(test));
 			}
-		}
-
-		/// <summary>
-		/// The settings as saved, without the attributes that are empty (an editor gives "" where
-		/// the action had null).
-		/// </summary>
-		private static string Saved(Action action)
-		{
-			XmlDocument document = new XmlDocument();
-			XmlElement node = (XmlElement)document.AppendChild(document.CreateElement("action"));
-			action.SaveSettings(node);
-			foreach (XmlAttribute attribute in node.SelectNodes("//@*").Cast<XmlAttribute>().Where(a => a.Value == "").ToList())
-				attribute.OwnerElement.RemoveAttribute(attribute.Name);
-			return node.OuterXml;
-		}
-
-		/// <summary>
-		/// The settings dialog of every action of the flow-control and variable groups shows the
-		/// action's settings on its pages and, on OK, writes them back unchanged. Needs a display
-		/// (run under xvfb-run). HasActionEnded's page lists the actions through the main window
-		/// and is left out.
-		/// </summary>
-		[Fact]
-		public void EverySettingsDialogOfTheGroupWritesBackWhatItShows()
-		{
-			ForLoop loop = new ForLoop();
-			loop.VariableName = "n";
-			loop.From = "%first%";
-			loop.To = "9";
-			loop.Step = "2";
-			Wait wait = new Wait();
-			wait._useTimeOut = true;
-			wait._timeOut = "1500";
-			wait.failOnTimeout = false;
-			wait.pollingInterval = "250";
-			ShowMessageBox box = new ShowMessageBox();
-			box.messageText = "text";
-			box.messageCaption = "caption";
-			box.WaitBeforeDisplaying = true;
-			box.customWaitOrDelayValue = "900";
-			GenerateRandomNumber random = new GenerateRandomNumber();
-			random.ModeValue = RandomNumberGenerationMode.Double;
-			random.MinimumValue = 3;
-			random.MaximumValue = 30;
-			GenerateGuid guid = new GenerateGuid();
-			guid.Format = GuidFormat.DigitsWithDahsesAndParentheses;
-			StopBuild stop = new StopBuild();
-			stop.ExitCode = ActionResult.Success;
-			ReturnFromActionList back = new ReturnFromActionList();
-			back.ExitCode = ActionResult.Failure;
-			LoadVariables load = new LoadVariables();
-			load.filePath = "vars.xml";
-			IsVariableNull isNull = new IsVariableNull();
-			isNull.Variable_ID = "v";
-			isNull.Expression = true;
-			ListIterator list = new ListIterator();
-			list.GetVariables().Reset();
-			list.GetVariables().Add(new VariableSetting("x", null));
-			list.columns.Add(new List<object> { "1", "2" });
-			DefineLocalVariables locals = new DefineLocalVariables();
-			locals.GetVariables().Add(new VariableSetting("a", "b"));
-			Action[] actions =
-			{
-				new ActionGroup(), new IfThen(), new ElseIf(), new Else(), new Try(), new Retry(), new Continue(), back,
-				new ThrowException(), new Comment(), wait, new Pause(), loop, new WhileLoop(), new Break(), new Catch(),
-				new Finally(), stop, new ExecuteActionList(), new ExitActionGroup(), new WhiteSpace(),
-				new SetVariable(), locals, new LogVariables(), new SaveVariables(), list, new VariableComparison(), random,
-				new GetDateTime(), new LogMessage(), box, new PromptForValues(), new PromptForPassword(), new SetBuildTitle(),
-				new FlashWindow(), new PlaySound(), isNull, load, guid,
-			};
-
-			List<string> changed = new List<string>();
-			Exception failure = null;
-			Thread thread = new Thread(() =>
-			{
-				try
-				{
-					BuildProject project = new BuildProject();
-					ProjectActionList actionList = project.CreateActionList("Main");
-					ActionRegistry.SetProject(project);
-					foreach (Action action in actions)
-					{
-						actionList.Add(action);
-						project.RegisterAction(action);
-						string before = Saved(action);
-						using (ActionSettingsForm form = new ActionSettingsForm(action))
-						{
-							form.Shown += delegate { form.AcceptButton.PerformClick(); };
-							Assert.Equal(DialogResult.OK, form.ShowDialog());
-							form.SaveAllPages();
-						}
-						if (Saved(action) != before)
-							changed.Add(before + " -> " + Saved(action));
-					}
-				}
-				catch (Exception e)
-				{
-					failure = e;
-				}
-			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			thread.Join();
-			Assert.Null(failure);
-			Assert.Empty(changed);
 		}
 	}
 }

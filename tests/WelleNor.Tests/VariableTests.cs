@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
-using System.Windows.Forms;
 using WelleNor.Actions;
 using WelleNor.ActionSettingsUI2;
 using Xunit;
@@ -11,9 +9,8 @@ using Xunit;
 namespace WelleNor.Tests
 {
 	/// <summary>
-	/// The variable, message and prompt actions, each project saved to its file, loaded back and
-	/// run as the command line runs it. The prompts need a display (run under xvfb-run); the test
-	/// answers their dialogs.
+	/// The variable and message actions, each project saved to its file, loaded back and run as
+	/// the command line runs it (their dialogs are in FlowDialogTests).
 	/// </summary>
 	[Collection("Console")]
 	public class VariableTests
@@ -131,265 +128,39 @@ namespace WelleNor.Tests
 		}
 
 		/// <summary>
-		/// Answers the dialogs the build shows on its own thread (there is no main window): the
-		/// values prompt, the password prompt; the message box closes itself after its delay.
+		/// Without Windows, the window flash and the sound are written out as what would be done.
 		/// </summary>
 		[Fact]
-		public void PromptsAndTheMessageBoxTakeTheAnswersOfTheirDialogs()
+		public void FlashWindowAndPlaySoundWriteWhatTheyWouldDo()
 		{
+			// As on the command line: no main window (a main-window test may have left its closed one).
+			ActionRegistry.Registrar = null;
 			using (ActionTestProject test = new ActionTestProject())
 			{
-				test.Add(Set("name", "before"));
-				test.Add(Set("flag", "True"));
-				ShowMessageBox box = test.Add(new ShowMessageBox());
-				box.messageText = "Go on, %name%?";
-				box.messageCaption = "Question";
-				box.messageButtons = MessageBoxButtons.YesNo;
-				box.messageDefaultButton = MessageBoxDefaultButton.Button2;
-				box.WaitBeforeDisplaying = true;
-				box.customWaitOrDelayValue = "300";
-
-				PromptForValues prompt = test.Add(new PromptForValues());
-				prompt.PromptTitle = "Values for %name%";
-				ActionVariable name = new ActionVariable();
-				name.valueType = WelleNor.Actions.ValueType.Text;
-				name.variableName = "Your name";
-				name.valueDisplay = "name";
-				prompt.items.Add(name);
-				ActionVariable flag = new ActionVariable();
-				flag.valueType = WelleNor.Actions.ValueType.CheckBox;
-				flag.variableName = "Flag";
-				flag.valueDisplay = "flag";
-				prompt.items.Add(flag);
-
-				PromptForPassword password = test.Add(new PromptForPassword());
-				password.ValidateInput = true;
-				test.Add(Message("%name% %flag% %" + box.ActionID + ".DialogResult% %" + password.ActionID + ".Password%"));
-
-				// A second password prompt, cancelled: it needs a password, so the step fails.
-				PromptForPassword cancelled = test.Add(new PromptForPassword());
-				cancelled.CaptionText = "Cancel me";
-				cancelled.IgnoreError = true;
-
+				test.Add(Set("name", "chime"));
 				test.Add(new FlashWindow());
-				PlaySound sound = test.Add(new PlaySound());
-				sound.soundType = SoundType.FileName;
-				sound.aliasOrFileName = "%name%.wav";
-				SetBuildTitle title = test.Add(new SetBuildTitle());
-				title.BuildTitle = "Build of %name%";
+				PlaySound file = test.Add(new PlaySound());
+				file.soundType = SoundType.FileName;
+				file.aliasOrFileName = "%name%.wav";
+				PlaySound alias = test.Add(new PlaySound());
+				alias.soundType = SoundType.Alias;
+				alias.aliasOrFileName = "SystemAsterisk";
 
-				List<string> titles = new List<string>();
-				bool running = true;
-				Thread answering = new Thread(() =>
-				{
-					while (running)
-					{
-						foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-						{
-							// Only the dialogs of this build (other tests may show theirs meanwhile).
-							bool ours = form is PromptForValuesForm || form is PasswordPromptForm || form.Text == "Question";
-							if (!ours || titles.Contains(form.Text) || !form.Visible)
-								continue;
-							// The message box closes itself; the prompts wait for their answer.
-							bool answered = form.Text == "Question";
-							if (!answered)
-								form.Invoke((MethodInvoker)delegate { answered = Answer(form); });
-							if (answered)
-								titles.Add(form.Text);
-						}
-						Thread.Sleep(50);
-					}
-				});
-				answering.Start();
 				TextWriter error = Console.Error;
 				StringWriter output = new StringWriter();
 				Console.SetError(output);
-				ActionResult result;
 				try
 				{
-					result = test.Run();
+					Assert.Equal(ActionResult.Success, test.Run());
 				}
 				finally
 				{
 					Console.SetError(error);
-					running = false;
-					answering.Join();
 				}
-
-				Assert.Equal(ActionResult.Success, result);
-				Assert.Equal(new[] { "Question", "Values for before", "Password:", "Cancel me" }, titles);
-				Assert.Equal(new[] { "after False No secret" }, Messages(test));
-				Assert.Equal(ActionResult.FailureIgnored, test.After(cancelled).Result);
-				Assert.True(test.Logged(cancelled, LogMessageType.Error, "Operation cancelled by user"));
-				Assert.True(test.Logged(title, LogMessageType.Normal, "Setting build title to Build of after"));
-				// Without Windows the window flash and the sound are written out instead.
-				Assert.Contains("flash window 0x0 3 times", output.ToString());
-				Assert.Contains("play sound file \"after.wav\"", output.ToString());
+				Assert.Matches("flash window 0x[0-9A-F]+ 3 times", output.ToString());
+				Assert.Contains("play sound file \"chime.wav\"", output.ToString());
+				Assert.Contains("play sound alias \"SystemAsterisk\"", output.ToString());
 			}
-		}
-
-		/// <summary>
-		/// Fills in and closes the prompts of PromptsAndTheMessageBoxTakeTheAnswersOfTheirDialogs;
-		/// false while the dialog is still being filled.
-		/// </summary>
-		private static bool Answer(Form form)
-		{
-			PromptForValuesForm values = form as PromptForValuesForm;
-			if (values != null)
-			{
-				TextValuePage text = Find<TextValuePage>(values);
-				if (text == null)
-					return false;
-				Assert.Equal("before", text.ValueEdit.Text);
-				text.ValueEdit.Text = "after";
-				DevExpress.XtraEditors.CheckEdit check = Find<DevExpress.XtraEditors.CheckEdit>(Find<CheckEditPanel>(values));
-				Assert.True(check.Checked);
-				check.Checked = false;
-				values.AcceptButton.PerformClick();
-			}
-			PasswordPromptForm password = form as PasswordPromptForm;
-			if (password != null && password.Text == "Cancel me")
-			{
-				password.CancelButton.PerformClick();
-			}
-			else if (password != null)
-			{
-				password.passwordTextBox.Text = "secret";
-				password.confirmTextBox.Text = "secret";
-				password.AcceptButton.PerformClick();
-			}
-			return true;
-		}
-
-		/// <summary>
-		/// In the main window the build's dialogs show on the window's thread, owned by it.
-		/// </summary>
-		[Fact]
-		public void PromptsShowTheirWindowsInTheMainWindow()
-		{
-			using (ActionTestProject test = new ActionTestProject())
-			{
-				test.Add(Set("name", "before"));
-				ShowMessageBox box = test.Add(new ShowMessageBox());
-				box.messageCaption = "From the build";
-				box.messageButtons = MessageBoxButtons.OK;
-				box.messageDefaultButton = MessageBoxDefaultButton.Button1;
-				PromptForValues prompt = test.Add(new PromptForValues());
-				prompt.PromptTitle = "Window values";
-				ActionVariable name = new ActionVariable();
-				name.valueType = WelleNor.Actions.ValueType.Text;
-				name.variableName = "Your name";
-				name.valueDisplay = "name";
-				prompt.items.Add(name);
-				test.Add(Message("name is %name%"));
-				test.Project.SetCurrentActionList(test.List);
-				string file = Path.Combine(test.Folder, "window.hbproj");
-				Assert.True(test.Project.SaveProject(file));
-
-				ComRegistryStore store = new ComRegistryStore();
-				store.FilePath = Path.Combine(test.Folder, "licence");
-				ErrorReporter2.Manager = store;
-				CommandLineOptions.Parse(new string[0]);
-				CommandLineOptions.Instance.sourceDirectory = file;
-
-				List<string> owned = new List<string>();
-				ActionResult result = ActionResult.Unknown;
-				List<string> logLines = new List<string>();
-				try
-				{
-					RunOnStaThread(() =>
-					{
-						MainForm2 window = new MainForm2();
-						bool buildStarted = false;
-						DateTime deadline = DateTime.Now.AddMinutes(2);
-						System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-						timer.Interval = 200;
-						timer.Tick += delegate
-						{
-							foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-							{
-								if (open is RegisterRequest && open.AcceptButton != null)
-									open.AcceptButton.PerformClick();
-								if (open.Modal && open.Visible && !(open is RegisterRequest) && !owned.Contains(open.Text))
-								{
-									PromptForValuesForm values = open as PromptForValuesForm;
-									TextValuePage text = values != null ? Find<TextValuePage>(values) : null;
-									if (values != null && text == null)
-										continue;
-									owned.Add(open.Text + (open.Owner == window ? " in the window" : " elsewhere"));
-									if (text != null)
-										text.ValueEdit.Text = "typed";
-									open.DialogResult = DialogResult.OK;
-								}
-							}
-							if (!window.Visible)
-								return;
-							if (!buildStarted && window.Project != null)
-							{
-								buildStarted = true;
-								typeof(MainForm2).GetMethod("OnBuildClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(window, new object[] { null, null });
-							}
-							else if (buildStarted && window.Manager != null && window.Manager.IdleState)
-							{
-								result = window.Manager.Status.GetSummary().Result;
-								timer.Stop();
-								window.Close();
-							}
-							else if (DateTime.Now > deadline)
-							{
-								timer.Stop();
-								window.Close();
-							}
-						};
-						timer.Start();
-						Application.Run(window);
-					});
-				}
-				finally
-				{
-					ErrorReporter2.Manager = null;
-					CommandLineOptions.Parse(new string[0]);
-				}
-
-				Assert.Equal(ActionResult.Success, result);
-				Assert.Equal(new[] { "From the build in the window", "Window values in the window" }, owned);
-			}
-		}
-
-		/// <summary>
-		/// Windows Forms needs a single-threaded apartment; a failure on that thread is rethrown
-		/// here.
-		/// </summary>
-		private static void RunOnStaThread(System.Action body)
-		{
-			Exception failure = null;
-			Thread thread = new Thread(() =>
-			{
-				try
-				{
-					body();
-				}
-				catch (Exception e)
-				{
-					failure = e;
-				}
-			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			thread.Join();
-			if (failure != null)
-				throw new Exception("failed on the UI thread", failure);
-		}
-
-		private static T Find<T>(Control parent) where T : Control
-		{
-			foreach (Control child in parent.Controls)
-			{
-				T found = child as T ?? Find<T>(child);
-				if (found != null)
-					return found;
-			}
-			return null;
 		}
 	}
 }

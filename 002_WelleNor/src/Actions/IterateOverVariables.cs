@@ -51,6 +51,8 @@ namespace WelleNor.Actions
                 return true;
             }
 
+            // The columns are worked out again on every run.
+            columns.Clear();
             foreach (VariableSetting variable in GetVariables().GetVariables())
             {
                 // Each variable value is run as a script expression, and its result must be
