@@ -39,7 +39,7 @@ namespace WelleNor.ActionSettingsUI2
 			WinMmSoundNative.FlashWindow(handle, count);
 		}
 
-		private static bool IsNativeDebuggerAttached()
+		internal static bool IsNativeDebuggerAttached()
 		{
 			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
 			{

@@ -9,22 +9,13 @@ namespace WelleNor.ActionSettingsUI2
 	/// </summary>
 	internal static class NativeMethods2
 	{
-		[DllImport("kernel32.dll")]
-		private static extern bool IsDebuggerPresent();
-
 		/// <summary>
-		/// True when a managed debugger is attached, or on Windows a native one (kernel32
-		/// IsDebuggerPresent, which other systems do not have).
+		/// True when a managed debugger is attached, or a native one (IsDebuggerPresent on
+		/// Windows, a tracer in /proc/self/status elsewhere).
 		/// </summary>
 		internal static bool IsDebuggerAttached()
 		{
-			if (Debugger.IsAttached)
-				return true;
-
-			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-				return IsDebuggerPresent();
-
-			return false;
+			return Debugger.IsAttached || NativeMethods.IsNativeDebuggerAttached();
 		}
 	}
 }
