@@ -567,7 +567,7 @@ namespace WelleNor
 		/// <summary>
 		/// The action that runs on this thread.
 		/// </summary>
-		internal static Action CurrentActionForThread
+		public static Action CurrentActionForThread
 		{
 			get { return threadAction; }
 			set { threadAction = value; }

@@ -148,21 +148,24 @@ namespace WelleNor.Tests
 		}
 
 		[Fact]
-		public void NAntRunsTheTargetsOfTheBuildFileInTheWorkingFolder()
+		public void NAntRunsTheTargetsOfTheBuildFileWithItsPropertiesAndLog()
 		{
 			NAntOptions options = ToolTestSupport.Options<NAntOptions, NAnt>();
 			string saved = options.Value;
 			using (ActionTestProject p = new ActionTestProject())
 			using (ActionTestProject q = new ActionTestProject())
 			{
-				File.WriteAllText(p.RealPath("default.build"),
+				File.WriteAllText(p.RealPath("probe.build"),
 					"<project name=\"probe\" default=\"build\">\n" +
 					"  <property name=\"version\" value=\"1.2\" />\n" +
 					"  <target name=\"init\"><mkdir dir=\"out\" /></target>\n" +
-					"  <target name=\"build\" depends=\"init\"><echo message=\"version ${version}\" file=\"out/version.txt\" /></target>\n" +
+					"  <target name=\"build\" depends=\"init\"><echo message=\"version ${version} ${channel}\" file=\"out/version.txt\" /></target>\n" +
 					"</project>\n");
 				NAnt nant = p.Add(new NAnt());
 				nant.WorkingDir = p.Folder;
+				nant.File = p.RealPath("probe.build");
+				nant.LogFile = p.RealPath("nant.log");
+				nant.Properties["channel"] = "beta";
 				nant.Targets = "build";
 				NAnt missing = q.Add(new NAnt());
 				missing.WorkingDir = p.Folder;
@@ -177,7 +180,8 @@ namespace WelleNor.Tests
 				{
 					options.Value = saved;
 				}
-				Assert.Equal("version 1.2", File.ReadAllText(p.RealPath("out/version.txt")).Trim());
+				Assert.Equal("version 1.2 beta", File.ReadAllText(p.RealPath("out/version.txt")).Trim());
+				Assert.Contains("BUILD SUCCEEDED", File.ReadAllText(p.RealPath("nant.log")));
 				Assert.True(q.Logged(missing, LogMessageType.Normal, "Target 'publish' does not exist in this project."));
 			}
 		}

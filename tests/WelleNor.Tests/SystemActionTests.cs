@@ -172,6 +172,13 @@ namespace WelleNor.Tests
 				condition.script.Code = "x = 1\n";
 				Set(p, ifScript, condition, "scripted");
 
+				// The script sets the condition's Flag through the step that runs on its thread.
+				IfThen ifFlag = p.Add(new IfThen());
+				ScriptCondition flagged = new ScriptCondition();
+				flagged.script.Language = ScriptLanguage.Python;
+				flagged.script.Code = "import WelleNor\nWelleNor.BuildManager.CurrentActionForThread.Flag = True\n";
+				Set(p, ifFlag, flagged, "flagged");
+
 				RunScript broken = Failing(p, new RunScript());
 				broken.actionScript.Language = ScriptLanguage.Python;
 				broken.actionScript.Code = "this is not python\n";
@@ -180,6 +187,7 @@ namespace WelleNor.Tests
 
 				Assert.Equal("42", File.ReadAllText(output));
 				Assert.Null(p.Manager.Variables.Find("scripted"));
+				Assert.NotNull(p.Manager.Variables.Find("flagged"));
 				Assert.Equal(ActionResult.FailureIgnored, p.After(broken).Result);
 				Assert.True(p.Logged(broken, LogMessageType.Error, ""));
 			}

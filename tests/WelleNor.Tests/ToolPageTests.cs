@@ -12,9 +12,9 @@ using Action = WelleNor.Actions.Action;
 namespace WelleNor.Tests
 {
 	/// <summary>
-	/// The settings pages of the .NET tool, build, test, installer, packer and signing steps show
-	/// the settings of a step and write them back unchanged when the dialog is closed with OK, and
-	/// the tool options pages (as the options dialog uses them: the registered options object,
+	/// The settings pages of the .NET tool, build, test, installer, packer, signing, Mercurial and
+	/// Subversion steps show the settings of a step and write them back unchanged when the dialog
+	/// is closed with OK, and the tool options pages (as the options dialog uses them: the registered options object,
 	/// Reset to show, Refresh to write back) keep what they show. Needs a display (xvfb-run).
 	/// </summary>
 	[Collection("Console")]
@@ -88,13 +88,52 @@ namespace WelleNor.Tests
 		[Fact]
 		public void StepPagesWriteBackWhatTheyShow()
 		{
+			WriteBack(Actions());
+		}
+
+		/// <summary>
+		/// The Mercurial and Subversion steps, with every setting of their own changed from its
+		/// default.
+		/// </summary>
+		[Fact]
+		public void VersionControlStepPagesWriteBackEverySetting()
+		{
+			List<Action> actions = new List<Action>();
+			System.Reflection.BindingFlags declared = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly;
+			foreach (Type type in typeof(MercurialAction).Assembly.GetTypes())
+			{
+				if (type.IsAbstract || !(typeof(MercurialAction).IsAssignableFrom(type) || typeof(SubVersionAction).IsAssignableFrom(type)))
+					continue;
+				Action action = (Action)Activator.CreateInstance(type);
+				for (Type t = type; t != typeof(RunExternalProgramAction); t = t.BaseType)
+				{
+					foreach (System.Reflection.FieldInfo field in t.GetFields(declared))
+					{
+						if (field.IsInitOnly || field.IsLiteral)
+							continue;
+						if (field.FieldType == typeof(string))
+							field.SetValue(action, "C:\\" + field.Name);
+						else if (field.FieldType == typeof(bool))
+							field.SetValue(action, !(bool)field.GetValue(action));
+						else if (field.FieldType == typeof(List<string>))
+							((List<string>)field.GetValue(action)).Add("C:\\" + field.Name);
+					}
+				}
+				actions.Add(action);
+			}
+			Assert.Equal(37, actions.Count);
+			WriteBack(actions);
+		}
+
+		private static void WriteBack(List<Action> actions)
+		{
 			RunOnStaThread(() =>
 			{
 				using (ActionTestProject p = new ActionTestProject())
 				{
 					MainForm2 window = new MainForm2();
 					ActionRegistry.SetProject(p.Project);
-					foreach (Action action in Actions())
+					foreach (Action action in actions)
 					{
 						// the external-program page of the base writes these two back as it shows them
 						RunExternalProgramAction program = (RunExternalProgramAction)action;
@@ -149,6 +188,8 @@ namespace WelleNor.Tests
 				ToolTestSupport.Options<InnoSetupOptions, InnoSetup>(),
 				ToolTestSupport.Options<SignToolOptions, SignToolSign>(),
 				ToolTestSupport.Options<HtmlHelpCompilerOptions, HtmlHelpCompiler>(),
+				ToolTestSupport.Options<MercurialOptions, MercurialAction>(),
+				ToolTestSupport.Options<SubversionOptions, SubVersionAction>(),
 			};
 			RunOnStaThread(() =>
 			{
@@ -181,11 +222,11 @@ namespace WelleNor.Tests
 
 		/// <summary>
 		/// Options that their page does not show (the Visual Studio paths found in the registry,
-		/// the time stamp server).
+		/// the time stamp server, Mercurial's defaults for new steps).
 		/// </summary>
 		private static readonly HashSet<string> NotOnThePage = new HashSet<string>
 		{
-			"Vs2002InstallPath", "Vs2003InstallPath", "Vs2012InstallPath", "Vs2013InstallPath", "TimestampServer",
+			"Vs2002InstallPath", "Vs2003InstallPath", "Vs2012InstallPath", "Vs2013InstallPath", "TimestampServer", "Message", "Branch",
 		};
 
 		/// <summary>
