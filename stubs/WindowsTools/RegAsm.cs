@@ -3,7 +3,8 @@
 // with /codebase) -- per user, under HKEY_CURRENT_USER\Software\Classes, which Windows merges into
 // HKEY_CLASSES_ROOT -- or writes them to a .reg file (/regfile), or removes them (/unregister, /u).
 // Options are regasm's: /codebase /regfile[:file] /tlb[:file] /unregister /u /registered /verbose /silent /s
-// /nologo (/registered only concerns type libraries, which are not exported here). Exit codes are regasm's: 0 done, 100 error.
+// /nologo (/registered only concerns type libraries, which are not exported here). After the assembly, the
+// names the RegAsm step passes without a slash (ca, or, regfile:, typelib:, v, s, nologo) are read as these options. Exit codes are regasm's: 0 done, 100 error.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,13 +25,23 @@ namespace WelleNor.Stubs.WindowsTools
 			internal string Value;
 		}
 
+		/// <summary>
+		/// The option names of the RegAsm step, which it passes without a slash.
+		/// </summary>
+		private static readonly HashSet<string> StepOptions = new HashSet<string> { "ca", "or", "regfile", "typelib", "v", "s", "nologo" };
+
 		internal static int Run(string[] args)
 		{
 			string assemblyFile = null;
 			string regFile = null;
 			bool codebase = false, unregister = false, silent = false, nologo = false, verbose = false;
-			foreach (string arg in args)
+			foreach (string given in args)
 			{
+				string arg = given;
+				if (assemblyFile != null && StepOptions.Contains(arg.Split(':')[0].ToLowerInvariant()))
+				{
+					arg = "/" + arg;
+				}
 				if (Program.IsSwitch(arg))
 				{
 					string option = arg.Substring(1);
@@ -43,14 +54,14 @@ namespace WelleNor.Stubs.WindowsTools
 					}
 					switch (option.ToLowerInvariant())
 					{
-						case "codebase": codebase = true; break;
+						case "codebase": case "ca": codebase = true; break;
 						case "regfile": regFile = value ?? ""; break;
 						case "unregister": case "u": unregister = true; break;
-						case "registered": break;
-						case "verbose": verbose = true; break;
+						case "registered": case "or": break;
+						case "verbose": case "v": verbose = true; break;
 						case "silent": case "s": silent = true; break;
 						case "nologo": nologo = true; break;
-						case "tlb":
+						case "tlb": case "typelib":
 							return Fail("Type library export is not available in this stand-in.");
 						default:
 							return Fail("Invalid command line switch: '" + arg + "'.");
