@@ -1,6 +1,7 @@
 // Stand-in for the .NET Framework's gacutil.exe where Mono's own gacutil lacks a command: the download cache
-// (/ldl lists it, /cdl deletes its contents; it is the folder assembly/dl3 in the user's local application data).
-// Every other command is handed on to Mono's gacutil.exe beside the runtime, which does the GAC work.
+// (/ldl lists it, /cdl deletes its contents; it is the folder assembly/dl3 in the user's local application data),
+// and /lr, the list with the install references of each assembly: Mono's GAC keeps no install references, so it
+// is Mono's list (-l) with none under any assembly. Every other command is handed on to Mono's gacutil.exe beside the runtime, which does the GAC work.
 using System;
 using System.IO;
 using System.Linq;
@@ -50,6 +51,10 @@ namespace WelleNor.Stubs.WindowsTools
 				}
 				Console.WriteLine("Download cache deleted (" + count + " items).");
 				return 0;
+			}
+			if (command == "/lr" || command == "-lr")
+			{
+				args = new[] { "-l" }.Concat(args.Skip(1)).ToArray();
 			}
 			return Program.HandOn(Path.Combine(Program.RuntimeFolder, "gacutil.exe"), args);
 		}
