@@ -68,6 +68,30 @@ namespace WelleNor.Tests
 			Assert.False(RegisterWithContinue(store));
 		}
 
+		/// <summary>
+		/// Where the licence's folder cannot be written, the trial's start is kept for the user,
+		/// so that a later start still counts the days from it.
+		/// </summary>
+		[Fact]
+		public void TrialStartIsKeptForTheUserWhereTheLicenceFolderCannotBeWritten()
+		{
+			ComRegistryStore first = NewStore();
+			first.FilePath = Path.Combine(folder, "missing", "licence");
+			first.GetSessionContext().WindowOffset(ComRegistryStore.TrialDays + 10);
+			string kept = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), first.RegistryName);
+			try
+			{
+				ComRegistryStore store = NewStore();
+				store.FilePath = first.FilePath;
+				ErrorReporter2.Manager = store;
+				Assert.True(ErrorReporter2.IsExpired());
+			}
+			finally
+			{
+				File.Delete(kept);
+			}
+		}
+
 		[Fact]
 		public void OnlineActivationFails()
 		{

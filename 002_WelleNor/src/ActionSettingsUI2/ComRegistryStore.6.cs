@@ -625,8 +625,9 @@ namespace WelleNor.ActionSettingsUI2
 		/// <summary>
 		/// Keeps the usage record (<see cref="RateLimiter"/>) under the licence's registry name:
 		/// with a registry licence as a value beside it (the first candidate path that opens),
-		/// otherwise as a file beside FilePath (a resource cannot be written). A record that
-		/// cannot be written is not kept.
+		/// otherwise as a file beside FilePath (a resource cannot be written), or, where that
+		/// folder cannot be written, in the user's local application data, so that a read-only
+		/// program folder does not start the trial afresh at every run.
 		/// </summary>
 		internal void SaveData(byte[] data)
 		{
@@ -663,7 +664,16 @@ namespace WelleNor.ActionSettingsUI2
 					while (path != null);
 				}
 				else
-					File.WriteAllBytes(UsageFilePath(), data);
+				{
+					try
+					{
+						File.WriteAllBytes(UsageFilePath(), data);
+					}
+					catch
+					{
+						File.WriteAllBytes(UserUsageFilePath(), data);
+					}
+				}
 			}
 			catch
 			{
@@ -710,9 +720,11 @@ namespace WelleNor.ActionSettingsUI2
 				}
 				else
 				{
-					string file = UsageFilePath();
-					if (File.Exists(file))
-						return File.ReadAllBytes(file);
+					foreach (string file in new string[] { UsageFilePath(), UserUsageFilePath() })
+					{
+						if (File.Exists(file))
+							return File.ReadAllBytes(file);
+					}
 				}
 			}
 			catch
@@ -733,6 +745,11 @@ namespace WelleNor.ActionSettingsUI2
 		private string UsageFilePath()
 		{
 			return Path.Combine(Path.GetDirectoryName(FilePath), RegistryName);
+		}
+
+		private string UserUsageFilePath()
+		{
+			return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), RegistryName);
 		}
 
 		#endregion
