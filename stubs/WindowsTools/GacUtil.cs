@@ -1,7 +1,8 @@
 // Stand-in for the .NET Framework's gacutil.exe where Mono's own gacutil lacks a command: the download cache
 // (/ldl lists it, /cdl deletes its contents; it is the folder assembly/dl3 in the user's local application data),
 // and /lr, the list with the install references of each assembly: Mono's GAC keeps no install references, so it
-// is Mono's list (-l) with none under any assembly. Every other command is handed on to Mono's gacutil.exe beside the runtime, which does the GAC work.
+// is Mono's list (-l) with none under any assembly. Every other command is handed on to Mono's gacutil.exe beside
+// the runtime, which does the GAC work.
 using System;
 using System.IO;
 using System.Linq;

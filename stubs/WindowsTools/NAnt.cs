@@ -2,8 +2,9 @@
 //   NAnt [-buildfile:file|-f:file] [-D:name=value] [-logfile:file|-l:file] [-nologo] [-q|-quiet] [-v|-verbose]
 //        [-debug] [-t:framework|-targetframework:framework] [-indent:n] [target ...]
 // (options may also start with "/"; the NAnt step passes them as fFile:, fLogFile:, fNoLogo, fTargetFramework:,
-// fIndentLevel: and fProperty:, which are read as -buildfile:, -logfile:, -nologo, -t:, -indent: and -D:), loads the build file (without -buildfile: the one *.build file in the
-// current folder) and runs the targets (else the project's default), each after the targets it depends on.
+// fIndentLevel: and fProperty:, which are read as -buildfile:, -logfile:, -nologo, -t:, -indent: and -D:), loads
+// the build file (without -buildfile: the one *.build file in the current folder) and runs the targets (else the
+// project's default), each after the targets it depends on.
 // Tasks: <property name value>, <echo message [file] [append]> (or text inside), <mkdir dir>,
 // <copy file tofile|todir>, <delete file|dir>, <fail message>; ${name} is replaced by the property's value.
 // Output goes to the console and, with -logfile:, to the log file. Exit code 0 "BUILD SUCCEEDED", 1 "BUILD FAILED".

@@ -4,7 +4,8 @@
 // HKEY_CLASSES_ROOT -- or writes them to a .reg file (/regfile), or removes them (/unregister, /u).
 // Options are regasm's: /codebase /regfile[:file] /tlb[:file] /unregister /u /registered /verbose /silent /s
 // /nologo (/registered only concerns type libraries, which are not exported here). After the assembly, the
-// names the RegAsm step passes without a slash (ca, or, regfile:, typelib:, v, s, nologo) are read as these options. Exit codes are regasm's: 0 done, 100 error.
+// names the RegAsm step passes without a slash (ca, or, regfile:, typelib:, v, s, nologo) are read as these options.
+// Exit codes are regasm's: 0 done, 100 error.
 using System;
 using System.Collections.Generic;
 using System.IO;

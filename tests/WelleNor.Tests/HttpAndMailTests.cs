@@ -20,8 +20,8 @@ namespace WelleNor.Tests
 			{
 				byte[] content = Enumerable.Range(0, 50000).Select(i => (byte)(i * 7)).ToArray();
 				File.WriteAllBytes(Path.Combine(server.Folder, "data.bin"), content);
-				HttpDownloadFile found = test.Add(new HttpDownloadFile { URI = server.Prefix + "data.bin", DestinationFilePath = test.RealPath("data.bin") });
-				HttpDownloadFile missing = test.Add(new HttpDownloadFile { URI = server.Prefix + "none.bin", DestinationFilePath = test.RealPath("none.bin") });
+				HttpDownloadFile found = test.Add(new HttpDownloadFile { url = server.Prefix + "data.bin", destinationFile = test.RealPath("data.bin") });
+				HttpDownloadFile missing = test.Add(new HttpDownloadFile { url = server.Prefix + "none.bin", destinationFile = test.RealPath("none.bin") });
 
 				Assert.Equal(ActionResult.Failure, test.Run());
 				Assert.Equal(ActionResult.Success, test.After(found).Result);

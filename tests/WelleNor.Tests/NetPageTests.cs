@@ -78,8 +78,8 @@ namespace WelleNor.Tests
 			actions.Add(new SFTPUploadFile { SftpConnectionId = s, LocalFile2 = "C:\\a.txt", RemoteFile2 = "/a.txt", LoggingEnabled2 = false, OverwriteMode2 = ExistingFileHandlingMode.Skip, UseTempFile2 = false });
 			actions.Add(new HttpDownloadFile
 			{
-				URI = "http://example.org/a", DestinationFilePath = "C:\\a", WorkingDirectory = "user", SaveFilePath = "secret",
-				EnableScript = true, URL = "proxy", FileName = "8080", Username = "pu", Password = "pp"
+				url = "http://example.org/a", destinationFile = "C:\\a", userNameKeyName = "user", passwordKeyName = "secret",
+				useProxy = true, proxyHost = "proxy", proxyPort = "8080", proxyUserName = "pu", proxyPassword = "pp"
 			});
 			SendEMail mail = new SendEMail
 			{

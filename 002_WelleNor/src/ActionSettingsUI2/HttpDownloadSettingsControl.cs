@@ -21,21 +21,21 @@ namespace WelleNor.ActionSettingsUI2
         {
             // The cast gives null for any other target type, and the next line would then throw.
             var a = ActionSettings as HttpDownloadFile;
-            a.EnableScript = CommonHelpers.GetValue(ceDisableScript);
-            a.URL = CommonHelpers.GetValue(dfURL);
-            a.Username = CommonHelpers.GetValue(dfUsername);
-            a.Password = CommonHelpers.GetValue(dfPassword);
-            a.FileName = CommonHelpers.GetValue(dfFileName);
+            a.useProxy = CommonHelpers.GetValue(ceDisableScript);
+            a.proxyHost = CommonHelpers.GetValue(dfURL);
+            a.proxyUserName = CommonHelpers.GetValue(dfUsername);
+            a.proxyPassword = CommonHelpers.GetValue(dfPassword);
+            a.proxyPort = CommonHelpers.GetValue(dfFileName);
         }
 
         public override void UpdateUIFromSettings()
         {
             var a = ActionSettings as HttpDownloadFile;
-            CommonHelpers.SetValue(ceDisableScript, a.EnableScript);
-            CommonHelpers.SetValue(dfURL, a.URL);
-            CommonHelpers.SetValue(dfUsername, a.Username);
-            CommonHelpers.SetValue(dfPassword, a.Password);
-            CommonHelpers.SetValue(dfFileName, a.FileName);
+            CommonHelpers.SetValue(ceDisableScript, a.useProxy);
+            CommonHelpers.SetValue(dfURL, a.proxyHost);
+            CommonHelpers.SetValue(dfUsername, a.proxyUserName);
+            CommonHelpers.SetValue(dfPassword, a.proxyPassword);
+            CommonHelpers.SetValue(dfFileName, a.proxyPort);
 
             // Called after the values are loaded so the inputs match the loaded switch state. If
             // the CheckedChanged event does not fire because the value is unchanged, nothing else

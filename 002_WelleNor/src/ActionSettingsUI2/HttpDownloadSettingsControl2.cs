@@ -25,10 +25,10 @@ namespace WelleNor.ActionSettingsUI2
         {
             WelleNor.Actions.HttpDownloadFile settings = this.ActionSettings as WelleNor.Actions.HttpDownloadFile;
 
-            settings.SaveFilePath= CommonHelpers.GetValue(this.textEditSaveFilePath);
-            settings.URI = CommonHelpers.GetValue(this.textEditURI);
-            settings.DestinationFilePath = CommonHelpers.GetValue(this.textEditDestFilePath);
-            settings.WorkingDirectory = CommonHelpers.GetValue(this.textEditWorkingDir);
+            settings.passwordKeyName= CommonHelpers.GetValue(this.textEditSaveFilePath);
+            settings.url = CommonHelpers.GetValue(this.textEditURI);
+            settings.destinationFile = CommonHelpers.GetValue(this.textEditDestFilePath);
+            settings.userNameKeyName = CommonHelpers.GetValue(this.textEditWorkingDir);
         }
 
         /// <summary>
@@ -40,10 +40,10 @@ namespace WelleNor.ActionSettingsUI2
         {
             WelleNor.Actions.HttpDownloadFile settings = this.ActionSettings as WelleNor.Actions.HttpDownloadFile;
 
-            CommonHelpers.SetValue(this.textEditWorkingDir, settings.WorkingDirectory);
-            CommonHelpers.SetValue(this.textEditDestFilePath, settings.DestinationFilePath);
-            CommonHelpers.SetValue(this.textEditURI, settings.URI);
-            CommonHelpers.SetValue(this.textEditSaveFilePath, settings.SaveFilePath);
+            CommonHelpers.SetValue(this.textEditWorkingDir, settings.userNameKeyName);
+            CommonHelpers.SetValue(this.textEditDestFilePath, settings.destinationFile);
+            CommonHelpers.SetValue(this.textEditURI, settings.url);
+            CommonHelpers.SetValue(this.textEditSaveFilePath, settings.passwordKeyName);
         }
     }
 }

@@ -18,19 +18,15 @@ namespace WelleNor.Actions
 	/// </summary>
 	public sealed class HttpDownloadFile : Action
 	{
-		// Named as the settings pages name them. The proxy (HttpDownloadSettingsControl):
-		// EnableScript turns it on; URL is its host, FileName its port, Username and Password its
-		// login. The download (HttpDownloadSettingsControl2): URI is the address, DestinationFilePath
-		// the local file, WorkingDirectory and SaveFilePath the server's user name and password.
-		internal string URL                 = null;
-		internal string FileName            = null;
-		internal string Username            = null;
-		internal string Password            = null;
-		internal string WorkingDirectory    = null;
-		internal string SaveFilePath        = null;
-		internal bool EnableScript          = false;
-		internal string URI                 = null;
-		internal string DestinationFilePath = null;
+		internal string proxyHost           = null;
+		internal string proxyPort           = null;
+		internal string proxyUserName       = null;
+		internal string proxyPassword       = null;
+		internal string userNameKeyName     = null;
+		internal string passwordKeyName     = null;
+		internal bool useProxy              = false;
+		internal string url                 = null;
+		internal string destinationFile     = null;
 
 		public HttpDownloadFile()
 		{
@@ -48,7 +44,7 @@ namespace WelleNor.Actions
 
 		internal override string GetDescription()
 		{
-			return string.Format("{0} {1} to {2}", GetDisplayName(), this.URI, this.DestinationFilePath);
+			return string.Format("{0} {1} to {2}", GetDisplayName(), this.url, this.destinationFile);
 		}
 
 		internal override string GetTooltip()
@@ -63,65 +59,65 @@ namespace WelleNor.Actions
 			CommonHelpers.SetAttribute
 			(
 				actionNode,
-				this.URL,
+				this.proxyHost,
 				"ProxyHost"
 			);
 
 			CommonHelpers.SetAttribute
 			(
 				actionNode,
-				this.FileName,
+				this.proxyPort,
 				"ProxyPort"
 			);
 
 			CommonHelpers.SetAttribute
 			(
 				actionNode,
-				this.Username,
+				this.proxyUserName,
 				"ProxyUserName"
 			);
 
 			CommonHelpers.SetAttribute
 			(
 				actionNode,
-				this.Password,
+				this.proxyPassword,
 				"ProxyPassword"
 			);
 
 			CommonHelpers.SetAttribute
 			(
 				actionNode,
-				this.WorkingDirectory,
+				this.userNameKeyName,
 				"UserNameKeyName"
 			);
 
 			CommonHelpers.SetAttribute
 			(
 				actionNode,
-				this.SaveFilePath,
+				this.passwordKeyName,
 				"PasswordKeyName"
 			);
 
-			// EnableScript is stored under the attribute "PreserveDuplicateTimestamp"; LoadFromXml
+			// useProxy is stored under the attribute "PreserveDuplicateTimestamp"; LoadFromXml
 			// reads the same name, so renaming either side alone breaks existing project files.
 			CommonHelpers.SetAttribute
 			(
 				actionNode,
-				this.EnableScript,
+				this.useProxy,
 				"PreserveDuplicateTimestamp"
 			);
 
 			CommonHelpers.SetAttribute
 			(
 				actionNode,
-				this.URI,
+				this.url,
 				"Url"
 			);
 
 			CommonHelpers.SetAttribute
 			(
 				actionNode,
-				this.DestinationFilePath,
+				this.destinationFile,
 				"DestinationFile"
 			);
 		}
@@ -129,17 +125,17 @@ namespace WelleNor.Actions
 		internal override void LoadFromXml(XmlNode actionNode)
 		{
 			base.LoadFromXml(actionNode);
-			this.URL                            = CommonHelpers.GetAttribute(actionNode, this.URL, "ProxyHost");
-			this.FileName                       = CommonHelpers.GetAttribute(actionNode, this.FileName, "ProxyPort");
-			this.Username                       = CommonHelpers.GetAttribute(actionNode, this.Username, "ProxyUserName");
-			this.Password                       = CommonHelpers.GetAttribute(actionNode, this.Password, "ProxyPassword");
-			this.WorkingDirectory               = CommonHelpers.GetAttribute(actionNode, this.WorkingDirectory, "UserNameKeyName");
-			this.SaveFilePath                   = CommonHelpers.GetAttribute(actionNode, this.SaveFilePath, "PasswordKeyName");
+			this.proxyHost                      = CommonHelpers.GetAttribute(actionNode, this.proxyHost, "ProxyHost");
+			this.proxyPort                      = CommonHelpers.GetAttribute(actionNode, this.proxyPort, "ProxyPort");
+			this.proxyUserName                  = CommonHelpers.GetAttribute(actionNode, this.proxyUserName, "ProxyUserName");
+			this.proxyPassword                  = CommonHelpers.GetAttribute(actionNode, this.proxyPassword, "ProxyPassword");
+			this.userNameKeyName                = CommonHelpers.GetAttribute(actionNode, this.userNameKeyName, "UserNameKeyName");
+			this.passwordKeyName                = CommonHelpers.GetAttribute(actionNode, this.passwordKeyName, "PasswordKeyName");
 			// Must read the same attribute name that SaveToXml writes, or saved projects lose the
 			// proxy setting.
-			this.EnableScript                   = CommonHelpers.GetAttribute(actionNode, this.EnableScript, "PreserveDuplicateTimestamp");
-			this.URI                            = CommonHelpers.GetAttribute(actionNode, this.URI, "Url");
-			this.DestinationFilePath            = CommonHelpers.GetAttribute(actionNode, this.DestinationFilePath, "DestinationFile");
+			this.useProxy                       = CommonHelpers.GetAttribute(actionNode, this.useProxy, "PreserveDuplicateTimestamp");
+			this.url                            = CommonHelpers.GetAttribute(actionNode, this.url, "Url");
+			this.destinationFile                = CommonHelpers.GetAttribute(actionNode, this.destinationFile, "DestinationFile");
 		}
 
 		internal override void CopyFrom(Action source)
@@ -148,58 +144,58 @@ namespace WelleNor.Actions
 			// Assumes the source is an HttpDownloadFile; any other Action type makes sourceQ null
 			// and the next line throws.
 			HttpDownloadFile sourceQ  = source as HttpDownloadFile;
-			this.URL                  = sourceQ.URL;
-			this.FileName             = sourceQ.FileName;
-			this.Username             = sourceQ.Username;
-			this.Password             = sourceQ.Password;
-			this.WorkingDirectory     = sourceQ.WorkingDirectory;
-			this.SaveFilePath         = sourceQ.SaveFilePath;
-			this.EnableScript         = sourceQ.EnableScript;
-			this.URI                  = sourceQ.URI;
-			this.DestinationFilePath  = sourceQ.DestinationFilePath;
+			this.proxyHost            = sourceQ.proxyHost;
+			this.proxyPort            = sourceQ.proxyPort;
+			this.proxyUserName        = sourceQ.proxyUserName;
+			this.proxyPassword        = sourceQ.proxyPassword;
+			this.userNameKeyName      = sourceQ.userNameKeyName;
+			this.passwordKeyName      = sourceQ.passwordKeyName;
+			this.useProxy             = sourceQ.useProxy;
+			this.url                  = sourceQ.url;
+			this.destinationFile      = sourceQ.destinationFile;
 		}
 
 		internal override bool Execute()
 		{
 			// Expanding variables overwrites the stored fields, so settings copied or saved after
 			// Execute hold the expanded values, not the templates.
-			this.URI = ConnectionLookup.ExpandVariables(this.URI);
-			HttpWebRequest webReq = (HttpWebRequest)System.Net.WebRequest.Create(this.URI);
+			this.url = ConnectionLookup.ExpandVariables(this.url);
+			HttpWebRequest webReq = (HttpWebRequest)System.Net.WebRequest.Create(this.url);
 			webReq.UserAgent = "WelleNor";
 			// Timeout is in milliseconds: 100 * 1000 gives 100 seconds to get the response.
 			webReq.Timeout = 100 * 1000;
-			if (this.EnableScript)
+			if (this.useProxy)
 			{
 				int port;
 				try
 				{
 					// A failure to read the proxy port is turned into ActionPropertyException so
 					// it surfaces as a settings error.
-					port = ConnectionLookup.ParseIntOrDefault(this.FileName);
+					port = ConnectionLookup.ParseIntOrDefault(this.proxyPort);
 				}
 				catch (Exception ex)
 				{
 					throw new ActionPropertyException("could not obtain existing file timestamp", ex);
 				}
-				this.URL          = ConnectionLookup.ExpandVariables(this.URL);
-				this.Username      = ConnectionLookup.ExpandVariables(this.Username);
-				this.Password      = ConnectionLookup.ExpandVariables(this.Password);
-				webReq.Proxy            = new WebProxy(this.URL, port);
+				this.proxyHost          = ConnectionLookup.ExpandVariables(this.proxyHost);
+				this.proxyUserName      = ConnectionLookup.ExpandVariables(this.proxyUserName);
+				this.proxyPassword      = ConnectionLookup.ExpandVariables(this.proxyPassword);
+				webReq.Proxy            = new WebProxy(this.proxyHost, port);
 
 				// Proxy credentials are set only when a user name is given; otherwise the proxy is
 				// used without login.
-				if (CommonHelpers.HasText(this.Username))
+				if (CommonHelpers.HasText(this.proxyUserName))
 				{
-					webReq.Proxy.Credentials = new NetworkCredential(this.Username, this.Password);
+					webReq.Proxy.Credentials = new NetworkCredential(this.proxyUserName, this.proxyPassword);
 				}
 			}
-			this.WorkingDirectory = ConnectionLookup.ExpandVariables(this.WorkingDirectory);
-			this.SaveFilePath = ConnectionLookup.ExpandVariables(this.SaveFilePath);
+			this.userNameKeyName = ConnectionLookup.ExpandVariables(this.userNameKeyName);
+			this.passwordKeyName = ConnectionLookup.ExpandVariables(this.passwordKeyName);
 			// Server credentials are set only when the user name has text; the password alone is
 			// never sent.
-			if (CommonHelpers.HasText(this.WorkingDirectory))
+			if (CommonHelpers.HasText(this.userNameKeyName))
 			{
-				webReq.Credentials = new NetworkCredential(this.WorkingDirectory, this.SaveFilePath);
+				webReq.Credentials = new NetworkCredential(this.userNameKeyName, this.passwordKeyName);
 			}
 
 			WebResponse webResp = webReq.GetResponse();
@@ -214,11 +210,11 @@ namespace WelleNor.Actions
 				catch { }
 				using (var source = webResp.GetResponseStream())
 				{
-					this.Log(string.Format("Downloading {0}", this.URI));
-					this.DestinationFilePath = ConnectionLookup.ExpandVariables(this.DestinationFilePath);
-					using (var dest = new FileStream(this.DestinationFilePath, FileMode.Create, FileAccess.Write, FileShare.None))
+					this.Log(string.Format("Downloading {0}", this.url));
+					this.destinationFile = ConnectionLookup.ExpandVariables(this.destinationFile);
+					using (var dest = new FileStream(this.destinationFile, FileMode.Create, FileAccess.Write, FileShare.None))
 					{
-						this.Log(string.Format("    To file: {0}", this.DestinationFilePath));
+						this.Log(string.Format("    To file: {0}", this.destinationFile));
 						this.Log("    Progress: ");
 						const int BufferSize = 1024 * 10;
 						var buffer = new byte[BufferSize];
