@@ -1044,8 +1044,14 @@ namespace WelleNor
 			{
 				if (awc.HasChildren)
 				{
+					// A child without a usable id gets a new one, as a top-level action does.
 					foreach (Actions.Action child in awc.Childs)
-						UnregisterAction(child);
+					{
+						if (CommonHelpers.IsNullOrEmpty(child.ActionID) || child.ActionID == StringTable.ReadString(927))
+							RegisterAction(child);
+						else
+							UnregisterAction(child);
+					}
 				}
 			}
 		}

@@ -1,10 +1,9 @@
 // Stand-in for the product's licence service, whose address was a hidden string. A tiny HTTP server
-// bound to 127.0.0.1 that ALWAYS REFUSES: every request (activation, checks, renewals) is recorded
-// (path and form body) and answered 403 Forbidden with no licence. The licence store finds it through
+// bound to 127.0.0.1 that ALWAYS REFUSES: every request (activation, checks, renewals) is answered
+// 403 Forbidden with no licence. The licence store finds it through
 // the environment variable WELLENOR_LICENSE_SERVICE (ComRegistryStore.ServiceUrlVariable), e.g.
 //   mono LicenceServer.exe 8765   ->  WELLENOR_LICENSE_SERVICE=http://127.0.0.1:8765/
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -20,8 +19,6 @@ namespace WelleNor.Stubs.LicenceServer
 		private readonly HttpListener listener = new HttpListener();
 
 		private readonly Thread thread;
-
-		private readonly List<string> requests = new List<string>();
 
 		/// <summary>
 		/// Listens on the given port of 127.0.0.1; port 0 takes a free one.
@@ -42,20 +39,6 @@ namespace WelleNor.Stubs.LicenceServer
 		/// The address to give the store, ending in '/'.
 		/// </summary>
 		public string BaseAddress { get; private set; }
-
-		/// <summary>
-		/// The requests received, each as "path?form body".
-		/// </summary>
-		public string[] Requests
-		{
-			get
-			{
-				lock (requests)
-				{
-					return requests.ToArray();
-				}
-			}
-		}
 
 		private static int FreePort()
 		{
@@ -80,14 +63,9 @@ namespace WelleNor.Stubs.LicenceServer
 					return;
 				}
 
-				string body;
 				using (StreamReader reader = new StreamReader(context.Request.InputStream))
 				{
-					body = reader.ReadToEnd();
-				}
-				lock (requests)
-				{
-					requests.Add(context.Request.Url.AbsolutePath + "?" + body);
+					reader.ReadToEnd();
 				}
 
 				context.Response.StatusCode = (int)HttpStatusCode.Forbidden;

@@ -83,5 +83,17 @@ namespace WelleNor.Tests
 			Assert.Equal(1, Run(out output, "s125894s95899" + Path.Combine(folder, "missing.hbproj")));
 			Assert.Equal(1, output.Trim().Split('\n').Length);
 		}
+
+		[Fact]
+		public void AChildWithoutAnIdInAGroupWithOneLoadsAndRuns()
+		{
+			string project = WriteProject("nested.hbproj",
+				"<s39092 Name=\"Main\" Guid=\"list-main\">" +
+				"<ActionGroup Type=\"WelleNor.Actions.ActionGroup\" ActionID=\"ActionGroup1\">" +
+				"<LogMessage Type=\"WelleNor.Actions.LogMessage\" message=\"child ran\" /></ActionGroup></s39092>");
+
+			Assert.Equal(0, Run(out string output, "s125894s95899" + project));
+			Assert.Contains("child ran", output);
+		}
 	}
 }

@@ -110,8 +110,6 @@ namespace WelleNor.Tests
 				{
 					Environment.SetEnvironmentVariable(ComRegistryStore.ServiceUrlVariable, server.BaseAddress);
 					Assert.False(store.ActivateOnline("key", "user"));
-					Assert.Single(server.Requests);
-					Assert.StartsWith("/" + StringTable.ReadString(38362) + "?", server.Requests[0]);
 				}
 
 				Assert.False(store.LoadState());

@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using WelleNor.Actions;
@@ -14,19 +18,15 @@ namespace WelleNor.Tests
 {
 	/// <summary>
 	/// The main window opens a project given on the command line and runs its list through its
-	/// Build command; the log panel shows the lines of the build. Needs a display (run under
-	/// xvfb-run).
+	/// Build command; the log panel shows the lines of the build, and the toolbar's search finds
+	/// them; Refresh view shows the project's lists again. Needs a display (run under xvfb-run).
 	/// </summary>
 	[Collection("Licence")]
 	public class MainWindowTests
 	{
 		[Fact]
-		public void OpensAProjectAndBuildsItsListThroughTheBuildCommand()
+		public void OpensAProjectBuildsItsListAndFindsTheTypedText()
 		{
-			string folder = Path.Combine(Path.GetTempPath(), "wn-" + Path.GetRandomFileName());
-			Directory.CreateDirectory(folder);
-			string file = Path.Combine(folder, "window.hbproj");
-
 			BuildProject project = new BuildProject();
 			ProjectActionList list = project.CreateActionList("Main");
 			project.SetCurrentActionList(list);
@@ -34,25 +34,91 @@ namespace WelleNor.Tests
 			message.Message = "hello from the window";
 			list.Add(message);
 			project.RegisterAction(message);
+
+			ActionResult result = ActionResult.Unknown;
+			List<string> logLines = new List<string>();
+			string openedFile = null;
+			string found = null;
+			bool buildStarted = false;
+			string file = RunWindow(project, form =>
+			{
+				if (!buildStarted)
+				{
+					openedFile = form.Project.ProjectFileLocation;
+					buildStarted = true;
+					Invoke(form, "OnBuildClick", null, null);
+					return false;
+				}
+				if (!form.Manager.IdleState || Field<System.Windows.Forms.Timer>(form, "refreshTimer").Enabled)
+					return false;
+				result = form.Manager.Status.GetSummary().Result;
+				TreeList log = Field<TreeList>(form, "ActionTree");
+				CollectTexts(log.Nodes, logLines);
+				// The word is typed in the toolbar's search box and Return is pressed.
+				BaseEdit search = (BaseEdit)((ToolStripControlHost)Links(Field<BarItem>(form, "searchEdit")).First()).Control;
+				search.Focus();
+				search.EditValue = "from the window";
+				search.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, new object[] { new KeyEventArgs(Keys.Return) });
+				found = log.FocusedNode == null ? null : Convert.ToString(log.FocusedNode.GetValue(1));
+				return true;
+			});
+
+			Assert.Equal(file, openedFile);
+			Assert.Equal(ActionResult.Success, result);
+			Assert.Contains(logLines, line => line.Contains("hello from the window"));
+			Assert.Contains("hello from the window", found);
+		}
+
+		[Fact]
+		public void RefreshViewShowsTheListsAgain()
+		{
+			BuildProject project = new BuildProject();
+			project.CreateActionList("Main");
+			project.SetCurrentActionList(project.CreateActionList("Second"));
+			project.CreateActionList("Third");
+
+			List<string> pages = new List<string>();
+			string selected = null;
+			RunWindow(project, form =>
+			{
+				// File > Refresh view, twice.
+				ToolStripItem refresh = Links(Field<BarItem>(form, "reloadItem")).First();
+				refresh.PerformClick();
+				refresh.PerformClick();
+				XtraTabControl tabs = Field<XtraTabControl>(form, "mainTabs");
+				foreach (XtraTabPage page in tabs.TabPages)
+					pages.Add(((ActionsDocument)page.Tag).ActionList.Name);
+				selected = ((ActionsDocument)tabs.SelectedTabPage.Tag).ActionList.Name;
+				return true;
+			});
+
+			Assert.Equal(new[] { "Main", "Second", "Third" }, pages);
+			Assert.Equal("Second", selected);
+		}
+
+		/// <summary>
+		/// Saves the project and opens it in the main window with a fresh trial, choosing "Continue
+		/// evaluation" when the licence gate asks; once the project is open, step is called on
+		/// every tick of the window's message loop until it returns true, then the window closes.
+		/// Returns the project file.
+		/// </summary>
+		private static string RunWindow(BuildProject project, Func<MainForm2, bool> step)
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "wn-" + Path.GetRandomFileName());
+			Directory.CreateDirectory(folder);
+			string file = Path.Combine(folder, "window.hbproj");
 			Assert.True(project.SaveProject(file));
 
-			// The trial record of this run goes to the test's folder; the licence gate's dialog is
-			// closed with "Continue evaluation" when it shows.
 			ComRegistryStore store = new ComRegistryStore();
 			store.FilePath = Path.Combine(folder, "licence");
 			ErrorReporter2.Manager = store;
 			CommandLineOptions.Parse(new string[0]);
 			CommandLineOptions.Instance.sourceDirectory = file;
-
-			ActionResult result = ActionResult.Unknown;
-			List<string> logLines = new List<string>();
-			string openedFile = null;
 			try
 			{
 				RunOnStaThread(() =>
 				{
 					MainForm2 form = new MainForm2();
-					bool buildStarted = false;
 					DateTime deadline = DateTime.Now.AddMinutes(2);
 					System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 					timer.Interval = 200;
@@ -66,22 +132,9 @@ namespace WelleNor.Tests
 							if (open is RegisterRequest && open.AcceptButton != null)
 								open.AcceptButton.PerformClick();
 						}
-						if (!form.Visible)
+						if (!form.Visible || form.Project == null)
 							return;
-						if (!buildStarted && form.Project != null)
-						{
-							openedFile = form.Project.ProjectFileLocation;
-							buildStarted = true;
-							Invoke(form, "OnBuildClick", null, null);
-						}
-						else if (buildStarted && form.Manager != null && form.Manager.IdleState && !Field<System.Windows.Forms.Timer>(form, "refreshTimer").Enabled)
-						{
-							result = form.Manager.Status.GetSummary().Result;
-							CollectTexts(Field<TreeList>(form, "ActionTree").Nodes, logLines);
-							timer.Stop();
-							form.Close();
-						}
-						else if (DateTime.Now > deadline)
+						if (DateTime.Now > deadline || step(form))
 						{
 							timer.Stop();
 							form.Close();
@@ -100,10 +153,15 @@ namespace WelleNor.Tests
 				CommandLineOptions.Parse(new string[0]);
 				Directory.Delete(folder, true);
 			}
+			return file;
+		}
 
-			Assert.Equal(file, openedFile);
-			Assert.Equal(ActionResult.Success, result);
-			Assert.Contains(logLines, line => line.Contains("hello from the window"));
+		/// <summary>
+		/// The toolbar and menu entries of a bar item.
+		/// </summary>
+		private static IEnumerable<ToolStripItem> Links(BarItem item)
+		{
+			return (IEnumerable<ToolStripItem>)typeof(BarItem).GetProperty("Shown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item);
 		}
 
 		/// <summary>

@@ -29,6 +29,25 @@ namespace WelleNor.Tests
 			});
 		}
 
+		[Fact]
+		public void CreateFolderPageSetsTheFolder()
+		{
+			RunOnStaThread(() =>
+			{
+				CreateFolder action = new CreateFolder();
+				using (ActionSettingsForm form = new ActionSettingsForm(action))
+				{
+					form.Shown += (sender, e) =>
+					{
+						Find<PathPopupEditor>(Find<CreateFolderSettingsControl>(form)).Text = "C:\\new";
+						form.AcceptButton.PerformClick();
+					};
+					Assert.Equal(DialogResult.OK, form.ShowDialog());
+				}
+				Assert.Equal("C:\\new", action.Folder);
+			});
+		}
+
 		/// <summary>
 		/// Opens the dialog for action, types text into the message box of its page and closes the
 		/// dialog with OK or Cancel.

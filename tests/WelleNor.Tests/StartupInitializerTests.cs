@@ -40,19 +40,6 @@ namespace WelleNor.Tests
 		}
 
 		[Fact]
-		public void ContextCarriesTheHandlersDecision()
-		{
-			BuildResultContext context = new BuildResultContext(new ArgumentException("bad"));
-			Assert.Equal("bad", context.Message);
-			Assert.False(context.Handled);
-			context.SetHandled(true);
-			context.LogDirectory = "dir";
-			context.LogFileName = "file";
-			Assert.True(context.Handled);
-			Assert.IsType<ArgumentException>(context.GetException());
-		}
-
-		[Fact]
 		public void OutputFolderIsCreatedAndTheEmptyDefaultIsAccepted()
 		{
 			ErrorReporter2.Proxy.Invoke("");

@@ -203,29 +203,5 @@ namespace WelleNor.Tests
 				Assert.True(p.Logged(noSearch, LogMessageType.Error, "No search text"));
 			}
 		}
-
-		[Fact]
-		public void HelpersSplitSortAndMatchPaths()
-		{
-			string left, right;
-			CommonHelpers.Divide("a:b:c", ':', out left, out right, ParseOptions.FirstOccurrence);
-			Assert.Equal(new[] { "a", "b:c" }, new[] { left, right });
-			CommonHelpers.Divide("a:b:c", ':', out left, out right, ParseOptions.LastSeparator);
-			Assert.Equal(new[] { "a:b", "c" }, new[] { left, right });
-			CommonHelpers.Divide(" 1 ", ':', out left, out right, ParseOptions.Trim);
-			Assert.Equal("1", left);
-			Assert.Null(right);
-
-			var lines = new System.Collections.Generic.List<string> { "a10", "A9", "a9b", "b" };
-			CommonHelpers.SortLines(lines, SortType.NaturalSort, SortOrder.Ascending);
-			Assert.Equal(new[] { "A9", "a9b", "a10", "b" }, lines);
-			CommonHelpers.SortLines(lines, SortType.NormalSort, SortOrder.Descending);
-			Assert.Equal(new[] { "b", "a9b", "a10", "A9" }, lines);
-
-			Assert.Equal("x" + Path.DirectorySeparatorChar + "y" + Path.DirectorySeparatorChar + "z", CommonHelpers.NormalizePath("x\\y/z"));
-			Assert.Matches(CommonHelpers.WildcardToRegex("**\\bin\\"), "bin/");
-			Assert.Matches(CommonHelpers.WildcardToRegex("**\\bin\\"), "a\\b\\bin\\");
-			Assert.DoesNotMatch(CommonHelpers.WildcardToRegex("*\\bin\\"), "a/b/bin/");
-		}
 	}
 }

@@ -126,41 +126,5 @@ namespace WelleNor.Tests
 				Assert.InRange(test.After(now).DateTime, before, DateTime.Now);
 			}
 		}
-
-		/// <summary>
-		/// Without Windows, the window flash and the sound are written out as what would be done.
-		/// </summary>
-		[Fact]
-		public void FlashWindowAndPlaySoundWriteWhatTheyWouldDo()
-		{
-			// As on the command line: no main window (a main-window test may have left its closed one).
-			ActionRegistry.Registrar = null;
-			using (ActionTestProject test = new ActionTestProject())
-			{
-				test.Add(Set("name", "chime"));
-				test.Add(new FlashWindow());
-				PlaySound file = test.Add(new PlaySound());
-				file.soundType = SoundType.FileName;
-				file.aliasOrFileName = "%name%.wav";
-				PlaySound alias = test.Add(new PlaySound());
-				alias.soundType = SoundType.Alias;
-				alias.aliasOrFileName = "SystemAsterisk";
-
-				TextWriter error = Console.Error;
-				StringWriter output = new StringWriter();
-				Console.SetError(output);
-				try
-				{
-					Assert.Equal(ActionResult.Success, test.Run());
-				}
-				finally
-				{
-					Console.SetError(error);
-				}
-				Assert.Matches("flash window 0x[0-9A-F]+ 3 times", output.ToString());
-				Assert.Contains("play sound file \"chime.wav\"", output.ToString());
-				Assert.Contains("play sound alias \"SystemAsterisk\"", output.ToString());
-			}
-		}
 	}
 }

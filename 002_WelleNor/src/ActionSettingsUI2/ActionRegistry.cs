@@ -152,6 +152,7 @@ namespace WelleNor.ActionSettingsUI2
             Actions.Add(GetActionByType(typeof(StringTrimming)));
             Actions.Add(GetActionByType(typeof(StringPadding)));
             Actions.Add(GetActionByType(typeof(StringQuoting)));
+            Actions.Add(GetActionByType(typeof(StringConcat)));
 
             Actions.Add(GetActionByType(typeof(PathGetFileName)));
             Actions.Add(GetActionByType(typeof(PathGetFileNameWithoutExtension)));
@@ -170,6 +171,7 @@ namespace WelleNor.ActionSettingsUI2
 
             Actions.Add(GetActionByType(typeof(ShowMessageBox)));
             Actions.Add(GetActionByType(typeof(PromptForValues)));
+            Actions.Add(GetActionByType(typeof(PromptForPassword)));
             Actions.Add(GetActionByType(typeof(PlaySound)));
 
             Actions.Add(GetActionByType(typeof(RegistryCreateKey)));
@@ -302,6 +304,7 @@ namespace WelleNor.ActionSettingsUI2
             Actions.Add(GetActionByType(typeof(SFTPCreateDirectory)));
             Actions.Add(GetActionByType(typeof(SFTPDownloadFile)));
             Actions.Add(GetActionByType(typeof(SFTPDirectoryIterator)));
+            Actions.Add(GetActionByType(typeof(SFTPGetFileSize)));
             
             Actions.Add(GetActionByType(typeof(SFTPDeleteDirectory)));
             Actions.Add(GetActionByType(typeof(SFTPDeleteFile)));

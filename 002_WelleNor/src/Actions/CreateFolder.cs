@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Xml;
+using WelleNor.ActionSettingsUI;
 using WelleNor.ActionSettingsUI2;
 
 namespace WelleNor.Actions
@@ -42,6 +44,12 @@ namespace WelleNor.Actions
 		internal override Image GetIcon()
 		{
 			return Properties.Resources.folder_horizontal_open;
+		}
+
+		internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int selectedPage)
+		{
+			base.AddSettingsPages(pages, ref selectedPage);
+			pages.Add(new CreateFolderSettingsControl());
 		}
 
 		internal override bool Execute()

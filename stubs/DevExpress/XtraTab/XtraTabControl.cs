@@ -162,8 +162,13 @@ namespace DevExpress.XtraTab
 		// Raises SelectedPageChanged once for each change of the selected page, however it came about.
 		private void CheckPageChanged()
 		{
+			// While pages are removed the base control's selected index may be out of range.
+			if (changing > 0)
+			{
+				return;
+			}
 			XtraTabPage page = SelectedTabPage;
-			if (changing > 0 || page == shownPage)
+			if (page == shownPage)
 			{
 				return;
 			}
@@ -273,7 +278,15 @@ namespace DevExpress.XtraTab
 
 		public void Remove(XtraTabPage page)
 		{
-			control.BasePages.Remove(page);
+			control.BeginChange();
+			try
+			{
+				control.BasePages.Remove(page);
+			}
+			finally
+			{
+				control.EndChange();
+			}
 		}
 
 		public IEnumerator GetEnumerator()

@@ -1,7 +1,8 @@
 // Stand-in for DevExpress.XtraEditors.Repository (WinForms-based, only the members WelleNor
 // calls): the settings object behind every editor. As in DevExpress, an editor's events are
 // kept by its repository item, so handlers added to either reach the same list, and Assign
-// copies settings and handlers onto another item (that of an editor made by CreateEditor).
+// copies settings and handlers onto another item. An editor made by CreateEditor (in a bar or a
+// tree list cell) raises the handlers of the item it was made from, those added later too.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -91,11 +92,12 @@ namespace DevExpress.XtraEditors.Repository
 			OnPropertiesChanged();
 		}
 
-		/// <summary>Makes an editor of the registered type, with these settings.</summary>
+		/// <summary>Makes an editor of the registered type, with these settings and this item's handlers.</summary>
 		public virtual BaseEdit CreateEditor()
 		{
 			BaseEdit editor = EditorRegistrationInfo.Default.CreateEditor(EditorTypeName);
 			editor.Properties.Assign(this);
+			editor.Properties.handlers = handlers;
 			return editor;
 		}
 
