@@ -64,7 +64,7 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// Container steps fill only the first two columns and return before the switch; every
 			// other column gets null, so no times, duration or result are shown for them.
-			if (ResolvedAction.HasFlag(ActionFlags.Container))
+			if (ResolvedAction != null && ResolvedAction.HasFlag(ActionFlags.Container))
 			{
 				if (ColumnIndexer.Invoke(StaticHolder077.Invoke(info)) == 0)
 				{
