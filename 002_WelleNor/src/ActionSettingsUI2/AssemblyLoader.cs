@@ -89,7 +89,7 @@ namespace WelleNor.ActionSettingsUI2
             string[] sources = new string[1];
             sources[0] = scriptCode;
             CompilerResults results = compiler.CompileAssemblyFromSource(parameters, sources);
-            if (results.Errors.Count == 0)
+            if (!results.Errors.HasErrors)
             {
                 if (generateInMemory)
                 {
@@ -100,7 +100,7 @@ namespace WelleNor.ActionSettingsUI2
                 return Assembly.LoadFrom(results.PathToAssembly);
             }
             // Only the first compiler error is reported; warnings alone do not stop the build.
-            throw new PluginException(results.Errors[0].ErrorText);
+            throw new PluginException(results.Errors.Cast<CompilerError>().First(e => !e.IsWarning).ErrorText);
         }
 
         /// <summary>
