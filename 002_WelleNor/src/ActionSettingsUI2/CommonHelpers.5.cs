@@ -27,11 +27,13 @@ namespace WelleNor.ActionSettingsUI2
 				return null;
 
 			StringBuilder sb = new StringBuilder();
+			bool first = true;
 
 			foreach (string part in strings)
 			{
-				if (sb.Length > 0)
+				if (!first)
 					sb.Append(delimiter);
+				first = false;
 
 				sb.Append(part);
 			}
