@@ -192,25 +192,25 @@ namespace WelleNor.ActionSettingsUI2
                 if (regField.StartsWith("HKEY_LOCAL_MACHINE") || regField.StartsWith("HKLM"))
                 {
                     rk = Registry.LocalMachine;
-                    // Cutting 5 characters removes a four-letter root plus its backslash, such as
+                    // Cutting through the first backslash removes the root, short or full, such as
                     // "HKLM\".
-                    regField = regField.Substring(5);
+                    regField = regField.Substring(regField.IndexOf('\\') + 1);
                 }
-                else if (regField.StartsWith("HKEY_CLASSESreg_ROOT") || regField.StartsWith("HKCR"))
+                else if (regField.StartsWith("HKEY_CLASSES_ROOT") || regField.StartsWith("HKCR"))
                 {
                     rk = Registry.ClassesRoot;
-                    regField = regField.Substring(5);
+                    regField = regField.Substring(regField.IndexOf('\\') + 1);
                 }
                 else if (regField.StartsWith("HKEY_CURRENT_USER") || regField.StartsWith("HKCU"))
                 {
                     rk = Registry.CurrentUser;
-                    regField = regField.Substring(5);
+                    regField = regField.Substring(regField.IndexOf('\\') + 1);
                 }
                 else if (regField.StartsWith("HKEY_USERS") || regField.StartsWith("HKU"))
                 {
                     rk = Registry.Users;
-                    // "HKU\" is one character shorter, so only 4 characters are cut.
-                    regField = regField.Substring(4);
+                    // The root is cut through its backslash, as above.
+                    regField = regField.Substring(regField.IndexOf('\\') + 1);
                 }
                 else
                     return null;
