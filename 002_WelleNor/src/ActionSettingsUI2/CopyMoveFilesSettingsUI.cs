@@ -21,6 +21,7 @@ namespace WelleNor.ActionSettingsUI2
             action.destinationFolder = editDestinationFolder.Text;
             action.recreateFolderHierarchy = checkRecreateFolderHierarchy.Checked;
             action.createDestinationFolder = checkCreateDestinationFolder.Checked;
+            action.existingFileHandling = comboExistingFileHandling.GetValue<ExistingFileHandlingMode>();
 
         }
 
