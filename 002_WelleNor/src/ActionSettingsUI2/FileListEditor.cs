@@ -174,7 +174,7 @@ namespace WelleNor.ActionSettingsUI2
 				builder.Append(textEditor.Text.Substring(0, textEditor.SelectionStart));
 				// Only the Ctrl+5 path clears m_IsFocused, so a popup opened by F4 inserts no
 				// leading marker.
-				if (m_IsFocused)
+				if (!m_IsFocused)
 				{
 					builder.Append(StringTable.ReadString(995));
 				}
