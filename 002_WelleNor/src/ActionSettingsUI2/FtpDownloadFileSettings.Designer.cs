@@ -179,8 +179,8 @@ namespace WelleNor.ActionSettingsUI2
 		{
             WelleNor.Actions.FTPDownloadFile a = ActionSettings as WelleNor.Actions.FTPDownloadFile;
             this.connectionSelector.SetValue(typeof(WelleNor.Actions.FTPDefineConnection), a.ftpConnectionId);
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.remotePathEdit, a.localFile);
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.localPathEdit, a.remoteFile);
+            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.remotePathEdit, a.remoteFile);
+            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.localPathEdit, a.localFile);
             CommonHelpers.SetValue(this.checkIncludeSubfolders, a.loggingEnabled);
             WelleNor.Actions.ExistingFileHandlingMode[] modes = new WelleNor.Actions.ExistingFileHandlingMode[] { WelleNor.Actions.ExistingFileHandlingMode.OverwriteIfNewer, WelleNor.Actions.ExistingFileHandlingMode.OverwriteIfOlder };
             this.fileHandlingModeSelector.SetValue<WelleNor.Actions.ExistingFileHandlingMode>(a.overwriteMode, modes);
@@ -190,8 +190,8 @@ namespace WelleNor.ActionSettingsUI2
 		{
             WelleNor.Actions.FTPDownloadFile a = ActionSettings as WelleNor.Actions.FTPDownloadFile;
             a.ftpConnectionId = connectionSelector.GetValue();
-            a.localFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)remotePathEdit);
-            a.remoteFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)localPathEdit);
+            a.remoteFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)remotePathEdit);
+            a.localFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)localPathEdit);
             a.loggingEnabled = CommonHelpers.GetValue(checkIncludeSubfolders);
             a.overwriteMode = fileHandlingModeSelector.GetValue<WelleNor.Actions.ExistingFileHandlingMode>();
 		}
