@@ -488,8 +488,8 @@ namespace WelleNor.ActionSettingsUI2
 
         /// <summary>
         /// In prefix mode, only the action name is compared with the text after the prefix, and
-        /// only for ActionName.Length characters. If that text is "Compile", an action named "Comp"
-        /// matches because only its 4 characters are compared.
+        /// only for the length of that text. If that text is "Comp", an action named "Compile"
+        /// matches, while an action named "Comp" does not match the text "Compile".
         /// </summary>
         private bool IsMatch(TreeListNode a)
         {
@@ -498,7 +498,7 @@ namespace WelleNor.ActionSettingsUI2
                 var b = a[0] as ActionNode;
                 if (b != null)
                 {
-                    if (string.Compare(b.ActionName, 0, this.pendingText, StringTable.ReadString(3572).Length, b.ActionName.Length) == 0)
+                    if (string.Compare(b.ActionName, 0, this.pendingText, StringTable.ReadString(3572).Length, this.pendingText.Length - StringTable.ReadString(3572).Length) == 0)
                     {
                         return true;
                     }
