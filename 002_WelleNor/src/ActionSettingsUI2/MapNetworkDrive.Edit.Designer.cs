@@ -146,7 +146,7 @@ namespace WelleNor.ActionSettingsUI2
             this.labelDirectory.Name = "lblUserName";
             this.labelDirectory.Size = new System.Drawing.Size(50, 13);
             this.labelDirectory.TabIndex = 8;
-            this.labelDirectory.Text = "U&sername";
+            this.labelDirectory.Text = "P&assword";
             // 
             // username
             // 
