@@ -237,6 +237,8 @@ namespace WelleNor.ActionSettingsUI2 {
 
         private void OnClosed(object sender, ClosedEventArgs e)
         {
+            bCalcNewlines = true;
+
             // -1 means no insertion happened during this popup session; OnQueryPopUp resets it
             // each time the popup opens.
             if (SavedSelectionStart != -1)
@@ -281,8 +283,8 @@ namespace WelleNor.ActionSettingsUI2 {
             textSource.Append(Text.Substring(0, SelectionStart));
 
             // bCalcNewlines starts true and is set false only when the popup is opened by typing
-            // '%', so in that case the opening marker is not added twice. It is never set back to
-            // true in this class.
+            // '%', so in that case the opening marker is not added twice. OnClosed sets it back to
+            // true.
             if (bCalcNewlines)
                 textSource.Append(marker);
 
