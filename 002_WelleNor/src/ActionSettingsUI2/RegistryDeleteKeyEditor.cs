@@ -70,7 +70,7 @@ namespace WelleNor.ActionSettingsUI2
             this.failIfMissing.Location = new System.Drawing.Point(12, 174);
             this.failIfMissing.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.failIfMissing.Name = "failIfMissing";
-            this.failIfMissing.Properties.Caption = "64-bit view";
+            this.failIfMissing.Properties.Caption = "Fail if missing";
             this.failIfMissing.Size = new System.Drawing.Size(231, 19);
             this.failIfMissing.TabIndex = 7;
             // 
