@@ -145,7 +145,7 @@ namespace WelleNor.ActionSettingsUI2
 			this.doTest.Location = new System.Drawing.Point(12, 141);
 			this.doTest.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
 			this.doTest.Name = "doTest";
-			this.doTest.Properties.Caption = "Do this step in a Test Execution";
+			this.doTest.Properties.Caption = "Create the key if it does not exist";
 			this.doTest.Size = new System.Drawing.Size(296, 19);
 			this.doTest.TabIndex = 6;
 			// 
