@@ -70,7 +70,7 @@ namespace WelleNor.ActionSettingsUI2 {
             this.connectionLabel.Name = "connectionLabel";
             this.connectionLabel.Size = new System.Drawing.Size(40, 13);
             this.connectionLabel.TabIndex = 0;
-            this.connectionLabel.Text = "*From:";
+            this.connectionLabel.Text = "*Subject:";
             // 
             // subjectEdit
             // 
@@ -124,7 +124,7 @@ namespace WelleNor.ActionSettingsUI2 {
             this.bodyHtmlPage.Controls.Add(this.bodyHtmlEditor);
             this.bodyHtmlPage.Name = "bodyHtmlPage";
             this.bodyHtmlPage.Size = new System.Drawing.Size(622, 210);
-            this.bodyHtmlPage.Text = "Plain Text";
+            this.bodyHtmlPage.Text = "HTML";
             // 
             // bodyHtmlEditor
             // 
