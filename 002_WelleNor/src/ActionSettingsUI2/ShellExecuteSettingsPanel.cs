@@ -204,9 +204,9 @@ namespace WelleNor.ActionSettingsUI2
 			// Each editor is paired with one property here, and UpdateUIFromSettings uses the same
 			// pairs, so a value keeps its property across a save and a reload. Change both methods
 			// together.
-			_act.ExePath = this.editWorkingDir.Text;
-			_act.CmdLineArgs = this.editLoc.Text;
-			_act.WorkDirectory = this.editParams.Text;
+			_act.WorkDirectory = this.editWorkingDir.Text;
+			_act.ExePath = this.editLoc.Text;
+			_act.CmdLineArgs = this.editParams.Text;
 			_act.ArgumentsText = CommonHelpers.GetValue(this.editWindow);
 		}
 
@@ -215,9 +215,9 @@ namespace WelleNor.ActionSettingsUI2
 			// Same cast as in UpdateSettingsFromUI; this method expects ActionSettings to be set
 			// to a ShellExecute.
 			ShellExecute _act = this.ActionSettings as ShellExecute;
-			this.editWorkingDir.Text = _act.ExePath;
-            this.editLoc.Text = _act.CmdLineArgs;
-			this.editParams.Text = _act.WorkDirectory;
+			this.editWorkingDir.Text = _act.WorkDirectory;
+            this.editLoc.Text = _act.ExePath;
+			this.editParams.Text = _act.CmdLineArgs;
 			this.editWindow.Properties.Items.AddRange(new string[] {
 				StringTable.ReadString(30641),
 				StringTable.ReadString(30650),
