@@ -97,7 +97,7 @@ namespace WelleNor.ActionSettingsUI2
             // 
             this.editPadCharacter.TabStop = true;
             this.editPadCharacter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.editPadCharacter.Location = new System.Drawing.Point(213, 163);
+            this.editPadCharacter.Location = new System.Drawing.Point(213, 186);
             this.editPadCharacter.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.editPadCharacter.Name = "editPadCharacter";
             this.editPadCharacter.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -112,7 +112,7 @@ namespace WelleNor.ActionSettingsUI2
             // 
             this.editTargetLength.TabStop = true;
             this.editTargetLength.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.editTargetLength.Location = new System.Drawing.Point(213, 186);
+            this.editTargetLength.Location = new System.Drawing.Point(213, 163);
             this.editTargetLength.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.editTargetLength.Name = "editTargetLength";
             this.editTargetLength.Settings.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
