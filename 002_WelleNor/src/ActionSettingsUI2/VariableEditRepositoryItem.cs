@@ -74,10 +74,11 @@ namespace WelleNor.ActionSettingsUI2 {
             showClearButton = other.showClearButton;
             enableEditing = other.enableEditing;
 
-            // OwnerEdit is cast without a null check, so this expects the item to be owned by a
-            // PathPopupEditor.
+            // Handlers are registered only when the item is owned by a PathPopupEditor.
             PathPopupEditor editor = OwnerEdit as PathPopupEditor;
-            editor.RegisterHandlers();
+            if (editor != null) {
+                editor.RegisterHandlers();
+            }
         }
 
         [DefaultValue(false)]
