@@ -38,10 +38,10 @@ namespace WelleNor.ActionSettingsUI2
         {
             // The settings object is handed to each editor; no list is reassigned here.
             WelleNor.Actions.xUnit FA = ActionSettings as WelleNor.Actions.xUnit;
-            // Box 0 holds the exclude list and box 1 the include list, the same pairing that
+            // Box 0 holds the include list and box 1 the exclude list, the same pairing that
             // UpdateUIFromSettings uses.
-            fileSelectorBox0.ReadLines(FA.ExcludeFilters);
-            fileSelectorBox1.ReadLines(FA.IncludeFilters);
+            fileSelectorBox0.ReadLines(FA.IncludeFilters);
+            fileSelectorBox1.ReadLines(FA.ExcludeFilters);
         }
 
         public override void UpdateUIFromSettings()
@@ -50,8 +50,8 @@ namespace WelleNor.ActionSettingsUI2
 
             // Keep this box-to-list pairing the same as in UpdateSettingsFromUI, or saving swaps
             // the two lists.
-            fileSelectorBox0.SetText(FA.ExcludeFilters);
-            fileSelectorBox1.SetText(FA.IncludeFilters);
+            fileSelectorBox0.SetText(FA.IncludeFilters);
+            fileSelectorBox1.SetText(FA.ExcludeFilters);
         }
 
         /// <summary> 
