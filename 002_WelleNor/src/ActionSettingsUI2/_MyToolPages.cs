@@ -77,7 +77,7 @@ namespace WelleNor.ActionSettingsUI2 {
             CompilerResults results = FileCompiler.Invoke(provider, parameters, new string[] { scriptFile });
             // Any compiler error fails the whole compile; only the first error's text goes into
             // the exception, the rest are dropped.
-            if (ToolTipTimer.Invoke(AnimationClock.Invoke(results)) == 0) {
+            if (!AnimationClock.Invoke(results).HasErrors) {
                 // An in-memory build returns the assembly from the results; otherwise the assembly
                 // is loaded from the output file path written earlier.
                 if (inMemory) {
