@@ -46,9 +46,8 @@ namespace WelleNor.Actions
 
         internal override string GetDescription()
         {
-            // The format has two placeholders but three values are passed, so the configuration is
-            // accepted by String.Format yet never appears in the result.
-            string desc = "'{0}' {1}";
+            // The format has one placeholder for each of the three values passed.
+            string desc = "'{0}' {1} {2}";
             object[] data = new object[3];
             data[0] = Action;
             data[1] = File;
