@@ -155,8 +155,7 @@ namespace WelleNor.Actions
         internal override bool Execute()
         {
             System.ServiceProcess.ServiceController ctrl = new System.ServiceProcess.ServiceController(ServiceNameValue, ComputerNameValue);
-            // ContinuePending is a placeholder that only the GetStatus path keeps, since no other
-            // case leaves status untouched.
+            // ContinuePending is a placeholder that every case replaces, GetStatus included.
             System.ServiceProcess.ServiceControllerStatus status = System.ServiceProcess.ServiceControllerStatus.ContinuePending;
             switch (ActionValue)
             {
@@ -194,9 +193,9 @@ namespace WelleNor.Actions
                     break;
                 case WindowsServiceAction.Stop:
                     status = System.ServiceProcess.ServiceControllerStatus.Stopped;
-                    // Stop is sent only from Running, so a paused service gets no Stop request and
-                    // the wait can time out.
-                    if (ctrl.Status == System.ServiceProcess.ServiceControllerStatus.Running)
+                    // Stop is sent only from Running or Paused; a service in a pending state is
+                    // left alone and simply waited on.
+                    if (ctrl.Status == System.ServiceProcess.ServiceControllerStatus.Running || ctrl.Status == System.ServiceProcess.ServiceControllerStatus.Paused)
                     {
                         if (ctrl.CanStop)
                         {
@@ -205,7 +204,8 @@ namespace WelleNor.Actions
                     }
                     break;
                 case WindowsServiceAction.GetStatus:
-                    ServiceStatus = ctrl.Status.ToString();
+                    status = ctrl.Status;
+                    ServiceStatus = status.ToString();
                     break;
             }
             // The wait is skipped only for the enum's default member, which may be a different
