@@ -118,11 +118,11 @@ namespace WelleNor.Actions
             }
 
             // if all files and directories were moved then remove the source directory
-            if (!copy)
+            if (!copy && Directory.GetFileSystemEntries(source).Length == 0)
             {
                 // Runs once per folder level after its subfolders have recursed, so with move each
-                // nested source folder is deleted as soon as its own contents are handled, deepest
-                // first.
+                // nested source folder that is left empty is deleted as soon as its own contents
+                // are handled, deepest first.
                 CommonHelpers.DeleteDirectoryRecursive(source);
             }
         }
