@@ -312,6 +312,8 @@ namespace WelleNor.Actions
                     ZipArchive.Password = CommonHelpers.IsNullOrEmpty(PasswordValue) ? null : PasswordValue;
                     ZipArchive.Encryption = (EncryptionAlgorithm)EncryptionMode;
                 }
+                EntryMap.Clear();
+                NoCompressMap.Clear();
                 // Each expanded value is written back into the list, so the saved setting holds
                 // the expanded text after a run.
                 for (int itemstojobint = 0; itemstojobint < FileOrFolderList.Count; itemstojobint++)
