@@ -199,24 +199,22 @@ namespace WelleNor.Actions
 				if (this.useProxy)
 				{
 					FallbackHolder25.Invoke(ClientHandle.Invoke(this.ftpClient), this.proxyType);
-					this.proxyServerName = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.proxyServerName);
-					// Variable expansion writes the result back into the field, so the expanded
-					// value replaces the raw setting. A later save or copy keeps the expanded
-					// text, not the original variables.
-					this.proxyUserName = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.proxyUserName);
-					this.proxyPasswordText = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.proxyPasswordText);
+					string expandedProxyServer = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.proxyServerName);
+					// Variables are expanded into locals, so the fields keep their raw settings.
+					string expandedProxyUser = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.proxyUserName);
+					string expandedProxyPassword = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.proxyPasswordText);
 
-					KrillRegistry.Invoke(ClientHandle.Invoke(this.ftpClient), this.proxyServerName);
-					CultureSelector.Invoke(ClientHandle.Invoke(this.ftpClient), this.proxyUserName);
-					Token053.Invoke(ClientHandle.Invoke(this.ftpClient), this.proxyPasswordText);
+					KrillRegistry.Invoke(ClientHandle.Invoke(this.ftpClient), expandedProxyServer);
+					CultureSelector.Invoke(ClientHandle.Invoke(this.ftpClient), expandedProxyUser);
+					Token053.Invoke(ClientHandle.Invoke(this.ftpClient), expandedProxyPassword);
 					ProxyPortSetter.Invoke(ClientHandle.Invoke(this.ftpClient), this.proxyPortNumber);
 				}
 
-				// Host and credentials are expanded and stored back in their fields, so a value
-				// expanded once will not expand again on a later reconnect.
-				this.serverName = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.serverName);
-				this.userName = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.userName);
-				this.passwordText = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.passwordText);
+				// Host and credentials are expanded into locals, so the fields keep their raw
+				// settings and variables expand again on a later reconnect.
+				string expandedServer = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.serverName);
+				string expandedUser = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.userName);
+				string expandedPassword = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.passwordText);
 
 				TlsParameters tlsParameters = null;
 				tlsParameters = TlsParametersFactory.Create();
@@ -232,14 +230,14 @@ namespace WelleNor.Actions
 					// With SSL on, the TLS parameters built above are used and TLS is negotiated
 					// as soon as the socket opens (implicit), not by a later command on a plain
 					// connection.
-					var ftpResponse = SecureConnector.Invoke(this.ftpClient, this.serverName, this.portNumber, tlsParameters, FtpSecurity.Implicit);
+					var ftpResponse = SecureConnector.Invoke(this.ftpClient, expandedServer, this.portNumber, tlsParameters, FtpSecurity.Implicit);
 				}
 				else
 				{
-					var ftpResponse2 = ResourceLoader.Invoke(this.ftpClient, this.serverName, this.portNumber);
+					var ftpResponse2 = ResourceLoader.Invoke(this.ftpClient, expandedServer, this.portNumber);
 				}
 
-				var ftpResponse3 = LoginSetter.Invoke(this.ftpClient, this.userName, this.passwordText);
+				var ftpResponse3 = LoginSetter.Invoke(this.ftpClient, expandedUser, expandedPassword);
 			}
 		}
 
