@@ -133,9 +133,9 @@ namespace WelleNor.Actions
                 // Connects before any folder change, because the change and the listing below both
                 // go through this connection's client.
                 connection.Connect(this.loggingEnabled, this);
-                this.remoteDirectory = ZinniaStore.Call(InstanceHolder020.Invoke(this), this.remoteDirectory);
-                ToolbarBuilder.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(67612), this.remoteDirectory));
-                ChangeDirectoryCall.Call(connection.ftpClient, this.remoteDirectory);
+                string expandedDirectory = ZinniaStore.Call(InstanceHolder020.Invoke(this), this.remoteDirectory);
+                ToolbarBuilder.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(67612), expandedDirectory));
+                ChangeDirectoryCall.Call(connection.ftpClient, expandedDirectory);
                 string[] names = NameListCall.Call(connection.ftpClient);
                 // An empty or missing listing is not a failure. The step still returns true after
                 // writing only the heading line.
