@@ -168,28 +168,27 @@ namespace WelleNor.Actions
             if(CommonHelpers.IsNullOrEmpty(ExePath))
                 throw new Exception(StringTable.ReadString(26620));
 
-            // Each setting is appended to the command line in this order; fields given back by
-            // AppendPath hold the appended form afterwards, so running Validate twice works on
-            // values already changed.
-            excludeFilter = AppendPath(StringTable.ReadString(26858), excludeFilter);
-            timeout = AppendPath(StringTable.ReadString(26865), timeout);
+            // Each setting is appended to the command line in this order; the fields keep their
+            // stored text, so running Validate twice starts from the same values.
+            AppendPath(StringTable.ReadString(26858), excludeFilter);
+            AppendPath(StringTable.ReadString(26865), timeout);
             AppendLog(StringTable.ReadString(26874), stopOnFailure);
-            assemblyPath = AppendPath(StringTable.ReadString(26889), assemblyPath);
-            // Arguments is never loaded, saved or copied, so only what is set here reaches the
-            // command line.
-            arguments = AppendPath(StringTable.ReadString(23572), arguments);
-            configPath = AppendPath(StringTable.ReadString(26896), configPath);
+            AppendPath(StringTable.ReadString(26889), assemblyPath);
+            // Arguments is never loaded, saved or copied, so it is appended with whatever value
+            // it holds.
+            AppendPath(StringTable.ReadString(23572), arguments);
+            AppendPath(StringTable.ReadString(26896), configPath);
             AppendLog(StringTable.ReadString(26901), runParallel);
             AppendLog(StringTable.ReadString(26908), useXml);
             AppendLog(StringTable.ReadString(26917), keepTempFiles);
             // The expanded extra options stay in a local and extraOptions keeps its stored text.
             string extra = AppendExpanded(StringTable.ReadString(26924), extraOptions);
-            reportPath = AppendPath(StringTable.ReadString(26933), reportPath);
-            outputPath = AppendPath(StringTable.ReadString(26940), outputPath);
-            categoryFilter = AppendPath(StringTable.ReadString(26947), categoryFilter);
-            includeFilter = AppendPath(StringTable.ReadString(26956), includeFilter);
+            AppendPath(StringTable.ReadString(26933), reportPath);
+            AppendPath(StringTable.ReadString(26940), outputPath);
+            AppendPath(StringTable.ReadString(26947), categoryFilter);
+            AppendPath(StringTable.ReadString(26956), includeFilter);
             AppendLog(StringTable.ReadString(26963), showDetails);
-            runnerName = AppendPath(StringTable.ReadString(26970), runnerName);
+            AppendPath(StringTable.ReadString(26970), runnerName);
             // Include entries are expanded in place before the base class checks the action.
             ExpandAll(Includes);
 
