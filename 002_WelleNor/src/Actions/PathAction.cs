@@ -178,7 +178,7 @@ namespace WelleNor.Actions {
 			// second path unchanged when it is rooted, so "C:\x" plus "D:\y" gives "D:\y".
 			pathToCombine = ZinniaStore.Call (InstanceHolder020.Invoke(this), pathToCombine);
 			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122076), CedarRegistry.Invoke(), pathToCombine));
-			ProviderHolder60.Invoke (this, Path.Combine(InputText, pathToCombine));
+			ProviderHolder60.Invoke (this, Path.Combine(InputText, pathToCombine ?? ""));
 			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122097), CedarRegistry.Invoke(), SingletonHolder0683.Invoke(this)));
 			return true;
 		}
