@@ -50,11 +50,11 @@ namespace WelleNor.Actions
         {
             // The key path is processed first, so a path that is empty after processing is
             // rejected before any key is opened.
-            this.subKeyPath =
+            string d =
                 ZinniaStore.Invoke(
                     InstanceHolder020.Invoke(this),
                     this.subKeyPath);
-            if (CommonHelpers.IsNullOrEmpty(this.subKeyPath))
+            if (CommonHelpers.IsNullOrEmpty(d))
             {
                 return
                     this.Error(
@@ -64,7 +64,7 @@ namespace WelleNor.Actions
             Microsoft.Win32.RegistryKey a = this.OpenBaseKey();
             // Opened read-only, because the loop only lists value names.
             Microsoft.Win32.RegistryKey b =
-                a.OpenSubKey(this.subKeyPath, false);
+                a.OpenSubKey(d, false);
             try
             {
                 // The null check sits inside the outer try. The finally still runs on this early
@@ -75,7 +75,7 @@ namespace WelleNor.Actions
                         this.Error(
                             "Registry key does not exist: " +
                                 RegistryKeyHelper.BuildKeyPath(
-                                    this.subKeyPath,
+                                    d,
                                     a));
                 }
 
