@@ -314,21 +314,21 @@ namespace WelleNor.Actions
 			if (CategoryTree.Invoke (sftpClient) == Rebex.Net.SftpState.Disconnected) {
 				if (useProxyFlag) {
 					ProviderHolder14.Invoke (SingletonHolder0533.Invoke (sftpClient), proxyKind);
-					proxyHost = ZinniaStore.Invoke (InstanceHolder020.Create (this), proxyHost);
-					proxyLoginUsername = ZinniaStore.Invoke (InstanceHolder020.Create (this), proxyLoginUsername);
-					proxyLoginPassword = ZinniaStore.Invoke (InstanceHolder020.Create (this), proxyLoginPassword);
+					string expandedProxyHost = ZinniaStore.Invoke (InstanceHolder020.Create (this), proxyHost);
+					string expandedProxyUsername = ZinniaStore.Invoke (InstanceHolder020.Create (this), proxyLoginUsername);
+					string expandedProxyPassword = ZinniaStore.Invoke (InstanceHolder020.Create (this), proxyLoginPassword);
 					
-					SingletonHolder054.Invoke (SingletonHolder0533.Invoke (sftpClient), proxyHost);
-					SingletonHolder0732.Invoke (SingletonHolder0533.Invoke (sftpClient), proxyLoginUsername);
-					SingletonHolder098.Invoke (SingletonHolder0533.Invoke (sftpClient), proxyLoginPassword);
+					SingletonHolder054.Invoke (SingletonHolder0533.Invoke (sftpClient), expandedProxyHost);
+					SingletonHolder0732.Invoke (SingletonHolder0533.Invoke (sftpClient), expandedProxyUsername);
+					SingletonHolder098.Invoke (SingletonHolder0533.Invoke (sftpClient), expandedProxyPassword);
 					ProxyPortSetter2.Invoke (SingletonHolder0533.Invoke (sftpClient), proxyPortNumber);
 				}
 				
-				// Host and credentials are passed through ZinniaStore before use and the results
-				// overwrite the fields, so the stored values change after the first connect.
-				serverHost = ZinniaStore.Invoke (InstanceHolder020.Create (this), serverHost);
-				loginUsername = ZinniaStore.Invoke (InstanceHolder020.Create (this), loginUsername);
-				loginPassword = ZinniaStore.Invoke (InstanceHolder020.Create (this), loginPassword);
+				// Host and credentials are passed through ZinniaStore before use; the results are
+				// kept in locals, so the stored values stay as configured.
+				string expandedHost = ZinniaStore.Invoke (InstanceHolder020.Create (this), serverHost);
+				string expandedUsername = ZinniaStore.Invoke (InstanceHolder020.Create (this), loginUsername);
+				string expandedPassword = ZinniaStore.Invoke (InstanceHolder020.Create (this), loginPassword);
 				
 				// Stays 0 when useTimeout is off, and 0 is what the client then receives.
 				uint mtu = 0;
@@ -343,18 +343,18 @@ namespace WelleNor.Actions
 					}
 				SingletonHolder1222.Invoke (sftpClient, (int)mtu);
 				
-				Flag3.Invoke (sftpClient, serverHost, portNumber);
+				Flag3.Invoke (sftpClient, expandedHost, portNumber);
 				// Any mode other than UsingPassword falls through to key-file login, so a new enum
 				// value would be treated as key authentication.
 				if (authMode == SFTPAuthenticationMode.UsingPassword)
-					Token125.Invoke (sftpClient, loginUsername, loginPassword);
+					Token125.Invoke (sftpClient, expandedUsername, expandedPassword);
 				else {
-					privateKeyPath = ZinniaStore.Invoke (InstanceHolder020.Create (this), privateKeyPath);
+					string expandedKeyPath = ZinniaStore.Invoke (InstanceHolder020.Create (this), privateKeyPath);
 				
 					// The key file is loaded with a null passphrase, so the file must not require
 					// one.
-					Rebex.Net.SshPrivateKey pk = PrivateKeyLoader.Create (privateKeyPath, null);
-					ProviderHolder28.Invoke (sftpClient, loginUsername, pk);
+					Rebex.Net.SshPrivateKey pk = PrivateKeyLoader.Create (expandedKeyPath, null);
+					ProviderHolder28.Invoke (sftpClient, expandedUsername, pk);
 				}
 			}
 		}
@@ -371,16 +371,16 @@ namespace WelleNor.Actions
 					Rebex.Security.Certificates.SignatureHashAlgorithm.MD5
 				),
 				StringTable.ReadString (21876), "");
-			serverFingerprint = ZinniaStore.Invoke (InstanceHolder020.Create (this), serverFingerprint);
+			string fingerprint = ZinniaStore.Invoke (InstanceHolder020.Create (this), serverFingerprint);
 			// A null stored fingerprint is left null and so never matches, which rejects the
 			// server.
-			if (serverFingerprint != null)
-				serverFingerprint = SingletonHolder0102.Invoke (
-					serverFingerprint,
+			if (fingerprint != null)
+				fingerprint = SingletonHolder0102.Invoke (
+					fingerprint,
 					StringTable.ReadString (21876), ""
 				);
 			SingletonHolder0203.Invoke (e,
-				StringComparisonHelper.Create (hstcrt, serverFingerprint, true) == 0);
+				StringComparisonHelper.Create (hstcrt, fingerprint, true) == 0);
 		}
 
 		void OnStateChanged (object s, Rebex.Net.SftpStateChangedEventArgs e)
