@@ -187,24 +187,24 @@ namespace WelleNor.Actions
                 // The callback is attached inside the lock, so log output from the client is tied
                 // to this action for the length of the delete.
                 a.SetCallback(this.LoggingOn, this, true);
-                // The stored path is replaced with the processed value before logging and the
-                // existence check, so both use the same path. Later runs start from the replaced
+                // The stored path is processed into a local value before logging and the
+                // existence check, so both use the same path. Later runs start from the stored
                 // value.
-                this.RemoteDirectoryPath = ZinniaStore.Invoke(InstanceHolder020.Invoke(this), this.RemoteDirectoryPath);
-                ToolbarBuilder.Invoke(this, "Delete directory " + this.RemoteDirectoryPath);
+                string b = ZinniaStore.Invoke(InstanceHolder020.Invoke(this), this.RemoteDirectoryPath);
+                ToolbarBuilder.Invoke(this, "Delete directory " + b);
                 // The existence check and the delete both run inside the lock. Another action on
                 // this connection cannot change the directory between the two.
-                if (a.sftpClient.DirectoryExists(this.RemoteDirectoryPath))
+                if (a.sftpClient.DirectoryExists(b))
                 {
                     if (this.RecursiveDelete)
                     {
                         // A recursive delete goes through the helper. The non-recursive branch
                         // sends a single remove on the directory itself.
-                        FTPHelpers.DeleteDirectory(a.sftpClient, this.RemoteDirectoryPath);
+                        FTPHelpers.DeleteDirectory(a.sftpClient, b);
                     }
                     else
                     {
-                        a.sftpClient.RemoveDirectory(this.RemoteDirectoryPath);
+                        a.sftpClient.RemoveDirectory(b);
                     }
                 }
                 else
