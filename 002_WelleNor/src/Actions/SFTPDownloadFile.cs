@@ -175,42 +175,41 @@ namespace WelleNor.Actions
                 // this download go to it.
                 x.SetCallback(loggingEnabled, this, true);
 
-                // Both paths are expanded in place, so the stored fields keep the expanded text
-                // after the first run.
-                remoteFile = ZinniaStore.Apply(InstanceHolder020.Invoke(this), remoteFile);
-                localFile = ZinniaStore.Apply(InstanceHolder020.Invoke(this), localFile);
+                // Both paths are expanded into locals, so the stored fields keep their variables.
+                String remotePath = ZinniaStore.Apply(InstanceHolder020.Invoke(this), remoteFile);
+                String localPath = ZinniaStore.Apply(InstanceHolder020.Invoke(this), localFile);
 
-                ToolbarBuilder.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(93613), remoteFile));
+                ToolbarBuilder.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(93613), remotePath));
 
-                ToolbarBuilder.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(93640), localFile));
+                ToolbarBuilder.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(93640), localPath));
 
                 // Overwrite and any mode ordered above it download without checking the local
                 // file. This relies on the enum order, so adding or reordering members changes
                 // which branch runs.
                 if (overwriteMode >= ExistingFileHandlingMode.Overwrite)
                 {
-                    Int64 filesize = x.sftpClient.GetFile(remoteFile, localFile);
+                    Int64 filesize = x.sftpClient.GetFile(remotePath, localPath);
                 }
                 else if (overwriteMode == ExistingFileHandlingMode.Skip)
                 {
                     // In Skip mode an existing local file is left untouched and the step still
                     // reports success.
-                    if (!File.Exists(localFile))
+                    if (!File.Exists(localPath))
                     {
-                        Int64 filesize = x.sftpClient.GetFile(remoteFile, localFile);
+                        Int64 filesize = x.sftpClient.GetFile(remotePath, localPath);
                     }
                 }
                 else if (overwriteMode == ExistingFileHandlingMode.Fail)
                 {
                     bool client_exists;
-                    client_exists = File.Exists(localFile);
+                    client_exists = File.Exists(localPath);
                     if (client_exists)
                     {
                         // In Fail mode an existing local file makes the step fail with no
                         // error message and no download.
                         return false;
                     }
-                    Int64 filesize = x.sftpClient.GetFile(remoteFile, localFile);
+                    Int64 filesize = x.sftpClient.GetFile(remotePath, localPath);
                 }
             }
             return true;
