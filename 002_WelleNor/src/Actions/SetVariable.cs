@@ -75,7 +75,7 @@ namespace WelleNor.Actions {
             CommonHelpers.SetAttribute(node, VariableNameStore, "variablename");
             // The value is stored as its ToString text, so a non-string value comes back as a
             // string after a save and load.
-            CommonHelpers.SetAttribute(node, VariableValueStore.ToString(), "variablevalue");
+            CommonHelpers.SetAttribute(node, Convert.ToString(VariableValueStore), "variablevalue");
         }
 
         internal override void LoadFromXml(XmlNode node) {
