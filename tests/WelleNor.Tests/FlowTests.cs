@@ -153,13 +153,19 @@ namespace WelleNor.Tests
 				test.Add(Set("state", "busy"));
 				Pause pause = test.Add(new Pause());
 				pause.time = "50";
-				// Waits while state is busy, which stays so: it times out after 300 ms.
+				// Waits until state is done, which it never is: it times out after 300 ms.
 				Wait wait = test.Add(new Wait());
-				wait.Conditions.Add(Compare("state", ComparisonOperator.EqualTo, "busy"));
+				wait.Conditions.Add(Compare("state", ComparisonOperator.EqualTo, "done"));
 				wait.pollingInterval = "50";
 				wait._useTimeOut = true;
 				wait._timeOut = "300";
 				wait.IgnoreError = true;
+				// Waits until state is busy, which it already is: it ends at once.
+				Wait ready = test.Add(new Wait());
+				ready.Conditions.Add(Compare("state", ComparisonOperator.EqualTo, "busy"));
+				ready.pollingInterval = "50";
+				ready._useTimeOut = true;
+				ready._timeOut = "300";
 				IfThen nothing = test.Add(new IfThen());
 				nothing.IgnoreError = true;
 				test.AddChild(nothing, Message("never"));
@@ -171,6 +177,8 @@ namespace WelleNor.Tests
 				Assert.Equal(ActionResult.Success, test.After(pause).Result);
 				Assert.Equal(ActionResult.FailureIgnored, test.After(wait).Result);
 				Assert.False(test.After(wait).WaitSucceeded);
+				Assert.Equal(ActionResult.Success, test.After(ready).Result);
+				Assert.True(test.After(ready).WaitSucceeded);
 				Assert.Equal(ActionResult.FailureIgnored, test.After(nothing).Result);
 				Assert.True(test.Logged(nothing, LogMessageType.Error, "No match critera specified."));
 				Assert.Equal(new[] { "end" }, Messages(test));

@@ -118,9 +118,9 @@ namespace WelleNor.Actions
             // description.
             this.Log(StringTable.ReadString(39329));
 
-            // Polling repeats as long as the evaluation returns true. The first check happens
+            // Polling repeats as long as the evaluation returns false. The first check happens
             // immediately, before any sleep.
-            while (CheckForAllTheConditions())
+            while (!CheckForAllTheConditions())
             {
                 System.Threading.Thread.Sleep((Int32)pollingInterval);
                 // This runs after every sleep, so a stop request takes effect within one polling
