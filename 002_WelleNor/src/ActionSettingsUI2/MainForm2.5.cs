@@ -138,7 +138,7 @@ namespace WelleNor.ActionSettingsUI2
                 if (document != null)
                 {
 
-                    if (document.ResolvedAction.HasFlag(ActionFlags.Multiline))
+                    if (document.ResolvedAction != null && document.ResolvedAction.HasFlag(ActionFlags.Multiline))
                         e.RepositoryItem = memoEditor;
                 }
             }
