@@ -138,14 +138,14 @@ namespace WelleNor.Actions {
 		}
 
 		/// <summary>
-		/// Expands each path in place and logs it, so after validation the list holds the expanded
-		/// values, not the ones typed.
+		/// Expands each path and logs it; the list keeps the values typed, not the expanded
+		/// ones.
 		/// </summary>
 		internal override void Prepare () {
 			string sub = ExpandValue (StringTable.ReadString (110335));
 			base.Prepare ();
 			for (int cnt = 0; cnt < DirectoryPaths.Count; cnt++)
-				DirectoryPaths[cnt] = ExpandAndLog (DirectoryPaths[cnt]);
+				ExpandAndLog (DirectoryPaths[cnt]);
 		}
 	}
 }

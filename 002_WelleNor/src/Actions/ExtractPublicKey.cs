@@ -97,23 +97,23 @@ namespace WelleNor.Actions
 
             AppendLog("Quiet", Quiet);
 
-            // All three modes resolve macros in the same source field; a mode outside these three
-            // leaves it unresolved.
+            // All three modes append the same source field with its macros resolved; a mode
+            // outside these three leaves it out.
             if (KeyExtractionMode == PublciKeyExtractionMode.FromAssembly)
             {
-                AssemblyOrContainerNameOrKeyFile = AppendValue("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
+                AppendValue("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
             }
             else if (KeyExtractionMode == PublciKeyExtractionMode.FromContainer)
             {
-                AssemblyOrContainerNameOrKeyFile = AppendValue("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
+                AppendValue("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
             }
             else if (KeyExtractionMode == PublciKeyExtractionMode.FromKeyFile)
             {
-                AssemblyOrContainerNameOrKeyFile = AppendValue("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
+                AppendValue("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
             }
 
             // The output path is resolved after the source and before the base preparation runs.
-            OutputFile = ExpandValue(OutputPath);
+            ExpandValue(OutputPath);
 
             base.Prepare();
         }

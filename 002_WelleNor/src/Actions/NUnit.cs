@@ -100,21 +100,21 @@ namespace WelleNor.Actions
                 throw new Exception(StringTable.ReadString(139385));
             }
 
-            // Each field is replaced by AppendPath's result, so after validation the fields hold
-            // processed values rather than what the user entered.
-            AssemblyPath = AppendPath(StringTable.ReadString(139625), AssemblyPath);
-            ResultFile = AppendPath(StringTable.ReadString(139634), ResultFile);
-            TestFilter = AppendPath(StringTable.ReadString(139651), TestFilter);
-            ConfigFile = AppendPath(StringTable.ReadString(139668), ConfigFile);
-            WorkingDirectory = AppendPath(StringTable.ReadString(139683), WorkingDirectory);
-            Framework = AppendPath(StringTable.ReadString(139700), Framework);
-            Timeout = AppendPath(StringTable.ReadString(139717), Timeout);
-            IncludeCategories = AppendPath(StringTable.ReadString(139738), IncludeCategories);
-            ExcludeCategories = AppendPath(StringTable.ReadString(139755), ExcludeCategories);
-            Culture = AppendPath(StringTable.ReadString(139770), Culture);
-            OutputFile = AppendPath(StringTable.ReadString(139791), OutputFile);
-            ProcessArgs = AppendPath(StringTable.ReadString(139808), ProcessArgs);
-            Label = AppendPath(StringTable.ReadString(139823), Label);
+            // Each field is passed to AppendPath and keeps what the user entered; only the command
+            // line gets the processed values.
+            AppendPath(StringTable.ReadString(139625), AssemblyPath);
+            AppendPath(StringTable.ReadString(139634), ResultFile);
+            AppendPath(StringTable.ReadString(139651), TestFilter);
+            AppendPath(StringTable.ReadString(139668), ConfigFile);
+            AppendPath(StringTable.ReadString(139683), WorkingDirectory);
+            AppendPath(StringTable.ReadString(139700), Framework);
+            AppendPath(StringTable.ReadString(139717), Timeout);
+            AppendPath(StringTable.ReadString(139738), IncludeCategories);
+            AppendPath(StringTable.ReadString(139755), ExcludeCategories);
+            AppendPath(StringTable.ReadString(139770), Culture);
+            AppendPath(StringTable.ReadString(139791), OutputFile);
+            AppendPath(StringTable.ReadString(139808), ProcessArgs);
+            AppendPath(StringTable.ReadString(139823), Label);
             AppendLog(StringTable.ReadString(107302), ShowProgress);
             AppendLog(StringTable.ReadString(139838), StopOnError);
             AppendLog(StringTable.ReadString(139857), NoThreads);
@@ -122,14 +122,14 @@ namespace WelleNor.Actions
             AppendLog(StringTable.ReadString(68004), Verbose);
             AppendLog(StringTable.ReadString(139905), ReportOnFailure);
 
-            // Entries are expanded in place. Validating the same instance twice expands values
-            // that were already expanded.
+            // Entries are expanded for the command line only; the list keeps what the user
+            // entered, so validating the same instance twice starts from the same values.
             for (int i = 0; i < Parameters.Count; i++)
             {
-                Parameters[i] = ExpandValue(Parameters[i]);
+                ExpandValue(Parameters[i]);
             }
 
-            // The base check runs last, so it sees ExePath and the processed fields set above.
+            // The base check runs last, so it sees ExePath and the arguments built above.
             base.Prepare();
         }
 

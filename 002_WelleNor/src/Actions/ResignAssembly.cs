@@ -121,12 +121,12 @@ namespace WelleNor.Actions
                 string commandLineOptions = ExpandValue(recomputeHashesOption + keySourceOption);
             }
 
-            // The expanded values replace the stored settings, so Prepare should run once per
-            // execution.
-            assembly = ExpandValue(assembly);
-            keyFileOrContainer = ExpandValue(keyFileOrContainer);
+            // Only the expanded values are appended; the stored settings keep what the user
+            // typed, so Prepare can run again.
+            ExpandValue(assembly);
+            ExpandValue(keyFileOrContainer);
 
-            // The base Prepare runs last, after ExePath and the expanded fields are set.
+            // The base Prepare runs last, after ExePath and the arguments above are in place.
             base.Prepare();
         }
 

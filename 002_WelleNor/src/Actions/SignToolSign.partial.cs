@@ -70,29 +70,28 @@ namespace WelleNor.Actions
             // Boolean switches are passed with their flag only. Nothing is assigned back to the
             // field.
             AppendLog(StringTable.ReadString(54685), autoSelectBestCertificate);
-            // Each string option is replaced by the value AppendExpanded returns. After this
-            // method runs, the field holds that returned value and no longer holds what was
-            // loaded.
-            certTemplateName = AppendExpanded(StringTable.ReadString(54711), certTemplateName);
-            cspName = AppendExpanded(StringTable.ReadString(87229), cspName);
-            description = AppendExpanded(StringTable.ReadString(87238), description);
-            url = AppendExpanded(StringTable.ReadString(87243), url);
-            certificateFile = AppendExpanded(StringTable.ReadString(23572), certificateFile);
-            issuerName = AppendExpanded(StringTable.ReadString(23499), issuerName);
-            privKeyContainerName = AppendExpanded(StringTable.ReadString(87250), privKeyContainerName);
-            password = AppendExpanded(StringTable.ReadString(87255), password);
-            rootSubjectName = AppendExpanded(StringTable.ReadString(23577), rootSubjectName);
-            sha1Hash = AppendExpanded(StringTable.ReadString(87260), sha1Hash);
+            // Each string option is passed to AppendExpanded, which appends its expanded value.
+            // The field itself is not assigned and keeps what was loaded.
+            AppendExpanded(StringTable.ReadString(54711), certTemplateName);
+            AppendExpanded(StringTable.ReadString(87229), cspName);
+            AppendExpanded(StringTable.ReadString(87238), description);
+            AppendExpanded(StringTable.ReadString(87243), url);
+            AppendExpanded(StringTable.ReadString(23572), certificateFile);
+            AppendExpanded(StringTable.ReadString(23499), issuerName);
+            AppendExpanded(StringTable.ReadString(87250), privKeyContainerName);
+            AppendExpanded(StringTable.ReadString(87255), password);
+            AppendExpanded(StringTable.ReadString(23577), rootSubjectName);
+            AppendExpanded(StringTable.ReadString(87260), sha1Hash);
             AppendLog(StringTable.ReadString(87271), useComputerStore);
-            timestampUrl = AppendExpanded(StringTable.ReadString(87278), timestampUrl);
-            usage = AppendExpanded(StringTable.ReadString(23567), usage);
+            AppendExpanded(StringTable.ReadString(87278), timestampUrl);
+            AppendExpanded(StringTable.ReadString(23567), usage);
             AppendLog(StringTable.ReadString(87283), enablePageHashes);
             AppendLog(StringTable.ReadString(87290), disablePageHashes);
             AppendLog(StringTable.ReadString(54742), quiet);
             AppendLog(StringTable.ReadString(26896), verbose);
             // The file goes last and has an empty switch name, so it ends the command line as a
             // bare argument after all the flags.
-            fileName = AppendExpanded("", fileName);
+            AppendExpanded("", fileName);
             // Called last, so all arguments added above are in place before the base class
             // continues.
             base.Prepare();

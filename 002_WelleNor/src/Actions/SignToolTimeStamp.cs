@@ -108,14 +108,14 @@ namespace WelleNor.Actions
             // the same executable.
             ExePath = SignToolSign.DefaultOptions.SignToolPath;
             ExpandValue(StringTable.ReadString(114915));
-            timestampUrl = AppendExpanded(StringTable.ReadString(87278), timestampUrl);
+            AppendExpanded(StringTable.ReadString(87278), timestampUrl);
 
             AppendLog(StringTable.ReadString(54742), isQuiet);
             AppendLog(StringTable.ReadString(26896), isVerbose);
 
-            fileName = AppendExpanded("", fileName);
+            AppendExpanded("", fileName);
 
-            // The base defaults run after this step's own fields are set.
+            // The base defaults run after this step's own arguments are added.
             base.Prepare();
         }
 

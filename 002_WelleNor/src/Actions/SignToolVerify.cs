@@ -294,20 +294,20 @@ namespace WelleNor.Actions
             AppendLog(StringTable.ReadString(54685), useAllMethods);
             AppendLog(StringTable.ReadString(54690), useDefaultCatalogDatabase);
             AppendLog(StringTable.ReadString(54697), useSysComponentCatalogDatabase);
-            // String settings are replaced by their expanded form, so from here on these fields
-            // hold expanded values, not what the user typed.
-            catalogDbGuid = AppendExpanded(StringTable.ReadString(54704), catalogDbGuid);
-            catalogFile = AppendExpanded(StringTable.ReadString(54711), catalogFile);
-            osVersion = AppendExpanded(StringTable.ReadString(54716), osVersion);
+            // String settings are appended in their expanded form; the fields keep what the user
+            // typed.
+            AppendExpanded(StringTable.ReadString(54704), catalogDbGuid);
+            AppendExpanded(StringTable.ReadString(54711), catalogFile);
+            AppendExpanded(StringTable.ReadString(54716), osVersion);
             AppendLog(StringTable.ReadString(54721), useDefaultAuthenticationVerificationPolicy);
-            verificationPolicyGuid = AppendExpanded(StringTable.ReadString(54728), verificationPolicyGuid);
-            rootSubjectName = AppendExpanded(StringTable.ReadString(23577), rootSubjectName);
+            AppendExpanded(StringTable.ReadString(54728), verificationPolicyGuid);
+            AppendExpanded(StringTable.ReadString(23577), rootSubjectName);
             AppendLog(StringTable.ReadString(54735), warnIfNotTimeStamped);
             AppendLog(StringTable.ReadString(54742), quiet);
             AppendLog(StringTable.ReadString(26896), verbose);
             // The file to verify is added last and with no option name, so it follows all the
             // options.
-            fileName = AppendExpanded("", fileName);
+            AppendExpanded("", fileName);
 
             // The base call runs only after every option has been added.
             base.Prepare();
