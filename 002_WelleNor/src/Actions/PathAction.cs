@@ -38,17 +38,17 @@ namespace WelleNor.Actions {
 			return CommonHelpers.Format (b, a);
 		}
 		internal override bool Execute () {
-			InputText = ZinniaStore.Call (InstanceHolder020.Invoke(this), InputText);
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), CedarRegistry.Invoke(), InputText));
-			ProviderHolder60.Invoke (this, InputText);
+			string c = ZinniaStore.Call (InstanceHolder020.Invoke(this), InputText);
+			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), CedarRegistry.Invoke(), c));
+			ProviderHolder60.Invoke (this, c);
 			// Path methods throw on some inputs but return null for null, so null is turned into
 			// empty to give an empty result instead.
-			if (InputText == null) {
-				InputText = "";
+			if (c == null) {
+				c = "";
 			}
 			// The input is logged before it is changed, then the file name is logged; "C:\a\b.txt"
 			// gives "b.txt".
-			ProviderHolder60.Invoke (this, Path.GetFileName(InputText));
+			ProviderHolder60.Invoke (this, Path.GetFileName(c));
 			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121583), CedarRegistry.Invoke(), SingletonHolder0683.Invoke(this)));
 			return true;
 		}
@@ -67,15 +67,15 @@ namespace WelleNor.Actions {
 			return CommonHelpers.Format (b, a);
 		}
 		internal override bool Execute () {
-			InputText = ZinniaStore.Call (InstanceHolder020.Invoke(this), InputText);
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), CedarRegistry.Invoke(), InputText));
-			ProviderHolder60.Invoke (this, InputText);
-			if (InputText == null) {
-				InputText = "";
+			string c = ZinniaStore.Call (InstanceHolder020.Invoke(this), InputText);
+			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), CedarRegistry.Invoke(), c));
+			ProviderHolder60.Invoke (this, c);
+			if (c == null) {
+				c = "";
 			}
 			// "C:\a\b.txt" gives "b"; only the last extension is removed, so "x.tar.gz" gives
 			// "x.tar".
-			ProviderHolder60.Invoke (this, Path.GetFileNameWithoutExtension(InputText));
+			ProviderHolder60.Invoke (this, Path.GetFileNameWithoutExtension(c));
 			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121766), CedarRegistry.Invoke(), SingletonHolder0683.Invoke(this)));
 			return true;
 		}
@@ -103,20 +103,19 @@ namespace WelleNor.Actions {
 			}
 		}
 		internal override bool Execute () {
-			InputText = ZinniaStore.Call (InstanceHolder020.Invoke(this), InputText);
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), CedarRegistry.Invoke(), InputText));
-			ProviderHolder60.Invoke (this, InputText);
-			if (InputText == null) {
-				InputText = "";
+			string c = ZinniaStore.Call (InstanceHolder020.Invoke(this), InputText);
+			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), CedarRegistry.Invoke(), c));
+			ProviderHolder60.Invoke (this, c);
+			if (c == null) {
+				c = "";
 			}
-			// The resolved value overwrites the stored setting, so it is what a later save writes.
-			newExtension = ZinniaStore.Call (InstanceHolder020.Invoke(this), newExtension);
+			string d = ZinniaStore.Call (InstanceHolder020.Invoke(this), newExtension);
 			// Path.ChangeExtension removes the extension when passed null, so an empty setting
 			// strips it: "a\b.txt" becomes "a\b".
-			if (newExtension == "") {
-				newExtension = null;
+			if (d == "") {
+				d = null;
 			}
-			ProviderHolder60.Invoke (this, Path.ChangeExtension(InputText, newExtension));
+			ProviderHolder60.Invoke (this, Path.ChangeExtension(c, d));
 			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121927), CedarRegistry.Invoke(), SingletonHolder0683.Invoke(this)));
 			return true;
 		}
@@ -168,17 +167,17 @@ namespace WelleNor.Actions {
 			}
 		}
 		internal override bool Execute () {
-			InputText = ZinniaStore.Call (InstanceHolder020.Invoke(this), InputText);
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122055), CedarRegistry.Invoke(), InputText));
-			ProviderHolder60.Invoke (this, InputText);
-			if (InputText == null) {
-				InputText = "";
+			string c = ZinniaStore.Call (InstanceHolder020.Invoke(this), InputText);
+			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122055), CedarRegistry.Invoke(), c));
+			ProviderHolder60.Invoke (this, c);
+			if (c == null) {
+				c = "";
 			}
-			// Overwrites the stored setting with its resolved value; Path.Combine returns this
+			// Expands the setting into a local; Path.Combine returns this
 			// second path unchanged when it is rooted, so "C:\x" plus "D:\y" gives "D:\y".
-			pathToCombine = ZinniaStore.Call (InstanceHolder020.Invoke(this), pathToCombine);
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122076), CedarRegistry.Invoke(), pathToCombine));
-			ProviderHolder60.Invoke (this, Path.Combine(InputText, pathToCombine ?? ""));
+			string d = ZinniaStore.Call (InstanceHolder020.Invoke(this), pathToCombine);
+			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122076), CedarRegistry.Invoke(), d));
+			ProviderHolder60.Invoke (this, Path.Combine(c, d ?? ""));
 			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122097), CedarRegistry.Invoke(), SingletonHolder0683.Invoke(this)));
 			return true;
 		}
