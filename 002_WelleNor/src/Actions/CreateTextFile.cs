@@ -132,18 +132,16 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            // The expanded path is stored back into filePath, so after this runs the field holds
-            // the expanded value rather than the text the user entered.
-            filePath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(filePath));
+            string expandedPath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(filePath));
 
-            if (CommonHelpers.IsNullOrEmpty(filePath))
+            if (CommonHelpers.IsNullOrEmpty(expandedPath))
                 return Error(Strings.CreateTextFile_Err_EmptyFileName);
 
             // Existence is checked once here; every later branch uses this snapshot, including the
             // folder check, which runs only when the file was absent.
-            bool exists = System.IO.File.Exists(filePath);
+            bool exists = System.IO.File.Exists(expandedPath);
 
-            Log(String.Format(Strings.CreateTextFile_Msg_CreatingFile, filePath));
+            Log(String.Format(Strings.CreateTextFile_Msg_CreatingFile, expandedPath));
 
             // Fail stops with an error and Skip stops with a success result when the file exists;
             // any other mode falls through and overwrites.
@@ -162,7 +160,7 @@ namespace WelleNor.Actions
 
             if (!exists)
             {
-                string folder = Path.GetDirectoryName(filePath);
+                string folder = Path.GetDirectoryName(expandedPath);
                 // Path.GetDirectoryName returns an empty string for a bare file name, and
                 // Directory.Exists is false for it, so such a path reaches the folder branch.
                 if (!Directory.Exists(folder))
@@ -184,11 +182,11 @@ namespace WelleNor.Actions
             
             Log(Strings.CreateTextFile_Msg_WritingData);
             // Contents are expanded only after every check has passed, so a skipped or failed run
-            // never expands them; the expanded text replaces the stored contents.
-            fileContents = ConnectionLookup.ExpandVariables(fileContents);
+            // never expands them.
+            string expandedContents = ConnectionLookup.ExpandVariables(fileContents);
             // WriteAllText replaces an existing file entirely; the encoding name is turned into an
             // Encoding only at this point, so the parse happens at write time.
-            System.IO.File.WriteAllText(filePath, fileContents, Utilities.ParseEncoding(encoding));
+            System.IO.File.WriteAllText(expandedPath, expandedContents, Utilities.ParseEncoding(encoding));
 
             return true;
         }

@@ -26,18 +26,18 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			InputText = ConnectionLookup.ExpandVariables(InputText);
+			string expandedInput = ConnectionLookup.ExpandVariables(InputText);
 
-			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, InputText));
+			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, expandedInput));
 
-			OutputString = InputText;
+			OutputString = expandedInput;
 
 			// Null becomes empty before the helper is called.
-			if (InputText == null)
-				InputText = "";
+			if (expandedInput == null)
+				expandedInput = "";
 
 			// Example: "C:\a" gives "C:\a\".
-			OutputString = CommonHelpers.EnsureTrailingBackslash(InputText);
+			OutputString = CommonHelpers.EnsureTrailingBackslash(expandedInput);
 
 			Log(String.Concat(StringTable.ReadString(121927), Environment.NewLine, OutputString));
 

@@ -27,18 +27,18 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			InputText = ConnectionLookup.ExpandVariables(InputText);
+			string expandedInput = ConnectionLookup.ExpandVariables(InputText);
 
-			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, InputText));
+			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, expandedInput));
 
-			OutputString = InputText;
+			OutputString = expandedInput;
 
 			// Null becomes empty before the call; .NET Framework's Path.GetDirectoryName throws on
 			// an empty string.
-			if (InputText == null)
-				InputText = "";
+			if (expandedInput == null)
+				expandedInput = "";
 			// Example: "C:\a\b.txt" gives "C:\a"; a root such as "C:\" gives null.
-			OutputString = Path.GetDirectoryName(InputText);
+			OutputString = Path.GetDirectoryName(expandedInput);
 
 			Log(String.Concat(StringTable.ReadString(122247), Environment.NewLine, OutputString));
 

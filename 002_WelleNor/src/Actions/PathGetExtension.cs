@@ -27,18 +27,18 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			InputText = ConnectionLookup.ExpandVariables(InputText);
+			string expandedInput = ConnectionLookup.ExpandVariables(InputText);
 
-			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, InputText));
+			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, expandedInput));
 
-			OutputString = InputText;
+			OutputString = expandedInput;
 
 			// Null becomes empty so the output is an empty string rather than null.
-			if (InputText == null)
-				InputText = "";
+			if (expandedInput == null)
+				expandedInput = "";
 
 			// Example: "C:\a\b.txt" gives ".txt"; a name without a dot gives "".
-			OutputString = Path.GetExtension(InputText);
+			OutputString = Path.GetExtension(expandedInput);
 
 			Log(String.Concat(StringTable.ReadString(122362), Environment.NewLine, OutputString));
 

@@ -27,18 +27,18 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			InputText = ConnectionLookup.ExpandVariables(InputText);
+			string expandedInput = ConnectionLookup.ExpandVariables(InputText);
 
-			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, InputText));
+			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, expandedInput));
 
-			OutputString = InputText;
+			OutputString = expandedInput;
 
-			if (InputText == null)
-				InputText = "";
+			if (expandedInput == null)
+				expandedInput = "";
 
 			// Relative input is resolved against the process's current directory; an empty string
 			// throws ArgumentException here.
-			OutputString = Path.GetFullPath(InputText);
+			OutputString = Path.GetFullPath(expandedInput);
 
 			Log(String.Concat(StringTable.ReadString(122457), Environment.NewLine, OutputString));
 

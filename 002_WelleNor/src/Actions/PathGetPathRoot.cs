@@ -27,17 +27,17 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			InputText = ConnectionLookup.ExpandVariables(InputText);
+			string expandedInput = ConnectionLookup.ExpandVariables(InputText);
 
-			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, InputText));
+			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, expandedInput));
 
-			OutputString = InputText;
+			OutputString = expandedInput;
 
-			if (InputText == null)
-				InputText = "";
+			if (expandedInput == null)
+				expandedInput = "";
 
 			// Example: "C:\a\b" gives "C:\"; a relative path such as "a\b" gives "".
-			OutputString = Path.GetPathRoot(InputText);
+			OutputString = Path.GetPathRoot(expandedInput);
 
 			Log(String.Concat(StringTable.ReadString(122552), Environment.NewLine, OutputString));
 

@@ -57,19 +57,19 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            // The stored title is replaced by its processed form before logging, so the log line
-            // and the applied title are the same text.
-            this.BuildTitle =
+            // The title is processed into a local before logging, so the log line and the
+            // applied title are the same text.
+            string processedTitle =
                 ZinniaStore.Invoke(
                     InstanceHolder020.Invoke(this),
                     this.BuildTitle);
             StaticHolder132.Invoke(
                 this,
-                "Setting build title to " + this.BuildTitle);
+                "Setting build title to " + processedTitle);
             // Applies the title to the main form, on its thread; the command line has no main form.
             MainForm2 form = ConnectionLookup.MainForm;
             if (form != null)
-                ConnectionLookup.Invoke((System.Windows.Forms.MethodInvoker)delegate { ThumbnailCache.Invoke(form, this.BuildTitle); }, null);
+                ConnectionLookup.Invoke((System.Windows.Forms.MethodInvoker)delegate { ThumbnailCache.Invoke(form, processedTitle); }, null);
             return true;
         }
 

@@ -32,9 +32,9 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			InputText = ConnectionLookup.ExpandVariables(InputText);
-			Log(string.Format("Value: {0}", InputText));
-			string text = InputText ?? "";
+			string expandedInput = ConnectionLookup.ExpandVariables(InputText);
+			Log(string.Format("Value: {0}", expandedInput));
+			string text = expandedInput ?? "";
 			OutputString = ChangeToSelectedCase == StringCase.LowerCase ? text.ToLower() : text.ToUpper();
 			Log(string.Format("Result: {0}", OutputString));
 			return true;

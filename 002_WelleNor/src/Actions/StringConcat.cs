@@ -49,31 +49,29 @@ namespace WelleNor.Actions
     internal override Boolean Execute()
     {
       //Expand things in setting 
-      InputText = ExpandEnvVars(InputText);
-      Log(string.Format("String value (expanded) - '{0}'", InputText));
-      // Expanding overwrites the stored insert text, so the expanded form is what later saves and
-      // copies see.
-      this.insertText = ExpandEnvVars(this.insertText);
-      Log(string.Format(StringTable.ReadString(138378), this.insertText));
+      String expandedInput = ExpandEnvVars(InputText);
+      Log(string.Format("String value (expanded) - '{0}'", expandedInput));
+      String expandedInsertText = ExpandEnvVars(this.insertText);
+      Log(string.Format(StringTable.ReadString(138378), expandedInsertText));
       // OutputString is set to the expanded input first, so it already holds it before the insert.
-      OutputString = InputText;
+      OutputString = expandedInput;
 
-      if(InputText == null)
-        InputText = "";
+      if(expandedInput == null)
+        expandedInput = "";
 
-      if(this.insertText == null)
-        this.insertText = "";
+      if(expandedInsertText == null)
+        expandedInsertText = "";
 
       // Example: with input "abc", index 1 gives "aXbc"; index 3 or any index above 3 or below 0
       // appends, giving "abcX".
       Int32 calcInsertIndex = this.insertAt;
       // -1 if invalid
-      if(calcInsertIndex > InputText.Length) calcInsertIndex = -1;
+      if(calcInsertIndex > expandedInput.Length) calcInsertIndex = -1;
       // Append if less than 0
-      if(calcInsertIndex < 0) calcInsertIndex = InputText.Length;
+      if(calcInsertIndex < 0) calcInsertIndex = expandedInput.Length;
 
       // insert..
-      OutputString = InputText.Insert(calcInsertIndex, this.insertText);
+      OutputString = expandedInput.Insert(calcInsertIndex, expandedInsertText);
       Log(string.Format("    New string value = '{0}'", OutputString));
       return true;
     }

@@ -61,25 +61,25 @@ namespace WelleNor.Actions
     ///<summary>Evaluation method (does the actual action)</summary>
     internal override Boolean Execute()
     {
-      InputText = ExpandEnvVars(InputText);
-      Log(string.Format("String value (expanded) - '{0}'", InputText));
+      String expandedInput = ExpandEnvVars(InputText);
+      Log(string.Format("String value (expanded) - '{0}'", expandedInput));
       // OutputString is set to the expanded text first, so it already holds it before padding.
-      OutputString = InputText;
+      OutputString = expandedInput;
 
       // Null input is padded from empty, giving a string made only of padding characters.
-      if(InputText == null)
-        InputText = String.Empty;
+      if(expandedInput == null)
+        expandedInput = String.Empty;
 
       switch(this.paddingMode)
       {
         case StringPaddingMode.PadRight:
           // Example: "42" with length 5 and '0' gives "42000".
-          OutputString = InputText.PadRight(this.targetLength, this.padCharacter);
+          OutputString = expandedInput.PadRight(this.targetLength, this.padCharacter);
           break;
         // Any mode other than PadRight pads at the start.
         default:
           // Example: "42" with length 5 and '0' gives "00042".
-          OutputString = InputText.PadLeft(this.targetLength, this.padCharacter);
+          OutputString = expandedInput.PadLeft(this.targetLength, this.padCharacter);
           break;
       }
       Log(string.Format("    New string value = '{0}'", OutputString));

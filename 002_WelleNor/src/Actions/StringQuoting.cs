@@ -38,9 +38,9 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			InputText = ConnectionLookup.ExpandVariables(InputText);
-			Log(string.Format("Value: {0}", InputText));
-			string text = InputText ?? "";
+			string expandedInput = ConnectionLookup.ExpandVariables(InputText);
+			Log(string.Format("Value: {0}", expandedInput));
+			string text = expandedInput ?? "";
 			if (RemoveLineBreaks)
 				text = text.Replace("\r", "").Replace("\n", "");
 			OutputString = QuotingType == StringQuotingType.Single ? text.AddSingleQuotes() : text.AddDoubleQuotes();

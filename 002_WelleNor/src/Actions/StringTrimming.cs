@@ -48,15 +48,15 @@ namespace WelleNor.Actions
         {
             // Placeholders in the text are resolved against the project before logging and
             // trimming.
-            InputText = ConnectionLookup.ExpandVariables(InputText);
+            string expandedInput = ConnectionLookup.ExpandVariables(InputText);
 
-            Log(string.Format("Value: {0}", InputText));
+            Log(string.Format("Value: {0}", expandedInput));
 
             // The untrimmed value is published first, so it stands as the result when the text is
             // null or empty or neither side is enabled.
-            OutputString = InputText;
+            OutputString = expandedInput;
 
-            if (!string.IsNullOrEmpty(InputText))
+            if (!string.IsNullOrEmpty(expandedInput))
             {
                 // An empty or unset TrimChars passes null, which makes the String trim methods
                 // strip white space instead.
@@ -65,15 +65,15 @@ namespace WelleNor.Actions
                 // value stays the result.
                 if (trimStart && trimEnd)
                 {
-                    OutputString = InputText.Trim(chars);
+                    OutputString = expandedInput.Trim(chars);
                 }
                 else if (trimStart)
                 {
-                    OutputString = InputText.TrimStart(chars);
+                    OutputString = expandedInput.TrimStart(chars);
                 }
                 else if (trimEnd)
                 {
-                    OutputString = InputText.TrimEnd(chars);
+                    OutputString = expandedInput.TrimEnd(chars);
                 }
             }
 

@@ -74,12 +74,12 @@ namespace WelleNor.Actions
 
             if (SourceKind == TextSource.File)
             {
-                // The expanded path is written back into InputValue, so the setting no longer
-                // holds the unexpanded form after a run; the same holds for SearchText,
-                // ReplacementText and OutputFilePath below.
-                InputValue = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(InputValue));
-                str = File.ReadAllText(InputValue);
-                Log(StringTable.ReadString(53149) + InputValue);
+                // The expanded path is kept in a local, so InputValue keeps the unexpanded form
+                // after a run; the same holds for SearchText and OutputFilePath below, while
+                // ReplacementText is written back because EvaluateMatch reads it.
+                string expandedInput = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(InputValue));
+                str = File.ReadAllText(expandedInput);
+                Log(StringTable.ReadString(53149) + expandedInput);
             }
             else
             {
@@ -88,8 +88,8 @@ namespace WelleNor.Actions
                 str = ConnectionLookup.ExpandVariables(InputValue);
             }
 
-            SearchText = ConnectionLookup.ExpandVariables(SearchText);
-            Log(StringTable.ReadString(53174) + SearchText);
+            string expandedSearch = ConnectionLookup.ExpandVariables(SearchText);
+            Log(StringTable.ReadString(53174) + expandedSearch);
             
             ReplacementText = ConnectionLookup.ExpandVariables(ReplacementText);
             Log(StringTable.ReadString(53205) + ReplacementText);
@@ -97,15 +97,15 @@ namespace WelleNor.Actions
             // The evaluator runs once per match, so MatchCount, LastMatch and LastReplacement are
             // per-call state; MatchCount is never reset here, so a second Execute on the same
             // instance adds to the earlier count.
-            ReplacedText = CommonHelpers.Replace(str, SearchText, new MatchEvaluator(EvaluateMatch), MatchMode, IgnoreCaseFlag, RegexFlags);
+            ReplacedText = CommonHelpers.Replace(str, expandedSearch, new MatchEvaluator(EvaluateMatch), MatchMode, IgnoreCaseFlag, RegexFlags);
             Log(CommonHelpers.Format(StringTable.ReadString(53234), new object[] { MatchCount }));
             
             if (SaveFlag)
             {
                 // The output path is expanded only after the replacement, just before writing.
-                OutputFilePath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(OutputFilePath));
-                File.WriteAllText(OutputFilePath, ReplacedText);
-                Log(StringTable.ReadString(53301) + OutputFilePath);
+                string expandedOutput = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(OutputFilePath));
+                File.WriteAllText(expandedOutput, ReplacedText);
+                Log(StringTable.ReadString(53301) + expandedOutput);
             }
             
             return true;
