@@ -121,17 +121,16 @@ namespace WelleNor.Actions
                 throw new Exception(String.Format(msg, vsVersion));
             }
 
-            fileName = ExpandValue(fileName);
+            ExpandValue(fileName);
             // The expanded action text is computed from the enum's description but not stored, so
             // the action field keeps its enum value.
             string actn = ExpandValue(CommonHelpers.GetDescription(action));
-            configurationName = ExpandValue(configurationName);
-            // Project name and project configuration are only processed when a project is set;
-            // otherwise both keep their values as stored.
+            ExpandValue(configurationName);
+            // Project name and project configuration are only added when a project is set.
             if (!CommonHelpers.IsNullOrEmpty(projectName))
             {
-                projectName = AppendValue("/project", projectName);
-                projectConfigurationName = AppendValue("/projectconfig", projectConfigurationName);
+                AppendValue("/project", projectName);
+                AppendValue("/projectconfig", projectConfigurationName);
             }
 
             // Runs last so the base class sees the resolved executable path and the expanded file

@@ -96,9 +96,9 @@ namespace WelleNor.Actions
                 ExpandValue(keySize.ToString());
             }
 
-            // The expanded key file path replaces the stored field, so later saves and clones see
-            // the expanded value.
-            keyfile = ExpandValue(keyfile);
+            // Only the expanded key file path is appended; the stored field keeps its text for
+            // later saves and clones.
+            ExpandValue(keyfile);
 
             base.Prepare();
         }

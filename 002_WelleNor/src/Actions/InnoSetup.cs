@@ -160,11 +160,11 @@ namespace WelleNor.Actions
 			}
 
 			AppendLog(R.QQ, Silent);
-			// ExtraArguments and the paths are overwritten with their expanded forms, so a saved
-			// project written after Prepare keeps the expanded text.
-			ExtraArguments = AppendWorkingDir(StringTable.ReadString(113215), ExtraArguments);
-			OutputPath = AppendWorkingDir("/O", OutputPath);
-			ScriptPath = ExpandValue(ScriptPath);
+			// ExtraArguments and the paths are appended in their expanded forms; the fields keep
+			// their stored text, so a saved project written after Prepare keeps the typed values.
+			AppendWorkingDir(StringTable.ReadString(113215), ExtraArguments);
+			AppendWorkingDir("/O", OutputPath);
+			ExpandValue(ScriptPath);
 			
 			// The base class runs last so that it sees ExePath and the expanded values set above.
 			base.Prepare();

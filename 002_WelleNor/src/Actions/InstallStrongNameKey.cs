@@ -100,8 +100,8 @@ namespace WelleNor.Actions
             // option, then the container name. They are built before base.Initialize, so the base
             // sees the finished argument list.
             AppendLog(StringTable.ReadString(28655), this.quiet);
-            this.keyFile = AppendValue(StringTable.ReadString(67736), this.keyFile);
-            this.containerName = ExpandValue(this.containerName);
+            AppendValue(StringTable.ReadString(67736), this.keyFile);
+            ExpandValue(this.containerName);
             base.Prepare();
         }
 

@@ -70,10 +70,9 @@ namespace WelleNor.Actions
             // passed, chosen by showReferenceCounts.
             string args = ExpandValue(showReferenceCounts ? Strings.ListGacContents_Arg_ShowRefs : Strings.ListGacContents_Arg_Listing);
 
-            // The quoted name is written back into assemblyName, so after Prepare the field holds
-            // the argument form, and a later save or copy uses it. An empty name yields a listing
-            // of the whole cache.
-            assemblyName = AppendExpanded("", assemblyName);
+            // The quoted name is only appended; assemblyName keeps its stored text for a later
+            // save or copy. An empty name yields a listing of the whole cache.
+            AppendExpanded("", assemblyName);
             
             // The base class runs last so that commandToExecute is set before it prepares the
             // execution.

@@ -133,7 +133,7 @@ namespace WelleNor.Actions
 			}
 
 			// fileName
-			fileName = AppendPath("fFile", fileName);
+			AppendPath("fFile", fileName);
 
 			// noLogo
 			AppendLog("fNoLogo", noLogo);
@@ -151,7 +151,7 @@ namespace WelleNor.Actions
 			}
 
 			// logFile
-			logFile = AppendPath("fLogFile", logFile);
+			AppendPath("fLogFile", logFile);
 
 			// properties
 			foreach (KeyValuePair<string, string> item in properties)
@@ -160,7 +160,7 @@ namespace WelleNor.Actions
 			}
 
 			// targets
-			targets = ExpandValue(targets);
+			ExpandValue(targets);
 
 			// The base Prepare runs last, after every option above has been appended.
 			base.Prepare();

@@ -108,10 +108,9 @@ namespace WelleNor.Actions
             if ( CommonHelpers.IsNullOrEmpty(ExePath) )
                 throw ExceptionFactory.Create( CommonHelpers.Format("The file '{0}' could not be found", new object[] { DotNetToolAction.SdkVersion }) );
 
-            // AssemblyFile is overwritten with the value AppendQuoted returns, so Prepare changes
-            // the stored setting as well as building the argument list. It is appended before any
-            // switch.
-            AssemblyFile = ExpandValue( AssemblyFile );
+            // AssemblyFile is appended in its expanded form and keeps its stored setting. It is
+            // appended before any switch.
+            ExpandValue( AssemblyFile );
 
             // The codebase, registered-only, regfile and typelib switches are only emitted when
             // expandPaths is true. Otherwise a single fixed quoted argument from the string table
@@ -120,14 +119,13 @@ namespace WelleNor.Actions
             {
                 AppendLog("ca", Codebase );
                 AppendLog("or", OnlyRegistered );
-                // RegFile is only used, and only replaced by AppendColonPair's return value, when
-                // GenerateRegFile is set. Otherwise a stored file name has no effect on the
-                // command.
+                // RegFile is only used when GenerateRegFile is set. Otherwise a stored file name
+                // has no effect on the command.
                 if (GenerateRegFile)
-                    RegFile = AppendCommand( "regfile", RegFile );
+                    AppendCommand( "regfile", RegFile );
                 // TypeLibFile follows the same rule as RegFile, gated by GenerateTypeLib.
                 if (GenerateTypeLib)
-                    TypeLibFile = AppendCommand( "typelib", TypeLibFile );
+                    AppendCommand( "typelib", TypeLibFile );
             }
             else
                 ExpandValue( StringTable.ReadString(23567) );

@@ -121,12 +121,12 @@ namespace WelleNor.Actions
             // arguments give an empty string instead of formatted text.
             if (callDllInstall)
             {
-                dllInstallArguments = AppendCommand(StringTable.ReadString(23499), CommonHelpers.IsNullOrEmpty(dllInstallArguments) ? "" : SingletonHolder0842.BuildFormattedString(StringTable.ReadString(21876), dllInstallArguments));
+                AppendCommand(StringTable.ReadString(23499), CommonHelpers.IsNullOrEmpty(dllInstallArguments) ? "" : SingletonHolder0842.BuildFormattedString(StringTable.ReadString(21876), dllInstallArguments));
                 AppendLog(StringTable.ReadString(113220), dontCallDllRegisterServer);
             }
-            // The field itself is replaced by its expanded form, so it no longer holds the stored
-            // text. A second Prepare expands the already expanded path.
-            filePath = ExpandValue(filePath);
+            // Only the expanded form is appended; the field keeps the stored text, so a second
+            // Prepare expands the stored path again.
+            ExpandValue(filePath);
 
             base.Prepare();
         }

@@ -85,7 +85,7 @@ namespace WelleNor.Actions
 
         /// <summary>
         /// The fixed command text is appended before the base checks. The paths are expanded
-        /// afterwards, in place, so the saved list then holds the expanded values.
+        /// afterwards and appended, so the saved list keeps the stored values.
         /// </summary>
         internal override void Prepare()
         {
@@ -95,7 +95,7 @@ namespace WelleNor.Actions
 
             for (int i = 0; i < paths.Count; ++i)
             {
-                paths[i] = ExpandAndLog(paths[i]);
+                ExpandAndLog(paths[i]);
             }
         }
     

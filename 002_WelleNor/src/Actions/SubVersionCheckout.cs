@@ -83,14 +83,14 @@ namespace WelleNor.Actions
 
             base.Prepare();
 
-            // Each path is replaced in place by its expanded form, so after validation the list no
-            // longer holds the unexpanded text.
+            // Each path is appended in its expanded form, so after validation the list still
+            // holds the unexpanded text.
             for (int i = 0; i < Paths.Count; i++)
             {
-                Paths[i] = this.ExpandAndLog(Paths[i]);
+                this.ExpandAndLog(Paths[i]);
             }
 
-            RepositoryUrl2 = ExpandAndLog(RepositoryUrl2);
+            ExpandAndLog(RepositoryUrl2);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace WelleNor.Actions
 {
     /// <summary>
     /// Build action that cleans up each listed path of a Subversion working copy; paths are
-    /// expanded in place during validation.
+    /// expanded during validation and keep their stored text.
     /// </summary>
     public sealed class SubVersionCleanup : SubVersionAction
     {
@@ -76,9 +76,9 @@ namespace WelleNor.Actions
 
             for (int c = 0; c < Paths.Count; c++)
             {
-                // Overwrites the stored path with its expanded form, so after validation the list
-                // no longer holds the unexpanded text.
-                Paths[c] = ExpandAndLog(Paths[c]);
+                // Appends the expanded form only, so after validation the list still holds the
+                // unexpanded text.
+                ExpandAndLog(Paths[c]);
             }
         }
     }

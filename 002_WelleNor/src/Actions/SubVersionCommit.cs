@@ -69,9 +69,9 @@ namespace WelleNor.Actions
 
             for (var i = 0; i < Paths.Count; i++)
             {
-                // Each path is replaced in place by its expanded value, so later steps see the
-                // expanded text rather than the stored one.
-                Paths[i] = ExpandAndLog(Paths[i]);
+                // Each path is appended in its expanded form; the list keeps the stored text
+                // rather than the expanded one.
+                ExpandAndLog(Paths[i]);
             }
         }
     }

@@ -62,9 +62,9 @@ namespace WelleNor.Actions
 
             for (int i = 0; i < revertPaths.Count; i++)
             {
-                // Each path is replaced in place by its expanded form, so the stored list holds
-                // expanded text after validation.
-                revertPaths[i] = ExpandAndLog(revertPaths[i]);
+                // Each path is appended in its expanded form, so the stored list keeps its
+                // unexpanded text after validation.
+                ExpandAndLog(revertPaths[i]);
             }
         }
     }

@@ -85,10 +85,10 @@ At least one ""Assembly"" must be specified.";
         throw ExceptionFactory.Create( "xUnit::InitializeCore : xUnit Path has not been set!" );
       }
 
-      // Expansion writes back into the fields, so after validation they hold expanded values; a
-      // later save stores those rather than the values the user typed.
-      AssemblyPath = ExpandValue( AssemblyPath );
-      ReportPath   = ExpandAndLog( ReportPath );
+      // Only the expanded values are appended; the fields keep the values the user typed, so a
+      // later save stores those.
+      ExpandValue( AssemblyPath );
+      ExpandAndLog( ReportPath );
       AppendLog( StringTable.ReadString(23484), StopOnFail );
       AppendLog( StringTable.ReadString(107283), NoBuild );
       AppendLog( StringTable.ReadString(107302), ShowOutput );
