@@ -159,10 +159,10 @@ public sealed class FTPChangeDirectory : Action {
 			def.Connect(this.loggingEnabled, this);
 
 			// Finish work
-			remoteDirectory = ConnectionLookup.ExpandVariables(remoteDirectory);
+			string expandedDirectory = ConnectionLookup.ExpandVariables(remoteDirectory);
 
 			// Change the directory
-			def.ftpClient.ChangeDirectory(remoteDirectory);
+			def.ftpClient.ChangeDirectory(expandedDirectory);
 		}
 
 		// Return success

@@ -178,13 +178,13 @@ namespace WelleNor.Actions
                 ftpConnection.Connect(loggingEnabled, this);
 
                 // Expand variables.
-                remoteDirectory = ConnectionLookup.ExpandVariables(remoteDirectory);
+                string expandedDirectory = ConnectionLookup.ExpandVariables(remoteDirectory);
 
                 // Write to the log the current status.
-                Log(string.Format(StringTable.ReadString(114760), remoteDirectory));
+                Log(string.Format(StringTable.ReadString(114760), expandedDirectory));
 
                 // Create the directory.
-                FTPHelpers.CreateDirectories(ftpConnection.ftpClient, remoteDirectory);
+                FTPHelpers.CreateDirectories(ftpConnection.ftpClient, expandedDirectory);
             }
 
             return true;

@@ -208,21 +208,21 @@ namespace WelleNor.Actions
             {
                 ftpConnection.Connect( this.loggingOn, this );
 
-                // The expanded path overwrites the stored setting, so later runs, GetDescription
-                // and SaveToXml see the expanded value rather than the original variable text.
-                this.targetPath = ConnectionLookup.ExpandVariables(this.targetPath );
+                // The path is expanded into a local, so later runs, GetDescription and SaveToXml
+                // still see the original variable text.
+                String expandedPath = ConnectionLookup.ExpandVariables(this.targetPath );
 
-                this.Log( String.Format( "Delete Remote Directory: '{0}'", this.targetPath ) );
+                this.Log( String.Format( "Delete Remote Directory: '{0}'", expandedPath ) );
 
                 if ( this.recurseFolders )
                 {
                     // With Recursive set, the helper is given the whole tree to remove; without
                     // it, RemoveDirectory is sent on its own.
-                    FTPHelpers.DeleteDirectory( ftpConnection.ftpClient, this.targetPath );
+                    FTPHelpers.DeleteDirectory( ftpConnection.ftpClient, expandedPath );
                 }
                 else
                 {
-                    ftpConnection.ftpClient.RemoveDirectory( this.targetPath );
+                    ftpConnection.ftpClient.RemoveDirectory( expandedPath );
                 }
             }
 

@@ -113,15 +113,15 @@ namespace WelleNor.Actions {
             {
                 // Open the connection if not already open
                 ConnectionReference.Connect(LoggingEnabledValue, this);
-                // Resolves the path against the current working directory and writes it back into
-                // the field, so the resolved path is what gets logged and deleted.
-                RemoteFilePathValue = CommonHelpers.SolidPathName(ConnectionReference.ftpClient.GetCurrentDirectory(), RemoteFilePathValue);
-                Log(string.Format(StringTable.ReadString(109897), RemoteFilePathValue));
+                // Resolves the path against the current working directory into a local, so the
+                // resolved path is what gets logged and deleted.
+                string ResolvedRemoteFilePath = CommonHelpers.SolidPathName(ConnectionReference.ftpClient.GetCurrentDirectory(), RemoteFilePathValue);
+                Log(string.Format(StringTable.ReadString(109897), ResolvedRemoteFilePath));
 
                 // FTP - Delete file
                 try
                 {
-                    ConnectionReference.ftpClient.DeleteFile(RemoteFilePathValue);
+                    ConnectionReference.ftpClient.DeleteFile(ResolvedRemoteFilePath);
                 }
                 catch (Rebex.Net.FtpException e)
                 {

@@ -322,15 +322,15 @@ namespace WelleNor.Actions
             {
                 ftpConnection.Connect( this.loggingOn, this );
 
-                // The expanded path replaces the stored setting, so a variable in RemoteDirectory
-                // is expanded only on the first run and the expanded text is what gets saved.
-                this.targetPath = ConnectionLookup.ExpandVariables(this.targetPath );
+                // The path is expanded into a local, so a variable in RemoteDirectory is expanded
+                // on every run and the variable text is what gets saved.
+                String expandedPath = ConnectionLookup.ExpandVariables(this.targetPath );
 
-                this.Log( String.Format( "Remote List Of '{0}'", this.targetPath ) );
+                this.Log( String.Format( "Remote List Of '{0}'", expandedPath ) );
 
                 // The client's working directory is changed and left there, so later steps on the
                 // same connection start from this directory.
-                ftpConnection.ftpClient.ChangeDirectory( this.targetPath );
+                ftpConnection.ftpClient.ChangeDirectory( expandedPath );
                 FtpList ftpList = ftpConnection.ftpClient.GetList();
 
                 // The count is the full listing, set before filtering, so with files or folders

@@ -124,33 +124,33 @@ namespace WelleNor.Actions
             lock (info)
             {
                 info.Connect(loggingEnabled, this);
-                // The preprocessed paths are written back into the fields, so a later SaveToXml or
-                // CopyFrom sees the resolved paths, not what the user typed.
-                remoteFile = FileSystemHelpers.PreprocessLocalFileLocation(this.ConnectionLookup, remoteFile);
-                localFile = FileSystemHelpers.PreprocessLocalFileLocation(this.ConnectionLookup, localFile);
+                // The preprocessed paths are kept in locals, so a later SaveToXml or CopyFrom sees
+                // what the user typed, not the resolved paths.
+                var remotePath = FileSystemHelpers.PreprocessLocalFileLocation(this.ConnectionLookup, remoteFile);
+                var localPath = FileSystemHelpers.PreprocessLocalFileLocation(this.ConnectionLookup, localFile);
 
-                Log("Remote file" + remoteFile);
-                Log("Local  file" + localFile);
+                Log("Remote file" + remotePath);
+                Log("Local  file" + localPath);
 
                 // This relies on the enum's declared order: every mode at or after Overwrite takes
                 // this branch and downloads without checking the local file.
                 if (overwriteMode >= ExistingFileHandlingMode.Overwrite)
                 {
-                    long returnCode = info.ftpClient.GetFile(remoteFile, localFile);
+                    long returnCode = info.ftpClient.GetFile(remotePath, localPath);
                 }
                 else if (overwriteMode == ExistingFileHandlingMode.Skip)
                 {
                     // Skip mode leaves an existing local file untouched and still reports success.
-                    if (!FileSystemHelpers.LocalFileExists(localFile))
+                    if (!FileSystemHelpers.LocalFileExists(localPath))
                     {
-                        long returnCode = info.ftpClient.GetFile(remoteFile, localFile);
+                        long returnCode = info.ftpClient.GetFile(remotePath, localPath);
                     }
                 }
                 else if (overwriteMode == ExistingFileHandlingMode.Fail)
                 {
-                    if (FileSystemHelpers.LocalFileExists(localFile))
+                    if (FileSystemHelpers.LocalFileExists(localPath))
                         return false;
-                    long returnCode = info.ftpClient.GetFile(remoteFile, localFile);
+                    long returnCode = info.ftpClient.GetFile(remotePath, localPath);
                 }
             }
             // Reached for every branch that did not return early, whatever the transfer returned.

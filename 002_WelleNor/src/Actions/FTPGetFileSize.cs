@@ -146,15 +146,15 @@ namespace WelleNor.Actions
                 #endregion
 
                 // Replace common values
-                this.RemoteFilePath = ExpandEnvVars(this.RemoteFilePath);
+                string sRemoteFilePath = ExpandEnvVars(this.RemoteFilePath);
 
 
                 #region Action Logging
-                Log("Remote File:" + this.RemoteFilePath);
+                Log("Remote File:" + sRemoteFilePath);
                 #endregion
 
                 // Exceptions from the FTP client are not caught and bypass Error.
-                this.FileSize = oCoreFTPConnection.ftpClient.GetFileLength(this.RemoteFilePath);
+                this.FileSize = oCoreFTPConnection.ftpClient.GetFileLength(sRemoteFilePath);
 
                 this.FormattedFileSize = CommonHelpers.FormatByteSize(this.FileSize);
 

@@ -204,13 +204,13 @@ public sealed class FTPUploadFile : Action {
 			def.Connect(this.loggingEnabled, this);
 
 			// Finish work
-			remoteFile = ConnectionLookup.ExpandVariables(remoteFile);
-			// Variables are expanded into the fields themselves, so after a run the stored paths
-			// hold the expanded values and later saves or descriptions show them.
-			localFile = ConnectionLookup.ExpandVariables(localFile);
+			string expandedRemoteFile = ConnectionLookup.ExpandVariables(remoteFile);
+			// Variables are expanded into locals, so after a run the stored paths keep their
+			// variables and later saves or descriptions show them.
+			string expandedLocalFile = ConnectionLookup.ExpandVariables(localFile);
 
 			// Active Debug
-			this.Log("Started FTP Upload of " + localFile);
+			this.Log("Started FTP Upload of " + expandedLocalFile);
 
 			// If we're uploading to a temp file then upload under a temporary
 			// remote name to avoid accessing it while it is still being
@@ -219,18 +219,18 @@ public sealed class FTPUploadFile : Action {
 			if(this.useTempFile) {
 				// The suffix comes from the string table, so the temporary name is always the
 				// target name with that suffix appended and lives in the same remote folder.
-				renameRemoteTo = remoteFile + StringTable.ReadString(99595);
+				renameRemoteTo = expandedRemoteFile + StringTable.ReadString(99595);
 				this.Log("Using temp file " + renameRemoteTo);
 
 				// Do our transfer
-				long localFileSize = def.ftpClient.PutFile(localFile, renameRemoteTo);
+				long localFileSize = def.ftpClient.PutFile(expandedLocalFile, renameRemoteTo);
 
 				try {
 					// Delete any existing remote file
-					this.Log("Deleting any existing file of target name " + remoteFile);
+					this.Log("Deleting any existing file of target name " + expandedRemoteFile);
 					// The old target is removed before the rename because some servers refuse to
 					// rename onto an existing file.
-					def.ftpClient.DeleteFile(remoteFile);
+					def.ftpClient.DeleteFile(expandedRemoteFile);
 				} catch(Rebex.Net.FtpException e) {
 					// Reply 550 means the target did not exist, which is expected on a first
 					// upload; any other server error is rethrown and the rename is never
@@ -244,18 +244,18 @@ public sealed class FTPUploadFile : Action {
 				this.Log("Rename the file to its correct name");
 				// Only after this rename does the target name point at complete data, so readers
 				// never see a partly written file under that name.
-				def.ftpClient.Rename(renameRemoteTo, remoteFile);
+				def.ftpClient.Rename(renameRemoteTo, expandedRemoteFile);
 			} else {
-				this.Log(StringTable.ReadString(99712) + remoteFile);
+				this.Log(StringTable.ReadString(99712) + expandedRemoteFile);
 
 				// Do our transfer
-				long localFileSize = def.ftpClient.PutFile(localFile, remoteFile);
+				long localFileSize = def.ftpClient.PutFile(expandedLocalFile, expandedRemoteFile);
 			}
 
 			// If we've been asked to do verification then do it!
 			if(this.verifyFileSize) {
 				// Retrieve the size remotely
-				if(def.ftpClient.GetFileLength(remoteFile) != new FileInfo(localFile).Length) {
+				if(def.ftpClient.GetFileLength(expandedRemoteFile) != new FileInfo(expandedLocalFile).Length) {
 					// The local size is read again from disk here rather than taken from the
 					// transfer result, so a local file changed during upload also fails this
 					// check.

@@ -157,10 +157,10 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			// Expanding variables overwrites the stored fields, so settings copied or saved after
-			// Execute hold the expanded values, not the templates.
-			this.url = ConnectionLookup.ExpandVariables(this.url);
-			HttpWebRequest webReq = (HttpWebRequest)System.Net.WebRequest.Create(this.url);
+			// Variables are expanded into locals, so settings copied or saved after Execute hold
+			// the templates, not the expanded values.
+			string expandedUrl = ConnectionLookup.ExpandVariables(this.url);
+			HttpWebRequest webReq = (HttpWebRequest)System.Net.WebRequest.Create(expandedUrl);
 			webReq.UserAgent = "WelleNor";
 			// Timeout is in milliseconds: 100 * 1000 gives 100 seconds to get the response.
 			webReq.Timeout = 100 * 1000;
@@ -177,25 +177,25 @@ namespace WelleNor.Actions
 				{
 					throw new ActionPropertyException("could not obtain existing file timestamp", ex);
 				}
-				this.proxyHost          = ConnectionLookup.ExpandVariables(this.proxyHost);
-				this.proxyUserName      = ConnectionLookup.ExpandVariables(this.proxyUserName);
-				this.proxyPassword      = ConnectionLookup.ExpandVariables(this.proxyPassword);
-				webReq.Proxy            = new WebProxy(this.proxyHost, port);
+				string expandedHost     = ConnectionLookup.ExpandVariables(this.proxyHost);
+				string expandedUser     = ConnectionLookup.ExpandVariables(this.proxyUserName);
+				string expandedPassword = ConnectionLookup.ExpandVariables(this.proxyPassword);
+				webReq.Proxy            = new WebProxy(expandedHost, port);
 
 				// Proxy credentials are set only when a user name is given; otherwise the proxy is
 				// used without login.
-				if (CommonHelpers.HasText(this.proxyUserName))
+				if (CommonHelpers.HasText(expandedUser))
 				{
-					webReq.Proxy.Credentials = new NetworkCredential(this.proxyUserName, this.proxyPassword);
+					webReq.Proxy.Credentials = new NetworkCredential(expandedUser, expandedPassword);
 				}
 			}
-			this.userNameKeyName = ConnectionLookup.ExpandVariables(this.userNameKeyName);
-			this.passwordKeyName = ConnectionLookup.ExpandVariables(this.passwordKeyName);
+			string serverUserName = ConnectionLookup.ExpandVariables(this.userNameKeyName);
+			string serverPassword = ConnectionLookup.ExpandVariables(this.passwordKeyName);
 			// Server credentials are set only when the user name has text; the password alone is
 			// never sent.
-			if (CommonHelpers.HasText(this.userNameKeyName))
+			if (CommonHelpers.HasText(serverUserName))
 			{
-				webReq.Credentials = new NetworkCredential(this.userNameKeyName, this.passwordKeyName);
+				webReq.Credentials = new NetworkCredential(serverUserName, serverPassword);
 			}
 
 			WebResponse webResp = webReq.GetResponse();
@@ -210,11 +210,11 @@ namespace WelleNor.Actions
 				catch { }
 				using (var source = webResp.GetResponseStream())
 				{
-					this.Log(string.Format("Downloading {0}", this.url));
-					this.destinationFile = ConnectionLookup.ExpandVariables(this.destinationFile);
-					using (var dest = new FileStream(this.destinationFile, FileMode.Create, FileAccess.Write, FileShare.None))
+					this.Log(string.Format("Downloading {0}", expandedUrl));
+					string expandedDestination = ConnectionLookup.ExpandVariables(this.destinationFile);
+					using (var dest = new FileStream(expandedDestination, FileMode.Create, FileAccess.Write, FileShare.None))
 					{
-						this.Log(string.Format("    To file: {0}", this.destinationFile));
+						this.Log(string.Format("    To file: {0}", expandedDestination));
 						this.Log("    Progress: ");
 						const int BufferSize = 1024 * 10;
 						var buffer = new byte[BufferSize];

@@ -154,19 +154,19 @@ namespace WelleNor.Actions
                 cp.SetCallback(loggingEnabled, this, true);
                 // Variables are expanded at run time. The expanded path is what is checked,
                 // created and logged.
-                remoteDirectory = ConnectionLookup.ExpandVariables(remoteDirectory);
-                Log(string.Format("Getting legal remote path {0}", remoteDirectory));
+                string expandedDirectory = ConnectionLookup.ExpandVariables(remoteDirectory);
+                Log(string.Format("Getting legal remote path {0}", expandedDirectory));
                 // An existing directory counts as success unless failIfDirectoryExists is set.
                 // Either way the early return skips CreateDirectory, and the finally block still
                 // disconnects.
-                if (cp.sftpClient.DirectoryExists(remoteDirectory))
+                if (cp.sftpClient.DirectoryExists(expandedDirectory))
                 {
                     if (failIfDirectoryExists == true)
                         return Error("Remote directory already exists => not created");
                     else
                         return true;
                 }
-                cp.sftpClient.CreateDirectory(remoteDirectory);
+                cp.sftpClient.CreateDirectory(expandedDirectory);
             }
             finally
             {

@@ -323,25 +323,25 @@ namespace WelleNor.Actions
 
                 sftpConnection.SetCallback(LoggingOn, this, true);
 
-                // The parsed result is written back into the setting itself, so any later run
-                // parses the already-expanded text.
-                RemoteDirectoryPath = ExpandEnvVars(RemoteDirectoryPath);
-                Log(String.Format("Remote directory: {0}", RemoteDirectoryPath));
+                // The parsed result is kept in a local, so the setting keeps its variables and any
+                // later run parses the stored text again.
+                String expandedPath = ExpandEnvVars(RemoteDirectoryPath);
+                Log(String.Format("Remote directory: {0}", expandedPath));
 
-                WildcardPattern = ExpandEnvVars(WildcardPattern);
+                String expandedPattern = ExpandEnvVars(WildcardPattern);
 
-                if (!CommonHelpers.IsNullOrEmpty(WildcardPattern))
+                if (!CommonHelpers.IsNullOrEmpty(expandedPattern))
                 {
-                    if (!RemoteDirectoryPath.EndsWith(CommonHelpers.ForwardSlashString))
+                    if (!expandedPath.EndsWith(CommonHelpers.ForwardSlashString))
                     {
-                        RemoteDirectoryPath = String.Concat(RemoteDirectoryPath, CommonHelpers.ForwardSlashString);
+                        expandedPath = String.Concat(expandedPath, CommonHelpers.ForwardSlashString);
                     }
 
-                    RemoteDirectoryPath = String.Concat(RemoteDirectoryPath, WildcardPattern);
+                    expandedPath = String.Concat(expandedPath, expandedPattern);
                 }
 
                 // The listing is fetched in full before iteration starts.
-                SftpItemCollection iBoxFiles = sftpConnection.sftpClient.GetList(RemoteDirectoryPath);
+                SftpItemCollection iBoxFiles = sftpConnection.sftpClient.GetList(expandedPath);
                 // The count covers every listed item, including ones later skipped by the file and
                 // folder filters.
                 m_iterationCount = iBoxFiles.Count;

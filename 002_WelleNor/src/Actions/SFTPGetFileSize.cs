@@ -110,16 +110,16 @@ namespace WelleNor.Actions
                 #endregion
 
                 // Replace common values
-                this.RemoteFilePath = ExpandEnvVars(this.RemoteFilePath);
+                string sRemoteFilePath = ExpandEnvVars(this.RemoteFilePath);
 
 
                 #region Action Logging
-                Log("Remote File:" + this.RemoteFilePath);
+                Log("Remote File:" + sRemoteFilePath);
                 #endregion
 
                 // Failures from the client are not caught here; they propagate to the caller
                 // instead of going through Error.
-                this.FileSize = oSFTPConnection.sftpClient.GetFileLength(this.RemoteFilePath);
+                this.FileSize = oSFTPConnection.sftpClient.GetFileLength(sRemoteFilePath);
 
                 // Derived from the byte count just read, so both outputs always describe the same
                 // file.

@@ -192,19 +192,18 @@ namespace WelleNor.Actions
                 // flag, before any command is sent.
                 c.SetCallback(this.loggingEnabled, this, true);
 
-                // The resolved paths are written back into the fields, so after one run the
-                // variables are replaced by their values and a later run or save uses the expanded
-                // text.
-                this.newFilePath = ConnectionLookup.ExpandVariables(this.newFilePath);
-                this.oldFilePath = ConnectionLookup.ExpandVariables(this.oldFilePath);
+                // The resolved paths are kept in locals, so the fields keep their variables and a
+                // later run or save uses the original text.
+                string expandedNewPath = ConnectionLookup.ExpandVariables(this.newFilePath);
+                string expandedOldPath = ConnectionLookup.ExpandVariables(this.oldFilePath);
 
-                Log(String.Format("Source file path: {0}", this.oldFilePath));
-                Log(String.Format("Destination file path: {0}", this.newFilePath));
+                Log(String.Format("Source file path: {0}", expandedOldPath));
+                Log(String.Format("Destination file path: {0}", expandedNewPath));
 
                 // Runs a server-side command built from a string table entry, so the copy happens
                 // on the remote host and no file data passes through this machine; the returned
                 // output is not checked, so a failed remote copy still returns true.
-                string output = conn.sftpClient.RunCommand(String.Format(StringTable.ReadString(93861), this.oldFilePath, this.newFilePath));
+                string output = conn.sftpClient.RunCommand(String.Format(StringTable.ReadString(93861), expandedOldPath, expandedNewPath));
 
                 return true;
             }

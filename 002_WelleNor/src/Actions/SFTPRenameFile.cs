@@ -99,8 +99,7 @@ namespace WelleNor.Actions
         {
             base.CopyFrom(action);
             SFTPRenameFile r = action as SFTPRenameFile;
-            // Copies only settings; expanded paths written back by Execute are copied as they
-            // stand.
+            // Copies only settings.
             ConnectionId = r.ConnectionId;
             OldPath = r.OldPath;
             Logging = r.Logging;
@@ -169,15 +168,15 @@ namespace WelleNor.Actions
                 connection.SetCallback(Logging, this, true);
 
                 //Prepare paths
-                NewPath = ConnectionLookup.ExpandVariables(NewPath);
-                // The expanded paths overwrite the stored settings, so saving after a run writes
-                // the expanded values instead of the variables.
-                OldPath = ConnectionLookup.ExpandVariables(OldPath);
-                Log(string.Format("Renaming {0}", OldPath));
-                Log(string.Format("to {0}", NewPath));
+                string expandedNewPath = ConnectionLookup.ExpandVariables(NewPath);
+                // The paths are expanded into locals, so saving after a run writes the variables,
+                // not the expanded values.
+                string expandedOldPath = ConnectionLookup.ExpandVariables(OldPath);
+                Log(string.Format("Renaming {0}", expandedOldPath));
+                Log(string.Format("to {0}", expandedNewPath));
 
                 //Call command
-                connection.sftpClient.Rename(OldPath, NewPath);
+                connection.sftpClient.Rename(expandedOldPath, expandedNewPath);
             }
             finally
             {

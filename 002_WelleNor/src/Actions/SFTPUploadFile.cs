@@ -225,20 +225,20 @@ namespace WelleNor.Actions
 				conn.SetCallback(LoggingEnabled2, this, true);
 
 				// resolve the remote file
-				RemoteFile2 = ConnectionLookup.ExpandVariables(RemoteFile2);
+				string remotePath = ConnectionLookup.ExpandVariables(RemoteFile2);
 
 				// resolve the local file
-				LocalFile2 = ConnectionLookup.ExpandVariables(LocalFile2);
+				string localPath = ConnectionLookup.ExpandVariables(LocalFile2);
 
 				// indicate what is being done
-				Log(StringTable.ReadString(93640) + LocalFile2);
-				Log(StringTable.ReadString(93613) + RemoteFile2);
+				Log(StringTable.ReadString(93640) + localPath);
+				Log(StringTable.ReadString(93613) + remotePath);
 
 				// if we are skipping...
 				if (OverwriteMode2 == ExistingFileHandlingMode.Skip)
 				{
 					// see if the file exists
-					if (conn.sftpClient.FileExists(RemoteFile2))
+					if (conn.sftpClient.FileExists(remotePath))
 					{
 						// prompt the user whether to overwrite existing files
 						return Skip(
@@ -248,7 +248,7 @@ namespace WelleNor.Actions
 				else if (OverwriteMode2 == ExistingFileHandlingMode.Fail)
 				{
 					// see if the file exists
-					if (conn.sftpClient.FileExists(RemoteFile2))
+					if (conn.sftpClient.FileExists(remotePath))
 					{
 						return Error(StringTable.ReadString(99540));
 					}
@@ -258,22 +258,22 @@ namespace WelleNor.Actions
 				if (UseTempFile2)
 				{
 					// get the remote temp file name
-					string remoteTempFile = RemoteFile2 + StringTable.ReadString(99595);
+					string remoteTempFile = remotePath + StringTable.ReadString(99595);
 
 					// indicate that we are uploading
 					Log(StringTable.ReadString(99604) + remoteTempFile);
 
 					// upload the local file as the remote temp file
-					long uploadedSize = conn.sftpClient.PutFile(LocalFile2, remoteTempFile);
+					long uploadedSize = conn.sftpClient.PutFile(localPath, remoteTempFile);
 
 					// create a try/catch block
 					try
 					{
 						// indicate we are deleting
-						Log(StringTable.ReadString(66672) + RemoteFile2);
+						Log(StringTable.ReadString(66672) + remotePath);
 
 						// delete the existing remote file
-						conn.sftpClient.DeleteFile(RemoteFile2);
+						conn.sftpClient.DeleteFile(remotePath);
 					}
 					// catch 550 errors
 					catch (Rebex.Net.FtpException e)
@@ -290,16 +290,16 @@ namespace WelleNor.Actions
 					Log(StringTable.ReadString(99663));
 
 					// rename the remote temp file to its desired location
-					conn.sftpClient.Rename(remoteTempFile, RemoteFile2);
+					conn.sftpClient.Rename(remoteTempFile, remotePath);
 				}
 				// otherwise, do a direct file upload
 				else
 				{
 					// indicate that we are uploading
-					Log(StringTable.ReadString(99712) + RemoteFile2);
+					Log(StringTable.ReadString(99712) + remotePath);
 
 					// upload the local file to the remote file
-					long uploadedSize = conn.sftpClient.PutFile(LocalFile2, RemoteFile2);
+					long uploadedSize = conn.sftpClient.PutFile(localPath, remotePath);
 				}
 			}
 
