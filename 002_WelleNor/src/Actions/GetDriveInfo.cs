@@ -42,8 +42,8 @@ namespace WelleNor.Actions
         /// </summary>
         public string Drive
         {
-            // Holds the raw setting, which may contain variables; Run replaces it with the
-            // expanded value.
+            // Holds the raw setting, which may contain variables; Run expands it into a local
+            // and leaves the setting as it is.
             get { return drive; }
             set { drive = value; }
         }
@@ -54,23 +54,23 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            // The expanded value overwrites the stored setting, so a later run or save sees the
-            // expanded text, not the original variable reference.
-            drive = ConnectionLookup.ExpandVariables(drive);
+            // The expanded value goes into a local, so a later run or save still sees the
+            // original variable reference.
+            string expandedDrive = ConnectionLookup.ExpandVariables(drive);
 
             #region Check For Errors
 
             // Check the drive is not empty.
-            if (string.IsNullOrEmpty(drive)) { return Error("<<unknown_drive>>"); }
+            if (string.IsNullOrEmpty(expandedDrive)) { return Error("<<unknown_drive>>"); }
 
             #endregion
 
             // If the drive doesn't end in a backslash, add one.
-            drive = CommonHelpers.EnsureTrailingBackslash(CommonHelpers.NormalizePath(drive));
+            expandedDrive = CommonHelpers.EnsureTrailingBackslash(CommonHelpers.NormalizePath(expandedDrive));
 
             // DriveInfo accepts a drive letter or a root such as "C:\"; the trailing backslash
             // added above gives it a root path in either form.
-            System.IO.DriveInfo driveInfo = new DriveInfo(drive);
+            System.IO.DriveInfo driveInfo = new DriveInfo(expandedDrive);
 
             #region Check For Errors
 

@@ -102,16 +102,16 @@ namespace WelleNor.Actions
             }
             else
             {
-                drive = ZinniaStore.Invoke(InstanceHolder020.Invoke(this), drive);
-                drive = CommonHelpers.NormalizeDriveLetter(drive);
-                string driveCommand = ExpandValue(drive);
+                string expandedDrive = ZinniaStore.Invoke(InstanceHolder020.Invoke(this), drive);
+                expandedDrive = CommonHelpers.NormalizeDriveLetter(expandedDrive);
+                string driveCommand = ExpandValue(expandedDrive);
             }
 
-            // Prepare writes the expanded values back into the setting fields, so calling it twice
-            // expands text that is already expanded.
-            path = ExpandValue(path);
-            password = ExpandAndLog(password);
-            username = AppendPath("/USER", username);
+            // Prepare appends the expanded values to the command line and leaves the setting
+            // fields as they are, so calling it twice expands the stored text again.
+            ExpandValue(path);
+            ExpandAndLog(password);
+            AppendPath("/USER", username);
 
             string userCommand = ExpandValue(persistent ? "/PERSISTENT:YES" : "/PERSISTENT:NO");
 

@@ -22,21 +22,21 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			SubKey = ConnectionLookup.ExpandVariables(SubKey);
+			string expandedSubKey = ConnectionLookup.ExpandVariables(SubKey);
 
 			// An empty subkey would open the hive itself, so the step stops with an error first.
-			if (CommonHelpers.IsNullOrEmpty(SubKey))
+			if (CommonHelpers.IsNullOrEmpty(expandedSubKey))
 				return Error(StringTable.ReadString(66421));
 
 			RegistryKey k;
 			k = GetRegistryKey();
 
 			// CreateSubKey opens the key if it already exists, so running twice still succeeds.
-			RegistryKey newKey = k.CreateSubKey(SubKey);
+			RegistryKey newKey = k.CreateSubKey(expandedSubKey);
 			try
 			{
 				if (newKey == null)
-					return Error(String.Format(StringTable.ReadString(66474), RegistryKeyHelper.BuildKeyPath(SubKey, k)));
+					return Error(String.Format(StringTable.ReadString(66474), RegistryKeyHelper.BuildKeyPath(expandedSubKey, k)));
 
 				Log(String.Format(StringTable.ReadString(123046), newKey.Name));
 			}

@@ -96,13 +96,13 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-            // SubKey is overwritten with its substituted value, so the tokens are gone after the
-            // first run and later runs see the expanded path.
-            SubKey = ConnectionLookup.ExpandVariables(SubKey);
+            // SubKey is substituted into a local, so the tokens stay in the setting and every run
+            // expands them again.
+            string expandedSubKey = ConnectionLookup.ExpandVariables(SubKey);
 
 			// An empty path is refused here because otherwise the delete calls would be aimed at
 			// the hive root itself.
-			if (string.IsNullOrEmpty(SubKey))
+			if (string.IsNullOrEmpty(expandedSubKey))
 			{
 				return Error(Resources.Action_RegDeleteKey_Fail_NullSubkey);
 			}
@@ -116,27 +116,27 @@ namespace WelleNor.Actions
 				// hard failure.
 				if (recursive)
 				{
-					registryKey.DeleteSubKeyTree(SubKey, true);
+					registryKey.DeleteSubKeyTree(expandedSubKey, true);
 				}
 				else
 				{
                     try
 					{
-						registryKey.DeleteSubKey(SubKey, true);
+						registryKey.DeleteSubKey(expandedSubKey, true);
 					}
 					catch (InvalidOperationException)
 					{
-						string failMsg = string.Format(Resources.Action_RegDeleteKey_Fail_SubkeyHasChildren, RegistryKeyHelper.BuildKeyPath(SubKey, registryKey));
+						string failMsg = string.Format(Resources.Action_RegDeleteKey_Fail_SubkeyHasChildren, RegistryKeyHelper.BuildKeyPath(expandedSubKey, registryKey));
 						return Error(failMsg);
 					}
 				}
 
-				Log(string.Format(Resources.RegDeleteKey_DeletedKey, RegistryKeyHelper.BuildKeyPath(SubKey, registryKey)));
+				Log(string.Format(Resources.RegDeleteKey_DeletedKey, RegistryKeyHelper.BuildKeyPath(expandedSubKey, registryKey)));
 			}
 			catch (System.ArgumentException)
 			{
 				RegistryDeleteKey thisTask = this;
-				string failMsg = string.Format(Resources.Action_RegDeleteKey_Fail_NoExist, RegistryKeyHelper.BuildKeyPath(SubKey, registryKey));
+				string failMsg = string.Format(Resources.Action_RegDeleteKey_Fail_NoExist, RegistryKeyHelper.BuildKeyPath(expandedSubKey, registryKey));
 				// With failIfMissing false, the second argument is true and the missing key only
 				// warns. Either way the method returns true after this.
 				thisTask.Error(failMsg, true != failIfMissing);

@@ -74,45 +74,45 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            // The expanded subkey is written back into the setting, so later runs and the
-            // description see the expanded text, not the original variables.
-            SubKey = ConnectionLookup.ExpandVariables(SubKey);
+            // The subkey is expanded into a local, so later runs and the description still see
+            // the original variables.
+            string expandedSubKey = ConnectionLookup.ExpandVariables(SubKey);
 
-            if (CommonHelpers.IsNullOrEmpty(SubKey))
+            if (CommonHelpers.IsNullOrEmpty(expandedSubKey))
                 return Error("Please set a valid subKey (not null or empty).");
 
             RegistryKey rootKey = GetRegistryKey();
             // Opened writable because DeleteValue needs write access; OpenSubKey returns null
             // rather than throwing when the key is absent.
-            RegistryKey key = rootKey.OpenSubKey(SubKey, true);
+            RegistryKey key = rootKey.OpenSubKey(expandedSubKey, true);
 
             try
             {
                 if (key == null)
                 {
                     return Error(System.String.Format("Failed to delete value because key \"{0}\" doesn't xist.",
-                         RegistryKeyHelper.BuildKeyPath(SubKey, rootKey)));
+                         RegistryKeyHelper.BuildKeyPath(expandedSubKey, rootKey)));
                 }
 
                 Log(System.String.Format("key \"{0}\" opened",
-                      RegistryKeyHelper.BuildKeyPath(SubKey, rootKey)));
+                      RegistryKeyHelper.BuildKeyPath(expandedSubKey, rootKey)));
 
-                valueName = ConnectionLookup.ExpandVariables(valueName);
+                string expandedValueName = ConnectionLookup.ExpandVariables(valueName);
 
                 try
                 {
                     // Passing true makes a missing value throw ArgumentException instead of being
                     // ignored, which is how the missing case is detected below.
-                    key.DeleteValue(valueName, true);
+                    key.DeleteValue(expandedValueName, true);
 
-                    Log(System.String.Format("Value \"{0}\" deleted", valueName));
+                    Log(System.String.Format("Value \"{0}\" deleted", expandedValueName));
 
                 }
                 catch (System.ArgumentException)
                 {
                     // The second argument is !failIfMissing, so with failIfMissing off the message
                     // is still reported but the action still returns true.
-                    Error(System.String.Format("Failed to delete value \"{0}\" because value doesn't xist.", valueName), !failIfMissing);
+                    Error(System.String.Format("Failed to delete value \"{0}\" because value doesn't xist.", expandedValueName), !failIfMissing);
                 }
 
 

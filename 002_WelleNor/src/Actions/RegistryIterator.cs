@@ -225,24 +225,24 @@ namespace WelleNor.Actions
         /// <returns>true if successful, false otherwise</returns>
         internal override bool Execute()
         {
-            // The expanded path replaces the stored one, so variables in the path are resolved
-            // once and the result is what gets saved afterwards.
-            this.subKeyPath = ConnectionLookup.ExpandVariables(this.subKeyPath);
+            // The path is expanded into a local, so variables in the path are resolved on each
+            // run and the stored path keeps them for saving.
+            string expandedPath = ConnectionLookup.ExpandVariables(this.subKeyPath);
 
             // An empty path would open the hive root itself, so it is rejected as a design error
             // before any key is opened.
-            if (String.IsNullOrEmpty(subKeyPath))
+            if (String.IsNullOrEmpty(expandedPath))
                 return Error(InvalidDesignMessage + "make sure registry key is valid.");
 
             RegistryKey baseKey = OpenBaseKey();
 
             // Opened read-only; a null result means the key is missing or not reachable in this
             // view, which is reported with its full path.
-            RegistryKey k = baseKey.OpenSubKey(subKeyPath, false);
+            RegistryKey k = baseKey.OpenSubKey(expandedPath, false);
             try
             {
                 if (k == null)                
-                    return Error(String.Format(InvalidDesignMessage + "cannot find registry key [{0}]", RegistryKeyHelper.BuildKeyPath(subKeyPath, baseKey)));                                    
+                    return Error(String.Format(InvalidDesignMessage + "cannot find registry key [{0}]", RegistryKeyHelper.BuildKeyPath(expandedPath, baseKey)));                                    
 
                 try
                 {
@@ -253,7 +253,7 @@ namespace WelleNor.Actions
                         currentSubKeyName = keyName;
                         // Builds the child path relative to the hive, for example path
                         // Software\App and key Plugins gives Software\App\Plugins.
-                        currentSubKeyPath = String.Format(@"{0}\{1}", subKeyPath, keyName);
+                        currentSubKeyPath = String.Format(@"{0}\{1}", expandedPath, keyName);
 
                         //execute children
                         this.ExecuteChildren(false);    

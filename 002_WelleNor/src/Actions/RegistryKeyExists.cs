@@ -41,12 +41,12 @@ namespace WelleNor.Actions
         /// </summary>
         internal override bool Execute()
         {
-            // The field is overwritten with the expanded path. Later summaries show the expanded
-            // form, and each evaluation expands it again.
-            subKeyPath = ZinniaStore.VariableAwareExpandEnvironmentVariables(InstanceHolder020.GetData(this), subKeyPath);
+            // The path is expanded into a local. Later summaries show the stored form, and each
+            // evaluation expands it again.
+            string expandedPath = ZinniaStore.VariableAwareExpandEnvironmentVariables(InstanceHolder020.GetData(this), subKeyPath);
             // A null key counts as "does not exist". A key that opens is closed at once, because
             // only its existence matters.
-            RegistryKey regKey = RegistryOpener.GetRegistryKey(OpenBaseKey(), subKeyPath, false);
+            RegistryKey regKey = RegistryOpener.GetRegistryKey(OpenBaseKey(), expandedPath, false);
             if (regKey != null)
             {
                 SingletonHolder1253.CloseRegistryKey(regKey);

@@ -136,11 +136,11 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            // Variables are replaced in the property itself, so the expanded subkey is what
-            // remains after this run.
-            this.SubKey = ConnectionLookup.ExpandVariables(this.SubKey);
+            // Variables are replaced in a local, so the property keeps the original subkey after
+            // this run.
+            string expandedSubKey = ConnectionLookup.ExpandVariables(this.SubKey);
 
-            if (CommonHelpers.IsNullOrEmpty(this.SubKey))
+            if (CommonHelpers.IsNullOrEmpty(expandedSubKey))
                 return Error(Loc.RegistryInvalidSubkeyName);
 
             RegistryKey rootKey = GetRegistryKey();
@@ -150,33 +150,33 @@ namespace WelleNor.Actions
             {
                 // CreateSubKey opens the key if it already exists and creates it if it does not,
                 // so either case leads to the same write below.
-                subkey = rootKey.CreateSubKey(this.SubKey);
+                subkey = rootKey.CreateSubKey(expandedSubKey);
                 if (subkey == null)
-                    return Error(CommonHelpers.Format(Loc.RegistryCreateSubKeyFailed, RegistryKeyHelper.BuildKeyPath(this.SubKey, rootKey)));
+                    return Error(CommonHelpers.Format(Loc.RegistryCreateSubKeyFailed, RegistryKeyHelper.BuildKeyPath(expandedSubKey, rootKey)));
             }
             else
             {
                 // The key is opened writable because SetValue fails on a key that is opened
                 // read-only.
-                subkey = rootKey.OpenSubKey(this.SubKey, true);
+                subkey = rootKey.OpenSubKey(expandedSubKey, true);
                 if (subkey == null)
-                    return Error(CommonHelpers.Format(Loc.RegistryCreateSubKeyFalse, RegistryKeyHelper.BuildKeyPath(this.SubKey, rootKey)));
+                    return Error(CommonHelpers.Format(Loc.RegistryCreateSubKeyFalse, RegistryKeyHelper.BuildKeyPath(expandedSubKey, rootKey)));
             }
 
             // The opened key is disposed after the write, whichever branch produced it, but the
             // root key is left open.
             using (subkey)
             {
-                Log(CommonHelpers.Format("about to enter subkey '{0}'", RegistryKeyHelper.BuildKeyPath(this.SubKey, rootKey)));
+                Log(CommonHelpers.Format("about to enter subkey '{0}'", RegistryKeyHelper.BuildKeyPath(expandedSubKey, rootKey)));
 
-                // This expands the value name in place, so the field keeps the expanded name after
+                // This expands the value name locally, so the field keeps the stored name after
                 // the run. A null or empty name targets the key's default value.
-                this.valueName = ConnectionLookup.ExpandVariables(this.valueName);
+                string expandedValueName = ConnectionLookup.ExpandVariables(this.valueName);
 
                 object value = GetValueToSet();
-                subkey.SetValue(this.valueName, value, valueKind);
+                subkey.SetValue(expandedValueName, value, valueKind);
 
-                Log(CommonHelpers.Format("set value '{0}' to {1}", this.valueName, value));
+                Log(CommonHelpers.Format("set value '{0}' to {1}", expandedValueName, value));
             }
             return true;
         }

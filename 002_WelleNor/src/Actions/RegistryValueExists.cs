@@ -189,25 +189,25 @@ namespace WelleNor.Actions
         /// <returns>true if successfull, false otherwise</returns>
         internal override bool Execute()
         {            
-            this.subKeyPath = ConnectionLookup.ExpandVariables(this.subKeyPath);
+            string expandedPath = ConnectionLookup.ExpandVariables(this.subKeyPath);
 
             RegistryKey baseKey = OpenBaseKey();
 
             // Opened read-only; unlike the iterator, an empty path is not rejected and opens the
             // hive root.
-            RegistryKey k = baseKey.OpenSubKey(subKeyPath, false);
+            RegistryKey k = baseKey.OpenSubKey(expandedPath, false);
             try
             {
                 //if k is null then the key doesn't exist
                 if (k == null)
-                    return Error(String.Format(InvalidDesignMessage + "cannot find registry key [{0}]", RegistryKeyHelper.BuildKeyPath(subKeyPath, baseKey)));
+                    return Error(String.Format(InvalidDesignMessage + "cannot find registry key [{0}]", RegistryKeyHelper.BuildKeyPath(expandedPath, baseKey)));
 
-                // Expanded only after the key is found, and written back, so later runs use the
-                // resolved name.
-                this.valueName = ConnectionLookup.ExpandVariables(this.valueName);
+                // Expanded only after the key is found, into a local, so later runs expand the
+                // stored name again.
+                string expandedName = ConnectionLookup.ExpandVariables(this.valueName);
 
                 //get the value
-                object o = k.GetValue(valueName, value);
+                object o = k.GetValue(expandedName, value);
 
                 //check the value
                 if (o == value)                              

@@ -68,11 +68,11 @@ namespace WelleNor.Actions {
 			} else {
 				// Manual mode resolves the configured drive, then replaces environment variables,
 				// in that order.
-				driveValue = ZinniaStore.Resolve(InstanceHolder020.Get(this), driveValue);
-				driveValue = CommonHelpers.ReplaceEnvironmentVariables(driveValue);
-				String s = ExpandValue(driveValue);
+				String resolvedDrive = ZinniaStore.Resolve(InstanceHolder020.Get(this), driveValue);
+				resolvedDrive = CommonHelpers.ReplaceEnvironmentVariables(resolvedDrive);
+				String s = ExpandValue(resolvedDrive);
 			}
-			pathValue = ExpandValue(pathValue);
+			ExpandValue(pathValue);
 		}
 
 		// after execute

@@ -26,9 +26,9 @@ namespace WelleNor.Actions
             ExePath = StringTable.ReadString(22758);
             // The drive is resolved first and then the trailing backslash is stripped, because the
             // resolved value may still end in one.
-            drive = ZinniaStore.Resolve(InstanceHolder020.GetContext(this), drive);
-            drive = CommonHelpers.EnsureNoTrailingBackslash(drive);
-            string workingFolder = ExpandValue(drive);
+            string resolvedDrive = ZinniaStore.Resolve(InstanceHolder020.GetContext(this), drive);
+            resolvedDrive = CommonHelpers.EnsureNoTrailingBackslash(resolvedDrive);
+            string workingFolder = ExpandValue(resolvedDrive);
             string toolDiskSourceFolder = ExpandValue(StringTable.ReadString(95894));
         }
         internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int pageIndex) {
@@ -52,7 +52,7 @@ namespace WelleNor.Actions
             drive = other.drive;
         }
         internal override string GetDescription() {
-            // The summary shows the drive as it was last stored or resolved.
+            // The summary shows the drive as it is stored.
             return string.Format(StringTable.ReadString(127302), drive);
         }
     }

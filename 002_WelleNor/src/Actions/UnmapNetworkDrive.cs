@@ -98,13 +98,13 @@ namespace WelleNor.Actions
             else
             {
                 //Validate variables
-                this.driveLetter = ZinniaStore.Safeguard(InstanceHolder020.GetDocument(this), this.driveLetter);
+                string safeDriveLetter = ZinniaStore.Safeguard(InstanceHolder020.GetDocument(this), this.driveLetter);
                 // Normalization runs after the value is safeguarded against the owning document,
                 // so it works on the expanded text rather than the raw setting.
-                this.driveLetter = CommonHelpers.NormalizeDriveLetter(this.driveLetter);
+                safeDriveLetter = CommonHelpers.NormalizeDriveLetter(safeDriveLetter);
 
                 //Set arguments
-                ExpandValue(this.driveLetter);
+                ExpandValue(safeDriveLetter);
             }
 
             // This argument is appended after the drive or all-drives argument on both branches,
