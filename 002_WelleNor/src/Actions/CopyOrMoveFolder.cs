@@ -73,20 +73,18 @@ namespace WelleNor.Actions
         }
         internal override bool Execute()
         {
-            // The resolved paths are written back into the fields, so the stored settings lose
-            // their unresolved form after a run.
-            sourceFolder = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(sourceFolder));
-            if (string.IsNullOrEmpty(sourceFolder))
+            string expandedSource = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(sourceFolder));
+            if (string.IsNullOrEmpty(expandedSource))
                 return Error("No source folder specified");
-            destinationFolder = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(destinationFolder));
-            if (string.IsNullOrEmpty(destinationFolder))
+            string expandedDestination = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(destinationFolder));
+            if (string.IsNullOrEmpty(expandedDestination))
                 return Error("No destination folder specified");
             // Only exact text is compared, ignoring case; a destination given in another form, or
             // nested inside the source, is not caught here.
-            if (String.Compare(sourceFolder, destinationFolder, true) == 0) // case insensitive equals
+            if (String.Compare(expandedSource, expandedDestination, true) == 0) // case insensitive equals
                 return Error("Source and destination folder is the same");
 
-            CopyFolderContents(sourceFolder, destinationFolder);
+            CopyFolderContents(expandedSource, expandedDestination);
             return true;
         }
 
