@@ -314,24 +314,19 @@ namespace WelleNor.Actions
                 }
                 EntryMap.Clear();
                 NoCompressMap.Clear();
-                // Each expanded value is written back into the list, so the saved setting holds
-                // the expanded text after a run.
                 for (int itemstojobint = 0; itemstojobint < FileOrFolderList.Count; itemstojobint++)
                 {
                     string itemsinlist = ZinniaStore.Call(InstanceHolder020.Invoke(this), FileOrFolderList[itemstojobint]);
-                    FileOrFolderList[itemstojobint] = itemsinlist;
                     AddIncludedItem(itemsinlist);
                 }
                 for (int itemstojobint = 0; itemstojobint < ExcludedList.Count; itemstojobint++)
                 {
                     string itemsinlist = ZinniaStore.Call(InstanceHolder020.Invoke(this), ExcludedList[itemstojobint]);
-                    ExcludedList[itemstojobint] = itemsinlist;
                     RemoveExcludedItem(itemsinlist);
                 }
                 for (int itemstojobint = 0; itemstojobint < NoCompressList.Count; itemstojobint++)
                 {
                     string itemsinlist = ZinniaStore.Call(InstanceHolder020.Invoke(this), NoCompressList[itemstojobint]);
-                    NoCompressList[itemstojobint] = itemsinlist;
                     AddNoCompressItem(itemsinlist);
                 }                
                 // Enumerating EntryMap while AddToZip runs is fine, because AddToZip only reads
@@ -341,13 +336,13 @@ namespace WelleNor.Actions
                     AddToZip(file);
                 }
                 // The output path is expanded only now, after all entries are queued.
-                OutputFilePath = CommonHelpers.NormalizePath(ZinniaStore.Call(InstanceHolder020.Invoke(this), OutputFilePath));
+                string expandedoutputpath = CommonHelpers.NormalizePath(ZinniaStore.Call(InstanceHolder020.Invoke(this), OutputFilePath));
                 // Any existing file at the output path is removed before saving.
-                if (File.Exists(OutputFilePath))
+                if (File.Exists(expandedoutputpath))
                 {
-                    File.Delete(OutputFilePath);
+                    File.Delete(expandedoutputpath);
                 }
-                zip.Save(OutputFilePath);
+                zip.Save(expandedoutputpath);
             }
             return true;
         }
