@@ -47,32 +47,28 @@ namespace WelleNor.Actions
             set { ComparisonOptions = value; }
         }
 
-        /// <summary>
-        /// Assigning the resolved paths back to File1Path and File2Path means GetDescription and
-        /// SaveToXml use the resolved form after an evaluation, not the text first entered.
-        /// </summary>
         internal override bool Execute()
         {
-            File1Path = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(File1Path));
+            string file1 = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(File1Path));
             // The emptiness check comes after resolution, so a path that resolves to nothing also
             // stops the step with the File1 error.
-            if (CommonHelpers.IsNullOrEmpty(File1Path))
+            if (CommonHelpers.IsNullOrEmpty(file1))
                 return Error(Resources.AreFilesEqualFile1NotSet);
 
-            File2Path = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(File2Path));
-            if (CommonHelpers.IsNullOrEmpty(File2Path))
+            string file2 = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(File2Path));
+            if (CommonHelpers.IsNullOrEmpty(file2))
                 return Error(Resources.AreFilesEqualFile2NotSet);
 
-            Log(Resources.AreFilesEqualFile1IsLabel + File1Path);
-            Log(Resources.AreFilesEqualFile2IsLabel + File2Path);
+            Log(Resources.AreFilesEqualFile1IsLabel + file1);
+            Log(Resources.AreFilesEqualFile2IsLabel + file2);
 
             // Timestamps are compared exactly as returned by File.GetLastWriteTime, so they must
             // match to the last tick to count as equal.
             if ((ComparisonOptions & FileComparisonOptions.CompareFileModifiedDate) != 0)
             {
                 Log(Resources.AreFilesEqualCheckingFileModified, LogMessageType.Detail);
-                DateTime t1 = File.GetLastWriteTime(File1Path);
-                DateTime t2 = File.GetLastWriteTime(File2Path);
+                DateTime t1 = File.GetLastWriteTime(file1);
+                DateTime t2 = File.GetLastWriteTime(file2);
 
                 Log(Resources.AreFilesEqualFile1ModifiedLabel + t1.ToString(), LogMessageType.Detail);
                 Log(Resources.AreFilesEqualFile2ModifiedLabel + t2.ToString(), LogMessageType.Detail);
@@ -90,8 +86,8 @@ namespace WelleNor.Actions
                 Log(Resources.AreFilesEqualCheckingFileSize, LogMessageType.Detail);
                 // FileInfo.Length is read only for the logging and comparison below; a missing
                 // file throws here rather than failing the condition.
-                FileInfo fi1 = new FileInfo(File1Path);
-                FileInfo fi2 = new FileInfo(File2Path);
+                FileInfo fi1 = new FileInfo(file1);
+                FileInfo fi2 = new FileInfo(file2);
 
                 Log(Resources.AreFilesEqualFile1SizeLabel + fi1.Length.ToString(), LogMessageType.Detail);
                 Log(Resources.AreFilesEqualFile2SizeLabel + fi2.Length.ToString(), LogMessageType.Detail);
@@ -109,8 +105,8 @@ namespace WelleNor.Actions
                 Log(Resources.AreFilesEqualCheckingFileContents, LogMessageType.Detail);
                 // Both streams stay open until the contents result is known and are released on
                 // every return path.
-                using (FileStream s1 = File.OpenRead(File1Path))
-                using (FileStream s2 = File.OpenRead(File2Path))
+                using (FileStream s1 = File.OpenRead(file1))
+                using (FileStream s2 = File.OpenRead(file2))
                 {
                     // A length mismatch settles the result without reading any bytes, so it is
                     // checked before the read loop.

@@ -154,18 +154,16 @@ namespace WelleNor.Actions
 		/// <returns></returns>
 		internal override bool Execute()
 		{
-			// Both paths are replaced in place by their substituted values, so the fields keep the
-			// expanded text after Execute.
-			sourcePath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(sourcePath));
-			destinationPath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(destinationPath));
+			string expandedSource = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(sourcePath));
+			string expandedDestination = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(destinationPath));
 
 			try
 			{
 				// The finally block closes the properties log section even when logging a line
 				// throws.
 				Log(Resources.Generic_LogString_TaskProperties, SectionType.Properties, LogMessageType.Detail);
-				Log(string.Format(CultureInfo.CurrentCulture, Resources.Action_GenericSourceString, sourcePath));
-				Log(string.Format(CultureInfo.CurrentCulture, Resources.Action_GenericDestinationString, destinationPath));
+				Log(string.Format(CultureInfo.CurrentCulture, Resources.Action_GenericSourceString, expandedSource));
+				Log(string.Format(CultureInfo.CurrentCulture, Resources.Action_GenericDestinationString, expandedDestination));
 			}
 			finally
 			{
@@ -174,7 +172,7 @@ namespace WelleNor.Actions
 
 			// A bare file name such as "out.txt" has no directory part and fails here, so a
 			// relative name never silently resolves against the working directory.
-			string destinationDirectory = Path.GetDirectoryName(destinationPath);
+			string destinationDirectory = Path.GetDirectoryName(expandedDestination);
 			if (string.IsNullOrEmpty(destinationDirectory))
 			{
 				return Error(Resources.Action_CopyFile_NullDestinationDirectory);
@@ -200,23 +198,23 @@ namespace WelleNor.Actions
 			// This flag is needed only by a move, because File.Move will not replace an existing
 			// file while File.Copy is called with overwrite true.
 			bool deleteExistingDestinationFile = false;
-			if (File.Exists(destinationPath))
+			if (File.Exists(expandedDestination))
 			{
 				deleteExistingDestinationFile = true;
 				switch (existingFileHandlingMode)
 				{
 					case ExistingFileHandlingMode.Fail:
-						return Error(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_DestinationExistsAndOverwriteModelIsError, destinationPath));
+						return Error(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_DestinationExistsAndOverwriteModelIsError, expandedDestination));
 					case ExistingFileHandlingMode.Skip:
-						return Skip(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_DestinationExistsAndOverwriteModelIsSkip, destinationPath));
+						return Skip(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_DestinationExistsAndOverwriteModelIsSkip, expandedDestination));
 					case ExistingFileHandlingMode.OverwriteIfNewer:
 					{
 						// Times are compared by last write time. Equal times skip, so a
 						// destination written at 10:00 is replaced only by a source written after
 						// 10:00.
-						if (!(File.GetLastWriteTime(destinationPath) < File.GetLastWriteTime(sourcePath)))
+						if (!(File.GetLastWriteTime(expandedDestination) < File.GetLastWriteTime(expandedSource)))
 						{
-							return Skip(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_DestinationExistsAndOverwriteModelIsOverwriteIfNewer, destinationPath));
+							return Skip(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_DestinationExistsAndOverwriteModelIsOverwriteIfNewer, expandedDestination));
 						}
 						break;
 					}
@@ -224,9 +222,9 @@ namespace WelleNor.Actions
 					{
 						// This is the mirror of the case above. The destination must be strictly
 						// newer than the source to be replaced, and equal times skip.
-						if (!(File.GetLastWriteTime(destinationPath) > File.GetLastWriteTime(sourcePath)))
+						if (!(File.GetLastWriteTime(expandedDestination) > File.GetLastWriteTime(expandedSource)))
 						{
-							return Skip(string.Format(CultureInfo.CurrentCulture, StringTable.ReadString(78603), destinationPath));
+							return Skip(string.Format(CultureInfo.CurrentCulture, StringTable.ReadString(78603), expandedDestination));
 						}
 						break;
 					}
@@ -239,7 +237,7 @@ namespace WelleNor.Actions
 
 			if (copy)
 			{
-				File.Copy(sourcePath, destinationPath, true);
+				File.Copy(expandedSource, expandedDestination, true);
 				Log(Resources.Action_CopyFile_CopySucceeded);
 			}
 			else
@@ -248,10 +246,10 @@ namespace WelleNor.Actions
 				// old destination file is already gone.
 				if (deleteExistingDestinationFile)
 				{
-					File.Delete(destinationPath);
+					File.Delete(expandedDestination);
 					Log(Resources.Action_CopyFile_DeletedExistingDestinationFile);
 				}
-				File.Move(sourcePath, destinationPath);
+				File.Move(expandedSource, expandedDestination);
 				Log(Resources.Action_MoveFile_MoveSucceeded);
 			}
 

@@ -52,9 +52,6 @@ namespace WelleNor.Actions
             for (int i = 0; i < files.Count; i++)
             {
                 var filename = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(files[i]));
-                // Each entry is overwritten with its expanded name, so after a run the list holds
-                // expanded paths.
-                files[i] = filename;
 
                 Log(CommonHelpers.Format("Deleting '{0}'", new object[] { filename }));
 

@@ -45,13 +45,11 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            // Overwrites FilePath with the expanded path, so after a run the field no longer holds
-            // the variable form it had.
-            FilePath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(FilePath));
-            bool exists = File.Exists(FilePath);
+            string expandedPath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(FilePath));
+            bool exists = File.Exists(expandedPath);
             // Renames the action on every run to show the checked path and whether it was found.
             // Any earlier Name is replaced.
-            this.Name = String.Format(StringTable.ReadString(21984), FilePath, exists ? StringTable.ReadString(22040) : StringTable.ReadString(22011));
+            this.Name = String.Format(StringTable.ReadString(21984), expandedPath, exists ? StringTable.ReadString(22040) : StringTable.ReadString(22011));
             // A false result means the file was missing. File.Exists also returns false for an
             // empty path or an inaccessible file.
             if (!exists) return false;

@@ -63,15 +63,15 @@ namespace WelleNor.Actions
                 set.Refresh();
                 string baseFolder = set.GetBaseFolder();
                 // check destination folder
-                DestinationFolder = ExpandEnvVars(DestinationFolder);
-                if (CommonHelpers.IsNullOrEmpty(DestinationFolder))
+                string expandedDestination = ExpandEnvVars(DestinationFolder);
+                if (CommonHelpers.IsNullOrEmpty(expandedDestination))
                     throw new Exception(StringTable.ReadString(134691));
-                DestinationFolder = CommonHelpers.NormalizePath(DestinationFolder);
-                Log(StringTable.ReadString(134764) + DestinationFolder);
-                if (!Directory.Exists(DestinationFolder))
+                expandedDestination = CommonHelpers.NormalizePath(expandedDestination);
+                Log(StringTable.ReadString(134764) + expandedDestination);
+                if (!Directory.Exists(expandedDestination))
                 {
                     if (createDestinationFolder)
-                        Directory.CreateDirectory(DestinationFolder);
+                        Directory.CreateDirectory(expandedDestination);
                     else
                         return Error(StringTable.ReadString(134805));
                 }
@@ -98,7 +98,7 @@ namespace WelleNor.Actions
                             // example, with base "C:\src", source dir "C:\src\a\b" and destination
                             // "D:\out", the result is "D:\out\a\b".
                             string toPath = tmproot.Substring(baseFolder.Length);
-                            tmpDest = DestinationFolder + toPath;
+                            tmpDest = expandedDestination + toPath;
 
                             // CreateDirectory does nothing when the folder already exists, so
                             // overlapping subfolders are harmless.
@@ -110,7 +110,7 @@ namespace WelleNor.Actions
 
                     }
                     else
-                        folder = Path.Combine(DestinationFolder, fileName);
+                        folder = Path.Combine(expandedDestination, fileName);
                     Log(string.Format("{0} {1} into {2}", copyFiles ? "Copying" : "Moving", root, folder));
                     // Overwrite has no case here; it falls through to the copy or move below,
                     // which replaces an existing file.

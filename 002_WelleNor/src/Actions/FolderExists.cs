@@ -50,12 +50,10 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            // The expanded path replaces the stored one, so every later evaluation and summary
-            // uses the expanded text.
-            folderPath = CommonHelpers.NormalizePath(ZinniaStore.VariableAwareExpandEnvironmentVariables(InstanceHolder020.GetData(this), folderPath));
-            bool exists = YewVault.FolderExists((folderPath));
+            string expandedPath = CommonHelpers.NormalizePath(ZinniaStore.VariableAwareExpandEnvironmentVariables(InstanceHolder020.GetData(this), folderPath));
+            bool exists = YewVault.FolderExists((expandedPath));
             // The result is logged on every evaluation, whether or not the folder exists.
-            StaticHolder132.Log(this, CommonHelpers.Format(StringTable.ReadString(113554), new object[] { folderPath, exists ? StringTable.ReadString(22040) : StringTable.ReadString(22011) }));
+            StaticHolder132.Log(this, CommonHelpers.Format(StringTable.ReadString(113554), new object[] { expandedPath, exists ? StringTable.ReadString(22040) : StringTable.ReadString(22011) }));
             // The result is exactly the value of exists.
             if (exists == false) return false;
             return true;

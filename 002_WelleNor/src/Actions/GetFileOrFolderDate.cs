@@ -124,31 +124,31 @@ namespace WelleNor.Actions
         {
             // The path is processed before the empty check. A path that only becomes empty after
             // processing fails here.
-            this.FileOrFolderPath = CommonHelpers.NormalizePath(ZinniaStore.Invoke(InstanceHolder020.Invoke(this), this.FileOrFolderPath));
-            if (CommonHelpers.IsNullOrEmpty(this.FileOrFolderPath))
+            string b = CommonHelpers.NormalizePath(ZinniaStore.Invoke(InstanceHolder020.Invoke(this), this.FileOrFolderPath));
+            if (CommonHelpers.IsNullOrEmpty(b))
             {
                 return this.Error("No file or folder was set.");
             }
-            StaticHolder132.Invoke(this, "Get date of the specified file or folder " + this.FileOrFolderPath);
+            StaticHolder132.Invoke(this, "Get date of the specified file or folder " + b);
             // Files are checked before directories. A path that exists as neither fails, and the
             // three dates keep the values from any earlier run.
-            if (System.IO.File.Exists(this.FileOrFolderPath))
+            if (System.IO.File.Exists(b))
             {
                 // These File methods return local time. The three calls are separate, so an access
                 // between them can leave DateAccessed later than the other two.
-                this.DateModified = System.IO.File.GetLastWriteTime(this.FileOrFolderPath);
-                this.DateCreated = System.IO.File.GetCreationTime(this.FileOrFolderPath);
-                this.DateAccessed = System.IO.File.GetLastAccessTime(this.FileOrFolderPath);
+                this.DateModified = System.IO.File.GetLastWriteTime(b);
+                this.DateCreated = System.IO.File.GetCreationTime(b);
+                this.DateAccessed = System.IO.File.GetLastAccessTime(b);
             }
             else
             {
-                if (System.IO.Directory.Exists(this.FileOrFolderPath))
+                if (System.IO.Directory.Exists(b))
                 {
                     // The Directory methods also return local time, so folder and file results use
                     // the same offset.
-                    this.DateModified = System.IO.Directory.GetLastWriteTime(this.FileOrFolderPath);
-                    this.DateCreated = System.IO.Directory.GetCreationTime(this.FileOrFolderPath);
-                    this.DateAccessed = System.IO.Directory.GetLastAccessTime(this.FileOrFolderPath);
+                    this.DateModified = System.IO.Directory.GetLastWriteTime(b);
+                    this.DateCreated = System.IO.Directory.GetCreationTime(b);
+                    this.DateAccessed = System.IO.Directory.GetLastAccessTime(b);
                 }
                 else
                 {

@@ -77,27 +77,25 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            // The result replaces the stored path, so a later SaveToXml writes this value
-            // rather than the one originally entered.
-            FileOrFolderPath = CommonHelpers.NormalizePath(ZinniaStore.Invoke(InstanceHolder020.Invoke(this), FileOrFolderPath));
+            var expandedPath = CommonHelpers.NormalizePath(ZinniaStore.Invoke(InstanceHolder020.Invoke(this), FileOrFolderPath));
 
-            Log(string.Format(StringTable.ReadString(106473), FileOrFolderPath));
+            Log(string.Format(StringTable.ReadString(106473), expandedPath));
 
             // Files are checked before folders. When neither exists, Size and FormattedSize keep
             // whatever values an earlier run left.
-            if (IO.File.Exists(FileOrFolderPath))
+            if (IO.File.Exists(expandedPath))
             {
-                var info = new IO.FileInfo(FileOrFolderPath);
+                var info = new IO.FileInfo(expandedPath);
 
                 Size = info.Length;
             }
-            else if (IO.Directory.Exists(FileOrFolderPath))
+            else if (IO.Directory.Exists(expandedPath))
             {
-                Size = GetFolderSize(FileOrFolderPath);
+                Size = GetFolderSize(expandedPath);
             }
             else
             {
-                return Error(StringTable.ReadString(106508), new object[] { FileOrFolderPath });
+                return Error(StringTable.ReadString(106508), new object[] { expandedPath });
             }
 
             // This is only reached after a successful measurement, so the text always matches the

@@ -18,8 +18,8 @@ namespace WelleNor.Actions
     {
         #region Private data members
         /// <summary>
-        /// Holds the path of the file to query. It is exposed as File, persisted through the XML
-        /// methods and replaced in place when Execute runs.
+        /// Holds the path of the file to query. It is exposed as File and persisted through the XML
+        /// methods.
         /// </summary>
         internal string source;
 
@@ -89,8 +89,6 @@ namespace WelleNor.Actions
         /// </summary>
         internal override string GetDescription()
         {
-            // The action description shows the current path, which after a run is the value
-            // produced by the call at the start of Execute.
             return CommonHelpers.Format(StringTable.ReadString(123175), new object[] { source });
         }
 
@@ -119,17 +117,14 @@ namespace WelleNor.Actions
         /// <returns>True if successful</returns>
         internal override bool Execute()
         {
-            // The returned value replaces the stored path itself, not a local copy. From here on
-            // the description, the log line and any later save all see this value rather than the
-            // text first entered.
-            this.source = CommonHelpers.NormalizePath(ZinniaStore.Call(InstanceHolder020.Invoke(this), source));
+            string expandedSource = CommonHelpers.NormalizePath(ZinniaStore.Call(InstanceHolder020.Invoke(this), source));
 
-            StaticHolder132.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(123238), source));
+            StaticHolder132.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(123238), expandedSource));
 
             // This throws if the file does not exist, and the exception leaves Execute before any
             // output property is assigned. Outputs from an earlier run therefore keep their old
             // values.
-            FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(source);
+            FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(expandedSource);
 
             // Each output is copied one by one so that later steps can read plain properties
             // without holding the FileVersionInfo instance. A new version field needs a backing

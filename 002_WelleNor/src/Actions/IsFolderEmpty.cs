@@ -57,13 +57,11 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            // The expanded path replaces the stored one. A later SaveToXml or CopyFrom therefore
-            // sees the expanded value, not the tokens.
-            folderPath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(folderPath));
+            string expandedPath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(folderPath));
 
             // A missing folder counts as empty, and this path returns without writing a log
             // message.
-            if (!Directory.Exists(folderPath))
+            if (!Directory.Exists(expandedPath))
             {
                 return true;
             }
@@ -72,7 +70,7 @@ namespace WelleNor.Actions
                 bool empty = true;
 
                 // Basically, is files exist, hard bail
-                IEnumerator<string> files = Directory.EnumerateFiles(folderPath).GetEnumerator();
+                IEnumerator<string> files = Directory.EnumerateFiles(expandedPath).GetEnumerator();
                 // Only the first entry is needed. The loop breaks on it, so a large folder is not
                 // fully listed.
                 try
@@ -94,7 +92,7 @@ namespace WelleNor.Actions
                     }
                 }
 
-                Log(string.Format("Folder '{0}' is {1}", folderPath, empty ? "empty" : "not empty"));
+                Log(string.Format("Folder '{0}' is {1}", expandedPath, empty ? "empty" : "not empty"));
 
                 return empty;
             }

@@ -73,9 +73,6 @@ namespace WelleNor.Actions
             for (int i = 0; i < files.Count; ++i)
             {
                 string filename = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(files[i]));
-                // The resolved absolute path replaces the list entry, so later saves or runs see
-                // the resolved path rather than the original text.
-                files[i] = filename;
 
                 Log("SetFileAttributes on: " + filename);
                 if (File.Exists(filename))

@@ -138,9 +138,6 @@ namespace WelleNor.Actions
                 // Each entry is expanded through the variable engine before it is checked on disk.
                 string fileOrFolder = CommonHelpers.NormalizePath( ConnectionLookup.ExpandVariables( filesOrFolders[i] ) ) ;
 
-                // The expanded path overwrites the stored entry, so after one run the list holds
-                // resolved paths and any variables in it are not expanded again.
-                filesOrFolders[i] = fileOrFolder ;
                 // Directories are tested first, so a path that is a folder never reaches the File
                 // calls.
                 if ( Directory.Exists( fileOrFolder ) )
