@@ -189,7 +189,8 @@ namespace WelleNor.Actions
             AppendPath(StringTable.ReadString(26956), includeFilter);
             AppendLog(StringTable.ReadString(26963), showDetails);
             AppendPath(StringTable.ReadString(26970), runnerName);
-            // Include entries are expanded in place before the base class checks the action.
+            // Include entries are expanded onto the command line before the base class checks the
+            // action.
             ExpandAll(Includes);
 
             // The base check runs last, after ExePath and all arguments are set.

@@ -115,7 +115,7 @@ namespace WelleNor.Actions
         {
             for (int i = 0; i < list.Count; i++)
             {
-                list[i] = ExpandValue(list[i]);
+                ExpandValue(list[i]);
             }
         }
 
@@ -123,7 +123,7 @@ namespace WelleNor.Actions
         {
             for (int i = 0; i < list.Count; i++)
             {
-                list[i] = AppendValue(name, list[i]);
+                AppendValue(name, list[i]);
             }
         }
 
@@ -270,26 +270,28 @@ namespace WelleNor.Actions
 
         internal override bool RunProgram()
         {
+            string expandedExePath = ExePath;
             try
             {
                 // log start info
+                string expandedCmdLine;
                 if (LogBuilder.Length > 0)
                 {
-                    CmdLineArgs = LogBuilder.ToString();
+                    expandedCmdLine = LogBuilder.ToString();
                 }
                 else
                 {
-                    CmdLineArgs = ConnectionLookup.ExpandVariables(CmdLineArgs);
+                    expandedCmdLine = ConnectionLookup.ExpandVariables(CmdLineArgs);
                 }
-                ExePath = ConnectionLookup.ExpandVariables(ExePath);
-                WorkDirectory = ConnectionLookup.ExpandVariables(WorkDirectory);
+                expandedExePath = ConnectionLookup.ExpandVariables(ExePath);
+                string expandedWorkDir = ConnectionLookup.ExpandVariables(WorkDirectory);
 
                 try
                 {
                     Log(ActionBaseSR.RunExternalProgramActionProperties, SectionType.Properties, LogMessageType.Detail);
-                    Log(ActionBaseSR.RunExternalProgramActionProperties_ExecutablePath(ExePath));
-                    Log(ActionBaseSR.RunExternalProgramActionProperties_CommandLine(CmdLineArgs));
-                    Log(ActionBaseSR.RunExternalProgramActionProperties_WorkingDir(WorkDirectory));
+                    Log(ActionBaseSR.RunExternalProgramActionProperties_ExecutablePath(expandedExePath));
+                    Log(ActionBaseSR.RunExternalProgramActionProperties_CommandLine(expandedCmdLine));
+                    Log(ActionBaseSR.RunExternalProgramActionProperties_WorkingDir(expandedWorkDir));
                 }
                 finally
                 {
@@ -298,13 +300,13 @@ namespace WelleNor.Actions
 
                 // The empty check comes after property expansion and after the properties are
                 // logged, so a path that expands to nothing is still reported in the log.
-                if (CommonHelpers.IsNullOrEmpty(ExePath))
+                if (CommonHelpers.IsNullOrEmpty(expandedExePath))
                 {
                     return Error(ActionBaseSR.ProcessExecutableCanNotBeEmpty);
                 }
 
                 // Build start info
-                ProcessStartInfo processStartInfo = new ProcessStartInfo(ExePath, CmdLineArgs);
+                ProcessStartInfo processStartInfo = new ProcessStartInfo(expandedExePath, expandedCmdLine);
 
                 processStartInfo.CreateNoWindow = NoWindowFlag;
                 processStartInfo.ErrorDialog = ErrorDialogEnabled;
@@ -319,7 +321,7 @@ namespace WelleNor.Actions
                 processStartInfo.RedirectStandardError = WaitForExitEnabled && LogOutputEnabled;
                 processStartInfo.RedirectStandardOutput = WaitForExitEnabled && LogOutputEnabled;
 
-                processStartInfo.WorkingDirectory = WorkDirectory;
+                processStartInfo.WorkingDirectory = expandedWorkDir;
                 // The value of ArgumentsText is used as the shell verb and is saved under the verb
                 // attribute.
                 processStartInfo.Verb = ArgumentsText;
@@ -456,7 +458,7 @@ namespace WelleNor.Actions
                 // path instead of the raw exception.
                 if (ex.NativeErrorCode == 2)
                 {
-                    return Error(ActionBaseSR.ExecutableNotFoundOnTheDisk, ExePath);
+                    return Error(ActionBaseSR.ExecutableNotFoundOnTheDisk, expandedExePath);
                 }
 
                 return Error(ex);
