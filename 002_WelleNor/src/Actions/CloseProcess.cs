@@ -94,6 +94,7 @@ namespace WelleNor.Actions {
 		internal override bool Execute() {
 			// In id mode the identifier is parsed exactly as stored, without variable expansion.
 			int ProcessId = 0;
+			string expandedIdentifier = ProcessIdentifier;
 			if(FindMode == WelleNor.Actions.ProcessFindMode.ByID) {
 				try {
 					ProcessId = ConnectionLookup.TryParseInt32(ProcessIdentifier);
@@ -102,8 +103,8 @@ namespace WelleNor.Actions {
 					return Error("Cant convert input to int." + CommonHelpers.FlattenExceptionMessages(exc));
 				}
 			} else {
-				ProcessIdentifier = ConnectionLookup.ExpandVariables(ProcessIdentifier);
-				Log("No errors" + ProcessIdentifier);
+				expandedIdentifier = ConnectionLookup.ExpandVariables(ProcessIdentifier);
+				Log("No errors" + expandedIdentifier);
 			}
 			// Find the process
 			Process p = null;
@@ -114,11 +115,11 @@ namespace WelleNor.Actions {
 					// Under Mono the name is read from the running process, so one that has ended
 					// since the list was taken throws; it is skipped.
 					try {
-						if(processByIterator.ProcessName == ProcessIdentifier) {p = processByIterator; break;}
+						if(processByIterator.ProcessName == expandedIdentifier) {p = processByIterator; break;}
 					} catch (InvalidOperationException) {}
 				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByFileName) {
 					try {
-						if(processByIterator.MainModule.FileName.Contains(ProcessIdentifier)) {p = processByIterator; break;}
+						if(processByIterator.MainModule.FileName.Contains(expandedIdentifier)) {p = processByIterator; break;}
 					} catch {}
 	
 				}

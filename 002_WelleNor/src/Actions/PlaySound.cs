@@ -52,19 +52,19 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            // Variables are expanded into the stored field itself, so the saved setting is
-            // replaced by its expanded form after a run.
-            aliasOrFileName = ConnectionLookup.ExpandVariables(aliasOrFileName);
+            // Variables are expanded into a local, so the saved setting keeps its variables for
+            // the next run.
+            string expandedName = ConnectionLookup.ExpandVariables(aliasOrFileName);
 
             if (soundType == SoundType.FileName)
             {
                 // SND_NODEFAULT stops the default system sound from playing when the file cannot
                 // be found, so a bad path plays nothing.
-                WinMmSoundNative.PlaySound(aliasOrFileName, IntPtr.Zero, WinMmSoundNative.SND_ASYNC | WinMmSoundNative.SND_NODEFAULT | WinMmSoundNative.SND_FILENAME);
+                WinMmSoundNative.PlaySound(expandedName, IntPtr.Zero, WinMmSoundNative.SND_ASYNC | WinMmSoundNative.SND_NODEFAULT | WinMmSoundNative.SND_FILENAME);
             }
             else if (soundType == SoundType.Alias)
             {
-                WinMmSoundNative.PlaySound(aliasOrFileName, IntPtr.Zero, WinMmSoundNative.SND_ASYNC | WinMmSoundNative.SND_NODEFAULT | WinMmSoundNative.SND_ALIAS);
+                WinMmSoundNative.PlaySound(expandedName, IntPtr.Zero, WinMmSoundNative.SND_ASYNC | WinMmSoundNative.SND_NODEFAULT | WinMmSoundNative.SND_ALIAS);
             }
             else
             {

@@ -58,19 +58,19 @@ namespace WelleNor.Actions {
 		/// <returns></returns>
 		internal override bool Execute() {
 			// Variables are expanded before the id is parsed, so the id can come from a build
-			// variable. The expanded text replaces the stored identifier.
-			ProcessIdentifier = ConnectionLookup.ExpandVariables(ProcessIdentifier);
+			// variable. The expanded text goes into a local, so the stored identifier is unchanged.
+			string expandedIdentifier = ConnectionLookup.ExpandVariables(ProcessIdentifier);
 			int ProcessId = 0;
 			if(FindMode == WelleNor.Actions.ProcessFindMode.ByID) {
 				try {
-					ProcessId = ConnectionLookup.TryParseInt32(ProcessIdentifier);
+					ProcessId = ConnectionLookup.TryParseInt32(expandedIdentifier);
 					Log("No errors" + ProcessId.ToString());
 				} catch (Exception exc) {
 					return Error("Cant convert input to int." + CommonHelpers.FlattenExceptionMessages(exc));
 				}
 			} else {
-				ProcessIdentifier = ConnectionLookup.ExpandVariables(ProcessIdentifier);
-				Log("No errors" + ProcessIdentifier);
+				expandedIdentifier = ConnectionLookup.ExpandVariables(expandedIdentifier);
+				Log("No errors" + expandedIdentifier);
 			}
 			// Try to find the process
 			Process p = null;
@@ -86,7 +86,7 @@ namespace WelleNor.Actions {
 					// ".exe" extension. Under Mono the name is read from the running process, so
 					// one that has ended since the list was taken throws; it is skipped.
 					try {
-						if(processByIterator.ProcessName == ProcessIdentifier) {
+						if(processByIterator.ProcessName == expandedIdentifier) {
 							p = processByIterator; break;
 						}
 					} catch (InvalidOperationException) {}
@@ -95,7 +95,7 @@ namespace WelleNor.Actions {
 						// Matches any process whose main module path contains the identifier
 						// anywhere in it. Reading MainModule throws for processes that cannot be
 						// inspected, and those are skipped so they don't fail the whole check.
-						if(processByIterator.MainModule.FileName.Contains(ProcessIdentifier)) {
+						if(processByIterator.MainModule.FileName.Contains(expandedIdentifier)) {
 							p = processByIterator; break;
 						}
 					} catch {}

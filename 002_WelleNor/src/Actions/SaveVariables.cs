@@ -53,15 +53,15 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            filePath = ExpandEnvVars(filePath);
+            string path = ExpandEnvVars(filePath);
             // A path that expands to null or empty ends the action as an error before any file is
             // written.
-            if (CommonHelpers.IsNullOrEmpty(filePath))
+            if (CommonHelpers.IsNullOrEmpty(path))
             {
                 return Error("Save Variables -Filepath was not set.");
             }
 
-            Log("Save Variables File: " + filePath);
+            Log("Save Variables File: " + path);
 									  
             XmlDocument doc = new XmlDocument();
             XmlNode xmlNodeRoot = CommonHelpers.SelectOrCreateNode(doc, "Variables");
@@ -84,7 +84,7 @@ namespace WelleNor.Actions
 			}
 
             // XmlDocument.Save creates the file, or overwrites it if it already exists.
-            doc.Save(filePath);
+            doc.Save(path);
             Log("Total Variables Saved: ");
 		
 		    return true;

@@ -193,15 +193,15 @@ namespace WelleNor.Actions
             MailMessage msg = new MailMessage();
 
             // Sender
-            fromAddress = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, fromAddress);
+            string expandedFromAddress = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, fromAddress);
             // The sender is checked after script evaluation, so a script that yields an empty
             // string is rejected here.
-            if (CommonHelpers.IsNullOrEmpty(fromAddress))
+            if (CommonHelpers.IsNullOrEmpty(expandedFromAddress))
             {
                 return Error("You didn't specify sender address");
             }
-            fromName = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, fromName);
-            msg.From.Add(new MailAddress(fromAddress, fromName));
+            string expandedFromName = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, fromName);
+            msg.From.Add(new MailAddress(expandedFromAddress, expandedFromName));
 
             // The recipient check runs after the sender is added but before any address is
             // evaluated. Cc or Bcc entries alone do not count as a recipient.
@@ -213,52 +213,51 @@ namespace WelleNor.Actions
             // Receiver
             for (int i = 0; i < toAddresses.Count; i++)
             {
-                toAddresses[i] = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, toAddresses[i]);
-                toNames[i] = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, toNames[i]);
-                msg.To.Add(new MailAddress(toAddresses[i], toNames[i]));
+                string address = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, toAddresses[i]);
+                string name = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, toNames[i]);
+                msg.To.Add(new MailAddress(address, name));
             }
 
             // Carbon copy
             for (int i = 0; i < ccAddresses.Count; i++)
             {
-                ccAddresses[i] = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, ccAddresses[i]);
-                ccNames[i] = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, ccNames[i]);
-                msg.CC.Add(new MailAddress(ccAddresses[i], ccNames[i]));
+                string address = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, ccAddresses[i]);
+                string name = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, ccNames[i]);
+                msg.CC.Add(new MailAddress(address, name));
             }
 
             // Blind carbon copy
             for (int i = 0; i < bccAddresses.Count; i++)
             {
-                bccAddresses[i] = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, bccAddresses[i]);
-                bccNames[i] = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, bccNames[i]);
-                msg.Bcc.Add(new MailAddress(bccAddresses[i], bccNames[i]));
+                string address = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, bccAddresses[i]);
+                string name = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, bccNames[i]);
+                msg.Bcc.Add(new MailAddress(address, name));
             }
 
             // ReplyTo
             for (int i = 0; i < replyToAddresses.Count; i++)
             {
-                replyToAddresses[i] = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, replyToAddresses[i]);
-                replyToNames[i] = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, replyToNames[i]);
-                msg.ReplyTo.Add(new MailAddress(replyToAddresses[i], replyToNames[i]));
+                string address = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, replyToAddresses[i]);
+                string name = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, replyToNames[i]);
+                msg.ReplyTo.Add(new MailAddress(address, name));
             }
 
-            subject = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, subject);
-            msg.Subject = subject;
+            msg.Subject = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, subject);
 
             // Text content
-            bodyText = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, bodyText);
+            string expandedBodyText = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, bodyText);
             // An empty text or HTML body is left unset on the message instead of being assigned as
             // an empty part.
-            if (!CommonHelpers.IsNullOrEmpty(bodyText))
+            if (!CommonHelpers.IsNullOrEmpty(expandedBodyText))
             {
-                msg.BodyText = bodyText;
+                msg.BodyText = expandedBodyText;
             }
 
             // HTML
-            bodyHtml = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, bodyHtml);
-            if (!CommonHelpers.IsNullOrEmpty(bodyHtml))
+            string expandedBodyHtml = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, bodyHtml);
+            if (!CommonHelpers.IsNullOrEmpty(expandedBodyHtml))
             {
-                msg.BodyHtml = bodyHtml;
+                msg.BodyHtml = expandedBodyHtml;
             }
 
             msg.Priority = priority;
@@ -266,8 +265,7 @@ namespace WelleNor.Actions
             // Attachments
             for (int i = 0; i < attachments.Count; i++)
             {
-                attachments[i] = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, attachments[i]);
-                msg.Attachments.Add(new Attachment(attachments[i]));
+                msg.Attachments.Add(new Attachment(BuildManager.Default.Scripting_Eval_String(ConnectionLookup, attachments[i])));
             }
 
 
@@ -276,25 +274,25 @@ namespace WelleNor.Actions
             smtp = new Smtp();
             smtp.TransferProgress += new SmtpTransferProgressEventHandler(smtp_TransferProgress);
             // port can hold a number or scripted text, so it is evaluated and converted to an int
-            // here. The cast in the Connect call depends on this conversion having run first.
-            port = BuildManager.Default.Convert_ToInt32(BuildManager.Default.Scripting_Eval(ConnectionLookup, port));
+            // here, into a local that the Connect call uses.
+            int expandedPort = BuildManager.Default.Convert_ToInt32(BuildManager.Default.Scripting_Eval(ConnectionLookup, port));
 
-            host = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, host);
+            string expandedHost = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, host);
 
             // Try to connect
             Log(StringTable.ReadString(41953));
             // The connection is made before the credentials are evaluated. A bad host or port
             // therefore fails before any login work.
-            smtp.Connect(host, (int)port, null, security);
+            smtp.Connect(expandedHost, expandedPort, null, security);
 
-            username = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, username);
-            password = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, password);
+            string expandedUsername = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, username);
+            string expandedPassword = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, password);
             Log(StringTable.ReadString(42010));
 
             // If username is specified, try to authenticate
-            if (!CommonHelpers.IsNullOrEmpty(username))
+            if (!CommonHelpers.IsNullOrEmpty(expandedUsername))
             {
-                smtp.Login(username, password);
+                smtp.Login(expandedUsername, expandedPassword);
             }
 
             // Create a MemoryStream which for holding SMTP output

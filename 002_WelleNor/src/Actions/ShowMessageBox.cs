@@ -252,10 +252,10 @@ public sealed class ShowMessageBox : Action
     /// </summary>
     internal override bool Execute()
     {
-        // Placeholders are expanded and the result is stored back into Text and Caption. Later
-        // runs therefore start from the expanded text.
-        Text = ConnectionLookup.ExpandVariables(Text);
-        Caption = ConnectionLookup.ExpandVariables(Caption);
+        // Placeholders are expanded into locals, so Text and Caption keep their stored text and
+        // later runs start from it again.
+        string expandedText = ConnectionLookup.ExpandVariables(Text);
+        string expandedCaption = ConnectionLookup.ExpandVariables(Caption);
         // The delay stays 0 unless WaitBeforeDisplaying is set.
         uint delay_seconds = 0;
         if (WaitBeforeDisplaying == true)
@@ -276,7 +276,7 @@ public sealed class ShowMessageBox : Action
         // stored on this action.
         MethodInvoker invoker = delegate
         {
-            this.DialogResult = TimedMessageBox.ShowTimed(ActionRegistry.Registrar, Text, Caption, Buttons, Icon, DefaultButton, delay_seconds);
+            this.DialogResult = TimedMessageBox.ShowTimed(ActionRegistry.Registrar, expandedText, expandedCaption, Buttons, Icon, DefaultButton, delay_seconds);
         };
         ConnectionLookup.Invoke(invoker, null);
         // This line reads DialogResult after Invoke returns, so it depends on the delegate having
