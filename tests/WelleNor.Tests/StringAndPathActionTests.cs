@@ -100,6 +100,16 @@ namespace WelleNor.Tests
 				combine.pathToCombine = "f.txt";
 				PathCombine rooted = String<PathCombine>(p, "/d");
 				rooted.pathToCombine = "/e/f.txt";
+				PathCombine noSecond = String<PathCombine>(p, "/d");
+				// Runs twice: each pass takes the name from its own i, and the step keeps its input.
+				ForLoop loop = p.Add(new ForLoop());
+				loop.VariableName = "i";
+				loop.From = "1";
+				loop.To = "2";
+				PathGetFileName each = p.AddChild(loop, new PathGetFileName());
+				each.InputText = "/d/%i%.txt";
+				LogMessage eachName = p.AddChild(loop, new LogMessage());
+				eachName.Message = "name %" + each.ActionID + ".OutputString%";
 				PathGetDirectoryName directory = String<PathGetDirectoryName>(p, "/d/s/f.txt");
 				PathGetDirectoryName noDirectory = String<PathGetDirectoryName>(p, "f.txt");
 				PathGetFullPath full = String<PathGetFullPath>(p, p.Folder + "/a/../b.txt");
@@ -128,6 +138,10 @@ namespace WelleNor.Tests
 				Assert.Equal("/d/f", p.After(strip).OutputString);
 				Assert.Equal("/d" + s + "f.txt", p.After(combine).OutputString);
 				Assert.Equal("/e/f.txt", p.After(rooted).OutputString);
+				Assert.Equal("/d", p.After(noSecond).OutputString);
+				Assert.True(p.Logged(eachName, LogMessageType.Normal, "name 1.txt"));
+				Assert.True(p.Logged(eachName, LogMessageType.Normal, "name 2.txt"));
+				Assert.Equal("/d/%i%.txt", p.After(each).InputText);
 				Assert.Equal(s + "d" + s + "s", p.After(directory).OutputString);
 				Assert.Equal("", p.After(noDirectory).OutputString);
 				Assert.Equal(Path.Combine(p.Folder, "b.txt"), p.After(full).OutputString);
