@@ -210,6 +210,13 @@ namespace WelleNor.Tests
 				move.sourceFolder = p.WinPath("copy/sub");
 				move.destinationFolder = p.WinPath("moved");
 				move.copy = false;
+				// A move that skips a file whose target exists keeps that file and its folder.
+				Write(p, "keep/a.txt", "kept/a.txt");
+				CopyOrMoveFolder skip = p.Add(new CopyOrMoveFolder());
+				skip.sourceFolder = p.WinPath("keep");
+				skip.destinationFolder = p.WinPath("kept");
+				skip.copy = false;
+				skip.existingFileHandlingMode = ExistingFileHandlingMode.Skip;
 
 				IfThen ifFolder = p.Add(new IfThen());
 				Set(p, ifFolder, new FolderExists(), "folder").folderPath = p.WinPath("moved/deep");
@@ -230,6 +237,7 @@ namespace WelleNor.Tests
 				Assert.Equal("c.txt", File.ReadAllText(p.RealPath("src/sub/deep/c.txt")));
 				Assert.Equal("a.txt", File.ReadAllText(p.RealPath("copy/a.txt")));
 				Assert.False(Directory.Exists(p.RealPath("copy/sub")));
+				Assert.True(File.Exists(p.RealPath("keep/a.txt")));
 				Assert.NotNull(p.Manager.Variables.Find("folder"));
 				Assert.Null(p.Manager.Variables.Find("noFolder"));
 				Assert.NotNull(p.Manager.Variables.Find("empty"));
@@ -308,6 +316,16 @@ namespace WelleNor.Tests
 				flat.BaseFolderPath = zip.BaseFolderPath;
 				flat.StorePathsEnabled = false;
 				flat.OutputFilePath = p.WinPath("flat.zip");
+				// Runs twice: each pass writes an archive of its own with only its own file.
+				Write(p, "zipsrc/1.dat", "zipsrc/2.dat");
+				ForLoop loop = p.Add(new ForLoop());
+				loop.VariableName = "i";
+				loop.From = "1";
+				loop.To = "2";
+				CreateZipFile each = p.AddChild(loop, new CreateZipFile());
+				each.FileOrFolderList.Add(p.WinPath("zipsrc/%i%.dat"));
+				each.StorePathsEnabled = false;
+				each.OutputFilePath = p.WinPath("loop%i%.zip");
 
 				ExtractZipFile extract = p.Add(new ExtractZipFile());
 				extract.m_sZipFilePath = zip.OutputFilePath;
@@ -331,6 +349,8 @@ namespace WelleNor.Tests
 				Assert.Equal(0, p.After(pattern).ExtractedCount);
 				using (Ionic.Zip.ZipFile flatZip = Ionic.Zip.ZipFile.Read(p.RealPath("flat.zip")))
 					Assert.Equal(new[] { "c.txt" }, new List<string>(flatZip.EntryFileNames));
+				using (Ionic.Zip.ZipFile second = Ionic.Zip.ZipFile.Read(p.RealPath("loop2.zip")))
+					Assert.Equal(new[] { "2.dat" }, new List<string>(second.EntryFileNames));
 			}
 		}
 
