@@ -14,13 +14,13 @@ namespace WelleNor.ActionSettingsUI2
 	{
 		public ActionComboBox()
 		{
-			TextEditStyleSetter.cfb353a796b0be43a831406ef1bf92336(InstanceHolder045.c3be69d98d7cab7e05fd0358eaecc1fef(this), TextEditStyles.HideTextEditor);
+			TextEditStyleSetter.Invoke(InstanceHolder045.Invoke(this), TextEditStyles.HideTextEditor);
 		}
 		
 		internal ProjectActionList GetProjectActionList()
 		{
 			
-			return Holder58.cfb353a796b0be43a831406ef1bf92336(this) as ProjectActionList;
+			return Holder58.Invoke(this) as ProjectActionList;
 			
 		}
 		
@@ -31,7 +31,7 @@ namespace WelleNor.ActionSettingsUI2
 		internal string GetActionValue(ref string name)
 		{
 			
-			ProjectActionList actionList = Holder58.cfb353a796b0be43a831406ef1bf92336(this) as ProjectActionList;
+			ProjectActionList actionList = Holder58.Invoke(this) as ProjectActionList;
 			
 			if (actionList != null)
 			{	
@@ -39,8 +39,8 @@ namespace WelleNor.ActionSettingsUI2
 				return actionList.ActionListID;
 			}
 			
-			name = Holder58.cfb353a796b0be43a831406ef1bf92336(this) as string;
-			return Holder58.cfb353a796b0be43a831406ef1bf92336(this) as string;
+			name = Holder58.Invoke(this) as string;
+			return Holder58.Invoke(this) as string;
 		}
 		
 		internal void SelectItem(string value)
@@ -54,30 +54,30 @@ namespace WelleNor.ActionSettingsUI2
 		/// </summary>
 		internal void SelectItem(string value, BuildProject project)
 		{
-			SingletonHolder071.cfb353a796b0be43a831406ef1bf92336(Token088.cfb353a796b0be43a831406ef1bf92336(InstanceHolder045.c3be69d98d7cab7e05fd0358eaecc1fef(this)));
+			SingletonHolder071.Invoke(Token088.Apply(InstanceHolder045.Invoke(this)));
 			
 			// Clears the previous selection so that a failed match leaves the index negative.
-			c845b98dddc8173b9312ecb525652c3b2.cfb353a796b0be43a831406ef1bf92336(this, null);
+			c845b98dddc8173b9312ecb525652c3b2.Invoke(this, null);
 			
 			if (project != null)
 			{
 				
 				foreach (ProjectActionList actionList in project.ActionLists)
 				{
-					int index = KelpStore.cfb353a796b0be43a831406ef1bf92336(Token088.cfb353a796b0be43a831406ef1bf92336(InstanceHolder045.c3be69d98d7cab7e05fd0358eaecc1fef(this)), actionList);
+					int index = KelpStore.Invoke(Token088.Apply(InstanceHolder045.Invoke(this)), actionList);
 
 					
-					if (EqualityChecker.c3be69d98d7cab7e05fd0358eaecc1fef(actionList.ActionListID, value) || EqualityChecker.c3be69d98d7cab7e05fd0358eaecc1fef(actionList.Name, value))
-						LanguageIndexSetter.cfb353a796b0be43a831406ef1bf92336(this, index);
+					if (EqualityChecker.AreEqual(actionList.ActionListID, value) || EqualityChecker.AreEqual(actionList.Name, value))
+						LanguageIndexSetter.Invoke(this, index);
 				}
 				
 			}
 			
 			// With no match, the raw value is shown instead, except for values the check turns
 			// into an empty string.
-			if (SingletonHolder0133.cfb353a796b0be43a831406ef1bf92336(this) < 0)
-				StaticHolder076.cfb353a796b0be43a831406ef1bf92336(this, (value != null && UmbraStore.cfb353a796b0be43a831406ef1bf92336(value, StringTable.ReadString(927))) ? "" : value);
-			ButtonWidth.cfb353a796b0be43a831406ef1bf92336(InstanceHolder045.c3be69d98d7cab7e05fd0358eaecc1fef(this), ToolTipTimer.cfb353a796b0be43a831406ef1bf92336(Token088.cfb353a796b0be43a831406ef1bf92336(InstanceHolder045.c3be69d98d7cab7e05fd0358eaecc1fef(this))));
+			if (SingletonHolder0133.Invoke(this) < 0)
+				StaticHolder076.Apply(this, (value != null && UmbraStore.Invoke(value, StringTable.ReadString(927))) ? "" : value);
+			ButtonWidth.Invoke(InstanceHolder045.Invoke(this), ToolTipTimer.Apply(Token088.Apply(InstanceHolder045.Invoke(this))));
 		}
 		
 		

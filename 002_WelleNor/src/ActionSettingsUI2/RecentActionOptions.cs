@@ -210,7 +210,7 @@ namespace WelleNor.ActionSettingsUI2 {
 		}
 
 		override public void SaveSettings(System.Xml.XmlNode node) {
-			Holder23.c3be69d98d7cab7e05fd0358eaecc1fef(this, node);
+			Holder23.Invoke(this, node);
 			 
 			// The attribute names here must match those read in LoadSettings one for one, or
 			// values reset to defaults on the next load.

@@ -187,11 +187,6 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			return collection.Count;
 		}
-
-		internal static int cfb353a796b0be43a831406ef1bf92336(ICollection collection)
-		{
-			return collection.Count;
-		}
 	}
 }
 

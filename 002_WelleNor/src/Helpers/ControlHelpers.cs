@@ -853,14 +853,6 @@ namespace WelleNor.ActionSettingsUI2
 		/// <summary>
 		/// Sets <see cref="Control.Text"/>.
 		/// </summary>
-		internal static void cfb353a796b0be43a831406ef1bf92336(Control control, string text)
-		{
-			control.Text = text;
-		}
-
-		/// <summary>
-		/// Sets <see cref="Control.Text"/>.
-		/// </summary>
 		internal static void Execute(Control control, string text)
 		{
 			control.Text = text;

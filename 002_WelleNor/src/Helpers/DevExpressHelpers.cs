@@ -122,11 +122,6 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			item.DropDownRows = rows;
 		}
-
-		internal static void cfb353a796b0be43a831406ef1bf92336(RepositoryItemComboBox item, int rows)
-		{
-			item.DropDownRows = rows;
-		}
 	}
 
 	/// <summary>
@@ -134,7 +129,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// </summary>
 	internal static class c845b98dddc8173b9312ecb525652c3b2
 	{
-		internal static void cfb353a796b0be43a831406ef1bf92336(ComboBoxEdit edit, object item)
+		internal static void Invoke(ComboBoxEdit edit, object item)
 		{
 			edit.SelectedItem = item;
 		}
@@ -650,7 +645,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// </summary>
 	internal static class Holder58
 	{
-		internal static object cfb353a796b0be43a831406ef1bf92336(ComboBoxEdit edit)
+		internal static object Invoke(ComboBoxEdit edit)
 		{
 			return edit.SelectedItem;
 		}
@@ -749,11 +744,6 @@ namespace WelleNor.ActionSettingsUI2
 		}
 
 		internal static RepositoryItemComboBox Apply(ComboBoxEdit edit)
-		{
-			return edit.Properties;
-		}
-
-		internal static RepositoryItemComboBox c3be69d98d7cab7e05fd0358eaecc1fef(ComboBoxEdit edit)
 		{
 			return edit.Properties;
 		}
@@ -857,7 +847,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// </summary>
 	internal static class KelpStore
 	{
-		internal static int cfb353a796b0be43a831406ef1bf92336(ComboBoxItemCollection items, object item)
+		internal static int Invoke(ComboBoxItemCollection items, object item)
 		{
 			return items.Add(item);
 		}
@@ -910,7 +900,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// </summary>
 	internal static class LanguageIndexSetter
 	{
-		internal static void cfb353a796b0be43a831406ef1bf92336(ComboBoxEdit edit, int index)
+		internal static void Invoke(ComboBoxEdit edit, int index)
 		{
 			edit.SelectedIndex = index;
 		}
@@ -1243,7 +1233,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// </summary>
 	internal static class SingletonHolder0133
 	{
-		internal static int cfb353a796b0be43a831406ef1bf92336(ComboBoxEdit edit)
+		internal static int Invoke(ComboBoxEdit edit)
 		{
 			return edit.SelectedIndex;
 		}
@@ -1391,7 +1381,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// </summary>
 	internal static class SingletonHolder071
 	{
-		internal static void cfb353a796b0be43a831406ef1bf92336(ComboBoxItemCollection items)
+		internal static void Invoke(ComboBoxItemCollection items)
 		{
 			items.Clear();
 		}
@@ -1778,11 +1768,6 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			item.TextEditStyle = style;
 		}
-
-		internal static void cfb353a796b0be43a831406ef1bf92336(RepositoryItemButtonEdit item, TextEditStyles style)
-		{
-			item.TextEditStyle = style;
-		}
 	}
 
 	/// <summary>
@@ -1873,11 +1858,6 @@ namespace WelleNor.ActionSettingsUI2
 	internal static class Token088
 	{
 		internal static ComboBoxItemCollection Apply(RepositoryItemComboBox item)
-		{
-			return item.Items;
-		}
-
-		internal static ComboBoxItemCollection cfb353a796b0be43a831406ef1bf92336(RepositoryItemComboBox item)
 		{
 			return item.Items;
 		}

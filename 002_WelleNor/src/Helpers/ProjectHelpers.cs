@@ -19,11 +19,6 @@ namespace WelleNor
 		{
 			BaseMethod.Get<System.Action<object, XmlNode>>(typeof(T), "SaveSettings")(options, xml);
 		}
-
-		internal static void c3be69d98d7cab7e05fd0358eaecc1fef<T>(T options, XmlNode xml) where T : class
-		{
-			BaseMethod.Get<System.Action<object, XmlNode>>(typeof(T), "SaveSettings")(options, xml);
-		}
 	}
 
 	/// <summary>

@@ -76,11 +76,6 @@ namespace WelleNor.ActionSettingsUI2
 			return string.Equals(a, b);
 		}
 
-		internal static bool c3be69d98d7cab7e05fd0358eaecc1fef(string a, string b)
-		{
-			return string.Equals(a, b);
-		}
-
 		internal static bool Call(string a, string b)
 		{
 			return string.Equals(a, b);
@@ -360,11 +355,6 @@ namespace WelleNor.ActionSettingsUI2
 		internal static bool Invoke(string a, string b)
 		{
 			return a.Contains(b);
-		}
-
-		internal static bool cfb353a796b0be43a831406ef1bf92336(string a, string b)
-		{
-			return string.Equals(a, b);
 		}
 	}
 }
