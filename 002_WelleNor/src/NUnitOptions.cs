@@ -21,7 +21,7 @@ namespace WelleNor
 
         public override Image GetImage()
         {
-            return IconLoader2.Invoke();
+            return NUnitOptionsImage.Invoke();
         }
 
 		public override void SaveSettings(XmlNode node)

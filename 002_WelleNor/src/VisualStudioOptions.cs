@@ -116,7 +116,7 @@ namespace WelleNor
 
         public override Image GetImage()
         {
-            return SoundBank.Invoke();
+            return VisualStudioOptionsImage.Invoke();
         }
 
 		public override void SaveSettings(XmlNode node)

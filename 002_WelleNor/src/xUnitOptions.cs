@@ -17,12 +17,12 @@ namespace WelleNor
 
         public override Image GetImage()
         {
-            return InstanceHolder078.Invoke();
+            return XUnitIcon.Invoke();
         }
 
         public override void SaveSettings(XmlNode node)
         {
-            Holder23.Invoke(this, node);
+            BaseSettingsSaver.Invoke(this, node);
             // Base settings are written first, then the project path as an attribute on the same
             // node.
             XmlAttribute ca = CommonHelpers.SetAttribute(node, this.projectPath, StringTable.ReadString(101040));
@@ -30,14 +30,14 @@ namespace WelleNor
 
         public override void LoadSettings(XmlNode node)
         {
-            SingletonHolder133.Invoke(this, node);
+            BaseSettingsLoader.Invoke(this, node);
             // The current projectPath is passed as the fallback when the attribute is absent.
             this.projectPath = CommonHelpers.GetAttribute(node, this.projectPath, StringTable.ReadString(101040));
         }
 
         public override void CopySettingsFrom(BuildOptions src)
         {
-            StaticHolder066.Invoke(this, src);
+            BaseSettingsCopier.Invoke(this, src);
             // src must be an xUnitOptions. Otherwise src2 is null and the next line throws.
             xUnitOptions src2 = src as xUnitOptions;
             this.projectPath = src2.projectPath;

@@ -198,7 +198,7 @@ namespace WelleNor.ActionSettingsUI2
                 this.licenseLabel.Text = StringTable.ReadString(112404);
 		    else
 			    this.licenseLabel.Text = ErrorReporter2.GetLicenseInfo();
-			SharedHolder03.Apply(this, SettingsProvider.Get());
+			FormIconSetter.Apply(this, AboutDialogIcon.Get());
 		}
 
 		private void registerButton_Click(object sender, System.EventArgs e)
@@ -210,7 +210,7 @@ namespace WelleNor.ActionSettingsUI2
 				request.SetMessage(StringTable.ReadString(2537));
 				request.Details = ErrorReporter2.GetDetails();
 				request.SetContext(RegisterContext.AboutBox);
-				SharedHolder03.Apply(request, SettingsProvider.Get());
+				FormIconSetter.Apply(request, AboutDialogIcon.Get());
 				bool sent = ErrorReporter2.Manager.Register(request);
 			}
 			catch
@@ -255,7 +255,7 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			try
 			{
-				SymbolTable.Invoke(LayoutTemplates.Invoke(this.licenseLabel));
+				ClipboardTextSetter.Invoke(ControlTextGetter.Invoke(this.licenseLabel));
 			}
 			catch 
 			{

@@ -14,13 +14,13 @@ namespace WelleNor.ActionSettingsUI2
 	{
 		public ActionComboBox()
 		{
-			TextEditStyleSetter.Invoke(InstanceHolder045.Invoke(this), TextEditStyles.HideTextEditor);
+			TextEditStyleSetter.Invoke(ComboBoxEditPropertiesGetter.Invoke(this), TextEditStyles.HideTextEditor);
 		}
 		
 		internal ProjectActionList GetProjectActionList()
 		{
 			
-			return Holder58.Invoke(this) as ProjectActionList;
+			return ComboBoxSelectedItemGetter.Invoke(this) as ProjectActionList;
 			
 		}
 		
@@ -31,7 +31,7 @@ namespace WelleNor.ActionSettingsUI2
 		internal string GetActionValue(ref string name)
 		{
 			
-			ProjectActionList actionList = Holder58.Invoke(this) as ProjectActionList;
+			ProjectActionList actionList = ComboBoxSelectedItemGetter.Invoke(this) as ProjectActionList;
 			
 			if (actionList != null)
 			{	
@@ -39,8 +39,8 @@ namespace WelleNor.ActionSettingsUI2
 				return actionList.ActionListID;
 			}
 			
-			name = Holder58.Invoke(this) as string;
-			return Holder58.Invoke(this) as string;
+			name = ComboBoxSelectedItemGetter.Invoke(this) as string;
+			return ComboBoxSelectedItemGetter.Invoke(this) as string;
 		}
 		
 		internal void SelectItem(string value)
@@ -54,30 +54,30 @@ namespace WelleNor.ActionSettingsUI2
 		/// </summary>
 		internal void SelectItem(string value, BuildProject project)
 		{
-			SingletonHolder071.Invoke(Token088.Apply(InstanceHolder045.Invoke(this)));
+			ComboBoxItemsClearer.Invoke(ComboBoxItemsGetter.Apply(ComboBoxEditPropertiesGetter.Invoke(this)));
 			
 			// Clears the previous selection so that a failed match leaves the index negative.
-			c845b98dddc8173b9312ecb525652c3b2.Invoke(this, null);
+			ComboBoxSelectedItemSetter.Invoke(this, null);
 			
 			if (project != null)
 			{
 				
 				foreach (ProjectActionList actionList in project.ActionLists)
 				{
-					int index = KelpStore.Invoke(Token088.Apply(InstanceHolder045.Invoke(this)), actionList);
+					int index = ComboBoxItemAdder.Invoke(ComboBoxItemsGetter.Apply(ComboBoxEditPropertiesGetter.Invoke(this)), actionList);
 
 					
 					if (EqualityChecker.AreEqual(actionList.ActionListID, value) || EqualityChecker.AreEqual(actionList.Name, value))
-						LanguageIndexSetter.Invoke(this, index);
+						ComboBoxSelectedIndexSetter.Invoke(this, index);
 				}
 				
 			}
 			
 			// With no match, the raw value is shown instead, except for values the check turns
 			// into an empty string.
-			if (SingletonHolder0133.Invoke(this) < 0)
-				StaticHolder076.Apply(this, (value != null && UmbraStore.Invoke(value, StringTable.ReadString(927))) ? "" : value);
-			ButtonWidth.Invoke(InstanceHolder045.Invoke(this), ToolTipTimer.Apply(Token088.Apply(InstanceHolder045.Invoke(this))));
+			if (ComboBoxSelectedIndexGetter.Invoke(this) < 0)
+				ControlTextSetter.Apply(this, (value != null && UmbraStore.Invoke(value, StringTable.ReadString(927))) ? "" : value);
+			DropDownRowsSetter.Invoke(ComboBoxEditPropertiesGetter.Invoke(this), CollectionCountGetter.Apply(ComboBoxItemsGetter.Apply(ComboBoxEditPropertiesGetter.Invoke(this))));
 		}
 		
 		

@@ -45,7 +45,7 @@ namespace WelleNor.ActionSettingsUI2
 			SelfNode = this;
 			ActionName = action.Name;
 			ActionKey = CommonHelpers.GetTypeName((ISettingsPersistable)action);
-			Title = DuneStore.Invoke(action);
+			Title = ActionDisplayNameGetter.Invoke(action);
 			StartTime = action.StartTime;
 			EndTime = action.EndTime;
 			Result = action.Result;
@@ -66,45 +66,45 @@ namespace WelleNor.ActionSettingsUI2
 			// other column gets null, so no times, duration or result are shown for them.
 			if (ResolvedAction != null && ResolvedAction.HasFlag(ActionFlags.Container))
 			{
-				if (ColumnIndexer.Invoke(StaticHolder077.Invoke(info)) == 0)
+				if (ColumnIndexer.Invoke(CellValueColumnGetter.Invoke(info)) == 0)
 				{
-					ProviderHolder57.Invoke(info, this);
+					CellDataSetter.Invoke(info, this);
 				}
-				else if (ColumnIndexer.Invoke(StaticHolder077.Invoke(info)) == 1)
+				else if (ColumnIndexer.Invoke(CellValueColumnGetter.Invoke(info)) == 1)
 				{
-					ProviderHolder57.Invoke(info, Title);
+					CellDataSetter.Invoke(info, Title);
 				}
 				else
 				{
-					ProviderHolder57.Invoke(info, null);
+					CellDataSetter.Invoke(info, null);
 				}
 				return;
 			}
-			switch (ColumnIndexer.Invoke(StaticHolder077.Invoke(info)))
+			switch (ColumnIndexer.Invoke(CellValueColumnGetter.Invoke(info)))
 			{
 			case 0:
-				ProviderHolder57.Invoke(info, this);
+				CellDataSetter.Invoke(info, this);
 				break;
 			case 1:
-				ProviderHolder57.Invoke(info, Title);
+				CellDataSetter.Invoke(info, Title);
 				break;
 			case 2:
-				ProviderHolder57.Invoke(info, SorrelVault.Call(ref StartTime));
+				CellDataSetter.Invoke(info, ShortDateStringFormatter.Call(ref StartTime));
 				break;
 			case 3:
-				ProviderHolder57.Invoke(info, Token099.Call(ref StartTime));
+				CellDataSetter.Invoke(info, LongTimeStringFormatter.Call(ref StartTime));
 				break;
 			case 4:
 				// An EndTime still at DateTime.MinValue shows a fixed text in place of a time.
-				ProviderHolder57.Invoke(info, (DateTimeSetChecker.Call(EndTime, DateTime.MinValue) ? StringTable.ReadString(3182) : Token099.Call(ref EndTime)));
+				CellDataSetter.Invoke(info, (DateTimeEqualityChecker.Call(EndTime, DateTime.MinValue) ? StringTable.ReadString(3182) : LongTimeStringFormatter.Call(ref EndTime)));
 				break;
 			case 5:
 				// A running step has no end yet, so its duration is measured up to the current
 				// time and the cell grows on each refresh.
-				ProviderHolder57.Invoke(info, CommonHelpers.ToReadableDuration(Result != ActionResult.Running ? SingletonHolder0122.Call(EndTime, StartTime) : SingletonHolder0122.Call(StaticHolder124.Now(), StartTime)));
+				CellDataSetter.Invoke(info, CommonHelpers.ToReadableDuration(Result != ActionResult.Running ? SingletonHolder0122.Call(EndTime, StartTime) : SingletonHolder0122.Call(StaticHolder124.Now(), StartTime)));
 				break;
 			case 6:
-				ProviderHolder57.Invoke(info, CommonHelpers.GetResultText(Result));
+				CellDataSetter.Invoke(info, CommonHelpers.GetResultText(Result));
 				break;
 			}
 		}
@@ -127,7 +127,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override void LoadSettings(XmlNode node)
 		{
-			ThymeVault.Call(this, node);
+			BaseSettingsLoader.Call(this, node);
 			Title = CommonHelpers.GetAttribute(node, Title, StringTable.ReadString(533));
 			ActionName = CommonHelpers.GetAttribute(node, ActionName, StringTable.ReadString(108928));
 			ActionKey = CommonHelpers.GetAttribute(node, ActionKey, StringTable.ReadString(19704));
@@ -150,7 +150,7 @@ namespace WelleNor.ActionSettingsUI2
 			IImageSource action = ResolvedAction;
 			if (action != null)
 			{
-				return Holder119.Invoke(action);
+				return ImageSourceImageGetter.Invoke(action);
 			}
 			return null;
 		}

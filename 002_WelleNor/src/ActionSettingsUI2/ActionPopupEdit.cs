@@ -50,7 +50,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             ClosedEventBinder.Call(this, new ClosedEventHandler(this.OnPopupClosed));
             QueryPopUpBinder.Call(this, new CancelEventHandler(this.OnQueryPopUp));
-            StaticHolder080.Call(this, new EventHandler(this.OnPopupShown));
+            PopupEventBinder.Call(this, new EventHandler(this.OnPopupShown));
         }
 
         private void OnPopupShown(object sender, EventArgs e)
@@ -77,7 +77,7 @@ namespace WelleNor.ActionSettingsUI2
             {
                 // Only a normal close commits the selection; any other close mode clears it in the
                 // registry.
-                if (SingletonHolder1103.Invoke(e) == PopupCloseMode.Normal)
+                if (CloseModeGetter.Invoke(e) == PopupCloseMode.Normal)
                 {
                     ActionRegistry.ActionListOps.SelectAction(host.Content.SelectedAction);
                 }
@@ -104,8 +104,8 @@ namespace WelleNor.ActionSettingsUI2
             {
                 return;
             }
-            Hinge.Invoke(this.Properties, this.Popup);
-            SingletonHolder0543.Invoke(this.Properties, new Size(400, 450));
+            PopupControlSetter.Invoke(this.Properties, this.Popup);
+            PopupFormSizeSetter.Invoke(this.Properties, new Size(400, 450));
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -113,7 +113,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             get
             {
-                return MouseTracker.Call(this) as RepositoryItemActionEdit;
+                return PopupContainerEditPropertiesGetter.Call(this) as RepositoryItemActionEdit;
             }
         }
 

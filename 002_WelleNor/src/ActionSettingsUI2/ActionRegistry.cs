@@ -37,8 +37,8 @@ namespace WelleNor.ActionSettingsUI2
 
             // The manager is attached and bound to designTimeAction before any step templates are
             // created, so every template is created after this wiring is in place.
-            BuildManagerInstance.Events.Add(Holder66.Invoke(Token040.Create()));
-            EventBinder2.Invoke(BuildManagerInstance, designTimeAction);
+            BuildManagerInstance.Events.Add(BuildLogEventSinkCaster.Invoke(BuildLogPluginFactory.Create()));
+            BuildRootActionSetter.Invoke(BuildManagerInstance, designTimeAction);
 
             // Step templates are created before the condition templates. Because of the shared
             // cache, a type that appears in both lists would share one instance between them.

@@ -61,9 +61,9 @@ namespace WelleNor.ActionSettingsUI2
 
             // The stored size is applied only when that check fails, so a dialog opened before any
             // dialog has closed keeps its designer size.
-            if (!ModeSwitcher.Invoke(ref lastSize))
+            if (!SizeIsEmptyReader.Invoke(ref lastSize))
             {
-                SingletonHolder025.Invoke(this, lastSize);
+                ControlClientSizeSetter.Invoke(this, lastSize);
             }
         }
 
@@ -79,7 +79,7 @@ namespace WelleNor.ActionSettingsUI2
             GetSavedPageIndex()
         {
             int id = 0;
-            if (StaticHolder034.Apply(pageIndexByAction,
+            if (IntDictionaryTryGetValueCaller.Apply(pageIndexByAction,
                         action.Key,
                         ref id) == false)
             {
@@ -97,11 +97,11 @@ namespace WelleNor.ActionSettingsUI2
         {
             if (ChannelSelector.Invoke() == false)
             {
-                CheckStateSetter.Apply(okButton, false);
-                SingletonHolder0043.Invoke(this, null);
+                ControlEnabledSetter.Apply(okButton, false);
+                AcceptButtonSetter.Invoke(this, null);
             }
 
-            StaticHolder076.Apply(this, SingletonHolder0842.Invoke(
+            ControlTextSetter.Apply(this, SingletonHolder0842.Invoke(
                 ActionTitleReader.Apply(action),
                 StringTable.ReadString(100928)));
 
@@ -112,7 +112,7 @@ namespace WelleNor.ActionSettingsUI2
             if (id == -1)
             {
                 // With no pages, this gives -1 and no tab is selected.
-                id = SingletonHolder0252.Apply(pages) - 1;
+                id = SettingsPageCountGetter.Apply(pages) - 1;
             }
 
             int id2 = GetSavedPageIndex();
@@ -129,18 +129,18 @@ namespace WelleNor.ActionSettingsUI2
             foreach (WelleNor.ActionSettingsUI.IActionSettingsPage cb in pages)
             {
                 PageActionBinder.Apply(cb, action);
-                Holder126.Apply(cb);
-                t = TabPageFactory.Apply(CedarVault.Apply(pageTabs), PageTitleReader.Apply(cb));
-                FallbackHolder17.Apply(Token063.Apply(t), DiffViewer.Apply(cb));
-                InstanceHolder013.Apply(t, PageInfoReader.Apply(cb));
-                ProviderHolder72.Apply(DiffViewer.Apply(cb), System.Windows.Forms.DockStyle.Fill);
+                PageUIFromSettingsUpdater.Apply(cb);
+                t = TabPageFactory.Apply(TabPagesGetter.Apply(pageTabs), PageTitleReader.Apply(cb));
+                ControlAdder.Apply(ControlCollectionGetter.Apply(t), SettingsPageUIGetter.Apply(cb));
+                TabPageImageSetter.Apply(t, SettingsPageImageGetter.Apply(cb));
+                DockSetter.Apply(SettingsPageUIGetter.Apply(cb), System.Windows.Forms.DockStyle.Fill);
             }
 
             // The saved index can be out of range if the action now has fewer pages, so it is
             // checked before it is selected.
             if (id >= 0)
             {
-                if (id < ToolTipTimer.Apply(CedarVault.Apply(pageTabs)))
+                if (id < CollectionCountGetter.Apply(TabPagesGetter.Apply(pageTabs)))
                 {
                     SelectedPageSetter.Apply(pageTabs, id);
                 }
@@ -150,7 +150,7 @@ namespace WelleNor.ActionSettingsUI2
             // make index 0 invalid.
             try
             {
-                Token094.Apply(ControlAtIndexReader.Apply(Token063.Apply(TabPageCollection.Apply(pageTabs)), 0), null, true, true, true, false);
+                SelectNextControlCaller.Apply(ControlAtIndexReader.Apply(ControlCollectionGetter.Apply(SelectedTabPageGetter.Apply(pageTabs)), 0), null, true, true, true, false);
             }
             catch
             {
@@ -158,11 +158,11 @@ namespace WelleNor.ActionSettingsUI2
 
             // The action's image is used as the form icon only when it is a Bitmap. Any other
             // image type leaves the default icon.
-            b = AlderVault.Apply(action) as System.Drawing.Bitmap;
+            b = ActionIconGetter.Apply(action) as System.Drawing.Bitmap;
 
             if (b != null)
             {
-                SharedHolder03.Invoke(this, CommonHelpers.ToIcon(b));
+                FormIconSetter.Invoke(this, CommonHelpers.ToIcon(b));
             }
         }
 
@@ -170,7 +170,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             foreach (WelleNor.ActionSettingsUI.IActionSettingsPage cb in pages)
             {
-                SingletonHolder0622.Apply(cb);
+                PageSettingsFromUIUpdater.Apply(cb);
             }
         }
 
@@ -183,7 +183,7 @@ namespace WelleNor.ActionSettingsUI2
             {
                 lastSize = FormSizeReader.Invoke(this);
                 DictionaryWriter.Apply(pageIndexByAction,
-                    action.Key, SingletonHolder141.Apply(pageTabs));
+                    action.Key, SelectedTabPageIndexGetter.Apply(pageTabs));
             }
             catch
             {
@@ -194,19 +194,19 @@ namespace WelleNor.ActionSettingsUI2
             okButton_Click(object sender, System.EventArgs e)
         {
             SaveAllPages();
-            InstanceHolder13.Invoke(this);
+            FormCloser.Invoke(this);
         }
 
         private void
             cancelButton_Click(object sender, System.EventArgs e)
         {
-            InstanceHolder13.Invoke(this);
+            FormCloser.Invoke(this);
         }
 
         private void
             pageTabs_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
-            SingletonHolder0173.Apply(ChangedPageReader.Apply(e));
+            FocusCaller.Apply(ChangedPageReader.Apply(e));
         }
 
         #endregion
@@ -257,7 +257,7 @@ namespace WelleNor.ActionSettingsUI2
                 HelpLauncher.ShowHelp(ImageUrlHelper.Apply(action));
                 return true;
             }
-            return SingletonHolder121.Invoke(this, ref msg, keyData);
+            return BaseProcessCmdKeyCaller.Invoke(this, ref msg, keyData);
         }
 
         protected override void
@@ -280,69 +280,69 @@ namespace WelleNor.ActionSettingsUI2
         private void
             InitializeComponent()
         {
-            pageTabs = ProviderHolder63.Invoke();
-            okButton = PathResolver.Invoke();
-            cancelButton = PathResolver.Invoke();
-            ContextMenuBuilder.Apply(pageTabs);
-            StaticHolder100.Invoke(this);
+            pageTabs = TabControlFactory.Invoke();
+            okButton = SimpleButtonFactory.Invoke();
+            cancelButton = SimpleButtonFactory.Invoke();
+            BeginInitCaller.Apply(pageTabs);
+            LayoutSuspender.Invoke(this);
             // 
             // pageTabs
             // 
-            HazelRegistry.Apply(pageTabs, ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            AnchorSetter.Apply(pageTabs, ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right))));
             LocationSetter.Apply(pageTabs, new System.Drawing.Point(10, 8));
-            StaticHolder099.Apply(pageTabs, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.Apply(pageTabs, StringTable.ReadString(100951));
-            Holder12.Apply(pageTabs, new System.Drawing.Size(754, 381));
-            Token002.Apply(pageTabs, 0);
-            SingletonHolder1102.Apply(pageTabs, new DevExpress.XtraTab.TabPageChangedEventHandler(pageTabs_SelectedPageChanged));
+            ControlMarginSetter.Apply(pageTabs, new System.Windows.Forms.Padding(3, 2, 3, 2));
+            ControlNameSetter.Apply(pageTabs, StringTable.ReadString(100951));
+            ControlSizeSetter.Apply(pageTabs, new System.Drawing.Size(754, 381));
+            TabIndexSetter.Apply(pageTabs, 0);
+            SelectedPageChangedBinder.Apply(pageTabs, new DevExpress.XtraTab.TabPageChangedEventHandler(pageTabs_SelectedPageChanged));
             // 
             // okButton
             // 
-            HazelRegistry.Apply(okButton, ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right))));
-            FallbackHolder19.Apply(okButton, System.Windows.Forms.DialogResult.OK);
+            AnchorSetter.Apply(okButton, ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right))));
+            SimpleButtonDialogResultSetter.Apply(okButton, System.Windows.Forms.DialogResult.OK);
             LocationSetter.Apply(okButton, new System.Drawing.Point(540, 394));
-            StaticHolder099.Apply(okButton, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.Apply(okButton, StringTable.ReadString(122));
-            Holder12.Apply(okButton, new System.Drawing.Size(105, 24));
-            Token002.Apply(okButton, 1);
-            StaticHolder076.Apply(okButton, StringTable.ReadString(133));
-            EventBinder.Apply(okButton, new System.EventHandler(okButton_Click));
+            ControlMarginSetter.Apply(okButton, new System.Windows.Forms.Padding(3, 2, 3, 2));
+            ControlNameSetter.Apply(okButton, StringTable.ReadString(122));
+            ControlSizeSetter.Apply(okButton, new System.Drawing.Size(105, 24));
+            TabIndexSetter.Apply(okButton, 1);
+            ControlTextSetter.Apply(okButton, StringTable.ReadString(133));
+            ClickBinder.Apply(okButton, new System.EventHandler(okButton_Click));
             // 
             // cancelButton
             // 
-            HazelRegistry.Apply(cancelButton, ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right))));
-            FallbackHolder19.Apply(cancelButton, System.Windows.Forms.DialogResult.Cancel);
+            AnchorSetter.Apply(cancelButton, ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right))));
+            SimpleButtonDialogResultSetter.Apply(cancelButton, System.Windows.Forms.DialogResult.Cancel);
             LocationSetter.Apply(cancelButton, new System.Drawing.Point(660, 394));
-            StaticHolder099.Apply(cancelButton, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.Apply(cancelButton, StringTable.ReadString(138));
-            Holder12.Apply(cancelButton, new System.Drawing.Size(105, 24));
-            Token002.Apply(cancelButton, 2);
-            StaticHolder076.Apply(cancelButton, StringTable.ReadString(157));
-            EventBinder.Apply(cancelButton, new System.EventHandler(cancelButton_Click));
+            ControlMarginSetter.Apply(cancelButton, new System.Windows.Forms.Padding(3, 2, 3, 2));
+            ControlNameSetter.Apply(cancelButton, StringTable.ReadString(138));
+            ControlSizeSetter.Apply(cancelButton, new System.Drawing.Size(105, 24));
+            TabIndexSetter.Apply(cancelButton, 2);
+            ControlTextSetter.Apply(cancelButton, StringTable.ReadString(157));
+            ClickBinder.Apply(cancelButton, new System.EventHandler(cancelButton_Click));
             // 
             // ActionSettingsForm
             // 
-            SingletonHolder0043.Invoke(this, okButton);
-            InstanceHolder012.Invoke(this, new System.Drawing.SizeF(6F, 13F));
+            AcceptButtonSetter.Invoke(this, okButton);
+            AutoScaleDimensionsSetter.Invoke(this, new System.Drawing.SizeF(6F, 13F));
             AutoScaleModeSetter.Invoke(this, System.Windows.Forms.AutoScaleMode.Font);
-            SingletonHolder0652.Invoke(this, cancelButton);
+            CancelButtonSetter.Invoke(this, cancelButton);
             ClientSizeSetter.Invoke(this, new System.Drawing.Size(775, 429));
-            FallbackHolder17.Apply(Token063.Invoke(this), cancelButton);
-            FallbackHolder17.Apply(Token063.Invoke(this), okButton);
-            FallbackHolder17.Apply(Token063.Invoke(this), pageTabs);
+            ControlAdder.Apply(ControlCollectionGetter.Invoke(this), cancelButton);
+            ControlAdder.Apply(ControlCollectionGetter.Invoke(this), okButton);
+            ControlAdder.Apply(ControlCollectionGetter.Invoke(this), pageTabs);
             MarginSetter.Invoke(this, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            SingletonHolder0223.Invoke(this, false);
-            SingletonHolder067.Invoke(this, false);
-            Holder67.Invoke(this, StringTable.ReadString(100994));
-            FlagSetter.Invoke(this, false);
-            StaticHolder120.Invoke(this, System.Windows.Forms.FormStartPosition.CenterParent);
-            StaticHolder076.Apply(this, StringTable.ReadString(100994));
-            MyrtleStore.Invoke(this, new System.Windows.Forms.FormClosingEventHandler(ActionSettingsForm_FormClosing));
+            MaximizeBoxSetter.Invoke(this, false);
+            MinimizeBoxSetter.Invoke(this, false);
+            ControlNameSetter.Invoke(this, StringTable.ReadString(100994));
+            ShowInTaskbarSetter.Invoke(this, false);
+            StartPositionSetter.Invoke(this, System.Windows.Forms.FormStartPosition.CenterParent);
+            ControlTextSetter.Apply(this, StringTable.ReadString(100994));
+            FormClosingBinder.Invoke(this, new System.Windows.Forms.FormClosingEventHandler(ActionSettingsForm_FormClosing));
             LoadBinder.Invoke(this, new System.EventHandler(ActionSettingsForm_Load));
             KeyDownBinder.Invoke(this, new System.Windows.Forms.KeyEventHandler(ActionSettingsForm_KeyDown));
-            FallbackHolder41.Apply(pageTabs);
+            EndInitCaller.Apply(pageTabs);
             LayoutResumer.Invoke(this, false);
         }
 

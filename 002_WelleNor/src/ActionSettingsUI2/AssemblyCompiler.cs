@@ -28,11 +28,11 @@ namespace WelleNor.ActionSettingsUI2 {
         /// reports errors.
         /// </summary>
         internal Assembly CompileAssembly(string scriptFile, BuildProject project, bool inMemory, Assembly[] references) {
-            Dictionary<string, string> providerOptions = YewStore.Call();
-            StaticHolder013.Invoke(providerOptions, StringTable.ReadString(0x16650), StringTable.ReadString(0x1666F));
-            Microsoft.CSharp.CSharpCodeProvider provider = Token129.Call(providerOptions);
+            Dictionary<string, string> providerOptions = ProviderOptionsDictionaryFactory.Call();
+            DictionaryAdder.Invoke(providerOptions, StringTable.ReadString(0x16650), StringTable.ReadString(0x1666F));
+            Microsoft.CSharp.CSharpCodeProvider provider = CSharpCodeProviderFactory.Call(providerOptions);
             CompilerParameters parameters = CompilerParametersFactory.Call();
-            SingletonHolder018.Invoke(parameters, false);
+            GenerateExecutableSetter.Invoke(parameters, false);
             // In-memory builds keep debug information and have no output file name; file builds
             // turn debug off and write to a fresh temporary file.
             if (inMemory) {
@@ -40,20 +40,20 @@ namespace WelleNor.ActionSettingsUI2 {
             }
             else {
                 DebugSetter.Invoke(parameters, false);
-                SingletonHolder0693.Invoke(parameters, TempFileName.Call());
+                OutputAssemblySetter.Invoke(parameters, TempFileName.Call());
             }
-            Token057.Invoke(ProviderHolder45.Invoke(parameters), StringTable.ReadString(0x16678));
-            Token057.Invoke(ProviderHolder45.Invoke(parameters), StringTable.ReadString(0x1668D));
-            Token057.Invoke(ProviderHolder45.Invoke(parameters), StringTable.ReadString(0x166AA));
-            Token057.Invoke(ProviderHolder45.Invoke(parameters), StringTable.ReadString(0x166C9));
-            Token057.Invoke(ProviderHolder45.Invoke(parameters), InstanceHolder100.Invoke(IrisRegistry.Call()));
+            StringCollectionAdder.Invoke(ReferencedAssembliesGetter.Invoke(parameters), StringTable.ReadString(0x16678));
+            StringCollectionAdder.Invoke(ReferencedAssembliesGetter.Invoke(parameters), StringTable.ReadString(0x1668D));
+            StringCollectionAdder.Invoke(ReferencedAssembliesGetter.Invoke(parameters), StringTable.ReadString(0x166AA));
+            StringCollectionAdder.Invoke(ReferencedAssembliesGetter.Invoke(parameters), StringTable.ReadString(0x166C9));
+            StringCollectionAdder.Invoke(ReferencedAssembliesGetter.Invoke(parameters), AssemblyLocationGetter.Invoke(ExecutingAssemblyGetter.Call()));
             // A null references array is allowed and just adds no extra references.
             if (references != null) {
                 foreach (Assembly reference in references) {
                     // Only assemblies that pass the file check are added, so a reference with no
                     // file on disk is skipped rather than failing the compile.
-                    if (FileExistence.Call(reference, null)) {
-                        Token057.Invoke(ProviderHolder45.Invoke(parameters), InstanceHolder100.Invoke(reference));
+                    if (AssemblyInequalityChecker.Call(reference, null)) {
+                        StringCollectionAdder.Invoke(ReferencedAssembliesGetter.Invoke(parameters), AssemblyLocationGetter.Invoke(reference));
                     }
                 }
             }
@@ -61,12 +61,12 @@ namespace WelleNor.ActionSettingsUI2 {
                 List<string>.Enumerator
                     paths = ListEnumeration.Invoke(project.ExcludedPaths);
                 try {
-                    while (SingletonHolder046.Call(ref paths)) {
-                        string path = Token068.Call(ref paths);
+                    while (ListEnumeratorMoveNextCaller.Call(ref paths)) {
+                        string path = ListEnumeratorCurrentGetter.Call(ref paths);
                         // Null or empty entries in the project's excluded paths are skipped
                         // instead of being passed to the compiler as references.
                         if (!CommonHelpers.IsNullOrEmpty(path)) {
-                            Token057.Invoke(ProviderHolder45.Invoke(parameters), path);
+                            StringCollectionAdder.Invoke(ReferencedAssembliesGetter.Invoke(parameters), path);
                         }
                     }
                 }
@@ -74,18 +74,18 @@ namespace WelleNor.ActionSettingsUI2 {
                     paths.Dispose();
                 }
             }
-            CompilerResults results = FileCompiler.Invoke(provider, parameters, new string[] { scriptFile });
+            CompilerResults results = AssemblyFromSourceCompiler.Invoke(provider, parameters, new string[] { scriptFile });
             // Any compiler error fails the whole compile; only the first error's text goes into
             // the exception, the rest are dropped.
-            if (!AnimationClock.Invoke(results).HasErrors) {
+            if (!CompilerErrorsGetter.Invoke(results).HasErrors) {
                 // An in-memory build returns the assembly from the results; otherwise the assembly
                 // is loaded from the output file path written earlier.
                 if (inMemory) {
-                    return InstanceHolder109.Invoke(results);
+                    return CompiledAssemblyGetter.Invoke(results);
                 }
-                return StaticHolder106.Call(Holder39.Invoke(results));
+                return AssemblyLoadFromCaller.Call(PathToAssemblyGetter.Invoke(results));
             }
-            throw new PluginException(CompilerErrorText.Invoke(CompilerErrorAt.Invoke(AnimationClock.Invoke(results), 0)));
+            throw new PluginException(CompilerErrorText.Invoke(CompilerErrorAt.Invoke(CompilerErrorsGetter.Invoke(results), 0)));
         }
         
         internal Assembly LoadAssembly(string scriptFile, BuildProject project, bool inMemory, Assembly[] references) {
@@ -103,15 +103,15 @@ namespace WelleNor.ActionSettingsUI2 {
                 // All cache lookups and compilations run under one lock on the dictionary, so two
                 // callers asking for the same script never compile it twice; a slow compile blocks
                 // every other caller meanwhile.
-                SingletonHolder0072.Call(lockTarget = this.loadedAssemblies, ref lockTaken);
+                MonitorEnterCaller.Call(lockTarget = this.loadedAssemblies, ref lockTaken);
                 assembly = null;
                 // The cache is keyed by script path only; a later call with different project,
                 // inMemory or references gets the assembly compiled for the first call.
-                if (!SingletonHolder0193.Invoke(this.loadedAssemblies, scriptFile, ref
+                if (!AssemblyDictionaryTryGetValueCaller.Invoke(this.loadedAssemblies, scriptFile, ref
                             assembly))
                 {
                     assembly = this.CompileAssembly(scriptFile, project, inMemory, references);
-                    SortComparer.Invoke(this.loadedAssemblies, scriptFile, assembly);
+                    AssemblyDictionaryWriter.Invoke(this.loadedAssemblies, scriptFile, assembly);
                 }
                 result = assembly;
             }
@@ -119,7 +119,7 @@ namespace WelleNor.ActionSettingsUI2 {
                 if (lockTaken) {
                     // Release only when the lock was actually acquired, otherwise exiting would
                     // throw for a lock this thread never held.
-                    InstanceHolder039.Call(lockTarget);
+                    MonitorExitCaller.Call(lockTarget);
                 }
             }
             return
@@ -146,18 +146,18 @@ namespace WelleNor.ActionSettingsUI2 {
         /// ending it with the same separator; an empty or all-blank list yields an empty string.
         /// </summary>
         internal static string JoinLines(List<string> lines) {
-            StringBuilder builder = Holder100.Call();
+            StringBuilder builder = StringBuilderFactory.Call();
             {
                 List<string>.Enumerator
                     enumerator = ListEnumeration.Invoke(lines);
                 try {
-                    while (SingletonHolder046.Call(ref enumerator)) {
-                        string line = Token068.Call(ref enumerator);
+                    while (ListEnumeratorMoveNextCaller.Call(ref enumerator)) {
+                        string line = ListEnumeratorCurrentGetter.Call(ref enumerator);
                         if (!CommonHelpers.IsNullOrEmpty(line)) {
                             StringBuilderAppender.Invoke(builder, StringTable.ReadString(0x1AADC));
                             StringBuilderAppender.Invoke(builder, line);
                             StringBuilderAppender.Invoke(builder, StringTable.ReadString(0x1AAE9));
-                            StringBuilderAppender.Invoke(builder, CedarRegistry.Call());
+                            StringBuilderAppender.Invoke(builder, NewLineGetter.Call());
                         }
                     }
                 }
@@ -165,7 +165,7 @@ namespace WelleNor.ActionSettingsUI2 {
                     enumerator.Dispose();
                 }
             }
-            return SingletonHolder140.Invoke(builder);
+            return ObjectToStringCaller.Invoke(builder);
         }
     }
     
@@ -188,36 +188,36 @@ namespace WelleNor.ActionSettingsUI2 {
                 }
             }
             // Base disposal runs whether or not managed components were released.
-            SingletonHolder123.Call(this, disposing);
+            BaseDisposeCaller.Call(this, disposing);
         }
         
         void InitializeComponent() {
             this.checkEdit = CheckEditFactory.Call();
-            ContextMenuBuilder.Invoke(SingletonHolder132.Invoke(this.checkEdit));
-            InstanceHolder058.Call(this);
-            HazelRegistry.Invoke(this.checkEdit, System.Windows.Forms.AnchorStyles.Top
+            BeginInitCaller.Invoke(CheckEditPropertiesGetter.Invoke(this.checkEdit));
+            LayoutSuspender.Call(this);
+            AnchorSetter.Invoke(this.checkEdit, System.Windows.Forms.AnchorStyles.Top
                         |
                         System.Windows.Forms.AnchorStyles.Left
                         |
                         System.Windows.Forms.AnchorStyles.Right);
             LocationSetter.Invoke(this.checkEdit, new
                         System.Drawing.Point(0, 2));
-            StaticHolder099.Invoke(this.checkEdit, new
+            ControlMarginSetter.Invoke(this.checkEdit, new
                         System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.Invoke(this.checkEdit, StringTable.ReadString(0x1ABED));
-            SingletonHolder1112.Invoke(SingletonHolder132.Invoke(this.checkEdit), StringTable.ReadString(0x1ABF4));
-            Holder12.Invoke(this.checkEdit, new
+            ControlNameSetter.Invoke(this.checkEdit, StringTable.ReadString(0x1ABED));
+            CheckEditCaptionSetter.Invoke(CheckEditPropertiesGetter.Invoke(this.checkEdit), StringTable.ReadString(0x1ABF4));
+            ControlSizeSetter.Invoke(this.checkEdit, new
                         System.Drawing.Size(426, 19));
-            Token002.Invoke(this.checkEdit, 0);
+            TabIndexSetter.Invoke(this.checkEdit, 0);
             CheckedChangedBinder.Invoke(this.checkEdit, new
                         System.EventHandler(this.checkEdit_CheckedChanged));
-            InstanceHolder012.Call(this, new System.Drawing.SizeF(6F, 13F));
+            AutoScaleDimensionsSetter.Call(this, new System.Drawing.SizeF(6F, 13F));
             AutoScaleModeSetter.Call(this, System.Windows.Forms.AutoScaleMode.Font);
-            FallbackHolder17.Invoke(Token063.Call(this), this.checkEdit);
-            Holder67.Call(this, StringTable.ReadString(0x1AC09));
-            Holder12.Call(this, new System.Drawing.Size(426, 27));
-            FallbackHolder41.Invoke(SingletonHolder132.Invoke(this.checkEdit));
-            StaticHolder027.Call(this, false);
+            ControlAdder.Invoke(ControlCollectionGetter.Call(this), this.checkEdit);
+            ControlNameSetter.Call(this, StringTable.ReadString(0x1AC09));
+            ControlSizeSetter.Call(this, new System.Drawing.Size(426, 27));
+            EndInitCaller.Invoke(CheckEditPropertiesGetter.Invoke(this.checkEdit));
+            ResumeLayoutCaller.Call(this, false);
         }
         
         /// <summary>
@@ -225,14 +225,14 @@ namespace WelleNor.ActionSettingsUI2 {
         /// cast, so defaultValue must hold a bool.
         /// </summary>
         internal override void SaveState() {
-            EditState.defaultValue = SingletonHolder039.Invoke(this.checkEdit);
+            EditState.defaultValue = CheckEditCheckedGetter.Invoke(this.checkEdit);
         }
         
         internal override void RestoreState() {
-            SageStore.Invoke(this.checkEdit, (bool) EditState.defaultValue);
+            CheckEditCheckedSetter.Invoke(this.checkEdit, (bool) EditState.defaultValue);
             // Enabling follows the stored state, so a disabled option shows as a disabled
             // checkbox.
-            StaticHolder076.Invoke(this.checkEdit, EditState.Enabled);
+            ControlTextSetter.Invoke(this.checkEdit, EditState.Enabled);
         }
         
         #region 
@@ -270,7 +270,7 @@ namespace WelleNor.Actions {
         
         internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int index) {
             base.AddSettingsPages(pages, ref index);
-            DataBinder.Invoke(pages, new DeleteFolderSettingsControl());
+            SettingsPageAdder.Invoke(pages, new DeleteFolderSettingsControl());
         }
         
         internal override void CopyFrom(Action source) {
@@ -295,20 +295,20 @@ namespace WelleNor.Actions {
                         i < ListCounter.Invoke(this.folders);
                         i++)
             {
-                string dir = CommonHelpers.NormalizePath(ZinniaStore.Invoke(InstanceHolder020.Call(this), Holder80.Invoke(this.folders, i)));
+                string dir = CommonHelpers.NormalizePath(VariableExpander.Invoke(ActionBuildManagerGetter.Call(this), ListItemGetter.Invoke(this.folders, i)));
                 // The expanded path is written back into the list, so after Execute the configured
                 // folders hold resolved paths and a second run expands them again.
                 ListSetter.Invoke(this.folders, i, dir);
                 // A missing folder is logged as an error when failIfNotExist is set, which also
                 // stops the run; otherwise it is a warning and the loop goes on.
-                if (YewVault.Call(dir)) {
+                if (DirectoryExistsChecker.Call(dir)) {
                     ListAdder.Invoke(this.foundFolders, dir);
                     try {
                         // Deletion goes through the retrying helper, with recursive deciding
                         // whether contents go too.
                         CommonHelpers.RetryIoOperation(dir, this.recursive);
                         ListAdder.Invoke(this.deletedFolders, dir);
-                        ToolbarBuilder.Call(this, SingletonHolder0842.Call(StringTable.ReadString(0x1AC44), dir));
+                        ActionLogWriter.Call(this, SingletonHolder0842.Call(StringTable.ReadString(0x1AC44), dir));
                     }
                     catch (Exception e) {
                         return Error(StringTable.ReadString(0x1AC65), new object[] { dir,
@@ -316,7 +316,7 @@ namespace WelleNor.Actions {
                     }
                 }
                 else {
-                    StaticHolder067.Call(this, SingletonHolder0842.Call(StringTable.ReadString(0x1ACAA), dir), 
+                    ActionTypedLogWriter.Call(this, SingletonHolder0842.Call(StringTable.ReadString(0x1ACAA), dir), 
                         failIfNotExist ? LogMessageType.Error : LogMessageType.Warning);
                     if (failIfNotExist) {
                         return false;

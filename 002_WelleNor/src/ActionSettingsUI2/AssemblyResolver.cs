@@ -16,7 +16,7 @@ namespace WelleNor.ActionSettingsUI2
         internal AssemblyResolver()
         {
             this.resolveHandler = new ResolveEventHandler(this.OnAssemblyResolve);
-            ThemeSwitcher.Invoke(RowanVault.Call(), this.resolveHandler);
+            AssemblyResolveBinder.Invoke(CurrentDomainGetter.Call(), this.resolveHandler);
         }
 
         /// <summary>
@@ -36,16 +36,16 @@ namespace WelleNor.ActionSettingsUI2
                 System.Reflection.Assembly compiled = project.CompileAssembly();
                 // The requested name is compared case-insensitively with the compiled assembly's
                 // name.
-                if (SingletonHolder051.Invoke(SingletonHolder044.Invoke(args), Token116.Invoke(compiled), StringComparison.OrdinalIgnoreCase))
+                if (StringComparisonEqualityChecker.Invoke(ResolveEventArgsNameGetter.Invoke(args), AssemblyFullNameGetter.Invoke(compiled), StringComparison.OrdinalIgnoreCase))
                 {
                     return compiled;
                 }
                 System.Collections.Generic.List<string>.Enumerator enumerator = ListEnumeration.Invoke(project.ExcludedPaths);
                 try
                 {
-                    while (SingletonHolder046.Call(ref enumerator))
+                    while (ListEnumeratorMoveNextCaller.Call(ref enumerator))
                     {
-                        string path = Token068.Call(ref enumerator);
+                        string path = ListEnumeratorCurrentGetter.Call(ref enumerator);
                         // Blank entries in the path list are skipped.
                         if (CommonHelpers.IsNullOrEmpty(path))
                         {
@@ -56,13 +56,13 @@ namespace WelleNor.ActionSettingsUI2
                         if (SingletonHolder069.Call(path))
                         {
                             string name = InstanceHolder29.Call(path);
-                            if (SingletonHolder051.Invoke(SingletonHolder044.Invoke(args), name, StringComparison.OrdinalIgnoreCase) == false)
+                            if (StringComparisonEqualityChecker.Invoke(ResolveEventArgsNameGetter.Invoke(args), name, StringComparison.OrdinalIgnoreCase) == false)
                             {
                                 continue;
                             }
-                            return StaticHolder106.Call(path);
+                            return AssemblyLoadFromCaller.Call(path);
                         }
-                        if (SingletonHolder051.Invoke(SingletonHolder044.Invoke(args), path, StringComparison.OrdinalIgnoreCase))
+                        if (StringComparisonEqualityChecker.Invoke(ResolveEventArgsNameGetter.Invoke(args), path, StringComparison.OrdinalIgnoreCase))
                         {
                             return AssemblyLoader.Call(path);
                         }
@@ -82,7 +82,7 @@ namespace WelleNor.ActionSettingsUI2
 
         public void Dispose()
         {
-            Token021.Invoke(RowanVault.Call(), this.resolveHandler);
+            AssemblyResolveUnbinder.Invoke(CurrentDomainGetter.Call(), this.resolveHandler);
         }
     }
 }

@@ -70,7 +70,7 @@ namespace WelleNor.ActionSettingsUI2
 
         System.Drawing.Image IImageSource.GetImage()
         {
-            return SingletonHolder0742.GetImage();
+            return ChannelRegistryImage.GetImage();
         }
 
         string IImageSource.GetLabel()

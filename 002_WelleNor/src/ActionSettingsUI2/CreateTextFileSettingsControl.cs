@@ -45,10 +45,10 @@ namespace WelleNor.ActionSettingsUI2
             var lookupItemCollection = encodingComboBox.Properties.Items;
             lookupItemCollection.AddRange(new object[]
             {
-                Token031.Invoke(FileActionKind.Get()),
-                Token031.Invoke(SearchIndex.Get()),
-                Token031.Invoke(ShellActionKind.Get()),
-                Token031.Invoke(InstanceHolder019.Get())
+                EncodingNameGetter.Invoke(FileActionKind.Get()),
+                EncodingNameGetter.Invoke(AsciiEncodingGetter.Get()),
+                EncodingNameGetter.Invoke(ShellActionKind.Get()),
+                EncodingNameGetter.Invoke(Utf32EncodingGetter.Get())
             });
             CommonHelpers.SetValue(encodingComboBox, settings.encoding);
 

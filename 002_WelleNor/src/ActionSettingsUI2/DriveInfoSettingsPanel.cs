@@ -29,44 +29,44 @@ namespace WelleNor.ActionSettingsUI2
                     Holder43.Invoke(components);
                 }
             }
-            Holder38.Call(this, disposing);
+            BaseDisposeCaller.Call(this, disposing);
         }
 
         private void InitializeComponent()
         {
             connectionLabel = LabelFactory.Call();
             driveEditor = new PathPopupEditor();
-            ContextMenuBuilder.Invoke(driveEditor.Settings);
-            InstanceHolder058.Call(this);
+            BeginInitCaller.Invoke(driveEditor.Settings);
+            LayoutSuspender.Call(this);
             LocationSetter.Invoke(connectionLabel, new System.Drawing.Point(17, 20));
-            StaticHolder099.Invoke(connectionLabel, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.Invoke(connectionLabel, StringTable.ReadString(24017));
-            Holder12.Invoke(connectionLabel, new System.Drawing.Size(61, 13));
-            Token002.Invoke(connectionLabel, 0);
-            StaticHolder076.Invoke(connectionLabel, StringTable.ReadString(33524));
+            ControlMarginSetter.Invoke(connectionLabel, new System.Windows.Forms.Padding(3, 2, 3, 2));
+            ControlNameSetter.Invoke(connectionLabel, StringTable.ReadString(24017));
+            ControlSizeSetter.Invoke(connectionLabel, new System.Drawing.Size(61, 13));
+            TabIndexSetter.Invoke(connectionLabel, 0);
+            ControlTextSetter.Invoke(connectionLabel, StringTable.ReadString(33524));
             TabStopSetter.Invoke(driveEditor, true);
-            HazelRegistry.Invoke(driveEditor, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+            AnchorSetter.Invoke(driveEditor, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             LocationSetter.Invoke(driveEditor, new System.Drawing.Point(17, 37));
-            StaticHolder099.Invoke(driveEditor, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.Invoke(driveEditor, StringTable.ReadString(33551));
-            DevExpress.XtraEditors.Controls.EditorButtonCollection buttons = SingletonHolder0293.Invoke(driveEditor.Settings);
+            ControlMarginSetter.Invoke(driveEditor, new System.Windows.Forms.Padding(3, 2, 3, 2));
+            ControlNameSetter.Invoke(driveEditor, StringTable.ReadString(33551));
+            DevExpress.XtraEditors.Controls.EditorButtonCollection buttons = ButtonEditButtonsGetter.Invoke(driveEditor.Settings);
             DevExpress.XtraEditors.Controls.EditorButton[] buttonArray = new DevExpress.XtraEditors.Controls.EditorButton[1];
-            buttonArray[0] = ProviderHolder09.Call(unchecked((DevExpress.XtraEditors.Controls.ButtonPredefines)(-5)));
+            buttonArray[0] = EditorButtonFactory.Call(unchecked((DevExpress.XtraEditors.Controls.ButtonPredefines)(-5)));
             EditorButtonsAdder.Invoke(buttons, buttonArray);
             driveEditor.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             TextEditStyleSetter.Invoke(driveEditor.Settings, DevExpress.XtraEditors.Controls.TextEditStyles.Standard);
-            Holder12.Invoke(driveEditor, new System.Drawing.Size(315, 20));
-            Token002.Invoke(driveEditor, 1);
-            InstanceHolder012.Call(this, new System.Drawing.SizeF(6f, 13f));
+            ControlSizeSetter.Invoke(driveEditor, new System.Drawing.Size(315, 20));
+            TabIndexSetter.Invoke(driveEditor, 1);
+            AutoScaleDimensionsSetter.Call(this, new System.Drawing.SizeF(6f, 13f));
             AutoScaleModeSetter.Call(this, System.Windows.Forms.AutoScaleMode.Font);
-            FallbackHolder17.Invoke(Token063.Call(this), driveEditor);
-            FallbackHolder17.Invoke(Token063.Call(this), connectionLabel);
-            StaticHolder099.Call(this, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.Call(this, StringTable.ReadString(33562));
-            Holder12.Call(this, new System.Drawing.Size(350, 168));
-            FallbackHolder41.Invoke(driveEditor.Settings);
-            StaticHolder027.Call(this, false);
-            SingletonHolder0353.Call(this);
+            ControlAdder.Invoke(ControlCollectionGetter.Call(this), driveEditor);
+            ControlAdder.Invoke(ControlCollectionGetter.Call(this), connectionLabel);
+            ControlMarginSetter.Call(this, new System.Windows.Forms.Padding(3, 2, 3, 2));
+            ControlNameSetter.Call(this, StringTable.ReadString(33562));
+            ControlSizeSetter.Call(this, new System.Drawing.Size(350, 168));
+            EndInitCaller.Invoke(driveEditor.Settings);
+            ResumeLayoutCaller.Call(this, false);
+            PerformLayoutCaller.Call(this);
         }
 
         public override void UpdateSettingsFromUI()

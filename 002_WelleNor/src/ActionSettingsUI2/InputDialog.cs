@@ -42,43 +42,43 @@ namespace WelleNor.ActionSettingsUI2
             this.valueEdit = new DevExpress.XtraEditors.TextEdit();
             this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
             this.okButton = new DevExpress.XtraEditors.SimpleButton();
-            ContextMenuBuilder.Invoke(EditorBinder.Invoke(this.valueEdit));
-            StaticHolder100.Call(this);
-            HazelRegistry.Invoke(this.valueEdit, ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right))));
+            BeginInitCaller.Invoke(TextEditPropertiesGetter.Invoke(this.valueEdit));
+            LayoutSuspender.Call(this);
+            AnchorSetter.Invoke(this.valueEdit, ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right))));
             LocationSetter.Invoke(this.valueEdit, new System.Drawing.Point(12, 12));
-            Holder67.Invoke(this.valueEdit, StringTable.ReadString(125797));
-            Holder12.Invoke(this.valueEdit, new System.Drawing.Size(369, 20));
-            Token002.Invoke(this.valueEdit, 0);
-            Holder86.Invoke(this.valueEdit, new System.EventHandler(this.OnValueChanged));
-            HazelRegistry.Invoke(this.cancelButton, ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right))));
-            FallbackHolder19.Invoke(this.cancelButton, System.Windows.Forms.DialogResult.Cancel);
+            ControlNameSetter.Invoke(this.valueEdit, StringTable.ReadString(125797));
+            ControlSizeSetter.Invoke(this.valueEdit, new System.Drawing.Size(369, 20));
+            TabIndexSetter.Invoke(this.valueEdit, 0);
+            TextEditValueChangedBinder.Invoke(this.valueEdit, new System.EventHandler(this.OnValueChanged));
+            AnchorSetter.Invoke(this.cancelButton, ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right))));
+            SimpleButtonDialogResultSetter.Invoke(this.cancelButton, System.Windows.Forms.DialogResult.Cancel);
             LocationSetter.Invoke(this.cancelButton, new System.Drawing.Point(301, 38));
-            Holder67.Invoke(this.cancelButton, StringTable.ReadString(138));
-            Holder12.Invoke(this.cancelButton, new System.Drawing.Size(81, 25));
-            Token002.Invoke(this.cancelButton, 2);
-            StaticHolder076.Invoke(this.cancelButton, StringTable.ReadString(157));
-            HazelRegistry.Invoke(this.okButton, ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right))));
-            FallbackHolder19.Invoke(this.okButton, System.Windows.Forms.DialogResult.OK);
+            ControlNameSetter.Invoke(this.cancelButton, StringTable.ReadString(138));
+            ControlSizeSetter.Invoke(this.cancelButton, new System.Drawing.Size(81, 25));
+            TabIndexSetter.Invoke(this.cancelButton, 2);
+            ControlTextSetter.Invoke(this.cancelButton, StringTable.ReadString(157));
+            AnchorSetter.Invoke(this.okButton, ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right))));
+            SimpleButtonDialogResultSetter.Invoke(this.okButton, System.Windows.Forms.DialogResult.OK);
             LocationSetter.Invoke(this.okButton, new System.Drawing.Point(214, 38));
-            Holder67.Invoke(this.okButton, StringTable.ReadString(122));
-            Holder12.Invoke(this.okButton, new System.Drawing.Size(81, 25));
-            Token002.Invoke(this.okButton, 1);
-            StaticHolder076.Invoke(this.okButton, StringTable.ReadString(133));
-            SingletonHolder0043.Call(this, this.okButton);
-            InstanceHolder012.Call(this, new System.Drawing.SizeF(6F, 13F));
+            ControlNameSetter.Invoke(this.okButton, StringTable.ReadString(122));
+            ControlSizeSetter.Invoke(this.okButton, new System.Drawing.Size(81, 25));
+            TabIndexSetter.Invoke(this.okButton, 1);
+            ControlTextSetter.Invoke(this.okButton, StringTable.ReadString(133));
+            AcceptButtonSetter.Call(this, this.okButton);
+            AutoScaleDimensionsSetter.Call(this, new System.Drawing.SizeF(6F, 13F));
             AutoScaleModeSetter.Call(this, System.Windows.Forms.AutoScaleMode.Font);
-            SingletonHolder0652.Call(this, this.cancelButton);
+            CancelButtonSetter.Call(this, this.cancelButton);
             ClientSizeSetter.Call(this, new System.Drawing.Size(393, 74));
-            FallbackHolder17.Invoke(Token063.Call(this), this.okButton);
-            FallbackHolder17.Invoke(Token063.Call(this), this.cancelButton);
-            FallbackHolder17.Invoke(Token063.Call(this), this.valueEdit);
+            ControlAdder.Invoke(ControlCollectionGetter.Call(this), this.okButton);
+            ControlAdder.Invoke(ControlCollectionGetter.Call(this), this.cancelButton);
+            ControlAdder.Invoke(ControlCollectionGetter.Call(this), this.valueEdit);
             BorderStyleSetter.Call(this, System.Windows.Forms.FormBorderStyle.FixedDialog);
-            Holder67.Call(this, StringTable.ReadString(125814));
-            FormOptionSetter.Call(this, false);
-            StaticHolder120.Call(this, System.Windows.Forms.FormStartPosition.CenterParent);
-            StaticHolder076.Invoke(this, StringTable.ReadString(125814));
-            FormEventBinder.Call(this, new System.EventHandler(this.OnDialogLoad));
-            FallbackHolder41.Invoke(EditorBinder.Invoke(this.valueEdit));
+            ControlNameSetter.Call(this, StringTable.ReadString(125814));
+            ShowInTaskbarSetter.Call(this, false);
+            StartPositionSetter.Call(this, System.Windows.Forms.FormStartPosition.CenterParent);
+            ControlTextSetter.Invoke(this, StringTable.ReadString(125814));
+            FormLoadBinder.Call(this, new System.EventHandler(this.OnDialogLoad));
+            EndInitCaller.Invoke(TextEditPropertiesGetter.Invoke(this.valueEdit));
             LayoutResumer.Call(this, false);
         }
 
@@ -101,20 +101,20 @@ namespace WelleNor.ActionSettingsUI2
                     value = string.Empty;
                 }
                 InputDialog dialog = new InputDialog();
-                StaticHolder076.Invoke(dialog, caption);
-                StaticHolder076.Invoke(dialog.valueEdit, value);
+                ControlTextSetter.Invoke(dialog, caption);
+                ControlTextSetter.Invoke(dialog.valueEdit, value);
                 // OK starts enabled when there is prefilled text, or when empty input is allowed.
-                CheckStateSetter.Invoke(dialog.okButton, (NumberFormats.Invoke(value) > 0) ? true : allowEmpty);
+                ControlEnabledSetter.Invoke(dialog.okButton, (NumberFormats.Invoke(value) > 0) ? true : allowEmpty);
                 dialog.allowEmpty = allowEmpty;
                 if (DiscountTiers.Invoke(dialog) == System.Windows.Forms.DialogResult.OK)
                 {
                     // Checked again after close because the enabled state of OK alone does not
                     // guarantee non-empty text.
-                    if (dialog.allowEmpty == false && string.IsNullOrEmpty(LayoutTemplates.Invoke(dialog.valueEdit)))
+                    if (dialog.allowEmpty == false && string.IsNullOrEmpty(ControlTextGetter.Invoke(dialog.valueEdit)))
                     {
                         return null;
                     }
-                    return LayoutTemplates.Invoke(dialog.valueEdit);
+                    return ControlTextGetter.Invoke(dialog.valueEdit);
                 }
             }
             catch
@@ -131,18 +131,18 @@ namespace WelleNor.ActionSettingsUI2
             // character long.
             if (this.allowEmpty == false)
             {
-                enabled = NumberFormats.Invoke(LayoutTemplates.Invoke(this.valueEdit)) > 0;
+                enabled = NumberFormats.Invoke(ControlTextGetter.Invoke(this.valueEdit)) > 0;
             }
             else
             {
                 enabled = true;
             }
-            CheckStateSetter.Invoke(button, enabled);
+            ControlEnabledSetter.Invoke(button, enabled);
         }
 
         private void OnDialogLoad(object sender, EventArgs e)
         {
-            SharedHolder03.Call(this, IconProvider.Call());
+            FormIconSetter.Call(this, IconProvider.Call());
         }
     }
 }

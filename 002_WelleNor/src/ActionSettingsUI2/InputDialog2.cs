@@ -23,7 +23,7 @@ namespace WelleNor.ActionSettingsUI2
                     Holder43.Execute(components);
                 }
             }
-            PoppyStore.Invoke(this, disposing);
+            BaseDisposeCaller.Invoke(this, disposing);
         }
 
         private IContainer components;
@@ -39,72 +39,72 @@ namespace WelleNor.ActionSettingsUI2
         private void InitializeComponent()
         {
             this.connectionLabel = LabelFactory.Invoke();
-            this.textToolPath = InstanceHolder11.Invoke();
-            this.textToolArguments = InstanceHolder11.Invoke();
+            this.textToolPath = TextEditFactory.Invoke();
+            this.textToolArguments = TextEditFactory.Invoke();
             this.labelNameHint = LabelFactory.Invoke();
-            ContextMenuBuilder.Execute(EditorBinder.Execute(this.textToolPath));
-            ContextMenuBuilder.Execute(EditorBinder.Execute(this.textToolArguments));
-            InstanceHolder058.Invoke(this);
+            BeginInitCaller.Execute(TextEditPropertiesGetter.Execute(this.textToolPath));
+            BeginInitCaller.Execute(TextEditPropertiesGetter.Execute(this.textToolArguments));
+            LayoutSuspender.Invoke(this);
             LocationSetter.
             Execute(this.connectionLabel, new System.Drawing.Point(14, 11));
-            StaticHolder099.
+            ControlMarginSetter.
             Execute(this.connectionLabel, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.
+            ControlNameSetter.
             Execute(this.connectionLabel, StringTable.ReadString(24017));
-            Holder12.
+            ControlSizeSetter.
             Execute(this.connectionLabel, new System.Drawing.Size(106, 13));
-            Token002.
+            TabIndexSetter.
             Execute(this.connectionLabel, 0);
-            StaticHolder076.
+            ControlTextSetter.
             Execute(this.connectionLabel, StringTable.ReadString(92382));
-            HazelRegistry.
+            AnchorSetter.
             Execute(this.textToolPath, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             LocationSetter.
             Execute(this.textToolPath, new System.Drawing.Point(14, 29));
-            StaticHolder099.
+            ControlMarginSetter.
             Execute(this.textToolPath, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.
+            ControlNameSetter.
             Execute(this.textToolPath, StringTable.ReadString(92427));
-            Holder12.
+            ControlSizeSetter.
             Execute(this.textToolPath, new System.Drawing.Size(493, 20));
-            Token002.
+            TabIndexSetter.
             Execute(this.textToolPath, 1);
-            HazelRegistry.
+            AnchorSetter.
             Execute(this.textToolArguments, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             LocationSetter.
             Execute(this.textToolArguments, new System.Drawing.Point(14, 83));
-            StaticHolder099.
+            ControlMarginSetter.
             Execute(this.textToolArguments, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.
+            ControlNameSetter.
             Execute(this.textToolArguments, StringTable.ReadString(92442));
-            Holder12.
+            ControlSizeSetter.
             Execute(this.textToolArguments, new System.Drawing.Size(493, 20));
-            Token002.
+            TabIndexSetter.
             Execute(this.textToolArguments, 3);
             LocationSetter.
             Execute(this.labelNameHint, new System.Drawing.Point(14, 65));
-            StaticHolder099.
+            ControlMarginSetter.
             Execute(this.labelNameHint, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.
+            ControlNameSetter.
             Execute(this.labelNameHint, StringTable.ReadString(24394));
-            Holder12.
+            ControlSizeSetter.
             Execute(this.labelNameHint, new System.Drawing.Size(123, 13));
-            Token002.
+            TabIndexSetter.
             Execute(this.labelNameHint, 2);
-            StaticHolder076.
+            ControlTextSetter.
             Execute(this.labelNameHint, StringTable.ReadString(92463));
-            InstanceHolder012.
+            AutoScaleDimensionsSetter.
             Invoke(this, new System.Drawing.SizeF(6f, 13f));
-            FallbackHolder17.Execute(Token063.Invoke(this), this.textToolArguments);
-            FallbackHolder17.Execute(Token063.Invoke(this), this.labelNameHint);
-            FallbackHolder17.Execute(Token063.Invoke(this), this.textToolPath);
-            FallbackHolder17.Execute(Token063.Invoke(this), this.connectionLabel);
-            Holder67.Invoke(this, StringTable.ReadString(92514));
-            Holder12.Invoke(this, new System.Drawing.Size(523, 204));
-            FallbackHolder41.Execute(EditorBinder.Execute(this.textToolPath));
-            FallbackHolder41.Execute(EditorBinder.Execute(this.textToolArguments));
-            StaticHolder027.Invoke(this, false);
-            SingletonHolder0353.Invoke(this);
+            ControlAdder.Execute(ControlCollectionGetter.Invoke(this), this.textToolArguments);
+            ControlAdder.Execute(ControlCollectionGetter.Invoke(this), this.labelNameHint);
+            ControlAdder.Execute(ControlCollectionGetter.Invoke(this), this.textToolPath);
+            ControlAdder.Execute(ControlCollectionGetter.Invoke(this), this.connectionLabel);
+            ControlNameSetter.Invoke(this, StringTable.ReadString(92514));
+            ControlSizeSetter.Invoke(this, new System.Drawing.Size(523, 204));
+            EndInitCaller.Execute(TextEditPropertiesGetter.Execute(this.textToolPath));
+            EndInitCaller.Execute(TextEditPropertiesGetter.Execute(this.textToolArguments));
+            ResumeLayoutCaller.Invoke(this, false);
+            PerformLayoutCaller.Invoke(this);
         }
 
         public override void Refresh()

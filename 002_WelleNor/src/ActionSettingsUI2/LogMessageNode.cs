@@ -39,7 +39,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override void LoadSettings(XmlNode node)
 		{
-			ThymeVault.Call(this, node);
+			BaseSettingsLoader.Call(this, node);
 			// The current field value is passed to the reader, so a missing attribute leaves it
 			// unchanged, and Level stays Normal.
 			Message = CommonHelpers.GetAttribute(node, Message, StringTable.ReadString(109002));
@@ -48,17 +48,17 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override void VirtualTreeGetCellValue(VirtualTreeGetCellValueInfo info)
 		{
-			switch (ColumnIndexer.Invoke(StaticHolder077.Invoke(info)))
+			switch (ColumnIndexer.Invoke(CellValueColumnGetter.Invoke(info)))
 			{
 			case 0:
-				ProviderHolder57.Invoke(info, this);
+				CellDataSetter.Invoke(info, this);
 				break;
 			case 1:
-				ProviderHolder57.Invoke(info, Message);
+				CellDataSetter.Invoke(info, Message);
 				break;
 			// Columns other than 0 and 1 are blank for messages.
 			default:
-				ProviderHolder57.Invoke(info, null);
+				CellDataSetter.Invoke(info, null);
 				break;
 			}
 		}

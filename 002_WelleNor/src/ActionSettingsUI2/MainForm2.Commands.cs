@@ -113,7 +113,7 @@ namespace WelleNor.ActionSettingsUI2
 
         private void OnAlertClick(object a, AlertClickEventArgs b)
         {
-            Holder16.Invoke(b, true);
+            AlertClickHandledSetter.Invoke(b, true);
             // A minimized window is restored as maximized rather than normal. Any other window
             // state is left unchanged.
             if (WindowState == FormWindowState.Minimized)
@@ -122,7 +122,7 @@ namespace WelleNor.ActionSettingsUI2
             }
             if (alertForm != null)
             {
-                FallbackHolder11.Invoke(alertForm);
+                AlertFormCloser.Invoke(alertForm);
             }
         }
 
@@ -234,14 +234,14 @@ namespace WelleNor.ActionSettingsUI2
                 // Each completed result has its own preference: Failure uses Enabled,
                 // FailureIgnored uses AutoStart, and every other completed result uses
                 // ConfirmOnRun. When the preference is set, the node counts as visible and
-                // NodeSelector is not called.
+                // NodeVisibleSetter is not called.
                 if (WelleNor.Actions.Action.IsCompleted(e.Result))
                 {
                     if (e.Result == ActionResult.Failure)
                     {
                         if (!Preferences.Enabled)
                         {
-                            NodeSelector.Invoke(a, hasError);
+                            NodeVisibleSetter.Invoke(a, hasError);
                             return hasError;
                         }
                         return true;
@@ -250,14 +250,14 @@ namespace WelleNor.ActionSettingsUI2
                     {
                         if (!Preferences.AutoStart)
                         {
-                            NodeSelector.Invoke(a, hasError);
+                            NodeVisibleSetter.Invoke(a, hasError);
                             return hasError;
                         }
                         return true;
                     }
                     if (!Preferences.ConfirmOnRun)
                     {
-                        NodeSelector.Invoke(a, hasError);
+                        NodeVisibleSetter.Invoke(a, hasError);
                         return hasError;
                     }
                     return true;
@@ -280,7 +280,7 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         private void ApplyFilter()
         {
-            Token035.Invoke(ActionTree);
+            TreeListRefresher.Invoke(ActionTree);
 
             if (ActionTree.Nodes.Count > 0)
             {
@@ -393,7 +393,7 @@ namespace WelleNor.ActionSettingsUI2
                 {
                     ActionTree.FocusedNode = b;
                     ActionTree.FocusedColumn = nameColumn;
-                    FallbackHolder32.Invoke(ActionTree, b);
+                    MakeNodeVisibleCaller.Invoke(ActionTree, b);
                     ok = true;
                 }
             }
@@ -421,7 +421,7 @@ namespace WelleNor.ActionSettingsUI2
                 {
                     ActionTree.FocusedNode = b;
                     ActionTree.FocusedColumn = nameColumn;
-                    FallbackHolder32.Invoke(ActionTree, b);
+                    MakeNodeVisibleCaller.Invoke(ActionTree, b);
                     ok = true;
                 }
             }
@@ -551,9 +551,9 @@ namespace WelleNor.ActionSettingsUI2
             {
                 if ((b.Column == ActionTree.FocusedColumn))
                 {
-                    AppearanceObject c = AppearanceFactory.Invoke(SingletonHolder0733.Invoke(InstanceHolder037.Invoke(ActionTree)));
-                    TextPainter.Invoke(GraphicsFactory.Call(), BoundsGetter.Invoke(b), Holder79.Invoke(b),
-                                       InstanceHolder046.Invoke(c), FontGetter.Invoke(c));
+                    AppearanceObject c = AppearanceFactory.Invoke(FocusedCellAppearanceGetter.Invoke(TreeListAppearanceGetter.Invoke(ActionTree)));
+                    TextPainter.Invoke(GraphicsFactory.Call(), BoundsGetter.Invoke(b), CellTextGetter.Invoke(b),
+                                       AppearanceForeColorGetter.Invoke(c), FontGetter.Invoke(c));
                 }
             }
         }

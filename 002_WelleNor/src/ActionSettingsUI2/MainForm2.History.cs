@@ -3,11 +3,11 @@ namespace WelleNor.ActionSettingsUI2
     sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm { void SetDisplayOption(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { Preferences.HideItems = CheckStateReader.Invoke(hideCheck); }
         void OpenSelectedNode(object sender, System.EventArgs e)
         {
-            if (ToolTipTimer.Invoke(SelectionReader.Invoke(detailTree)) <= 0)
+            if (CollectionCountGetter.Invoke(SelectionReader.Invoke(detailTree)) <= 0)
             {
                 return;
             }
-            BuildSettings settings = HeathVault.Invoke(NodeAtIndex.Invoke(SelectionReader.Invoke(detailTree), 0)) as BuildSettings;
+            BuildSettings settings = NodeTagGetter.Invoke(NodeAtIndex.Invoke(SelectionReader.Invoke(detailTree), 0)) as BuildSettings;
             if (settings != null)
             {
                 ShowNodeDetails(settings);
@@ -23,28 +23,28 @@ namespace WelleNor.ActionSettingsUI2
         }
         void GetNodeDisplayText(object sender, DevExpress.XtraTreeList.GetNodeDisplayValueEventArgs e)
         {
-            BuildSettings settings = HeathVault.Invoke(NodeReader.Invoke(e)) as BuildSettings;
-            if (SingletonHolder106.Invoke(e) == idColumn)
+            BuildSettings settings = NodeTagGetter.Invoke(NodeReader.Invoke(e)) as BuildSettings;
+            if (DisplayValueColumnGetter.Invoke(e) == idColumn)
             {
-                DisplayTextSetter.Invoke(e, SorrelVault.Call(ref settings.lastBuildTime));
+                DisplayTextSetter.Invoke(e, ShortDateStringFormatter.Call(ref settings.lastBuildTime));
                 return;
             }
-            if (SingletonHolder106.Invoke(e) == levelColumn)
+            if (DisplayValueColumnGetter.Invoke(e) == levelColumn)
             {
-                DisplayTextSetter.Invoke(e, Token099.Call(ref settings.lastBuildTime));
+                DisplayTextSetter.Invoke(e, LongTimeStringFormatter.Call(ref settings.lastBuildTime));
                 return;
             }
-            if (SingletonHolder106.Invoke(e) == parentColumn)
+            if (DisplayValueColumnGetter.Invoke(e) == parentColumn)
             {
-                DisplayTextSetter.Invoke(e, Token099.Call(ref settings.lastSaveTime));
+                DisplayTextSetter.Invoke(e, LongTimeStringFormatter.Call(ref settings.lastSaveTime));
                 return;
             }
-            if (SingletonHolder106.Invoke(e) == orderColumn)
+            if (DisplayValueColumnGetter.Invoke(e) == orderColumn)
             {
                 DisplayTextSetter.Invoke(e, CommonHelpers.ToReadableDuration(SingletonHolder0122.Call(settings.lastSaveTime, settings.lastBuildTime)));
                 return;
             }
-            if (SingletonHolder106.Invoke(e) == valueColumn)
+            if (DisplayValueColumnGetter.Invoke(e) == valueColumn)
             {
                 DisplayTextSetter.Invoke(e, CommonHelpers.GetResultText(settings.lastResult));
             }
@@ -54,7 +54,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in SelectionReader.Invoke(detailTree))
             {
-                BuildSettings settings = HeathVault.Invoke(node) as BuildSettings;
+                BuildSettings settings = NodeTagGetter.Invoke(node) as BuildSettings;
                 Project.SetEnabled(settings, false);
             }
             Project.NotifyChanged();
@@ -63,7 +63,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in SelectionReader.Invoke(detailTree))
             {
-                BuildSettings settings = HeathVault.Invoke(node) as BuildSettings;
+                BuildSettings settings = NodeTagGetter.Invoke(node) as BuildSettings;
                 Project.SetEnabled(settings, true);
             }
             Project.NotifyChanged();
@@ -71,10 +71,10 @@ namespace WelleNor.ActionSettingsUI2
         }
         void ApplyNodeCellStyle(object sender, DevExpress.XtraTreeList.GetCustomNodeCellStyleEventArgs e)
         {
-            BuildSettings settings = HeathVault.Invoke(NodeReader.Invoke(e)) as BuildSettings;
+            BuildSettings settings = NodeTagGetter.Invoke(NodeReader.Invoke(e)) as BuildSettings;
             if (!Project.IsEnabled(settings))
             {
-                HazelVault.Invoke(BirchRegistry.Invoke(e), AlignmentFactory.Call());
+                AppearanceForeColorSetter.Invoke(NodeCellStyleAppearanceGetter.Invoke(e), GrayTextColorGetter.Call());
             }
         }
         void HandleRefreshRequest(object sender, System.EventArgs e) { RefreshView(); }
@@ -85,50 +85,50 @@ namespace WelleNor.ActionSettingsUI2
             {
                 return;
             }
-            string path = SingletonHolder068.Invoke(SingletonHolder0563.Invoke(e)) as string;
+            string path = BarItemTagGetter.Invoke(ClickedBarItemGetter.Invoke(e)) as string;
             OpenProjectFile(path);
         }
         void ToggleFirstPanel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             DevExpress.XtraBars.Docking.DockPanel panel = detailsPanel;
-            CypressVault.Invoke(panel, CheckStateReader.Invoke(filterActiveCheck) ? DevExpress.XtraBars.Docking.DockVisibility.Visible : DevExpress.XtraBars.Docking.DockVisibility.Hidden);
+            DockPanelVisibilitySetter.Invoke(panel, CheckStateReader.Invoke(filterActiveCheck) ? DevExpress.XtraBars.Docking.DockVisibility.Visible : DevExpress.XtraBars.Docking.DockVisibility.Hidden);
         }
         void ToggleSecondPanel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             DevExpress.XtraBars.Docking.DockPanel panel = alertPanel;
-            CypressVault.Invoke(panel, CheckStateReader.Invoke(filterHiddenCheck) ? DevExpress.XtraBars.Docking.DockVisibility.Visible : DevExpress.XtraBars.Docking.DockVisibility.Hidden);
+            DockPanelVisibilitySetter.Invoke(panel, CheckStateReader.Invoke(filterHiddenCheck) ? DevExpress.XtraBars.Docking.DockVisibility.Visible : DevExpress.XtraBars.Docking.DockVisibility.Hidden);
         }
         void ToggleThirdPanel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             DevExpress.XtraBars.Docking.DockPanel panel = pagesPanel;
-            CypressVault.Invoke(panel, CheckStateReader.Invoke(filterLockedCheck) ? DevExpress.XtraBars.Docking.DockVisibility.Visible : DevExpress.XtraBars.Docking.DockVisibility.Hidden);
+            DockPanelVisibilitySetter.Invoke(panel, CheckStateReader.Invoke(filterLockedCheck) ? DevExpress.XtraBars.Docking.DockVisibility.Visible : DevExpress.XtraBars.Docking.DockVisibility.Hidden);
         }
         void ToggleFourthPanel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             DevExpress.XtraBars.Docking.DockPanel panel = outputPanel;
-            CypressVault.Invoke(panel, CheckStateReader.Invoke(filterErrorCheck) ? DevExpress.XtraBars.Docking.DockVisibility.Visible : DevExpress.XtraBars.Docking.DockVisibility.Hidden);
+            DockPanelVisibilitySetter.Invoke(panel, CheckStateReader.Invoke(filterErrorCheck) ? DevExpress.XtraBars.Docking.DockVisibility.Visible : DevExpress.XtraBars.Docking.DockVisibility.Hidden);
         }
         void ToggleFifthPanel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             DevExpress.XtraBars.Docking.DockPanel panel = queuePanel;
-            CypressVault.Invoke(panel, CheckStateReader.Invoke(filterWarnCheck) ? DevExpress.XtraBars.Docking.DockVisibility.Visible : DevExpress.XtraBars.Docking.DockVisibility.Hidden);
+            DockPanelVisibilitySetter.Invoke(panel, CheckStateReader.Invoke(filterWarnCheck) ? DevExpress.XtraBars.Docking.DockVisibility.Visible : DevExpress.XtraBars.Docking.DockVisibility.Hidden);
         }
         void ResetCurrentSelection(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (buffer != null)
             {
-                UriBuilder.Invoke(buffer, 0);
-                InstanceHolder070.Invoke(Docking, buffer);
+                StreamPositionSetter.Invoke(buffer, 0);
+                DockLayoutRestorer.Invoke(Docking, buffer);
             }
         }
         void SyncPanelCheckStates(object sender, System.EventArgs e)
         {
-            CheckedSetter.Invoke(filterActiveCheck, (Stamp.Invoke(detailsPanel) != DevExpress.XtraBars.Docking.DockVisibility.Visible) ? Stamp.Invoke(detailsPanel) == DevExpress.XtraBars.Docking.DockVisibility.AutoHide : true);
-            CheckedSetter.Invoke(filterWarnCheck, Stamp.Invoke(queuePanel) == DevExpress.XtraBars.Docking.DockVisibility.Visible || Stamp.Invoke(queuePanel) == DevExpress.XtraBars.Docking.DockVisibility.AutoHide);
-            CheckedSetter.Invoke(filterErrorCheck, Stamp.Invoke(outputPanel) == DevExpress.XtraBars.Docking.DockVisibility.Visible || Stamp.Invoke(outputPanel) == DevExpress.XtraBars.Docking.DockVisibility.AutoHide);
-            CheckedSetter.Invoke(filterHiddenCheck, Stamp.Invoke(alertPanel) == DevExpress.XtraBars.Docking.DockVisibility.Visible || Stamp.Invoke(alertPanel) == DevExpress.XtraBars.Docking.DockVisibility.AutoHide);
-            CheckedSetter.Invoke(filterLockedCheck, Stamp.Invoke(pagesPanel) == DevExpress.XtraBars.Docking.DockVisibility.Visible || Stamp.Invoke(pagesPanel) == DevExpress.XtraBars.Docking.DockVisibility.AutoHide);
-            CheckedSetter.Invoke(liveCheck, Stamp.Invoke(notesPanel) == DevExpress.XtraBars.Docking.DockVisibility.Visible || Stamp.Invoke(notesPanel) == DevExpress.XtraBars.Docking.DockVisibility.AutoHide);
+            CheckedSetter.Invoke(filterActiveCheck, (DockPanelVisibilityGetter.Invoke(detailsPanel) != DevExpress.XtraBars.Docking.DockVisibility.Visible) ? DockPanelVisibilityGetter.Invoke(detailsPanel) == DevExpress.XtraBars.Docking.DockVisibility.AutoHide : true);
+            CheckedSetter.Invoke(filterWarnCheck, DockPanelVisibilityGetter.Invoke(queuePanel) == DevExpress.XtraBars.Docking.DockVisibility.Visible || DockPanelVisibilityGetter.Invoke(queuePanel) == DevExpress.XtraBars.Docking.DockVisibility.AutoHide);
+            CheckedSetter.Invoke(filterErrorCheck, DockPanelVisibilityGetter.Invoke(outputPanel) == DevExpress.XtraBars.Docking.DockVisibility.Visible || DockPanelVisibilityGetter.Invoke(outputPanel) == DevExpress.XtraBars.Docking.DockVisibility.AutoHide);
+            CheckedSetter.Invoke(filterHiddenCheck, DockPanelVisibilityGetter.Invoke(alertPanel) == DevExpress.XtraBars.Docking.DockVisibility.Visible || DockPanelVisibilityGetter.Invoke(alertPanel) == DevExpress.XtraBars.Docking.DockVisibility.AutoHide);
+            CheckedSetter.Invoke(filterLockedCheck, DockPanelVisibilityGetter.Invoke(pagesPanel) == DevExpress.XtraBars.Docking.DockVisibility.Visible || DockPanelVisibilityGetter.Invoke(pagesPanel) == DevExpress.XtraBars.Docking.DockVisibility.AutoHide);
+            CheckedSetter.Invoke(liveCheck, DockPanelVisibilityGetter.Invoke(notesPanel) == DevExpress.XtraBars.Docking.DockVisibility.Visible || DockPanelVisibilityGetter.Invoke(notesPanel) == DevExpress.XtraBars.Docking.DockVisibility.AutoHide);
         }
         void RunFirstCommand(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -163,7 +163,7 @@ namespace WelleNor.ActionSettingsUI2
                 request.SetMessage(StringTable.ReadString(2537));
                 request.Details = ErrorReporter2.GetDetails();
                 request.SetContext(RegisterContext.Default);
-                SharedHolder03.Invoke(request, OwnerProvider.Call());
+                FormIconSetter.Invoke(request, MainWindowIcon.Call());
                 bool sent = ErrorReporter2.Manager.Register(request);
             }
             catch { }
@@ -179,16 +179,16 @@ namespace WelleNor.ActionSettingsUI2
         void ShowAboutDialog(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { AboutDialog dialog = new AboutDialog(); System.Windows.Forms.DialogResult result = DiscountTiers.Invoke(dialog); }
         void ShowNodeContextMenu(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (Token065.Invoke(e) == System.Windows.Forms.MouseButtons.Right)
+            if (MouseButtonReader.Invoke(e) == System.Windows.Forms.MouseButtons.Right)
             {
-                DevExpress.XtraTreeList.TreeListHitInfo hitInfo = HitInfoCalculator.Invoke(detailTree, new System.Drawing.Point(ValeStore.Invoke(e), SingletonHolder0163.Invoke(e)));
-                if (Holder05.Invoke(hitInfo) == DevExpress.XtraTreeList.HitInfoType.Cell)
+                DevExpress.XtraTreeList.TreeListHitInfo hitInfo = HitInfoCalculator.Invoke(detailTree, new System.Drawing.Point(MouseXReader.Invoke(e), MouseYReader.Invoke(e)));
+                if (HitInfoTypeGetter.Invoke(hitInfo) == DevExpress.XtraTreeList.HitInfoType.Cell)
                 {
-                    if (!Token001.Invoke(SelectionReader.Invoke(detailTree), OrchidVault.Invoke(hitInfo)))
+                    if (!SelectionContainsChecker.Invoke(SelectionReader.Invoke(detailTree), HitInfoNodeGetter.Invoke(hitInfo)))
                     {
-                        CommonHelpers.SelectNode(detailTree, OrchidVault.Invoke(hitInfo));
+                        CommonHelpers.SelectNode(detailTree, HitInfoNodeGetter.Invoke(hitInfo));
                     }
-                    SingletonHolder0923.Invoke(rowMenu, toolbarHost, ScreenPointConverter.Invoke(detailTree, new System.Drawing.Point(ValeStore.Invoke(e), SingletonHolder0163.Invoke(e))));
+                    PopupMenuShower.Invoke(rowMenu, toolbarHost, ScreenPointConverter.Invoke(detailTree, new System.Drawing.Point(MouseXReader.Invoke(e), MouseYReader.Invoke(e))));
                 }
             }
         }
@@ -205,16 +205,16 @@ namespace WelleNor.ActionSettingsUI2
         }
         void ApplyToAllTabs()
         {
-            foreach (DevExpress.XtraTab.XtraTabPage page in CedarVault.Invoke(mainTabs))
+            foreach (DevExpress.XtraTab.XtraTabPage page in TabPagesGetter.Invoke(mainTabs))
             {
                 UpdateTabIcon(page);
             }
         }
         void UpdateTabIcon(DevExpress.XtraTab.XtraTabPage page)
         {
-            ActionsDocument document = SingletonHolder0373.Invoke(page) as ActionsDocument;
-            InstanceHolder013.Invoke(page, EqualityChecker.Call(document.ActionList.ActionListID, Project.CurrentActionListId) ? InstanceHolder27.Call() : ProviderHolder16.Call());
-            StaticHolder076.Invoke(page, document.ActionList.Name);
+            ActionsDocument document = TabPageTagGetter.Invoke(page) as ActionsDocument;
+            TabPageImageSetter.Invoke(page, EqualityChecker.Call(document.ActionList.ActionListID, Project.CurrentActionListId) ? CurrentActionListTabIcon.Call() : OtherActionListTabIcon.Call());
+            ControlTextSetter.Invoke(page, document.ActionList.Name);
         }
         void EnableActiveTabOptions(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ActionsDocument document = FindSelectedPage(); if (document == null) { return; } document.EnableItems(true, true); }
         void EnableActiveTabPrimary(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { ActionsDocument document = FindSelectedPage(); if (document == null) { return; } document.EnableItems(true, false); }

@@ -183,7 +183,7 @@ namespace WelleNor.ActionSettingsUI2
             try
             {
                 // Any exception from the info action is swallowed.
-                InstanceHolder13.Invoke(this);
+                FormCloser.Invoke(this);
             }
             catch
             {
@@ -196,7 +196,7 @@ namespace WelleNor.ActionSettingsUI2
             try
             {
                 Inspector.State = ToggleState.On;
-                SharedHolder03.Invoke(this, ResourceProvider.Invoke());
+                FormIconSetter.Invoke(this, MainWindowIcon.Invoke());
 
                 ActionRegistry.Images = smallImages;
 
@@ -208,7 +208,7 @@ namespace WelleNor.ActionSettingsUI2
                     request.SetCaption(StringTable.ReadString(438));
                     request.SetMessage(StringTable.ReadString(2537));
                     request.Expired = ErrorReporter2.IsExpired();
-                    SharedHolder03.Call(request, ResourceProvider.Invoke());
+                    FormIconSetter.Call(request, MainWindowIcon.Invoke());
 
                     if (!ErrorReporter2.Manager.Register(request))
                     {
@@ -219,8 +219,8 @@ namespace WelleNor.ActionSettingsUI2
                 ClearSummary();
                 UpdateButtons();
 
-                SingletonHolder103.Call(Docking);
-                WordWrapper.Call(Docking, buffer);
+                DockManagerForceInitializer.Call(Docking);
+                DockLayoutSaver.Call(Docking, buffer);
 
                 // A stored layout that cannot be applied is ignored, so the docking setup stays as
                 // it was before the call.
@@ -228,7 +228,7 @@ namespace WelleNor.ActionSettingsUI2
                 {
                     if (Preferences.StoredData != null)
                     {
-                        InstanceHolder070.Call(Docking, Preferences.StoredData);
+                        DockLayoutRestorer.Call(Docking, Preferences.StoredData);
                     }
                 }
                 catch
@@ -241,16 +241,16 @@ namespace WelleNor.ActionSettingsUI2
 
                 try
                 {
-                    FlagSetter01.Call(FoxgloveVault.Call(ActionTree), false);
-                    Token050.Call(FoxgloveVault.Call(ActionTree), false);
-                    SingletonHolder099.Call(FoxgloveVault.Call(ActionTree), false);
-                    SingletonHolder0182.Call(TextFormatter.Call(ActionTree), false);
-                    SingletonHolder137.Call(TextFormatter.Call(ActionTree), true);
+                    ShowIndicatorSetter.Call(TreeListOptionsViewGetter.Call(ActionTree), false);
+                    ShowHorzLinesSetter.Call(TreeListOptionsViewGetter.Call(ActionTree), false);
+                    ShowColumnsSetter.Call(TreeListOptionsViewGetter.Call(ActionTree), false);
+                    TreeListEditableSetter.Call(TreeListOptionsBehaviorGetter.Call(ActionTree), false);
+                    DragNodesSetter.Call(TreeListOptionsBehaviorGetter.Call(ActionTree), true);
 
                     ActionTree.TreeLineStyle = DevExpress.XtraTreeList.LineStyle.Percent50;
 
-                    FlagSetter02.Call(SingletonHolder1143.Call(ActionTree), false);
-                    SingletonHolder0833.Call(SingletonHolder1143.Call(ActionTree), false);
+                    MultiSelectSetter.Call(TreeListOptionsSelectionGetter.Call(ActionTree), false);
+                    EnableAppearanceFocusedCellSetter.Call(TreeListOptionsSelectionGetter.Call(ActionTree), false);
                 }
                 finally
                 {
@@ -261,19 +261,19 @@ namespace WelleNor.ActionSettingsUI2
 
                 try
                 {
-                    FlagSetter01.Call(FoxgloveVault.Call(detailTree), false);
-                    Token050.Call(FoxgloveVault.Call(detailTree), false);
-                    SingletonHolder0182.Call(TextFormatter.Call(detailTree), false);
-                    SingletonHolder137.Call(TextFormatter.Call(detailTree), false);
+                    ShowIndicatorSetter.Call(TreeListOptionsViewGetter.Call(detailTree), false);
+                    ShowHorzLinesSetter.Call(TreeListOptionsViewGetter.Call(detailTree), false);
+                    TreeListEditableSetter.Call(TreeListOptionsBehaviorGetter.Call(detailTree), false);
+                    DragNodesSetter.Call(TreeListOptionsBehaviorGetter.Call(detailTree), false);
 
-                    FlagSetter01.Call(FoxgloveVault.Call(detailTree), false);
-                    FlagSetter03.Call(FoxgloveVault.Call(detailTree), false);
-                    FlagSetter04.Call(FoxgloveVault.Call(detailTree), false);
+                    ShowIndicatorSetter.Call(TreeListOptionsViewGetter.Call(detailTree), false);
+                    ShowButtonsSetter.Call(TreeListOptionsViewGetter.Call(detailTree), false);
+                    ShowRootSetter.Call(TreeListOptionsViewGetter.Call(detailTree), false);
 
 
-                    StaticHolder109.Call(SingletonHolder1143.Call(detailTree), true);
-                    FlagSetter02.Call(SingletonHolder1143.Call(detailTree), true);
-                    SingletonHolder0833.Call(SingletonHolder1143.Call(detailTree), false);
+                    EnableAppearanceFocusedRowSetter.Call(TreeListOptionsSelectionGetter.Call(detailTree), true);
+                    MultiSelectSetter.Call(TreeListOptionsSelectionGetter.Call(detailTree), true);
+                    EnableAppearanceFocusedCellSetter.Call(TreeListOptionsSelectionGetter.Call(detailTree), false);
                 }
                 finally
                 {
@@ -294,19 +294,19 @@ namespace WelleNor.ActionSettingsUI2
                 else
                     OpenProjectFile(StringTable.ReadString(2057));
 
-                FlagSetter01.Call(FoxgloveVault.Call(fileTree), false);
-                Token050.Call(FoxgloveVault.Call(fileTree), false);
-                SingletonHolder099.Call(FoxgloveVault.Call(fileTree), false);
+                ShowIndicatorSetter.Call(TreeListOptionsViewGetter.Call(fileTree), false);
+                ShowHorzLinesSetter.Call(TreeListOptionsViewGetter.Call(fileTree), false);
+                ShowColumnsSetter.Call(TreeListOptionsViewGetter.Call(fileTree), false);
 
-                SingletonHolder0182.Call(TextFormatter.Call(fileTree), false);
-                SingletonHolder137.Call(TextFormatter.Call(fileTree), false);
+                TreeListEditableSetter.Call(TreeListOptionsBehaviorGetter.Call(fileTree), false);
+                DragNodesSetter.Call(TreeListOptionsBehaviorGetter.Call(fileTree), false);
 
-                FlagSetter03.Call(FoxgloveVault.Call(fileTree), false);
-                FlagSetter04.Call(FoxgloveVault.Call(fileTree), false);
+                ShowButtonsSetter.Call(TreeListOptionsViewGetter.Call(fileTree), false);
+                ShowRootSetter.Call(TreeListOptionsViewGetter.Call(fileTree), false);
 
-                StaticHolder109.Call(SingletonHolder1143.Call(fileTree), true);
-                FlagSetter02.Call(SingletonHolder1143.Call(fileTree), false);
-                SingletonHolder0833.Call(SingletonHolder1143.Call(fileTree), false);
+                EnableAppearanceFocusedRowSetter.Call(TreeListOptionsSelectionGetter.Call(fileTree), true);
+                MultiSelectSetter.Call(TreeListOptionsSelectionGetter.Call(fileTree), false);
+                EnableAppearanceFocusedCellSetter.Call(TreeListOptionsSelectionGetter.Call(fileTree), false);
 
                 RefreshTree2();
 
@@ -384,9 +384,9 @@ namespace WelleNor.ActionSettingsUI2
             // Only Return starts a search; the text is read at that moment, not as the user types.
             if (e.KeyCode == Keys.Return)
             {
-                var r = InstanceHolder048.Call(ToolbarAccessor.Call(toolbarHost));
+                var r = PostEditorCaller.Call(ActiveEditItemLinkGetter.Call(toolbarHost));
                 pendingText = searchEdit.EditValue as string;
-                var x = FindNext(StaticHolder098.Call(ActionTree));
+                var x = FindNext(FocusedNodeGetter.Call(ActionTree));
             }
         }
     }

@@ -20,9 +20,9 @@ namespace WelleNor.ActionSettingsUI2
             // popup.
             this.Content.State = ToggleState.Off;
             this.Content.Popup = this;
-            FallbackHolder17.Invoke(Token063.Call(this), this.Content);
-            ProviderHolder72.Invoke(this.Content, DockStyle.Fill);
-            Holder12.Call(this, new Size(350, 400));
+            ControlAdder.Invoke(ControlCollectionGetter.Call(this), this.Content);
+            DockSetter.Invoke(this.Content, DockStyle.Fill);
+            ControlSizeSetter.Call(this, new Size(350, 400));
         }
     }
 }

@@ -37,10 +37,10 @@ namespace WelleNor.ActionSettingsUI2 {
             // Fill the list before the stored value is selected below, because the editor's text
             // box is disabled and the user can only pick from these four items.
             items.AddRange(new object[] {
-                Token031.Invoke(FileActionKind.Create()),
-                Token031.Invoke(SearchIndex.Create()),
-                Token031.Invoke(ShellActionKind.Create()),
-                Token031.Invoke(InstanceHolder019.Create())});
+                EncodingNameGetter.Invoke(FileActionKind.Create()),
+                EncodingNameGetter.Invoke(AsciiEncodingGetter.Create()),
+                EncodingNameGetter.Invoke(ShellActionKind.Create()),
+                EncodingNameGetter.Invoke(Utf32EncodingGetter.Create())});
             CommonHelpers.SetValue(comboBoxEdit1, settingsOfAction.Encoding);
         }
 

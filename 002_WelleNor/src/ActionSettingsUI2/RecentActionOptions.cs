@@ -210,7 +210,7 @@ namespace WelleNor.ActionSettingsUI2 {
 		}
 
 		override public void SaveSettings(System.Xml.XmlNode node) {
-			Holder23.Invoke(this, node);
+			BaseSettingsSaver.Invoke(this, node);
 			 
 			// The attribute names here must match those read in LoadSettings one for one, or
 			// values reset to defaults on the next load.

@@ -27,7 +27,7 @@ namespace WelleNor.ActionSettingsUI2
             // null and the next line throw.
             var actionSettings = ActionSettings as Actions.RegistryKeyIterator;
             actionSettings.hive = hiveComboBox.GetValue<Microsoft.Win32.RegistryHive>();
-            actionSettings.subKeyPath = LayoutTemplates.Invoke(subKeyPathEditor);
+            actionSettings.subKeyPath = ControlTextGetter.Invoke(subKeyPathEditor);
         }
 
         public override void UpdateUIFromSettings()
@@ -36,7 +36,7 @@ namespace WelleNor.ActionSettingsUI2
             // DynData is passed as the one hive left out of the drop-down list, so a setting can
             // be shown and chosen only from the other RegistryHive values.
             hiveComboBox.SetValue<Microsoft.Win32.RegistryHive>(actionSettings.hive, new Microsoft.Win32.RegistryHive[] { Microsoft.Win32.RegistryHive.DynData });
-            StaticHolder076.Invoke(subKeyPathEditor, actionSettings.subKeyPath);
+            ControlTextSetter.Invoke(subKeyPathEditor, actionSettings.subKeyPath);
         }
 
         protected override void Dispose(bool disposing)
@@ -46,7 +46,7 @@ namespace WelleNor.ActionSettingsUI2
                 if (components != null)
                     Holder43.Invoke(components);
             }
-            Holder38.Apply(this, disposing);
+            BaseDisposeCaller.Apply(this, disposing);
         }
 
         private void InitializeComponent()
@@ -55,70 +55,70 @@ namespace WelleNor.ActionSettingsUI2
             subKeyPathEditor = new PathPopupEditor();
             labelNameHint = LabelFactory.Create();
             connectionLabel = LabelFactory.Create();
-            ContextMenuBuilder.Invoke(InstanceHolder045.Invoke(hiveComboBox));
-            ContextMenuBuilder.Invoke(subKeyPathEditor.Settings);
-            InstanceHolder058.Apply(this);
+            BeginInitCaller.Invoke(ComboBoxEditPropertiesGetter.Invoke(hiveComboBox));
+            BeginInitCaller.Invoke(subKeyPathEditor.Settings);
+            LayoutSuspender.Apply(this);
             // 
             // hiveComboBox
             // 
             LocationSetter.Invoke(hiveComboBox, new System.Drawing.Point(15, 32));
-            StaticHolder099.Invoke(hiveComboBox, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.Invoke(hiveComboBox, StringTable.ReadString(32035));
-            DevExpress.XtraEditors.Controls.EditorButtonCollection hiveButtons = SingletonHolder0293.Invoke(InstanceHolder045.Invoke(hiveComboBox));
-            DevExpress.XtraEditors.Controls.EditorButton[] hiveButtonArray = new DevExpress.XtraEditors.Controls.EditorButton[1] { ProviderHolder09.Apply(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) };
+            ControlMarginSetter.Invoke(hiveComboBox, new System.Windows.Forms.Padding(3, 2, 3, 2));
+            ControlNameSetter.Invoke(hiveComboBox, StringTable.ReadString(32035));
+            DevExpress.XtraEditors.Controls.EditorButtonCollection hiveButtons = ButtonEditButtonsGetter.Invoke(ComboBoxEditPropertiesGetter.Invoke(hiveComboBox));
+            DevExpress.XtraEditors.Controls.EditorButton[] hiveButtonArray = new DevExpress.XtraEditors.Controls.EditorButton[1] { EditorButtonFactory.Apply(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) };
             EditorButtonsAdder.Invoke(hiveButtons, hiveButtonArray);
-            TextEditStyleSetter.Invoke(InstanceHolder045.Invoke(hiveComboBox), DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor);
-            Holder12.Invoke(hiveComboBox, new System.Drawing.Size(163, 20));
-            Token002.Invoke(hiveComboBox, 5);
+            TextEditStyleSetter.Invoke(ComboBoxEditPropertiesGetter.Invoke(hiveComboBox), DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor);
+            ControlSizeSetter.Invoke(hiveComboBox, new System.Drawing.Size(163, 20));
+            TabIndexSetter.Invoke(hiveComboBox, 5);
             // 
             // subKeyPathEditor
             // 
             TabStopSetter.Invoke(subKeyPathEditor, true);
-            HazelRegistry.Invoke(subKeyPathEditor, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+            AnchorSetter.Invoke(subKeyPathEditor, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             LocationSetter.Invoke(subKeyPathEditor, new System.Drawing.Point(15, 73));
-            StaticHolder099.Invoke(subKeyPathEditor, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.Invoke(subKeyPathEditor, StringTable.ReadString(31968));
-            DevExpress.XtraEditors.Controls.EditorButtonCollection pathButtons = SingletonHolder0293.Invoke(subKeyPathEditor.Settings);
-            DevExpress.XtraEditors.Controls.EditorButton[] pathButtonArray = new DevExpress.XtraEditors.Controls.EditorButton[1] { ProviderHolder09.Apply(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) };
+            ControlMarginSetter.Invoke(subKeyPathEditor, new System.Windows.Forms.Padding(3, 2, 3, 2));
+            ControlNameSetter.Invoke(subKeyPathEditor, StringTable.ReadString(31968));
+            DevExpress.XtraEditors.Controls.EditorButtonCollection pathButtons = ButtonEditButtonsGetter.Invoke(subKeyPathEditor.Settings);
+            DevExpress.XtraEditors.Controls.EditorButton[] pathButtonArray = new DevExpress.XtraEditors.Controls.EditorButton[1] { EditorButtonFactory.Apply(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) };
             EditorButtonsAdder.Invoke(pathButtons, pathButtonArray);
             subKeyPathEditor.Settings.SetFileFilter(WelleNor.ActionSettingsUI.FileFilterType.AllFiles);
             TextEditStyleSetter.Invoke(subKeyPathEditor.Settings, DevExpress.XtraEditors.Controls.TextEditStyles.Standard);
-            Holder12.Invoke(subKeyPathEditor, new System.Drawing.Size(457, 20));
-            Token002.Invoke(subKeyPathEditor, 2);
+            ControlSizeSetter.Invoke(subKeyPathEditor, new System.Drawing.Size(457, 20));
+            TabIndexSetter.Invoke(subKeyPathEditor, 2);
             // 
             // labelNameHint
             // 
             LocationSetter.Invoke(labelNameHint, new System.Drawing.Point(15, 55));
-            StaticHolder099.Invoke(labelNameHint, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.Invoke(labelNameHint, StringTable.ReadString(24394));
-            Holder12.Invoke(labelNameHint, new System.Drawing.Size(69, 13));
-            Token002.Invoke(labelNameHint, 0);
-            StaticHolder076.Invoke(labelNameHint, StringTable.ReadString(31989));
+            ControlMarginSetter.Invoke(labelNameHint, new System.Windows.Forms.Padding(3, 2, 3, 2));
+            ControlNameSetter.Invoke(labelNameHint, StringTable.ReadString(24394));
+            ControlSizeSetter.Invoke(labelNameHint, new System.Drawing.Size(69, 13));
+            TabIndexSetter.Invoke(labelNameHint, 0);
+            ControlTextSetter.Invoke(labelNameHint, StringTable.ReadString(31989));
             // 
             // connectionLabel
             // 
             LocationSetter.Invoke(connectionLabel, new System.Drawing.Point(15, 15));
-            StaticHolder099.Invoke(connectionLabel, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.Invoke(connectionLabel, StringTable.ReadString(24017));
-            Holder12.Invoke(connectionLabel, new System.Drawing.Size(48, 13));
-            Token002.Invoke(connectionLabel, 0);
-            StaticHolder076.Invoke(connectionLabel, StringTable.ReadString(32016));
+            ControlMarginSetter.Invoke(connectionLabel, new System.Windows.Forms.Padding(3, 2, 3, 2));
+            ControlNameSetter.Invoke(connectionLabel, StringTable.ReadString(24017));
+            ControlSizeSetter.Invoke(connectionLabel, new System.Drawing.Size(48, 13));
+            TabIndexSetter.Invoke(connectionLabel, 0);
+            ControlTextSetter.Invoke(connectionLabel, StringTable.ReadString(32016));
             // 
             // RegistryKeyIteratorSettingsPanel
             // 
-            InstanceHolder012.Apply(this, new System.Drawing.SizeF(6F, 13F));
+            AutoScaleDimensionsSetter.Apply(this, new System.Drawing.SizeF(6F, 13F));
             AutoScaleModeSetter.Apply(this, System.Windows.Forms.AutoScaleMode.Font);
-            FallbackHolder17.Invoke(Token063.Apply(this), hiveComboBox);
-            FallbackHolder17.Invoke(Token063.Apply(this), subKeyPathEditor);
-            FallbackHolder17.Invoke(Token063.Apply(this), labelNameHint);
-            FallbackHolder17.Invoke(Token063.Apply(this), connectionLabel);
-            StaticHolder099.Apply(this, new System.Windows.Forms.Padding(3, 2, 3, 2));
-            Holder67.Apply(this, StringTable.ReadString(101817));
-            Holder12.Apply(this, new System.Drawing.Size(482, 140));
-            FallbackHolder41.Invoke(InstanceHolder045.Invoke(hiveComboBox));
-            FallbackHolder41.Invoke(subKeyPathEditor.Settings);
-            StaticHolder027.Apply(this, false);
-            SingletonHolder0353.Apply(this);
+            ControlAdder.Invoke(ControlCollectionGetter.Apply(this), hiveComboBox);
+            ControlAdder.Invoke(ControlCollectionGetter.Apply(this), subKeyPathEditor);
+            ControlAdder.Invoke(ControlCollectionGetter.Apply(this), labelNameHint);
+            ControlAdder.Invoke(ControlCollectionGetter.Apply(this), connectionLabel);
+            ControlMarginSetter.Apply(this, new System.Windows.Forms.Padding(3, 2, 3, 2));
+            ControlNameSetter.Apply(this, StringTable.ReadString(101817));
+            ControlSizeSetter.Apply(this, new System.Drawing.Size(482, 140));
+            EndInitCaller.Invoke(ComboBoxEditPropertiesGetter.Invoke(hiveComboBox));
+            EndInitCaller.Invoke(subKeyPathEditor.Settings);
+            ResumeLayoutCaller.Apply(this, false);
+            PerformLayoutCaller.Apply(this);
         }
         #endregion
     }

@@ -31,7 +31,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // The name given here must match EditorTypeName on both the editor and this item, or
             // the editor cannot be looked up by name.
-            InstanceHolder023.Invoke(EditorCollectionGetter.Invoke(RegistrationInfoGetter.Call()), EditorClassInfoFactory.Call(StringTable.ReadString(125757), TypeHandleResolver.Call(typeof(ActionPopupEdit).TypeHandle), TypeHandleResolver.Call(typeof(RepositoryItemActionEdit).TypeHandle), TypeHandleResolver.Call(typeof(PopupContainerEditViewInfo).TypeHandle), SingletonHolder0492.Call(), true, null));
+            EditorClassInfoAdder.Invoke(EditorCollectionGetter.Invoke(RegistrationInfoGetter.Call()), EditorClassInfoFactory.Call(StringTable.ReadString(125757), TypeHandleResolver.Call(typeof(ActionPopupEdit).TypeHandle), TypeHandleResolver.Call(typeof(RepositoryItemActionEdit).TypeHandle), TypeHandleResolver.Call(typeof(PopupContainerEditViewInfo).TypeHandle), ButtonEditPainterFactory.Call(), true, null));
         }
 
         public override string EditorTypeName
@@ -48,7 +48,7 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void Assign(RepositoryItem item)
         {
-            Holder13.Call(this, item);
+            BaseAssignCaller.Call(this, item);
             RepositoryItemActionEdit source = item as RepositoryItemActionEdit;
             if (object.ReferenceEquals(source, null))
             {
@@ -56,7 +56,7 @@ namespace WelleNor.ActionSettingsUI2
             }
             // The owner is null for a standalone repository item, in which case there are no
             // events to re-bind.
-            ActionPopupEdit owner = Token007.Call(this) as ActionPopupEdit;
+            ActionPopupEdit owner = OwnerEditGetter.Call(this) as ActionPopupEdit;
             if (object.ReferenceEquals(owner, null) == false)
             {
                 owner.RegisterEvents();

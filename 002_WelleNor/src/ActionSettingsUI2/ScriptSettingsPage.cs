@@ -36,7 +36,7 @@ namespace WelleNor.ActionSettingsUI2
       this.tabControl.Name = StringTable.ReadString(25339);
       this.tabControl.Size = new Size(478, 349);
       this.tabControl.TabIndex = 0;
-      EventBinder.Invoke(this.tabControl, new EventHandler(this.OnTabControlEvent));
+      ClickBinder.Invoke(this.tabControl, new EventHandler(this.OnTabControlEvent));
 
       this.AutoScaleDimensions = new SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
@@ -73,7 +73,7 @@ namespace WelleNor.ActionSettingsUI2
     private void UpdatePageImage(XtraTabPage page)
     {
       ScriptEditorControl editor = page.Tag as ScriptEditorControl;
-      if (SingletonHolder0352.Invoke(editor.CurrentScript))
+      if (ScriptHasCodeChecker.Invoke(editor.CurrentScript))
       {
         page.Image = (Image) ScriptIcon.Invoke();
       }
@@ -87,7 +87,7 @@ namespace WelleNor.ActionSettingsUI2
     private void LoadScripts()
     {
       List<Script> scripts = new List<Script>();
-      SingletonHolder0073.Invoke(this.ActionSettings, scripts);
+      ActionScriptsCollector.Invoke(this.ActionSettings, scripts);
       foreach (Script script in scripts)
       {
         ScriptEditorControl editor = new ScriptEditorControl();
@@ -105,7 +105,7 @@ namespace WelleNor.ActionSettingsUI2
       foreach (XtraTabPage page in this.tabControl.TabPages)
       {
         ScriptEditorControl editor = page.Tag as ScriptEditorControl;
-        if (SingletonHolder0352.Invoke(editor.CurrentScript))
+        if (ScriptHasCodeChecker.Invoke(editor.CurrentScript))
         {
           this.tabControl.SelectedTabPage = page;
           break;

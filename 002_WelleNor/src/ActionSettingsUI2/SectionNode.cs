@@ -46,7 +46,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override void LoadSettings(XmlNode node)
 		{
-			ThymeVault.Call(this, node);
+			BaseSettingsLoader.Call(this, node);
 			SectionName = CommonHelpers.GetAttribute(node, SectionName, StringTable.ReadString(524));
 			Kind = CommonHelpers.GetAttribute(node, Kind, StringTable.ReadString(109009));
 			Level = CommonHelpers.GetAttribute(node, Level, StringTable.ReadString(56636));
@@ -55,13 +55,13 @@ namespace WelleNor.ActionSettingsUI2
 		public override void VirtualTreeGetCellValue(VirtualTreeGetCellValueInfo info)
 		{
 			// Only the first two columns are set here; other columns receive no value.
-			switch (ColumnIndexer.Invoke(StaticHolder077.Invoke(info)))
+			switch (ColumnIndexer.Invoke(CellValueColumnGetter.Invoke(info)))
 			{
 			case 0:
-				ProviderHolder57.Invoke(info, this);
+				CellDataSetter.Invoke(info, this);
 				break;
 			case 1:
-				ProviderHolder57.Invoke(info, SectionName);
+				CellDataSetter.Invoke(info, SectionName);
 				break;
 			}
 		}
@@ -76,17 +76,17 @@ namespace WelleNor.ActionSettingsUI2
 			switch (Kind)
 			{
 			case SectionType.Iteration:
-				return SingletonHolder0722.Call();
+				return IterationSectionIcon.Call();
 			case SectionType.Script:
 				return IconProvider.Call();
 			case SectionType.Condition:
-				return StaticHolder074.Call();
+				return ConditionSectionIcon.Call();
 			case SectionType.ConditionTrue:
 				return ConditionTrueIcons.Call();
 			case SectionType.ConditionFalse:
 				return ConditionFalseIcons.Call();
 			case SectionType.Properties:
-				return KrillStore.Call();
+				return PropertiesSectionIcon.Call();
 			// Kinds with no case here return null, and the row is drawn with no icon.
 			default:
 				return null;
@@ -97,7 +97,7 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// The label joins this type's name with the kind, so each section kind gets its own
 			// label.
-			return SingletonHolder0842.Call(CommonHelpers.GetTypeName((ISettingsPersistable)this), SingletonHolder140.Invoke(Kind));
+			return SingletonHolder0842.Call(CommonHelpers.GetTypeName((ISettingsPersistable)this), ObjectToStringCaller.Invoke(Kind));
 		}
 	}
 }

@@ -18,7 +18,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             // Attribute names are the prefix s joined with a fixed suffix, so several sizes can be
             // stored on one node.
-            XmlAttribute attribute = CommonHelpers.SetAttribute(node, SingletonHolder140.Apply(this.rawValue), SingletonHolder0842.Invoke(s, StringTable.ReadString(21002)));
+            XmlAttribute attribute = CommonHelpers.SetAttribute(node, ObjectToStringCaller.Apply(this.rawValue), SingletonHolder0842.Invoke(s, StringTable.ReadString(21002)));
             XmlAttribute attribute2 = CommonHelpers.SetAttribute<SizeUnit>(node, this.unit, SingletonHolder0842.Invoke(s, StringTable.ReadString(101031)));
         }
 

@@ -206,7 +206,7 @@ namespace WelleNor.ActionSettingsUI2
 
             SendEmailOptions sendEmailSettings = this.Options as SendEmailOptions;
             CommonHelpers.SetValue(this.browseTextBox_ccEmail, sendEmailSettings.ccEmail);
-            CommonHelpers.SetValue(this.browseTextBox_AttachmentsPath, SingletonHolder140.Get(sendEmailSettings.AttachmentsPath));
+            CommonHelpers.SetValue(this.browseTextBox_AttachmentsPath, ObjectToStringCaller.Get(sendEmailSettings.AttachmentsPath));
             CommonHelpers.SetValue(this.browseTextBox_BccEmail, sendEmailSettings.BccEmail);
             CommonHelpers.SetValue(this.browseTextBox_BodyFilePath, sendEmailSettings.BodyFilePath);
             this.combobox_securityProtocol.SetValue<SmtpSecurity>(sendEmailSettings.SecurityProtocol);

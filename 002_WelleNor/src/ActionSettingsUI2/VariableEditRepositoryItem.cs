@@ -199,7 +199,7 @@ namespace WelleNor.ActionSettingsUI2 {
         public bool CheckTargetCultureDirectories { get; set; }
 
         /// <summary>
-        /// Recent values of this editor are kept under RecentFilesList.Key.
+        /// Recent values of this editor are kept under TextEditMaskGetter.Key.
         /// </summary>
         public readonly RecentFiles RecentFilesList = new RecentFiles();
 

@@ -110,7 +110,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		Image IImageSource.GetImage()
 		{
-			return ProviderHolder48.GetImage();
+			return VariableSettingImage.GetImage();
 		}
 
 		string IImageSource.GetLabel()

@@ -19,7 +19,7 @@ namespace WelleNor.ActionSettingsUI2
         if (CommonHelpers.IsNullOrEmpty(expression))
           return null;
         object result = null;
-        Script script = InstanceHolder064.Invoke(expression, ScriptLanguage.VB, "");
+        Script script = ScriptFactory.Invoke(expression, ScriptLanguage.VB, "");
         // The result comes back through the ref argument and stays null if the engine never sets
         // it.
         ActionRegistry.ActiveManager.ExecuteScript(script, ref result);
@@ -27,11 +27,11 @@ namespace WelleNor.ActionSettingsUI2
       }
       catch (PluginException ex)
       {
-        throw SingletonHolder1083.Invoke(StringTable.ReadString(36325), ex);
+        throw PluginExceptionFactory.Invoke(StringTable.ReadString(36325), ex);
       }
       catch (TargetInvocationException ex)
       {
-        throw SingletonHolder1083.Invoke(StringTable.ReadString(36384), ex.InnerException);
+        throw PluginExceptionFactory.Invoke(StringTable.ReadString(36384), ex.InnerException);
       }
     }
 

@@ -37,12 +37,12 @@ namespace WelleNor.Actions
         /// Keys are absolute paths of entries to add. Values are always null, so only the key set
         /// matters and a path added twice appears once.
         /// </summary>
-        internal Dictionary<string, object> EntryMap = new Dictionary<string, object>(SingletonHolder126.Invoke());
+        internal Dictionary<string, object> EntryMap = new Dictionary<string, object>(OrdinalIgnoreCaseComparerGetter.Invoke());
         /// <summary>
         /// Absolute paths whose entries are stored with compression level None. An entry here that
         /// is not also in EntryMap has no effect.
         /// </summary>
-        internal Dictionary<string, object> NoCompressMap = new Dictionary<string, object>(SingletonHolder126.Invoke());
+        internal Dictionary<string, object> NoCompressMap = new Dictionary<string, object>(OrdinalIgnoreCaseComparerGetter.Invoke());
 		
         #endregion
 		
@@ -64,7 +64,7 @@ namespace WelleNor.Actions
  
         internal override Image GetIcon()
         {
-            return WhitespaceFormatter.Invoke();
+            return ZipFileIcon.Invoke();
         }
  
         internal override string GetCategory()
@@ -300,7 +300,7 @@ namespace WelleNor.Actions
                 ZipArchive.CompressionLevel = (Ionic.Zlib.CompressionLevel)CompressionLevelValue;
                 // BaseFolderPath is expanded and normalised in place. Every relative item below is
                 // resolved against this value, and it also stays in the setting after the run.
-                BaseFolderPath = ZinniaStore.Call(InstanceHolder020.Invoke(this), BaseFolderPath);
+                BaseFolderPath = VariableExpander.Call(ActionBuildManagerGetter.Invoke(this), BaseFolderPath);
                 BaseFolderPath = CommonHelpers.NormalizeFolder(BaseFolderPath);
                 // An encrypted archive needs a password. The run fails before any file is added.
                 if (EncryptionMode != ZipFileEncryptionType.None)
@@ -316,17 +316,17 @@ namespace WelleNor.Actions
                 NoCompressMap.Clear();
                 for (int itemstojobint = 0; itemstojobint < FileOrFolderList.Count; itemstojobint++)
                 {
-                    string itemsinlist = ZinniaStore.Call(InstanceHolder020.Invoke(this), FileOrFolderList[itemstojobint]);
+                    string itemsinlist = VariableExpander.Call(ActionBuildManagerGetter.Invoke(this), FileOrFolderList[itemstojobint]);
                     AddIncludedItem(itemsinlist);
                 }
                 for (int itemstojobint = 0; itemstojobint < ExcludedList.Count; itemstojobint++)
                 {
-                    string itemsinlist = ZinniaStore.Call(InstanceHolder020.Invoke(this), ExcludedList[itemstojobint]);
+                    string itemsinlist = VariableExpander.Call(ActionBuildManagerGetter.Invoke(this), ExcludedList[itemstojobint]);
                     RemoveExcludedItem(itemsinlist);
                 }
                 for (int itemstojobint = 0; itemstojobint < NoCompressList.Count; itemstojobint++)
                 {
-                    string itemsinlist = ZinniaStore.Call(InstanceHolder020.Invoke(this), NoCompressList[itemstojobint]);
+                    string itemsinlist = VariableExpander.Call(ActionBuildManagerGetter.Invoke(this), NoCompressList[itemstojobint]);
                     AddNoCompressItem(itemsinlist);
                 }                
                 // Enumerating EntryMap while AddToZip runs is fine, because AddToZip only reads
@@ -336,7 +336,7 @@ namespace WelleNor.Actions
                     AddToZip(file);
                 }
                 // The output path is expanded only now, after all entries are queued.
-                string expandedoutputpath = CommonHelpers.NormalizePath(ZinniaStore.Call(InstanceHolder020.Invoke(this), OutputFilePath));
+                string expandedoutputpath = CommonHelpers.NormalizePath(VariableExpander.Call(ActionBuildManagerGetter.Invoke(this), OutputFilePath));
                 // Any existing file at the output path is removed before saving.
                 if (File.Exists(expandedoutputpath))
                 {
@@ -552,7 +552,7 @@ namespace WelleNor.Actions
             {
                 // The percentage is computed in 64-bit arithmetic before the cast. For example, 50
                 // of 200 bytes gives 50*100/200 = 25.
-                StaticHolder102.Invoke(this, (int)(e.BytesTransferred * 100 / e.TotalBytesToTransfer));
+                ActionProgressReporter.Invoke(this, (int)(e.BytesTransferred * 100 / e.TotalBytesToTransfer));
             }
             if (e.EntriesTotal > 0)
             {

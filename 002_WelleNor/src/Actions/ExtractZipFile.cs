@@ -57,7 +57,7 @@ namespace WelleNor.Actions
 
 		internal override Image GetIcon()
 		{
-			return WhitespaceFormatter.Invoke();
+			return ZipFileIcon.Invoke();
 		}
 
 		internal override bool Execute()

@@ -56,7 +56,7 @@ namespace WelleNor.Actions
 
 		internal override Image GetIcon()
 		{
-			return IconResources2.Create();
+			return FTPDefineConnectionIcon.Create();
 		}
 
 		/// <summary>
@@ -132,12 +132,12 @@ namespace WelleNor.Actions
 		{
 			base.AddSettingsPages(a, ref b);
 
-			DataBinder.Invoke(a, new FtpConnectionSettingsPanel());
+			SettingsPageAdder.Invoke(a, new FtpConnectionSettingsPanel());
 			// b is set to the index of the connection page just added, one less than the page
 			// count after adding it, before the editor page is appended.
-			b = (SingletonHolder0252.Invoke(a) - 1);
+			b = (SettingsPageCountGetter.Invoke(a) - 1);
 
-			DataBinder.Invoke(a, new FtpConnectionEditor());
+			SettingsPageAdder.Invoke(a, new FtpConnectionEditor());
 		}
 
 		//Properties
@@ -184,11 +184,11 @@ namespace WelleNor.Actions
 			// again.
 			if (this.ftpClient == null)
 			{
-				this.ftpClient = InstanceHolder31.Create();
-				StaticHolder043.Invoke(this.ftpClient, new FtpTransferProgressEventHandler(this.OnTransferProgress));
-				SingletonHolder1422.Invoke(this.ftpClient, new FtpCommandSentEventHandler(this.OnCommandSent));
+				this.ftpClient = FtpClientFactory.Create();
+				FtpTransferProgressBinder.Invoke(this.ftpClient, new FtpTransferProgressEventHandler(this.OnTransferProgress));
+				FtpCommandSentBinder.Invoke(this.ftpClient, new FtpCommandSentEventHandler(this.OnCommandSent));
 				ResponseReadEvents.Invoke(this.ftpClient, new FtpResponseReadEventHandler(this.OnResponseRead));
-				StaticHolder075.Invoke(this.ftpClient, new FtpStateChangedEventHandler(this.OnStateChanged));
+				FtpStateChangedBinder.Invoke(this.ftpClient, new FtpStateChangedEventHandler(this.OnStateChanged));
 			}
 
 			// All connection setup runs only while the client is Disconnected. A client that is
@@ -198,32 +198,32 @@ namespace WelleNor.Actions
 			{
 				if (this.useProxy)
 				{
-					FallbackHolder25.Invoke(ClientHandle.Invoke(this.ftpClient), this.proxyType);
-					string expandedProxyServer = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.proxyServerName);
+					ProxyTypeSetter.Invoke(FtpProxyGetter.Invoke(this.ftpClient), this.proxyType);
+					string expandedProxyServer = VariableExpander.Invoke(ActionBuildManagerGetter.Create(this), this.proxyServerName);
 					// Variables are expanded into locals, so the fields keep their raw settings.
-					string expandedProxyUser = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.proxyUserName);
-					string expandedProxyPassword = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.proxyPasswordText);
+					string expandedProxyUser = VariableExpander.Invoke(ActionBuildManagerGetter.Create(this), this.proxyUserName);
+					string expandedProxyPassword = VariableExpander.Invoke(ActionBuildManagerGetter.Create(this), this.proxyPasswordText);
 
-					KrillRegistry.Invoke(ClientHandle.Invoke(this.ftpClient), expandedProxyServer);
-					CultureSelector.Invoke(ClientHandle.Invoke(this.ftpClient), expandedProxyUser);
-					Token053.Invoke(ClientHandle.Invoke(this.ftpClient), expandedProxyPassword);
-					ProxyPortSetter.Invoke(ClientHandle.Invoke(this.ftpClient), this.proxyPortNumber);
+					ProxyHostSetter.Invoke(FtpProxyGetter.Invoke(this.ftpClient), expandedProxyServer);
+					ProxyUserNameSetter.Invoke(FtpProxyGetter.Invoke(this.ftpClient), expandedProxyUser);
+					ProxyPasswordSetter.Invoke(FtpProxyGetter.Invoke(this.ftpClient), expandedProxyPassword);
+					ProxyPortSetter.Invoke(FtpProxyGetter.Invoke(this.ftpClient), this.proxyPortNumber);
 				}
 
 				// Host and credentials are expanded into locals, so the fields keep their raw
 				// settings and variables expand again on a later reconnect.
-				string expandedServer = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.serverName);
-				string expandedUser = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.userName);
-				string expandedPassword = ZinniaStore.Invoke(InstanceHolder020.Create(this), this.passwordText);
+				string expandedServer = VariableExpander.Invoke(ActionBuildManagerGetter.Create(this), this.serverName);
+				string expandedUser = VariableExpander.Invoke(ActionBuildManagerGetter.Create(this), this.userName);
+				string expandedPassword = VariableExpander.Invoke(ActionBuildManagerGetter.Create(this), this.passwordText);
 
 				TlsParameters tlsParameters = null;
 				tlsParameters = TlsParametersFactory.Create();
-				SingletonHolder0462.Invoke(tlsParameters, CertificateVerifier.Default);
+				CertificateVerifierSetter.Invoke(tlsParameters, CertificateVerifier.Default);
 
 				// Passive and transfer mode are applied on every connect, before the connection
 				// opens, so a changed setting takes effect when the client reconnects.
-				VideoProfiles.Invoke(this.ftpClient, this.passive);
-				WindowLayoutStore.Invoke(this.ftpClient, this.transferMode);
+				FtpPassiveSetter.Invoke(this.ftpClient, this.passive);
+				FtpTransferTypeSetter.Invoke(this.ftpClient, this.transferMode);
 
 				if (this.useSsl)
 				{
@@ -234,7 +234,7 @@ namespace WelleNor.Actions
 				}
 				else
 				{
-					var ftpResponse2 = ResourceLoader.Invoke(this.ftpClient, expandedServer, this.portNumber);
+					var ftpResponse2 = FtpPlainConnector.Invoke(this.ftpClient, expandedServer, this.portNumber);
 				}
 
 				var ftpResponse3 = LoginSetter.Invoke(this.ftpClient, expandedUser, expandedPassword);
@@ -249,7 +249,7 @@ namespace WelleNor.Actions
 		{
 			if (this.ftpClient != null)
 			{
-				var ftpResponse = ClientDisposer.Invoke(this.ftpClient);
+				var ftpResponse = FtpDisconnector.Invoke(this.ftpClient);
 				this.ftpClient = null;
 			}
 		}
@@ -261,7 +261,7 @@ namespace WelleNor.Actions
 		{
 			if (this.logEnabled)
 			{
-				StaticHolder067.Invoke(this.logTarget, SingletonHolder0842.Create("[FTP] data=ReadResponse divider=||| message={0}", StaticHolder105.Invoke(b)), LogMessageType.Detail);
+				ActionTypedLogWriter.Invoke(this.logTarget, SingletonHolder0842.Create("[FTP] data=ReadResponse divider=||| message={0}", FtpResponseTextGetter.Invoke(b)), LogMessageType.Detail);
 			}
 		}
 
@@ -274,7 +274,7 @@ namespace WelleNor.Actions
 		{
 			if (this.logEnabled)
 			{
-				StaticHolder067.Invoke(this.logTarget, SingletonHolder0842.Create("[FTP] data=SentCommand divider=||| message={0}", CommandArgsAccessor.Invoke(b)), LogMessageType.Detail);
+				ActionTypedLogWriter.Invoke(this.logTarget, SingletonHolder0842.Create("[FTP] data=SentCommand divider=||| message={0}", CommandArgsAccessor.Invoke(b)), LogMessageType.Detail);
 			}
 		}
 
@@ -293,12 +293,12 @@ namespace WelleNor.Actions
 				}
 				catch (ActionStopException)
 				{
-					StaticHolder048.Invoke(this.ftpClient);
+					FtpTransferAborter.Invoke(this.ftpClient);
 					throw;
 				}
 
 				// The progress value is cast to int before it is passed on.
-				StaticHolder102.Invoke(this.logTarget, (int)ProgressArgsAccessor.Invoke(b));
+				ActionProgressReporter.Invoke(this.logTarget, (int)ProgressArgsAccessor.Invoke(b));
 			}
 		}
 	}

@@ -40,7 +40,7 @@ namespace WelleNor.Actions
 
         internal override Image GetIcon()
         {
-            return SingletonHolder026.Invoke();
+            return FTPListDirectoryIcon.Invoke();
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace WelleNor.Actions
         internal override void AddSettingsPages(List<IActionSettingsPage> a, ref int b)
         {
             base.AddSettingsPages(a, ref b);
-            DataBinder.Call(a, new FtpListDirectorySettingsControl());
+            SettingsPageAdder.Call(a, new FtpListDirectorySettingsControl());
         }
 
         public string FtpConnectionID
@@ -133,8 +133,8 @@ namespace WelleNor.Actions
                 // Connects before any folder change, because the change and the listing below both
                 // go through this connection's client.
                 connection.Connect(this.loggingEnabled, this);
-                string expandedDirectory = ZinniaStore.Call(InstanceHolder020.Invoke(this), this.remoteDirectory);
-                ToolbarBuilder.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(67612), expandedDirectory));
+                string expandedDirectory = VariableExpander.Call(ActionBuildManagerGetter.Invoke(this), this.remoteDirectory);
+                ActionLogWriter.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(67612), expandedDirectory));
                 ChangeDirectoryCall.Call(connection.ftpClient, expandedDirectory);
                 string[] names = NameListCall.Call(connection.ftpClient);
                 // An empty or missing listing is not a failure. The step still returns true after
@@ -143,7 +143,7 @@ namespace WelleNor.Actions
                 {
                     foreach (string name in names)
                     {
-                        ToolbarBuilder.Invoke(this, name);
+                        ActionLogWriter.Invoke(this, name);
                     }
                 }
             }

@@ -120,21 +120,21 @@ namespace WelleNor.Actions
                 ftpConnection.Connect(loggingEnabled, this);
 
                 //Safeguard variables
-                string safeNewFilePath = ZinniaStore.Safeguard(InstanceHolder020.GetDocument(this), this.newFilePath);
+                string safeNewFilePath = VariableExpander.Safeguard(ActionBuildManagerGetter.GetDocument(this), this.newFilePath);
                 // Both paths are safeguarded into locals, so after a run the fields still hold
                 // the original setting.
-                string safeOldFilePath = ZinniaStore.Safeguard(InstanceHolder020.GetDocument(this), this.oldFilePath);
+                string safeOldFilePath = VariableExpander.Safeguard(ActionBuildManagerGetter.GetDocument(this), this.oldFilePath);
 
                 //Log
-                ToolbarBuilder.Log(this, SingletonHolder0842.Concat(StringTable.ReadString(93819), safeOldFilePath));
+                ActionLogWriter.Log(this, SingletonHolder0842.Concat(StringTable.ReadString(93819), safeOldFilePath));
                 // Both paths are logged before the rename, so a failing rename still leaves the
                 // attempted names in the log.
-                ToolbarBuilder.Log(this, SingletonHolder0842.Concat(StringTable.ReadString(93840), safeNewFilePath));
+                ActionLogWriter.Log(this, SingletonHolder0842.Concat(StringTable.ReadString(93840), safeNewFilePath));
 
                 // Nothing here catches a failed rename; any exception leaves the lock and
                 // propagates to the caller, and the method returns true only when the rename
                 // completes.
-                Holder99.Rename(ftpConnection.ftpClient, safeOldFilePath, safeNewFilePath);
+                FtpRenamer.Rename(ftpConnection.ftpClient, safeOldFilePath, safeNewFilePath);
             }
 
             // This step has no false return path other than a missing connection.

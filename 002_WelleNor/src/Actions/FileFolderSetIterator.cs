@@ -55,7 +55,7 @@ namespace WelleNor.Actions
         internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int index)
         {
             base.AddSettingsPages(pages, ref index);
-            DataBinder.InsertPage(pages, new FileFolderSetPanel2());
+            SettingsPageAdder.InsertPage(pages, new FileFolderSetPanel2());
         }
 
         /// <summary>
@@ -124,13 +124,13 @@ namespace WelleNor.Actions
         public override void SetThreadSpecificData(string threadID)
         {
             base.SetThreadSpecificData(threadID);
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(54437), SageVault.Invoke(this));
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(54484), Holder115.Invoke(this));
+            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(54437), CurrentFileOrFolderPathGetter.Invoke(this));
+            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(54484), CurrentFileOrFolderNameGetter.Invoke(this));
         }
 
         public override string GetIterationSectionName()
         {
-            return HelpTypeTopicBuilder.Invoke(ProviderHolder07.Invoke(this), StringTable.ReadString(54531), currentPath);
+            return HelpTypeTopicBuilder.Invoke(IterationTypeNameGetter.Invoke(this), StringTable.ReadString(54531), currentPath);
         }
 
         internal override bool Execute()
@@ -151,14 +151,14 @@ namespace WelleNor.Actions
                 {
                     // The iteration count is taken after Refresh, so it matches the entries the
                     // loop is about to visit.
-                    m_iterationCount = SingletonHolder1062.Invoke(fileFolderSet.Files);
+                    m_iterationCount = CollectionCountGetter.Invoke(fileFolderSet.Files);
                     foreach (string path in fileFolderSet.Files.Keys)
                     {
                         currentPath = path;
 
                         // Paths that match this pattern are passed through a helper before the
                         // name is taken, so currentName is not read straight from the raw path.
-                        if (PathMatcher.Invoke(path, StringTable.ReadString(51766)))
+                        if (StringEndsWithChecker.Invoke(path, StringTable.ReadString(51766)))
                         {
                             currentName = Path.GetFileName(SingletonHolder0393.Invoke(path));
                         }

@@ -33,7 +33,7 @@ namespace WelleNor.Actions
 
         internal override Image GetIcon()
         {
-            return SingletonHolder102.GetImage();
+            return FolderExistsIcon.GetImage();
         }
 
         internal override string GetDescription()
@@ -50,10 +50,10 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            string expandedPath = CommonHelpers.NormalizePath(ZinniaStore.VariableAwareExpandEnvironmentVariables(InstanceHolder020.GetData(this), folderPath));
-            bool exists = YewVault.FolderExists((expandedPath));
+            string expandedPath = CommonHelpers.NormalizePath(VariableExpander.VariableAwareExpandEnvironmentVariables(ActionBuildManagerGetter.GetData(this), folderPath));
+            bool exists = DirectoryExistsChecker.FolderExists((expandedPath));
             // The result is logged on every evaluation, whether or not the folder exists.
-            StaticHolder132.Log(this, CommonHelpers.Format(StringTable.ReadString(113554), new object[] { expandedPath, exists ? StringTable.ReadString(22040) : StringTable.ReadString(22011) }));
+            ActionLogWriter.Log(this, CommonHelpers.Format(StringTable.ReadString(113554), new object[] { expandedPath, exists ? StringTable.ReadString(22040) : StringTable.ReadString(22011) }));
             // The result is exactly the value of exists.
             if (exists == false) return false;
             return true;
@@ -65,7 +65,7 @@ namespace WelleNor.Actions
         internal override void AddSettingsPages(List<IActionSettingsPage> actionSettingsPages, ref int calledPageCountForOneAction)
         {
             base.AddSettingsPages(actionSettingsPages, ref calledPageCountForOneAction);
-            DataBinder.Add(actionSettingsPages, new FolderExistsEditor());
+            SettingsPageAdder.Add(actionSettingsPages, new FolderExistsEditor());
         }
         internal override void SaveToXml(System.Xml.XmlNode privateDataNode)
         {

@@ -46,7 +46,7 @@ namespace WelleNor.Actions
 
         internal override System.Drawing.Image GetIcon()
         {
-            return SingletonHolder1122.Invoke();
+            return GetFileOrFolderDateIcon.Invoke();
         }
 
         internal override void AddDependencies(List<string> a)
@@ -124,12 +124,12 @@ namespace WelleNor.Actions
         {
             // The path is processed before the empty check. A path that only becomes empty after
             // processing fails here.
-            string b = CommonHelpers.NormalizePath(ZinniaStore.Invoke(InstanceHolder020.Invoke(this), this.FileOrFolderPath));
+            string b = CommonHelpers.NormalizePath(VariableExpander.Invoke(ActionBuildManagerGetter.Invoke(this), this.FileOrFolderPath));
             if (CommonHelpers.IsNullOrEmpty(b))
             {
                 return this.Error("No file or folder was set.");
             }
-            StaticHolder132.Invoke(this, "Get date of the specified file or folder " + b);
+            ActionLogWriter.Invoke(this, "Get date of the specified file or folder " + b);
             // Files are checked before directories. A path that exists as neither fails, and the
             // three dates keep the values from any earlier run.
             if (System.IO.File.Exists(b))
@@ -159,13 +159,13 @@ namespace WelleNor.Actions
             GetFileOrFolderDate af = this;
             string ag = "{0}File or folder date modified {1}, date created {2}, date accessed {3}";
             object[] a = new object[4];
-            a[0] = CedarRegistry.Invoke();
+            a[0] = NewLineGetter.Invoke();
             // ToString uses the current culture, so the logged format depends on the machine
             // running the build. The stored values are not affected.
             a[1] = this.DateModified.ToString();
             a[2] = this.DateCreated.ToString();
             a[3] = this.DateAccessed.ToString();
-            StaticHolder132.Invoke(af, string.Format(ag, a));
+            ActionLogWriter.Invoke(af, string.Format(ag, a));
             return true;
         }
 

@@ -39,7 +39,7 @@ namespace WelleNor.Actions
 
         internal override Image GetIcon()
         {
-            return IconLoader3.Invoke();
+            return GetFileOrFolderSizeIcon.Invoke();
         }
 
         [Help]
@@ -77,7 +77,7 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            var expandedPath = CommonHelpers.NormalizePath(ZinniaStore.Invoke(InstanceHolder020.Invoke(this), FileOrFolderPath));
+            var expandedPath = CommonHelpers.NormalizePath(VariableExpander.Invoke(ActionBuildManagerGetter.Invoke(this), FileOrFolderPath));
 
             Log(string.Format(StringTable.ReadString(106473), expandedPath));
 

@@ -117,9 +117,9 @@ namespace WelleNor.Actions
         /// <returns>True if successful</returns>
         internal override bool Execute()
         {
-            string expandedSource = CommonHelpers.NormalizePath(ZinniaStore.Call(InstanceHolder020.Invoke(this), source));
+            string expandedSource = CommonHelpers.NormalizePath(VariableExpander.Call(ActionBuildManagerGetter.Invoke(this), source));
 
-            StaticHolder132.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(123238), expandedSource));
+            ActionLogWriter.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(123238), expandedSource));
 
             // This throws if the file does not exist, and the exception leaves Execute before any
             // output property is assigned. Outputs from an earlier run therefore keep their old
@@ -162,7 +162,7 @@ namespace WelleNor.Actions
             this.SpecialBuild = fvi.SpecialBuild;
 
             // The closing log entry is written only when every property above has been assigned.
-            StaticHolder132.Invoke(this, StringTable.ReadString(123289));
+            ActionLogWriter.Invoke(this, StringTable.ReadString(123289));
             // Execute returns true on every path that reaches this line, so failure is only
             // reported through an exception.
             return true;

@@ -46,7 +46,7 @@ namespace WelleNor.Actions
         internal override void AddSettingsPages(List<IActionSettingsPage> a, ref int b)
         {
             base.AddSettingsPages(a, ref b);
-            DataBinder.Call(a, new InstallStrongNameKeyControl());
+            SettingsPageAdder.Call(a, new InstallStrongNameKeyControl());
         }
 
         public string ContainerName

@@ -102,7 +102,7 @@ namespace WelleNor.Actions
             }
             else
             {
-                string expandedDrive = ZinniaStore.Invoke(InstanceHolder020.Invoke(this), drive);
+                string expandedDrive = VariableExpander.Invoke(ActionBuildManagerGetter.Invoke(this), drive);
                 expandedDrive = CommonHelpers.NormalizeDriveLetter(expandedDrive);
                 string driveCommand = ExpandValue(expandedDrive);
             }
@@ -195,7 +195,7 @@ namespace WelleNor.Actions
         internal override string GetDescription()
         {
             string formatPrefix = "Maps network drive '{0}' to '{1}.";
-            return SingletonHolder119.Invoke(
+            return ArgumentArrayFormatter.Invoke(
                 CommonHelpers.Format(formatPrefix, new object[] {
                                                   path,
                                                   mapToNextAvailableDrive ? "[Next Available Drive]" : drive }),

@@ -173,7 +173,7 @@ namespace WelleNor.Actions
             base.AddSettingsPages(pages, ref indx);
             // Base pages are added first so the import page follows the common Mercurial pages in
             // the editor.
-            DataBinder.WritePageForEditor(pages, new MercurialImportSettingsControl());
+            SettingsPageAdder.WritePageForEditor(pages, new MercurialImportSettingsControl());
         }
 
         #endregion

@@ -116,7 +116,7 @@ namespace WelleNor.Actions
 		internal override void AddSettingsPages(List<WelleNor.ActionSettingsUI.IActionSettingsPage> pages, ref int indx)
 		{
 			base.AddSettingsPages(pages, ref indx);
-			DataBinder.WritePageForEditor(pages, new MercurialUpdateSettingsControl());
+			SettingsPageAdder.WritePageForEditor(pages, new MercurialUpdateSettingsControl());
 		}
 
 		#endregion

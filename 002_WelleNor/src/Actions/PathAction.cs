@@ -38,9 +38,9 @@ namespace WelleNor.Actions {
 			return CommonHelpers.Format (b, a);
 		}
 		internal override bool Execute () {
-			string c = ZinniaStore.Call (InstanceHolder020.Invoke(this), InputText);
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), CedarRegistry.Invoke(), c));
-			ProviderHolder60.Invoke (this, c);
+			string c = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), InputText);
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), NewLineGetter.Invoke(), c));
+			OutputStringSetter.Invoke (this, c);
 			// Path methods throw on some inputs but return null for null, so null is turned into
 			// empty to give an empty result instead.
 			if (c == null) {
@@ -48,8 +48,8 @@ namespace WelleNor.Actions {
 			}
 			// The input is logged before it is changed, then the file name is logged; "C:\a\b.txt"
 			// gives "b.txt".
-			ProviderHolder60.Invoke (this, Path.GetFileName(c));
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121583), CedarRegistry.Invoke(), SingletonHolder0683.Invoke(this)));
+			OutputStringSetter.Invoke (this, Path.GetFileName(c));
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121583), NewLineGetter.Invoke(), OutputStringGetter.Invoke(this)));
 			return true;
 		}
 	}
@@ -67,16 +67,16 @@ namespace WelleNor.Actions {
 			return CommonHelpers.Format (b, a);
 		}
 		internal override bool Execute () {
-			string c = ZinniaStore.Call (InstanceHolder020.Invoke(this), InputText);
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), CedarRegistry.Invoke(), c));
-			ProviderHolder60.Invoke (this, c);
+			string c = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), InputText);
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), NewLineGetter.Invoke(), c));
+			OutputStringSetter.Invoke (this, c);
 			if (c == null) {
 				c = "";
 			}
 			// "C:\a\b.txt" gives "b"; only the last extension is removed, so "x.tar.gz" gives
 			// "x.tar".
-			ProviderHolder60.Invoke (this, Path.GetFileNameWithoutExtension(c));
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121766), CedarRegistry.Invoke(), SingletonHolder0683.Invoke(this)));
+			OutputStringSetter.Invoke (this, Path.GetFileNameWithoutExtension(c));
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121766), NewLineGetter.Invoke(), OutputStringGetter.Invoke(this)));
 			return true;
 		}
 	}
@@ -103,20 +103,20 @@ namespace WelleNor.Actions {
 			}
 		}
 		internal override bool Execute () {
-			string c = ZinniaStore.Call (InstanceHolder020.Invoke(this), InputText);
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), CedarRegistry.Invoke(), c));
-			ProviderHolder60.Invoke (this, c);
+			string c = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), InputText);
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), NewLineGetter.Invoke(), c));
+			OutputStringSetter.Invoke (this, c);
 			if (c == null) {
 				c = "";
 			}
-			string d = ZinniaStore.Call (InstanceHolder020.Invoke(this), newExtension);
+			string d = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), newExtension);
 			// Path.ChangeExtension removes the extension when passed null, so an empty setting
 			// strips it: "a\b.txt" becomes "a\b".
 			if (d == "") {
 				d = null;
 			}
-			ProviderHolder60.Invoke (this, Path.ChangeExtension(c, d));
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121927), CedarRegistry.Invoke(), SingletonHolder0683.Invoke(this)));
+			OutputStringSetter.Invoke (this, Path.ChangeExtension(c, d));
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121927), NewLineGetter.Invoke(), OutputStringGetter.Invoke(this)));
 			return true;
 		}
 		internal override void SaveToXml (XmlNode a) {
@@ -167,18 +167,18 @@ namespace WelleNor.Actions {
 			}
 		}
 		internal override bool Execute () {
-			string c = ZinniaStore.Call (InstanceHolder020.Invoke(this), InputText);
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122055), CedarRegistry.Invoke(), c));
-			ProviderHolder60.Invoke (this, c);
+			string c = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), InputText);
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122055), NewLineGetter.Invoke(), c));
+			OutputStringSetter.Invoke (this, c);
 			if (c == null) {
 				c = "";
 			}
 			// Expands the setting into a local; Path.Combine returns this
 			// second path unchanged when it is rooted, so "C:\x" plus "D:\y" gives "D:\y".
-			string d = ZinniaStore.Call (InstanceHolder020.Invoke(this), pathToCombine);
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122076), CedarRegistry.Invoke(), d));
-			ProviderHolder60.Invoke (this, Path.Combine(c, d ?? ""));
-			StaticHolder132.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122097), CedarRegistry.Invoke(), SingletonHolder0683.Invoke(this)));
+			string d = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), pathToCombine);
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122076), NewLineGetter.Invoke(), d));
+			OutputStringSetter.Invoke (this, Path.Combine(c, d ?? ""));
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122097), NewLineGetter.Invoke(), OutputStringGetter.Invoke(this)));
 			return true;
 		}
 		internal override void SaveToXml (XmlNode a) {

@@ -57,7 +57,7 @@ namespace WelleNor.Actions
         {
             base.AddSettingsPages( actionPages, ref defaultPage );
 
-            DataBinder.AddPage( actionPages, new RegAsmSettingsPanel() );
+            SettingsPageAdder.AddPage( actionPages, new RegAsmSettingsPanel() );
         }
 
 		/// <summary>The /codebase option export the codebase location of the assembly to the registry.</summary>

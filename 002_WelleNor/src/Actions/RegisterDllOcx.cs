@@ -189,7 +189,7 @@ namespace WelleNor.Actions
         {
             // The base pages are added first, so this action's own page comes after them.
             base.AddSettingsPages(actionSettingsPages, ref calledPageCountForOneAction);
-            DataBinder.Add(actionSettingsPages, new RegisterDllOcxSettingsControl());
+            SettingsPageAdder.Add(actionSettingsPages, new RegisterDllOcxSettingsControl());
         }
         #endregion Methods
     }

@@ -43,7 +43,7 @@ namespace WelleNor.Actions
         {
             // The path is expanded into a local. Later summaries show the stored form, and each
             // evaluation expands it again.
-            string expandedPath = ZinniaStore.VariableAwareExpandEnvironmentVariables(InstanceHolder020.GetData(this), subKeyPath);
+            string expandedPath = VariableExpander.VariableAwareExpandEnvironmentVariables(ActionBuildManagerGetter.GetData(this), subKeyPath);
             // A null key counts as "does not exist". A key that opens is closed at once, because
             // only its existence matters.
             RegistryKey regKey = RegistryOpener.GetRegistryKey(OpenBaseKey(), expandedPath, false);
@@ -60,7 +60,7 @@ namespace WelleNor.Actions
         internal override void AddSettingsPages(List<IActionSettingsPage> actionSettingsPages, ref int calledPageCountForOneAction)
         {
             base.AddSettingsPages(actionSettingsPages, ref calledPageCountForOneAction);
-            DataBinder.Add(actionSettingsPages, new RegistryConditionSettingsControl());
+            SettingsPageAdder.Add(actionSettingsPages, new RegistryConditionSettingsControl());
         }
     }
 }

@@ -51,8 +51,8 @@ namespace WelleNor.Actions
             // The key path is processed first, so a path that is empty after processing is
             // rejected before any key is opened.
             string d =
-                ZinniaStore.Invoke(
-                    InstanceHolder020.Invoke(this),
+                VariableExpander.Invoke(
+                    ActionBuildManagerGetter.Invoke(this),
                     this.subKeyPath);
             if (CommonHelpers.IsNullOrEmpty(d))
             {

@@ -30,7 +30,7 @@ namespace WelleNor.Actions
         internal override bool RunProgram()
         {
             // The exit mode inherited from the exit action is passed along.
-            FallbackHolder23.Invoke(InstanceHolder020.Call(this), ExitCode);
+            ActionListExiter.Invoke(ActionBuildManagerGetter.Call(this), ExitCode);
 
             // Always reports success.
             return true;

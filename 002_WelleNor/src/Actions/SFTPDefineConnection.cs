@@ -44,7 +44,7 @@ namespace WelleNor.Actions
 
 		internal override Image GetIcon ()
 		{
-			return StaticHolder026.Create ();
+			return SFTPDefineConnectionIcon.Create ();
 		}
 		
 		/// <summary>
@@ -212,12 +212,12 @@ namespace WelleNor.Actions
 		internal override void AddSettingsPages (List<IActionSettingsPage> pages, ref int activePageIndex)
 		{
 			base.AddSettingsPages (pages, ref activePageIndex);
-			DataBinder.Invoke (
+			SettingsPageAdder.Invoke (
 				pages, new SftpConnectionPanel ()
 			);
 			// Makes the connection panel just added the page shown first.
-			activePageIndex = SingletonHolder0252.Invoke (pages) - 1;
-			DataBinder.Invoke (
+			activePageIndex = SettingsPageCountGetter.Invoke (pages) - 1;
+			SettingsPageAdder.Invoke (
 				pages, new SftpDefineConnectionControl ()
 			);
 		}
@@ -291,7 +291,7 @@ namespace WelleNor.Actions
 		/// </summary>
 		internal void Connect (out bool connected)
 		{
-			connected = sftpClient == null || CategoryTree.Invoke (sftpClient) == Rebex.Net.SftpState.Disconnected;
+			connected = sftpClient == null || SftpClientStateReader.Invoke (sftpClient) == Rebex.Net.SftpState.Disconnected;
 			Connect ();
 		}
 
@@ -300,61 +300,61 @@ namespace WelleNor.Actions
 			// Handlers are attached only when the client is created, so a reused client does not
 			// receive duplicate event subscriptions.
 			if (sftpClient == null) {
-				sftpClient = SingletonHolder056.Create ();
+				sftpClient = SftpClientFactory.Create ();
 
-				FallbackHolder48.Invoke (sftpClient, new Rebex.Net.SftpTransferProgressEventHandler (OnTransferProgress));
+				SftpTransferProgressBinder.Invoke (sftpClient, new Rebex.Net.SftpTransferProgressEventHandler (OnTransferProgress));
 				CommandSentBinder.Invoke (sftpClient, new Rebex.Net.SftpCommandSentEventHandler (OnCommandSent));
 				ResponseReadBinder.Invoke (sftpClient, new Rebex.Net.SftpResponseReadEventHandler (OnResponseRead));
-				SingletonHolder062.Invoke (sftpClient, new Rebex.Net.SftpStateChangedEventHandler (OnStateChanged));
-				MenuStyles.Invoke (sftpClient, new Rebex.Net.SshFingerprintEventHandler (OnFingerprintCheck));
+				SftpStateChangedBinder.Invoke (sftpClient, new Rebex.Net.SftpStateChangedEventHandler (OnStateChanged));
+				FingerprintCheckBinder.Invoke (sftpClient, new Rebex.Net.SshFingerprintEventHandler (OnFingerprintCheck));
 			}
 			
 			// Settings are only applied while the client is disconnected, so calling Connect on an
 			// open session leaves it as it is and does not reconnect.
-			if (CategoryTree.Invoke (sftpClient) == Rebex.Net.SftpState.Disconnected) {
+			if (SftpClientStateReader.Invoke (sftpClient) == Rebex.Net.SftpState.Disconnected) {
 				if (useProxyFlag) {
-					ProviderHolder14.Invoke (SingletonHolder0533.Invoke (sftpClient), proxyKind);
-					string expandedProxyHost = ZinniaStore.Invoke (InstanceHolder020.Create (this), proxyHost);
-					string expandedProxyUsername = ZinniaStore.Invoke (InstanceHolder020.Create (this), proxyLoginUsername);
-					string expandedProxyPassword = ZinniaStore.Invoke (InstanceHolder020.Create (this), proxyLoginPassword);
+					ProxyTypeSetter.Invoke (SftpProxyGetter.Invoke (sftpClient), proxyKind);
+					string expandedProxyHost = VariableExpander.Invoke (ActionBuildManagerGetter.Create (this), proxyHost);
+					string expandedProxyUsername = VariableExpander.Invoke (ActionBuildManagerGetter.Create (this), proxyLoginUsername);
+					string expandedProxyPassword = VariableExpander.Invoke (ActionBuildManagerGetter.Create (this), proxyLoginPassword);
 					
-					SingletonHolder054.Invoke (SingletonHolder0533.Invoke (sftpClient), expandedProxyHost);
-					SingletonHolder0732.Invoke (SingletonHolder0533.Invoke (sftpClient), expandedProxyUsername);
-					SingletonHolder098.Invoke (SingletonHolder0533.Invoke (sftpClient), expandedProxyPassword);
-					ProxyPortSetter2.Invoke (SingletonHolder0533.Invoke (sftpClient), proxyPortNumber);
+					ProxyHostSetter.Invoke (SftpProxyGetter.Invoke (sftpClient), expandedProxyHost);
+					ProxyUserNameSetter.Invoke (SftpProxyGetter.Invoke (sftpClient), expandedProxyUsername);
+					ProxyPasswordSetter.Invoke (SftpProxyGetter.Invoke (sftpClient), expandedProxyPassword);
+					ProxyPortSetter.Invoke (SftpProxyGetter.Invoke (sftpClient), proxyPortNumber);
 				}
 				
-				// Host and credentials are passed through ZinniaStore before use; the results are
+				// Host and credentials are passed through VariableExpander before use; the results are
 				// kept in locals, so the stored values stay as configured.
-				string expandedHost = ZinniaStore.Invoke (InstanceHolder020.Create (this), serverHost);
-				string expandedUsername = ZinniaStore.Invoke (InstanceHolder020.Create (this), loginUsername);
-				string expandedPassword = ZinniaStore.Invoke (InstanceHolder020.Create (this), loginPassword);
+				string expandedHost = VariableExpander.Invoke (ActionBuildManagerGetter.Create (this), serverHost);
+				string expandedUsername = VariableExpander.Invoke (ActionBuildManagerGetter.Create (this), loginUsername);
+				string expandedPassword = VariableExpander.Invoke (ActionBuildManagerGetter.Create (this), loginPassword);
 				
 				// Stays 0 when useTimeout is off, and 0 is what the client then receives.
 				uint mtu = 0;
 				if (useTimeout)
 					try {
-						mtu = InstanceHolder020.Create (this).TryParseUInt32(timeout);
+						mtu = ActionBuildManagerGetter.Create (this).TryParseUInt32(timeout);
 					}
 					catch (Exception e) {
 						// A failure while reading the timeout is rethrown with message 21815 and
 						// the flattened messages of the original exception.
 						throw ExceptionFactory.Create (SingletonHolder0842.Create (StringTable.ReadString (21815), CommonHelpers.FlattenExceptionMessages (e)));
 					}
-				SingletonHolder1222.Invoke (sftpClient, (int)mtu);
+				SftpTimeoutSetter.Invoke (sftpClient, (int)mtu);
 				
-				Flag3.Invoke (sftpClient, expandedHost, portNumber);
+				SftpConnector.Invoke (sftpClient, expandedHost, portNumber);
 				// Any mode other than UsingPassword falls through to key-file login, so a new enum
 				// value would be treated as key authentication.
 				if (authMode == SFTPAuthenticationMode.UsingPassword)
-					Token125.Invoke (sftpClient, expandedUsername, expandedPassword);
+					SftpPasswordLoginCaller.Invoke (sftpClient, expandedUsername, expandedPassword);
 				else {
-					string expandedKeyPath = ZinniaStore.Invoke (InstanceHolder020.Create (this), privateKeyPath);
+					string expandedKeyPath = VariableExpander.Invoke (ActionBuildManagerGetter.Create (this), privateKeyPath);
 				
 					// The key file is loaded with a null passphrase, so the file must not require
 					// one.
 					Rebex.Net.SshPrivateKey pk = PrivateKeyLoader.Create (expandedKeyPath, null);
-					ProviderHolder28.Invoke (sftpClient, expandedUsername, pk);
+					SftpPrivateKeyLoginCaller.Invoke (sftpClient, expandedUsername, pk);
 				}
 			}
 		}
@@ -371,7 +371,7 @@ namespace WelleNor.Actions
 					Rebex.Security.Certificates.SignatureHashAlgorithm.MD5
 				),
 				StringTable.ReadString (21876), "");
-			string fingerprint = ZinniaStore.Invoke (InstanceHolder020.Create (this), serverFingerprint);
+			string fingerprint = VariableExpander.Invoke (ActionBuildManagerGetter.Create (this), serverFingerprint);
 			// A null stored fingerprint is left null and so never matches, which rejects the
 			// server.
 			if (fingerprint != null)
@@ -379,7 +379,7 @@ namespace WelleNor.Actions
 					fingerprint,
 					StringTable.ReadString (21876), ""
 				);
-			SingletonHolder0203.Invoke (e,
+			FingerprintAcceptSetter.Invoke (e,
 				StringComparisonHelper.Create (hstcrt, fingerprint, true) == 0);
 		}
 
@@ -390,13 +390,13 @@ namespace WelleNor.Actions
 		private void OnResponseRead (object s, Rebex.Net.SftpResponseReadEventArgs e)
 		{
 			if (logResponses)
-				StaticHolder067.Invoke (progressCallback, SingletonHolder0842.Create (StringTable.ReadString (21879), ResponseLogFormatter.Invoke (e)), LogMessageType.Detail);
+				ActionTypedLogWriter.Invoke (progressCallback, SingletonHolder0842.Create (StringTable.ReadString (21879), SftpResponseTextGetter.Invoke (e)), LogMessageType.Detail);
 		}
 
 		private void OnCommandSent (object s, Rebex.Net.SftpCommandSentEventArgs e)
 		{
 			if (logResponses)
-				StaticHolder067.Invoke (progressCallback, SingletonHolder0842.Create (StringTable.ReadString (21890), InstanceHolder066.Invoke (e)), LogMessageType.Detail);
+				ActionTypedLogWriter.Invoke (progressCallback, SingletonHolder0842.Create (StringTable.ReadString (21890), SftpSentCommandGetter.Invoke (e)), LogMessageType.Detail);
 		}
 
 		private void OnTransferProgress (object s, Rebex.Net.SftpTransferProgressEventArgs e)
@@ -406,10 +406,10 @@ namespace WelleNor.Actions
 				try {
 					progressCallback.CheckForStop();
 				} catch (ActionStopException) {
-					SftpConnectionCloser.Invoke (sftpClient);
+					SftpTransferAborter.Invoke (sftpClient);
 					throw;
 				}
-				StaticHolder102.Invoke (progressCallback, (int)NettleRegistry.Invoke (e));
+				ActionProgressReporter.Invoke (progressCallback, (int)SftpBytesTransferredGetter.Invoke (e));
 			}
 		}
 
@@ -419,7 +419,7 @@ namespace WelleNor.Actions
 		internal void Disconnect ()
 		{
 			if (sftpClient != null) {
-				HeathStore.Invoke (sftpClient);
+				SftpDisconnector.Invoke (sftpClient);
 				sftpClient = null;
 			}
 		}

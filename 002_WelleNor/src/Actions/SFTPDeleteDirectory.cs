@@ -55,7 +55,7 @@ namespace WelleNor.Actions
 
         internal override System.Drawing.Image GetIcon()
         {
-            return CloverStore.Invoke();
+            return SFTPDeleteDirectoryIcon.Invoke();
         }
 
         /// <summary>
@@ -190,8 +190,8 @@ namespace WelleNor.Actions
                 // The stored path is processed into a local value before logging and the
                 // existence check, so both use the same path. Later runs start from the stored
                 // value.
-                string b = ZinniaStore.Invoke(InstanceHolder020.Invoke(this), this.RemoteDirectoryPath);
-                ToolbarBuilder.Invoke(this, "Delete directory " + b);
+                string b = VariableExpander.Invoke(ActionBuildManagerGetter.Invoke(this), this.RemoteDirectoryPath);
+                ActionLogWriter.Invoke(this, "Delete directory " + b);
                 // The existence check and the delete both run inside the lock. Another action on
                 // this connection cannot change the directory between the two.
                 if (a.sftpClient.DirectoryExists(b))

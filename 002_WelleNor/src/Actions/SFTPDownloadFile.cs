@@ -176,12 +176,12 @@ namespace WelleNor.Actions
                 x.SetCallback(loggingEnabled, this, true);
 
                 // Both paths are expanded into locals, so the stored fields keep their variables.
-                String remotePath = ZinniaStore.Apply(InstanceHolder020.Invoke(this), remoteFile);
-                String localPath = ZinniaStore.Apply(InstanceHolder020.Invoke(this), localFile);
+                String remotePath = VariableExpander.Apply(ActionBuildManagerGetter.Invoke(this), remoteFile);
+                String localPath = VariableExpander.Apply(ActionBuildManagerGetter.Invoke(this), localFile);
 
-                ToolbarBuilder.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(93613), remotePath));
+                ActionLogWriter.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(93613), remotePath));
 
-                ToolbarBuilder.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(93640), localPath));
+                ActionLogWriter.Invoke(this, SingletonHolder0842.Invoke(StringTable.ReadString(93640), localPath));
 
                 // Overwrite and any mode ordered above it download without checking the local
                 // file. This relies on the enum order, so adding or reordering members changes

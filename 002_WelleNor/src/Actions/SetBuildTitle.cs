@@ -60,16 +60,16 @@ namespace WelleNor.Actions
             // The title is processed into a local before logging, so the log line and the
             // applied title are the same text.
             string processedTitle =
-                ZinniaStore.Invoke(
-                    InstanceHolder020.Invoke(this),
+                VariableExpander.Invoke(
+                    ActionBuildManagerGetter.Invoke(this),
                     this.BuildTitle);
-            StaticHolder132.Invoke(
+            ActionLogWriter.Invoke(
                 this,
                 "Setting build title to " + processedTitle);
             // Applies the title to the main form, on its thread; the command line has no main form.
             MainForm2 form = ConnectionLookup.MainForm;
             if (form != null)
-                ConnectionLookup.Invoke((System.Windows.Forms.MethodInvoker)delegate { ThumbnailCache.Invoke(form, processedTitle); }, null);
+                ConnectionLookup.Invoke((System.Windows.Forms.MethodInvoker)delegate { FormTitleSetter.Invoke(form, processedTitle); }, null);
             return true;
         }
 

@@ -21,7 +21,7 @@ namespace WelleNor.Actions
         /// </summary>
         static SignToolSign()
         {
-            DefaultOptions = SingletonHolder045.GetInstance();
+            DefaultOptions = SignToolOptionsFactory.GetInstance();
             BuildManager.Default.Register(DefaultOptions);
         }
 
@@ -44,7 +44,7 @@ namespace WelleNor.Actions
 
         internal override Image GetIcon()
         {
-            return StaticHolder135.GetImage();
+            return SignToolSignIcon.GetImage();
         }
 
         internal override string GetCategory()
@@ -55,7 +55,7 @@ namespace WelleNor.Actions
         internal override void AddSettingsPages(List<IActionSettingsPage> settingsPages, ref int index)
         {
             base.AddSettingsPages(settingsPages, ref index);
-            DataBinder.AddPage(settingsPages, new SignToolSignSettingsPanel());
+            SettingsPageAdder.AddPage(settingsPages, new SignToolSignSettingsPanel());
         }
 
         /// <summary>

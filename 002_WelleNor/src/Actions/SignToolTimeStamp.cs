@@ -34,7 +34,7 @@ namespace WelleNor.Actions
 
         internal override Image GetIcon()
         {
-            return SingletonHolder0052.GetImage();
+            return SignToolTimeStampIcon.GetImage();
         }
 
         internal override string GetCategory()
@@ -47,7 +47,7 @@ namespace WelleNor.Actions
             base.AddSettingsPages(CurrentActionSettingsPages, ref iCurrentPageIndex);
             // The base pages are added first, so this step's page comes after them and is only
             // added if it is not already in the list.
-            DataBinder.AddActionSettingsPageIfNotSet(CurrentActionSettingsPages, new SignToolTimeStampSettingsPanel());
+            SettingsPageAdder.AddActionSettingsPageIfNotSet(CurrentActionSettingsPages, new SignToolTimeStampSettingsPanel());
         }
 
         internal string fileName;

@@ -67,7 +67,7 @@ namespace WelleNor.Actions
 
         internal override Image GetIcon()
         {
-            return Token064.Invoke();
+            return SignToolVerifyIcon.Invoke();
         }
 
         internal override string GetCategory()
@@ -79,7 +79,7 @@ namespace WelleNor.Actions
         {
             base.AddSettingsPages(pages, ref index);
 
-            DataBinder.InsertPage(pages, new SignToolVerifySettingsPanel());
+            SettingsPageAdder.InsertPage(pages, new SignToolVerifySettingsPanel());
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace WelleNor.Actions
         /// </summary>
         static SubVersionAction()
         {
-            SharedOptions = SingletonHolder002.GetInstance();
+            SharedOptions = SubversionOptionsFactory.GetInstance();
             BuildManager.Default.Register(SharedOptions);
         }
 
@@ -95,7 +95,7 @@ namespace WelleNor.Actions
         /// </summary>
         internal override Image GetIcon()
         {
-            return SingletonHolder0343.GetImage();
+            return SubVersionActionIcon.GetImage();
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace WelleNor.Actions
         public override void InitDefaults()
         {
             // Runs first so the values assigned below win over anything it sets on this instance.
-            StaticHolder033.Invoke(this);
+            BaseDefaultsInitializer.Invoke(this);
             // Only part of the fields take shared defaults; ExportTargetPath, CleanupFirst,
             // UseLocalCopy, ConfigDirectory, the certificate, interactivity, proxy-enable and the
             // remaining flags keep their current values.
@@ -326,9 +326,9 @@ namespace WelleNor.Actions
             // continues from them.
             base.AddSettingsPages(pages, ref index);
             // The three pages are added in this order and show in the editor in that order.
-            DataBinder.Add(pages, new SubVersionSettingsControl());
-            DataBinder.Add(pages, new SubVersionSettingsPanel());
-            DataBinder.Add(pages, new SubVersionActionPanel());
+            SettingsPageAdder.Add(pages, new SubVersionSettingsControl());
+            SettingsPageAdder.Add(pages, new SubVersionSettingsPanel());
+            SettingsPageAdder.Add(pages, new SubVersionActionPanel());
         }
         #endregion
     }

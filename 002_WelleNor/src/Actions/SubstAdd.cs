@@ -68,7 +68,7 @@ namespace WelleNor.Actions {
 			} else {
 				// Manual mode resolves the configured drive, then replaces environment variables,
 				// in that order.
-				String resolvedDrive = ZinniaStore.Resolve(InstanceHolder020.Get(this), driveValue);
+				String resolvedDrive = VariableExpander.Resolve(ActionBuildManagerGetter.Get(this), driveValue);
 				resolvedDrive = CommonHelpers.ReplaceEnvironmentVariables(resolvedDrive);
 				String s = ExpandValue(resolvedDrive);
 			}
@@ -81,14 +81,14 @@ namespace WelleNor.Actions {
 			// The chosen letter is reported to later steps only in auto mode, where it was not
 			// known beforehand.
 			if(mapToNextAvailableDriveValue) {
-				ToolbarBuilder.Apply(this, String.Format(StringTable.ReadString(22844), driveValue));
+				ActionLogWriter.Apply(this, String.Format(StringTable.ReadString(22844), driveValue));
 			}
 		}
 
 		// settings pages
 		internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int index) {
 			base.AddSettingsPages(pages, ref index);
-			DataBinder.AddPage(pages, new SubstAddSettingsControl());
+			SettingsPageAdder.AddPage(pages, new SubstAddSettingsControl());
 		}
 
 		// save

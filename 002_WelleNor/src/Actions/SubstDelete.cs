@@ -26,7 +26,7 @@ namespace WelleNor.Actions
             ExePath = StringTable.ReadString(22758);
             // The drive is resolved first and then the trailing backslash is stripped, because the
             // resolved value may still end in one.
-            string resolvedDrive = ZinniaStore.Resolve(InstanceHolder020.GetContext(this), drive);
+            string resolvedDrive = VariableExpander.Resolve(ActionBuildManagerGetter.GetContext(this), drive);
             resolvedDrive = CommonHelpers.EnsureNoTrailingBackslash(resolvedDrive);
             string workingFolder = ExpandValue(resolvedDrive);
             string toolDiskSourceFolder = ExpandValue(StringTable.ReadString(95894));

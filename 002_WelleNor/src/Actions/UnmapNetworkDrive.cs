@@ -26,7 +26,7 @@ namespace WelleNor.Actions
 
         internal override Image GetIcon()
         {
-            return Token089.GetImage();
+            return UnmapNetworkDriveIcon.GetImage();
         }
 
         internal override string GetCategory()
@@ -98,7 +98,7 @@ namespace WelleNor.Actions
             else
             {
                 //Validate variables
-                string safeDriveLetter = ZinniaStore.Safeguard(InstanceHolder020.GetDocument(this), this.driveLetter);
+                string safeDriveLetter = VariableExpander.Safeguard(ActionBuildManagerGetter.GetDocument(this), this.driveLetter);
                 // Normalization runs after the value is safeguarded against the owning document,
                 // so it works on the expanded text rather than the raw setting.
                 safeDriveLetter = CommonHelpers.NormalizeDriveLetter(safeDriveLetter);
@@ -178,7 +178,7 @@ namespace WelleNor.Actions
             param[0] = unmapAllEnabled ? StringTable.ReadString(134551) : driveLetter;
 
             // The text is formatted a second time with an empty argument array.
-            return SingletonHolder119.Format(CommonHelpers.Format(format, param), new object[0]);
+            return ArgumentArrayFormatter.Format(CommonHelpers.Format(format, param), new object[0]);
         }
 
         #endregion

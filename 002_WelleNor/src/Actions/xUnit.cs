@@ -60,17 +60,17 @@ At least one ""Assembly"" must be specified.";
     }
 
     internal override Image GetIcon() {
-      return InstanceHolder078.Create();
+      return XUnitIcon.Create();
     }
 
     internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int selectedIndex) 
     {
       base.AddSettingsPages(pages, ref selectedIndex);
-      DataBinder.Add(pages, new XUnitSettingsPanel2());
+      SettingsPageAdder.Add(pages, new XUnitSettingsPanel2());
       // selectedIndex is taken after the first panel is added and before the second, so the page
       // that opens selected is the one this step adds first, not the last one in the list.
-      selectedIndex = SingletonHolder0252.Count(pages) - 1;
-      DataBinder.Add(pages, new XUnitSettingsPanel());
+      selectedIndex = SettingsPageCountGetter.Count(pages) - 1;
+      SettingsPageAdder.Add(pages, new XUnitSettingsPanel());
     }
 
     internal override void Prepare() 

@@ -99,7 +99,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Dictionary{TKey, TValue}.TryGetValue"/>.
 	/// </summary>
-	internal static class SingletonHolder0193
+	internal static class AssemblyDictionaryTryGetValueCaller
 	{
 		internal static bool Invoke(Dictionary<string, Assembly> dictionary, string key, ref Assembly value)
 		{
@@ -110,7 +110,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="List{T}.Enumerator.MoveNext"/>.
 	/// </summary>
-	internal static class SingletonHolder046
+	internal static class ListEnumeratorMoveNextCaller
 	{
 		internal static bool Call(ref List<string>.Enumerator enumerator)
 		{
@@ -121,7 +121,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets a value of a dictionary.
 	/// </summary>
-	internal static class SortComparer
+	internal static class AssemblyDictionaryWriter
 	{
 		internal static void Invoke(Dictionary<string, Assembly> dictionary, string key, Assembly value)
 		{
@@ -132,7 +132,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Dictionary{TKey, TValue}.Add"/>.
 	/// </summary>
-	internal static class StaticHolder013
+	internal static class DictionaryAdder
 	{
 		internal static void Invoke(Dictionary<string, string> dictionary, string key, string value)
 		{
@@ -154,7 +154,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Dictionary{TKey, TValue}.TryGetValue"/>.
 	/// </summary>
-	internal static class StaticHolder034
+	internal static class IntDictionaryTryGetValueCaller
 	{
 		internal static bool Apply(Dictionary<string, int> dictionary, string key, ref int value)
 		{
@@ -165,7 +165,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="List{T}.Enumerator.Current"/>.
 	/// </summary>
-	internal static class Token068
+	internal static class ListEnumeratorCurrentGetter
 	{
 		internal static string Call(ref List<string>.Enumerator enumerator)
 		{
@@ -174,16 +174,16 @@ namespace WelleNor.ActionSettingsUI2
 	}
 
 	/// <summary>
-	/// Gets <see cref="ICollection.Count"/> (combo items, tab pages, tree selection, compiler errors).
+	/// Gets <see cref="ICollection.Count"/>.
 	/// </summary>
-	internal static class ToolTipTimer
+	internal static class CollectionCountGetter
 	{
-		internal static int Apply(ICollection collection)
+		internal static int Invoke(ICollection collection)
 		{
 			return collection.Count;
 		}
 
-		internal static int Invoke(ICollection collection)
+		internal static int Apply(ICollection collection)
 		{
 			return collection.Count;
 		}
@@ -200,7 +200,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Gets an item of a list.
 	/// </summary>
-	internal static class Holder80
+	internal static class ListItemGetter
 	{
 		internal static string Invoke(List<string> list, int index)
 		{
@@ -252,20 +252,9 @@ namespace WelleNor.Actions
 	}
 
 	/// <summary>
-	/// Gets <see cref="ICollection.Count"/>.
-	/// </summary>
-	internal static class SingletonHolder1062
-	{
-		internal static int Invoke(ICollection collection)
-		{
-			return collection.Count;
-		}
-	}
-
-	/// <summary>
 	/// Gets <see cref="StringComparer.OrdinalIgnoreCase"/>, the comparer of path keys.
 	/// </summary>
-	internal static class SingletonHolder126
+	internal static class OrdinalIgnoreCaseComparerGetter
 	{
 		internal static IEqualityComparer<string> Invoke()
 		{

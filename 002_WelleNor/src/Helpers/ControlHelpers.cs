@@ -86,7 +86,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Control.Enabled"/>.
 	/// </summary>
-	internal static class CheckStateSetter
+	internal static class ControlEnabledSetter
 	{
 		internal static void Apply(Control control, bool enabled)
 		{
@@ -178,7 +178,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Subscribes to <see cref="Control.Click"/>.
 	/// </summary>
-	internal static class EventBinder
+	internal static class ClickBinder
 	{
 		internal static void Apply(Control control, EventHandler handler)
 		{
@@ -194,7 +194,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Adds a control to a control collection.
 	/// </summary>
-	internal static class FallbackHolder17
+	internal static class ControlAdder
 	{
 		internal static void Apply(Control.ControlCollection controls, Control control)
 		{
@@ -215,9 +215,14 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Form.ShowInTaskbar"/>.
 	/// </summary>
-	internal static class FlagSetter
+	internal static class ShowInTaskbarSetter
 	{
 		internal static void Invoke(Form form, bool value)
+		{
+			form.ShowInTaskbar = value;
+		}
+
+		internal static void Call(Form form, bool value)
 		{
 			form.ShowInTaskbar = value;
 		}
@@ -237,22 +242,11 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Subscribes to <see cref="Form.Load"/>.
 	/// </summary>
-	internal static class FormEventBinder
+	internal static class FormLoadBinder
 	{
 		internal static void Call(Form form, EventHandler handler)
 		{
 			form.Load += handler;
-		}
-	}
-
-	/// <summary>
-	/// Sets <see cref="Form.ShowInTaskbar"/>.
-	/// </summary>
-	internal static class FormFlagSetter
-	{
-		internal static void Invoke(Form form, bool value)
-		{
-			form.ShowInTaskbar = value;
 		}
 	}
 
@@ -264,17 +258,6 @@ namespace WelleNor.ActionSettingsUI2
 		internal static void Invoke(Control control, Padding margin)
 		{
 			control.Margin = margin;
-		}
-	}
-
-	/// <summary>
-	/// Sets <see cref="Form.ShowInTaskbar"/>.
-	/// </summary>
-	internal static class FormOptionSetter
-	{
-		internal static void Call(Form form, bool value)
-		{
-			form.ShowInTaskbar = value;
 		}
 	}
 
@@ -303,7 +286,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Control.Anchor"/>.
 	/// </summary>
-	internal static class HazelRegistry
+	internal static class AnchorSetter
 	{
 		internal static void Apply(Control control, AnchorStyles anchor)
 		{
@@ -324,7 +307,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Control.Size"/>.
 	/// </summary>
-	internal static class Holder12
+	internal static class ControlSizeSetter
 	{
 		internal static void Apply(Control control, Size size)
 		{
@@ -350,7 +333,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// <c>base.Dispose(disposing)</c> for the caller, whose own type is <typeparamref name="T"/>.
 	/// </summary>
-	internal static class Holder38
+	internal static class BaseDisposeCaller
 	{
 		internal static void Apply<T>(T control, bool disposing) where T : Control
 		{
@@ -376,7 +359,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Control.Name"/>.
 	/// </summary>
-	internal static class Holder67
+	internal static class ControlNameSetter
 	{
 		internal static void Apply(Control control, string name)
 		{
@@ -402,7 +385,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="ContainerControl.AutoScaleDimensions"/>.
 	/// </summary>
-	internal static class InstanceHolder012
+	internal static class AutoScaleDimensionsSetter
 	{
 		internal static void Invoke(ContainerControl control, SizeF dimensions)
 		{
@@ -428,7 +411,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Control.SuspendLayout"/>.
 	/// </summary>
-	internal static class InstanceHolder058
+	internal static class LayoutSuspender
 	{
 		internal static void Apply(Control control)
 		{
@@ -454,7 +437,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Form.Close"/>.
 	/// </summary>
-	internal static class InstanceHolder13
+	internal static class FormCloser
 	{
 		internal static void Invoke(Form form)
 		{
@@ -492,7 +475,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="Control.Text"/>.
 	/// </summary>
-	internal static class LayoutTemplates
+	internal static class ControlTextGetter
 	{
 		internal static string Invoke(Control control)
 		{
@@ -562,7 +545,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="Size.IsEmpty"/>.
 	/// </summary>
-	internal static class ModeSwitcher
+	internal static class SizeIsEmptyReader
 	{
 		internal static bool Invoke(ref Size size)
 		{
@@ -573,7 +556,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Subscribes to <see cref="Form.FormClosing"/>.
 	/// </summary>
-	internal static class MyrtleStore
+	internal static class FormClosingBinder
 	{
 		internal static void Invoke(Form form, FormClosingEventHandler handler)
 		{
@@ -582,20 +565,9 @@ namespace WelleNor.ActionSettingsUI2
 	}
 
 	/// <summary>
-	/// <c>base.Dispose(disposing)</c> for the caller, whose own type is <typeparamref name="T"/>.
-	/// </summary>
-	internal static class PoppyStore
-	{
-		internal static void Invoke<T>(T control, bool disposing) where T : Control
-		{
-			BaseMethod.Get<System.Action<Control, bool>>(typeof(T), "Dispose")(control, disposing);
-		}
-	}
-
-	/// <summary>
 	/// Sets <see cref="Control.Dock"/>.
 	/// </summary>
-	internal static class ProviderHolder72
+	internal static class DockSetter
 	{
 		internal static void Apply(Control control, DockStyle dock)
 		{
@@ -633,7 +605,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Form.Icon"/>.
 	/// </summary>
-	internal static class SharedHolder03
+	internal static class FormIconSetter
 	{
 		/// <summary>
 		/// Sets <see cref="Form.Icon"/>.
@@ -671,7 +643,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Form.AcceptButton"/>.
 	/// </summary>
-	internal static class SingletonHolder0043
+	internal static class AcceptButtonSetter
 	{
 		internal static void Invoke(Form form, IButtonControl button)
 		{
@@ -687,7 +659,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="MouseEventArgs.Y"/>.
 	/// </summary>
-	internal static class SingletonHolder0163
+	internal static class MouseYReader
 	{
 		internal static int Invoke(MouseEventArgs e)
 		{
@@ -698,7 +670,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Control.Focus"/> on the newly selected page.
 	/// </summary>
-	internal static class SingletonHolder0173
+	internal static class FocusCaller
 	{
 		internal static void Apply(Control control)
 		{
@@ -709,7 +681,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Form.MaximizeBox"/>.
 	/// </summary>
-	internal static class SingletonHolder0223
+	internal static class MaximizeBoxSetter
 	{
 		internal static void Invoke(Form form, bool value)
 		{
@@ -720,7 +692,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Control.ClientSize"/>.
 	/// </summary>
-	internal static class SingletonHolder025
+	internal static class ControlClientSizeSetter
 	{
 		internal static void Invoke(Control control, Size size)
 		{
@@ -731,7 +703,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Control.PerformLayout()"/>.
 	/// </summary>
-	internal static class SingletonHolder0353
+	internal static class PerformLayoutCaller
 	{
 		internal static void Apply(Control control)
 		{
@@ -757,7 +729,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Form.CancelButton"/>.
 	/// </summary>
-	internal static class SingletonHolder0652
+	internal static class CancelButtonSetter
 	{
 		internal static void Invoke(Form form, IButtonControl button)
 		{
@@ -773,7 +745,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Form.MinimizeBox"/>.
 	/// </summary>
-	internal static class SingletonHolder067
+	internal static class MinimizeBoxSetter
 	{
 		internal static void Invoke(Form form, bool value)
 		{
@@ -784,7 +756,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// <c>base.ProcessCmdKey(ref msg, keyData)</c> for the caller, whose own type is <typeparamref name="T"/>.
 	/// </summary>
-	internal static class SingletonHolder121
+	internal static class BaseProcessCmdKeyCaller
 	{
 		internal static bool Invoke<T>(T form, ref Message msg, Keys keyData) where T : Control
 		{
@@ -793,20 +765,9 @@ namespace WelleNor.ActionSettingsUI2
 	}
 
 	/// <summary>
-	/// <c>base.Dispose(disposing)</c> for the caller, whose own type is <typeparamref name="T"/>.
-	/// </summary>
-	internal static class SingletonHolder123
-	{
-		internal static void Call<T>(T control, bool disposing) where T : Control
-		{
-			BaseMethod.Get<System.Action<Control, bool>>(typeof(T), "Dispose")(control, disposing);
-		}
-	}
-
-	/// <summary>
 	/// Calls <see cref="Control.ResumeLayout(bool)"/>.
 	/// </summary>
-	internal static class StaticHolder027
+	internal static class ResumeLayoutCaller
 	{
 		internal static void Apply(Control control, bool performLayout)
 		{
@@ -832,7 +793,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Control.Text"/>.
 	/// </summary>
-	internal static class StaticHolder076
+	internal static class ControlTextSetter
 	{
 		/// <summary>
 		/// Sets <see cref="Control.Text"/>.
@@ -870,7 +831,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Control.Margin"/>.
 	/// </summary>
-	internal static class StaticHolder099
+	internal static class ControlMarginSetter
 	{
 		internal static void Apply(Control control, Padding margin)
 		{
@@ -894,25 +855,9 @@ namespace WelleNor.ActionSettingsUI2
 	}
 
 	/// <summary>
-	/// Calls <see cref="Control.SuspendLayout"/>.
-	/// </summary>
-	internal static class StaticHolder100
-	{
-		internal static void Invoke(Control control)
-		{
-			control.SuspendLayout();
-		}
-
-		internal static void Call(Control control)
-		{
-			control.SuspendLayout();
-		}
-	}
-
-	/// <summary>
 	/// Sets <see cref="Form.StartPosition"/>.
 	/// </summary>
-	internal static class StaticHolder120
+	internal static class StartPositionSetter
 	{
 		internal static void Invoke(Form form, FormStartPosition position)
 		{
@@ -955,7 +900,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Control.TabIndex"/>.
 	/// </summary>
-	internal static class Token002
+	internal static class TabIndexSetter
 	{
 		internal static void Apply(Control control, int index)
 		{
@@ -976,7 +921,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="Control.Controls"/>.
 	/// </summary>
-	internal static class Token063
+	internal static class ControlCollectionGetter
 	{
 		internal static Control.ControlCollection Apply(Control control)
 		{
@@ -1002,7 +947,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="MouseEventArgs.Button"/>.
 	/// </summary>
-	internal static class Token065
+	internal static class MouseButtonReader
 	{
 		internal static MouseButtons Invoke(MouseEventArgs e)
 		{
@@ -1013,7 +958,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Control.SelectNextControl"/>.
 	/// </summary>
-	internal static class Token094
+	internal static class SelectNextControlCaller
 	{
 		internal static bool Apply(Control control, Control start, bool forward, bool tabStopOnly, bool nested, bool wrap)
 		{
@@ -1024,7 +969,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="Font"/>.
 	/// </summary>
-	internal static class Token137
+	internal static class FontFactory
 	{
 		internal static Font Call(string familyName, float emSize, FontStyle style)
 		{
@@ -1040,7 +985,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="MouseEventArgs.X"/>.
 	/// </summary>
-	internal static class ValeStore
+	internal static class MouseXReader
 	{
 		internal static int Invoke(MouseEventArgs e)
 		{

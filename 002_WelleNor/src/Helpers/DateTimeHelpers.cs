@@ -41,7 +41,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Compares two dates (<c>==</c>).
 	/// </summary>
-	internal static class DateTimeSetChecker
+	internal static class DateTimeEqualityChecker
 	{
 		internal static bool Call(DateTime a, DateTime b)
 		{
@@ -106,7 +106,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="DateTime.ToShortDateString"/>.
 	/// </summary>
-	internal static class SorrelVault
+	internal static class ShortDateStringFormatter
 	{
 		internal static string Call(ref DateTime value)
 		{
@@ -139,7 +139,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="DateTime.ToLongTimeString"/>.
 	/// </summary>
-	internal static class Token099
+	internal static class LongTimeStringFormatter
 	{
 		internal static string Call(ref DateTime value)
 		{

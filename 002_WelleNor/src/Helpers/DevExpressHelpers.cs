@@ -29,7 +29,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// The fore colour of hints and disabled rows: <see cref="SystemColors.GrayText"/>.
 	/// </summary>
-	internal static class AlignmentFactory
+	internal static class GrayTextColorGetter
 	{
 		internal static Color Call()
 		{
@@ -67,7 +67,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="RadioGroupItemCollection.AddRange"/>.
 	/// </summary>
-	internal static class BasilRegistry
+	internal static class RadioGroupItemRangeAdder
 	{
 		internal static void Invoke(RadioGroupItemCollection items, RadioGroupItem[] range)
 		{
@@ -78,7 +78,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="GetCustomNodeCellStyleEventArgs.Appearance"/>.
 	/// </summary>
-	internal static class BirchRegistry
+	internal static class NodeCellStyleAppearanceGetter
 	{
 		internal static AppearanceObject Invoke(GetCustomNodeCellStyleEventArgs e)
 		{
@@ -100,7 +100,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="RepositoryItemCheckEdit.CheckStyle"/>.
 	/// </summary>
-	internal static class BrushPalette
+	internal static class CheckStyleSetter
 	{
 		internal static void Invoke(RepositoryItemCheckEdit item, CheckStyles style)
 		{
@@ -116,7 +116,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="RepositoryItemComboBox.DropDownRows"/>.
 	/// </summary>
-	internal static class ButtonWidth
+	internal static class DropDownRowsSetter
 	{
 		internal static void Invoke(RepositoryItemComboBox item, int rows)
 		{
@@ -127,7 +127,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="ComboBoxEdit.SelectedItem"/>.
 	/// </summary>
-	internal static class c845b98dddc8173b9312ecb525652c3b2
+	internal static class ComboBoxSelectedItemSetter
 	{
 		internal static void Invoke(ComboBoxEdit edit, object item)
 		{
@@ -138,7 +138,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="XtraTabControl.TabPages"/>.
 	/// </summary>
-	internal static class CedarVault
+	internal static class TabPagesGetter
 	{
 		internal static XtraTabPageCollection Apply(XtraTabControl tabs)
 		{
@@ -187,7 +187,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Control.TabStop"/> of a check box (designer code, between TabIndex and the next control).
 	/// </summary>
-	internal static class CheckEditBoolSetter
+	internal static class CheckEditTabStopSetter
 	{
 		internal static void Invoke(CheckEdit edit, bool value)
 		{
@@ -206,6 +206,16 @@ namespace WelleNor.ActionSettingsUI2
 	internal static class CheckEditFactory
 	{
 		internal static CheckEdit Call()
+		{
+			return new CheckEdit();
+		}
+
+		internal static CheckEdit Execute()
+		{
+			return new CheckEdit();
+		}
+
+		internal static CheckEdit Invoke()
 		{
 			return new CheckEdit();
 		}
@@ -258,7 +268,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="ISupportInitialize.BeginInit"/> (repository items, tab controls).
 	/// </summary>
-	internal static class ContextMenuBuilder
+	internal static class BeginInitCaller
 	{
 		internal static void Apply(ISupportInitialize component)
 		{
@@ -279,7 +289,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="LabelControl.Appearance"/>.
 	/// </summary>
-	internal static class ControlWrapper
+	internal static class LabelAppearanceGetter
 	{
 		internal static AppearanceObject Apply(LabelControl label)
 		{
@@ -295,7 +305,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="DockPanel.Visibility"/>.
 	/// </summary>
-	internal static class CypressVault
+	internal static class DockPanelVisibilitySetter
 	{
 		internal static void Invoke(DockPanel panel, DockVisibility visibility)
 		{
@@ -306,7 +316,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="SpinEdit.Properties"/>.
 	/// </summary>
-	internal static class DaisyVault
+	internal static class SpinEditPropertiesGetter
 	{
 		internal static RepositoryItemSpinEdit Apply(SpinEdit edit)
 		{
@@ -339,7 +349,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="TextEdit.Properties"/>.
 	/// </summary>
-	internal static class EditorBinder
+	internal static class TextEditPropertiesGetter
 	{
 		internal static RepositoryItemTextEdit Invoke(TextEdit edit)
 		{
@@ -409,7 +419,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Closes an <see cref="AlertForm"/>.
 	/// </summary>
-	internal static class FallbackHolder11
+	internal static class AlertFormCloser
 	{
 		internal static void Invoke(AlertForm form)
 		{
@@ -420,7 +430,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="SimpleButton.DialogResult"/>.
 	/// </summary>
-	internal static class FallbackHolder19
+	internal static class SimpleButtonDialogResultSetter
 	{
 		internal static void Apply(SimpleButton button, DialogResult result)
 		{
@@ -436,7 +446,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="TreeList.MakeNodeVisible"/>.
 	/// </summary>
-	internal static class FallbackHolder32
+	internal static class MakeNodeVisibleCaller
 	{
 		internal static void Invoke(TreeList tree, TreeListNode node)
 		{
@@ -447,7 +457,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="ISupportInitialize.EndInit"/> (repository items, tab controls).
 	/// </summary>
-	internal static class FallbackHolder41
+	internal static class EndInitCaller
 	{
 		internal static void Apply(ISupportInitialize component)
 		{
@@ -468,7 +478,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="TreeListOptionsView.ShowIndicator"/>.
 	/// </summary>
-	internal static class FlagSetter01
+	internal static class ShowIndicatorSetter
 	{
 		internal static void Call(TreeListOptionsView options, bool value)
 		{
@@ -479,7 +489,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="TreeListOptionsSelection.MultiSelect"/> (on only for the details tree, whose selection is read as a list).
 	/// </summary>
-	internal static class FlagSetter02
+	internal static class MultiSelectSetter
 	{
 		internal static void Call(TreeListOptionsSelection options, bool value)
 		{
@@ -490,7 +500,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="TreeListOptionsView.ShowButtons"/> (off only on the flat details and file lists).
 	/// </summary>
-	internal static class FlagSetter03
+	internal static class ShowButtonsSetter
 	{
 		internal static void Call(TreeListOptionsView options, bool value)
 		{
@@ -501,7 +511,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="TreeListOptionsView.ShowRoot"/> (off only on the flat details and file lists).
 	/// </summary>
-	internal static class FlagSetter04
+	internal static class ShowRootSetter
 	{
 		internal static void Call(TreeListOptionsView options, bool value)
 		{
@@ -534,7 +544,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="TreeList.OptionsView"/>.
 	/// </summary>
-	internal static class FoxgloveVault
+	internal static class TreeListOptionsViewGetter
 	{
 		internal static TreeListOptionsView Call(TreeList tree)
 		{
@@ -545,7 +555,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="AppearanceObject.ForeColor"/>.
 	/// </summary>
-	internal static class HazelVault
+	internal static class AppearanceForeColorSetter
 	{
 		internal static void Invoke(AppearanceObject appearance, Color color)
 		{
@@ -561,7 +571,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="TreeListNode.Tag"/>.
 	/// </summary>
-	internal static class HeathVault
+	internal static class NodeTagGetter
 	{
 		internal static object Invoke(TreeListNode node)
 		{
@@ -572,7 +582,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="RepositoryItemPopupContainerEdit.PopupControl"/>.
 	/// </summary>
-	internal static class Hinge
+	internal static class PopupControlSetter
 	{
 		internal static void Invoke(RepositoryItemPopupContainerEdit item, PopupContainerControl control)
 		{
@@ -594,7 +604,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="TreeListHitInfo.HitInfoType"/>.
 	/// </summary>
-	internal static class Holder05
+	internal static class HitInfoTypeGetter
 	{
 		internal static HitInfoType Invoke(TreeListHitInfo info)
 		{
@@ -605,7 +615,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// <c>base.Assign(source)</c> for the caller, whose own type is <typeparamref name="T"/>.
 	/// </summary>
-	internal static class Holder13
+	internal static class BaseAssignCaller
 	{
 		internal static void Call<T>(T item, RepositoryItem source) where T : RepositoryItem
 		{
@@ -616,7 +626,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="AlertClickEventArgs.Handled"/>.
 	/// </summary>
-	internal static class Holder16
+	internal static class AlertClickHandledSetter
 	{
 		internal static void Invoke(AlertClickEventArgs e, bool handled)
 		{
@@ -627,7 +637,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="KeyShortcut"/>.
 	/// </summary>
-	internal static class Holder25
+	internal static class KeyShortcutFactory
 	{
 		internal static KeyShortcut Call(Keys keys)
 		{
@@ -643,7 +653,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="ComboBoxEdit.SelectedItem"/>.
 	/// </summary>
-	internal static class Holder58
+	internal static class ComboBoxSelectedItemGetter
 	{
 		internal static object Invoke(ComboBoxEdit edit)
 		{
@@ -654,7 +664,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="CustomDrawNodeCellEventArgs.CellText"/>.
 	/// </summary>
-	internal static class Holder79
+	internal static class CellTextGetter
 	{
 		internal static string Invoke(CustomDrawNodeCellEventArgs e)
 		{
@@ -665,7 +675,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Subscribes to <see cref="BaseEdit.EditValueChanged"/>.
 	/// </summary>
-	internal static class Holder86
+	internal static class TextEditValueChangedBinder
 	{
 		internal static void Invoke(TextEdit edit, EventHandler handler)
 		{
@@ -676,7 +686,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="RepositoryItem.Appearance"/>.
 	/// </summary>
-	internal static class ImageScaler
+	internal static class RepositoryItemAppearanceGetter
 	{
 		internal static AppearanceObject Invoke(RepositoryItem item)
 		{
@@ -687,7 +697,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="XtraTabPage.Image"/>.
 	/// </summary>
-	internal static class InstanceHolder013
+	internal static class TabPageImageSetter
 	{
 		internal static void Apply(XtraTabPage page, Image image)
 		{
@@ -703,7 +713,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="EditorClassInfoCollection.Add"/>.
 	/// </summary>
-	internal static class InstanceHolder023
+	internal static class EditorClassInfoAdder
 	{
 		internal static void Invoke(EditorClassInfoCollection editors, EditorClassInfo info)
 		{
@@ -714,7 +724,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="AppearanceOptions.UseFont"/>.
 	/// </summary>
-	internal static class InstanceHolder026
+	internal static class UseFontSetter
 	{
 		internal static void Invoke(AppearanceOptions options, bool value)
 		{
@@ -725,7 +735,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="TreeList.Appearance"/>.
 	/// </summary>
-	internal static class InstanceHolder037
+	internal static class TreeListAppearanceGetter
 	{
 		internal static TreeListAppearanceCollection Invoke(TreeList tree)
 		{
@@ -736,7 +746,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="ComboBoxEdit.Properties"/>.
 	/// </summary>
-	internal static class InstanceHolder045
+	internal static class ComboBoxEditPropertiesGetter
 	{
 		internal static RepositoryItemComboBox Invoke(ComboBoxEdit edit)
 		{
@@ -752,7 +762,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="AppearanceObject.ForeColor"/>.
 	/// </summary>
-	internal static class InstanceHolder046
+	internal static class AppearanceForeColorGetter
 	{
 		internal static Color Invoke(AppearanceObject appearance)
 		{
@@ -763,7 +773,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="BarEditItemLink.PostEditor"/>, so the edited value is in the item before it is read.
 	/// </summary>
-	internal static class InstanceHolder048
+	internal static class PostEditorCaller
 	{
 		internal static bool Call(BarEditItemLink link)
 		{
@@ -774,7 +784,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="DockManager.RestoreLayoutFromStream(Stream)"/>.
 	/// </summary>
-	internal static class InstanceHolder070
+	internal static class DockLayoutRestorer
 	{
 		internal static void Call(DockManager manager, Stream stream)
 		{
@@ -790,7 +800,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="TextEdit"/>.
 	/// </summary>
-	internal static class InstanceHolder11
+	internal static class TextEditFactory
 	{
 		internal static TextEdit Invoke()
 		{
@@ -801,7 +811,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="RadioGroup"/>.
 	/// </summary>
-	internal static class InstanceHolder116
+	internal static class RadioGroupFactory
 	{
 		internal static RadioGroup Execute()
 		{
@@ -812,7 +822,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="BaseEdit.EditValue"/> of a spin edit.
 	/// </summary>
-	internal static class InstanceHolder123
+	internal static class SpinEditValueSetter
 	{
 		internal static void Apply(SpinEdit edit, decimal value)
 		{
@@ -823,7 +833,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="AppearanceObject.BackColor"/>.
 	/// </summary>
-	internal static class ItemDataBinder
+	internal static class AppearanceBackColorSetter
 	{
 		internal static void Invoke(AppearanceObject appearance, Color color)
 		{
@@ -834,7 +844,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="AppearanceObject.Options"/>.
 	/// </summary>
-	internal static class ItemsPropertyAccessor
+	internal static class AppearanceOptionsGetter
 	{
 		internal static AppearanceOptions Invoke(AppearanceObject appearance)
 		{
@@ -845,7 +855,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="ComboBoxItemCollection.Add"/>.
 	/// </summary>
-	internal static class KelpStore
+	internal static class ComboBoxItemAdder
 	{
 		internal static int Invoke(ComboBoxItemCollection items, object item)
 		{
@@ -856,7 +866,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="RepositoryItemCheckEdit.RadioGroupIndex"/>.
 	/// </summary>
-	internal static class KelpVault
+	internal static class RadioGroupIndexSetter
 	{
 		internal static void Invoke(RepositoryItemCheckEdit item, int index)
 		{
@@ -898,7 +908,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="ComboBoxEdit.SelectedIndex"/>.
 	/// </summary>
-	internal static class LanguageIndexSetter
+	internal static class ComboBoxSelectedIndexSetter
 	{
 		internal static void Invoke(ComboBoxEdit edit, int index)
 		{
@@ -907,30 +917,9 @@ namespace WelleNor.ActionSettingsUI2
 	}
 
 	/// <summary>
-	/// Creates a <see cref="CheckEdit"/>.
-	/// </summary>
-	internal static class Mantle
-	{
-		internal static CheckEdit Execute()
-		{
-			return new CheckEdit();
-		}
-
-		internal static CheckEdit Invoke()
-		{
-			return new CheckEdit();
-		}
-
-		internal static CheckEdit Call()
-		{
-			return new CheckEdit();
-		}
-	}
-
-	/// <summary>
 	/// Gets <see cref="PopupContainerEdit.Properties"/>.
 	/// </summary>
-	internal static class MouseTracker
+	internal static class PopupContainerEditPropertiesGetter
 	{
 		internal static RepositoryItemPopupContainerEdit Call(PopupContainerEdit edit)
 		{
@@ -941,7 +930,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates an <see cref="XtraTabPage"/>.
 	/// </summary>
-	internal static class Nib
+	internal static class XtraTabPageFactory
 	{
 		internal static XtraTabPage Invoke()
 		{
@@ -974,7 +963,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="TreeListNode.Visible"/>.
 	/// </summary>
-	internal static class NodeSelector
+	internal static class NodeVisibleSetter
 	{
 		internal static void Invoke(TreeListNode node, bool visible)
 		{
@@ -985,7 +974,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="TreeListHitInfo.Node"/>.
 	/// </summary>
-	internal static class OrchidVault
+	internal static class HitInfoNodeGetter
 	{
 		internal static TreeListNode Invoke(TreeListHitInfo info)
 		{
@@ -1018,7 +1007,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="SimpleButton"/>.
 	/// </summary>
-	internal static class PathResolver
+	internal static class SimpleButtonFactory
 	{
 		internal static SimpleButton Invoke()
 		{
@@ -1029,7 +1018,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="CheckEdit.Checked"/>.
 	/// </summary>
-	internal static class PineRegistry
+	internal static class CheckEditCheckedGetter
 	{
 		internal static bool Invoke(CheckEdit edit)
 		{
@@ -1051,7 +1040,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="BaseEdit.EditValue"/> of a checked combo box.
 	/// </summary>
-	internal static class ProviderHolder02
+	internal static class CheckedComboEditValueSetter
 	{
 		internal static void Invoke(CheckedComboBoxEdit edit, object value)
 		{
@@ -1062,7 +1051,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates an <see cref="EditorButton"/> of a predefined kind.
 	/// </summary>
-	internal static class ProviderHolder09
+	internal static class EditorButtonFactory
 	{
 		internal static EditorButton Apply(ButtonPredefines kind)
 		{
@@ -1088,7 +1077,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="VirtualTreeGetCellValueInfo.CellData"/>.
 	/// </summary>
-	internal static class ProviderHolder57
+	internal static class CellDataSetter
 	{
 		internal static void Invoke(VirtualTreeGetCellValueInfo info, object data)
 		{
@@ -1099,7 +1088,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates an <see cref="XtraTabControl"/>.
 	/// </summary>
-	internal static class ProviderHolder63
+	internal static class TabControlFactory
 	{
 		internal static XtraTabControl Invoke()
 		{
@@ -1110,7 +1099,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="ComboBoxItemCollection.AddRange"/>.
 	/// </summary>
-	internal static class ProviderHolder82
+	internal static class ComboBoxItemRangeAdder
 	{
 		internal static void Apply(ComboBoxItemCollection items, object[] range)
 		{
@@ -1143,7 +1132,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="RepositoryItemTextEdit.Mask"/>.
 	/// </summary>
-	internal static class RecentFilesList
+	internal static class TextEditMaskGetter
 	{
 		internal static MaskProperties Apply(RepositoryItemTextEdit item)
 		{
@@ -1165,7 +1154,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="CheckedComboBoxEdit.Properties"/>.
 	/// </summary>
-	internal static class ReportLayouts
+	internal static class CheckedComboPropertiesGetter
 	{
 		internal static RepositoryItemCheckedComboBoxEdit Invoke(CheckedComboBoxEdit edit)
 		{
@@ -1176,7 +1165,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="CheckEdit.Checked"/>.
 	/// </summary>
-	internal static class SageStore
+	internal static class CheckEditCheckedSetter
 	{
 		internal static void Invoke(CheckEdit edit, bool value)
 		{
@@ -1220,7 +1209,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="MemoEdit.Properties"/>.
 	/// </summary>
-	internal static class Signal
+	internal static class MemoEditPropertiesGetter
 	{
 		internal static RepositoryItemMemoEdit Apply(MemoEdit edit)
 		{
@@ -1231,7 +1220,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="ComboBoxEdit.SelectedIndex"/>.
 	/// </summary>
-	internal static class SingletonHolder0133
+	internal static class ComboBoxSelectedIndexGetter
 	{
 		internal static int Invoke(ComboBoxEdit edit)
 		{
@@ -1242,7 +1231,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="TreeListOptionsBehavior.Editable"/>.
 	/// </summary>
-	internal static class SingletonHolder0182
+	internal static class TreeListEditableSetter
 	{
 		internal static void Call(TreeListOptionsBehavior options, bool value)
 		{
@@ -1253,7 +1242,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="MaskProperties.EditMask"/>.
 	/// </summary>
-	internal static class SingletonHolder0213
+	internal static class EditMaskSetter
 	{
 		internal static void Apply(MaskProperties mask, string editMask)
 		{
@@ -1264,7 +1253,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="RepositoryItemButtonEdit.Buttons"/>.
 	/// </summary>
-	internal static class SingletonHolder0293
+	internal static class ButtonEditButtonsGetter
 	{
 		internal static EditorButtonCollection Invoke(RepositoryItemButtonEdit item)
 		{
@@ -1280,7 +1269,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets the <see cref="Control.Tag"/> of a tab page.
 	/// </summary>
-	internal static class SingletonHolder0373
+	internal static class TabPageTagGetter
 	{
 		internal static object Invoke(XtraTabPage page)
 		{
@@ -1289,20 +1278,9 @@ namespace WelleNor.ActionSettingsUI2
 	}
 
 	/// <summary>
-	/// Gets <see cref="CheckEdit.Checked"/>.
-	/// </summary>
-	internal static class SingletonHolder039
-	{
-		internal static bool Invoke(CheckEdit edit)
-		{
-			return edit.Checked;
-		}
-	}
-
-	/// <summary>
 	/// Sets <see cref="AppearanceOptions.UseBackColor"/>.
 	/// </summary>
-	internal static class SingletonHolder0483
+	internal static class UseBackColorSetter
 	{
 		internal static void Invoke(AppearanceOptions options, bool value)
 		{
@@ -1313,7 +1291,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="ButtonEditPainter"/>.
 	/// </summary>
-	internal static class SingletonHolder0492
+	internal static class ButtonEditPainterFactory
 	{
 		internal static BaseEditPainter Call()
 		{
@@ -1324,7 +1302,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="RepositoryItemPopupBase.PopupFormSize"/>.
 	/// </summary>
-	internal static class SingletonHolder0543
+	internal static class PopupFormSizeSetter
 	{
 		internal static void Invoke(RepositoryItemPopupBase item, Size size)
 		{
@@ -1335,7 +1313,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="ItemClickEventArgs.Item"/>.
 	/// </summary>
-	internal static class SingletonHolder0563
+	internal static class ClickedBarItemGetter
 	{
 		internal static BarItem Invoke(ItemClickEventArgs e)
 		{
@@ -1346,7 +1324,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="RadioGroup.SelectedIndex"/>.
 	/// </summary>
-	internal static class SingletonHolder0612
+	internal static class RadioGroupSelectedIndexGetter
 	{
 		internal static int Invoke(RadioGroup edit)
 		{
@@ -1357,7 +1335,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="RepositoryItemRadioGroup.Items"/>.
 	/// </summary>
-	internal static class SingletonHolder0642
+	internal static class RadioGroupItemsGetter
 	{
 		internal static RadioGroupItemCollection Invoke(RepositoryItemRadioGroup item)
 		{
@@ -1368,7 +1346,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="BarItem.Tag"/>.
 	/// </summary>
-	internal static class SingletonHolder068
+	internal static class BarItemTagGetter
 	{
 		internal static object Invoke(BarItem item)
 		{
@@ -1379,7 +1357,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Clears a <see cref="ComboBoxItemCollection"/>.
 	/// </summary>
-	internal static class SingletonHolder071
+	internal static class ComboBoxItemsClearer
 	{
 		internal static void Invoke(ComboBoxItemCollection items)
 		{
@@ -1390,7 +1368,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="TreeListAppearanceCollection.FocusedCell"/>.
 	/// </summary>
-	internal static class SingletonHolder0733
+	internal static class FocusedCellAppearanceGetter
 	{
 		internal static AppearanceObject Invoke(TreeListAppearanceCollection appearance)
 		{
@@ -1401,7 +1379,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="TreeListOptionsSelection.EnableAppearanceFocusedCell"/>.
 	/// </summary>
-	internal static class SingletonHolder0833
+	internal static class EnableAppearanceFocusedCellSetter
 	{
 		internal static void Call(TreeListOptionsSelection options, bool value)
 		{
@@ -1412,7 +1390,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="AppearanceObject.TextOptions"/>.
 	/// </summary>
-	internal static class SingletonHolder0882
+	internal static class TextOptionsGetter
 	{
 		internal static TextOptions Apply(AppearanceObject appearance)
 		{
@@ -1434,7 +1412,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="PopupMenu.ShowPopup(BarManager, Point)"/>.
 	/// </summary>
-	internal static class SingletonHolder0923
+	internal static class PopupMenuShower
 	{
 		internal static void Invoke(PopupMenu menu, BarManager manager, Point point)
 		{
@@ -1445,7 +1423,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="TreeListOptionsView.ShowColumns"/> (never on the details tree, which shows its columns).
 	/// </summary>
-	internal static class SingletonHolder099
+	internal static class ShowColumnsSetter
 	{
 		internal static void Call(TreeListOptionsView options, bool value)
 		{
@@ -1456,7 +1434,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="DockManager.ForceInitialize"/> before the default layout is saved.
 	/// </summary>
-	internal static class SingletonHolder103
+	internal static class DockManagerForceInitializer
 	{
 		internal static void Call(DockManager manager)
 		{
@@ -1467,7 +1445,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="GetNodeDisplayValueEventArgs.Column"/>.
 	/// </summary>
-	internal static class SingletonHolder106
+	internal static class DisplayValueColumnGetter
 	{
 		internal static TreeListColumn Invoke(GetNodeDisplayValueEventArgs e)
 		{
@@ -1489,7 +1467,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Subscribes to <see cref="XtraTabControl.SelectedPageChanged"/>.
 	/// </summary>
-	internal static class SingletonHolder1102
+	internal static class SelectedPageChangedBinder
 	{
 		internal static void Apply(XtraTabControl tabs, TabPageChangedEventHandler handler)
 		{
@@ -1500,7 +1478,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="ClosedEventArgs.CloseMode"/>.
 	/// </summary>
-	internal static class SingletonHolder1103
+	internal static class CloseModeGetter
 	{
 		internal static PopupCloseMode Invoke(ClosedEventArgs e)
 		{
@@ -1511,7 +1489,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="RepositoryItemCheckEdit.Caption"/>.
 	/// </summary>
-	internal static class SingletonHolder1112
+	internal static class CheckEditCaptionSetter
 	{
 		internal static void Invoke(RepositoryItemCheckEdit item, string caption)
 		{
@@ -1527,7 +1505,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="TreeList.OptionsSelection"/>.
 	/// </summary>
-	internal static class SingletonHolder1143
+	internal static class TreeListOptionsSelectionGetter
 	{
 		internal static TreeListOptionsSelection Call(TreeList tree)
 		{
@@ -1538,7 +1516,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="RepositoryItem.BorderStyle"/>.
 	/// </summary>
-	internal static class SingletonHolder1162
+	internal static class RepositoryItemBorderStyleSetter
 	{
 		internal static void Invoke(RepositoryItem item, BorderStyles style)
 		{
@@ -1549,7 +1527,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="SerializableAppearanceObject"/>.
 	/// </summary>
-	internal static class SingletonHolder1282
+	internal static class SerializableAppearanceFactory
 	{
 		internal static SerializableAppearanceObject Call()
 		{
@@ -1565,7 +1543,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="CheckEdit.Properties"/>.
 	/// </summary>
-	internal static class SingletonHolder132
+	internal static class CheckEditPropertiesGetter
 	{
 		internal static RepositoryItemCheckEdit Invoke(CheckEdit edit)
 		{
@@ -1581,7 +1559,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="TreeListOptionsBehavior.DragNodes"/> (only the action tree allows it).
 	/// </summary>
-	internal static class SingletonHolder137
+	internal static class DragNodesSetter
 	{
 		internal static void Call(TreeListOptionsBehavior options, bool value)
 		{
@@ -1592,7 +1570,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="XtraTabControl.SelectedTabPageIndex"/>.
 	/// </summary>
-	internal static class SingletonHolder141
+	internal static class SelectedTabPageIndexGetter
 	{
 		internal static int Apply(XtraTabControl tabs)
 		{
@@ -1603,7 +1581,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="DockPanel.Visibility"/>.
 	/// </summary>
-	internal static class Stamp
+	internal static class DockPanelVisibilityGetter
 	{
 		internal static DockVisibility Invoke(DockPanel panel)
 		{
@@ -1614,7 +1592,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="BaseEdit.EditValue"/> of a checked combo box.
 	/// </summary>
-	internal static class StaticHolder014
+	internal static class CheckedComboEditValueGetter
 	{
 		internal static object Invoke(CheckedComboBoxEdit edit)
 		{
@@ -1625,7 +1603,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="MemoEdit"/>.
 	/// </summary>
-	internal static class StaticHolder018
+	internal static class MemoEditFactory
 	{
 		internal static MemoEdit Invoke()
 		{
@@ -1636,7 +1614,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="SpinEdit"/>.
 	/// </summary>
-	internal static class StaticHolder023
+	internal static class SpinEditFactory
 	{
 		internal static SpinEdit Invoke()
 		{
@@ -1647,7 +1625,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="TextOptions.HAlignment"/>.
 	/// </summary>
-	internal static class StaticHolder040
+	internal static class HAlignmentSetter
 	{
 		internal static void Apply(TextOptions options, HorzAlignment alignment)
 		{
@@ -1658,7 +1636,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="CheckedComboBoxEdit"/>.
 	/// </summary>
-	internal static class StaticHolder044
+	internal static class CheckedComboBoxEditFactory
 	{
 		internal static CheckedComboBoxEdit Execute()
 		{
@@ -1669,7 +1647,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="ImageComboBoxEdit.Properties"/>.
 	/// </summary>
-	internal static class StaticHolder061
+	internal static class ImageComboBoxPropertiesGetter
 	{
 		internal static RepositoryItemImageComboBox Invoke(ImageComboBoxEdit edit)
 		{
@@ -1680,7 +1658,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="VirtualTreeGetCellValueInfo.Column"/>.
 	/// </summary>
-	internal static class StaticHolder077
+	internal static class CellValueColumnGetter
 	{
 		internal static TreeListColumn Invoke(VirtualTreeGetCellValueInfo info)
 		{
@@ -1691,7 +1669,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Subscribes to <see cref="PopupBaseEdit.Popup"/>.
 	/// </summary>
-	internal static class StaticHolder080
+	internal static class PopupEventBinder
 	{
 		internal static void Call(PopupBaseEdit edit, EventHandler handler)
 		{
@@ -1702,7 +1680,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="TreeList.FocusedNode"/>, where a search starts.
 	/// </summary>
-	internal static class StaticHolder098
+	internal static class FocusedNodeGetter
 	{
 		internal static TreeListNode Call(TreeList tree)
 		{
@@ -1713,7 +1691,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="TreeListOptionsSelection.EnableAppearanceFocusedRow"/>.
 	/// </summary>
-	internal static class StaticHolder109
+	internal static class EnableAppearanceFocusedRowSetter
 	{
 		internal static void Call(TreeListOptionsSelection options, bool value)
 		{
@@ -1724,7 +1702,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// The radio groups' back colour: <see cref="Color.Transparent"/>, so the panel shows through.
 	/// </summary>
-	internal static class StaticHolder115
+	internal static class TransparentColorGetter
 	{
 		internal static Color Execute()
 		{
@@ -1735,7 +1713,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="XtraTabControl.SelectedTabPage"/>, whose first control gets the focus.
 	/// </summary>
-	internal static class TabPageCollection
+	internal static class SelectedTabPageGetter
 	{
 		internal static XtraTabPage Apply(XtraTabControl tabs)
 		{
@@ -1773,7 +1751,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="TreeList.OptionsBehavior"/>.
 	/// </summary>
-	internal static class TextFormatter
+	internal static class TreeListOptionsBehaviorGetter
 	{
 		internal static TreeListOptionsBehavior Call(TreeList tree)
 		{
@@ -1784,7 +1762,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="TreeListMultiSelection.Contains"/>.
 	/// </summary>
-	internal static class Token001
+	internal static class SelectionContainsChecker
 	{
 		internal static bool Invoke(TreeListMultiSelection selection, TreeListNode node)
 		{
@@ -1795,7 +1773,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="RepositoryItem.OwnerEdit"/>.
 	/// </summary>
-	internal static class Token007
+	internal static class OwnerEditGetter
 	{
 		internal static BaseEdit Call(RepositoryItem item)
 		{
@@ -1806,7 +1784,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Control.Refresh"/> on the tree before its nodes are filtered again.
 	/// </summary>
-	internal static class Token035
+	internal static class TreeListRefresher
 	{
 		internal static void Invoke(TreeList tree)
 		{
@@ -1817,7 +1795,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates an <see cref="EditorButton"/> with all its settings.
 	/// </summary>
-	internal static class Token041
+	internal static class ConfiguredEditorButtonFactory
 	{
 		internal static EditorButton Call(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip, object tag, object superTip, bool enableImageTransparency)
 		{
@@ -1833,7 +1811,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="TreeListOptionsView.ShowHorzLines"/>.
 	/// </summary>
-	internal static class Token050
+	internal static class ShowHorzLinesSetter
 	{
 		internal static void Call(TreeListOptionsView options, bool value)
 		{
@@ -1844,7 +1822,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="ComboBoxEdit"/>.
 	/// </summary>
-	internal static class Token051
+	internal static class ComboBoxEditFactory
 	{
 		internal static ComboBoxEdit Call()
 		{
@@ -1855,7 +1833,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="RepositoryItemComboBox.Items"/>.
 	/// </summary>
-	internal static class Token088
+	internal static class ComboBoxItemsGetter
 	{
 		internal static ComboBoxItemCollection Apply(RepositoryItemComboBox item)
 		{
@@ -1866,7 +1844,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="RepositoryItemCheckedComboBoxEdit.SetFlags"/>.
 	/// </summary>
-	internal static class Token119
+	internal static class SetFlagsCaller
 	{
 		internal static void Invoke(RepositoryItemCheckedComboBoxEdit item, Type flagsType)
 		{
@@ -1877,7 +1855,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="BarManager.ActiveEditItemLink"/>, the bar editor being edited.
 	/// </summary>
-	internal static class ToolbarAccessor
+	internal static class ActiveEditItemLinkGetter
 	{
 		internal static BarEditItemLink Call(BarManager manager)
 		{
@@ -1888,7 +1866,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="DockManager.SaveLayoutToStream(Stream)"/>.
 	/// </summary>
-	internal static class WordWrapper
+	internal static class DockLayoutSaver
 	{
 		internal static void Call(DockManager manager, Stream stream)
 		{

@@ -57,7 +57,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="PluginException"/> with its cause.
 	/// </summary>
-	internal static class SingletonHolder1083
+	internal static class PluginExceptionFactory
 	{
 		internal static Exception Invoke(string message, Exception inner)
 		{

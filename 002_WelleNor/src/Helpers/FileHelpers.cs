@@ -128,7 +128,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Calls <see cref="Directory.Exists"/>.
 	/// </summary>
-	internal static class YewVault
+	internal static class DirectoryExistsChecker
 	{
 		internal static bool FolderExists(string path)
 		{

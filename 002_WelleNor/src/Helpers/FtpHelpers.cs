@@ -8,7 +8,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Creates an FTP client (new Ftp()).
 	/// </summary>
-	internal static class InstanceHolder31
+	internal static class FtpClientFactory
 	{
 		internal static Ftp Create()
 		{
@@ -19,7 +19,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Subscribes to the client's transfer progress (Ftp.TransferProgress).
 	/// </summary>
-	internal static class StaticHolder043
+	internal static class FtpTransferProgressBinder
 	{
 		internal static void Invoke(Ftp ftp, FtpTransferProgressEventHandler handler)
 		{
@@ -30,7 +30,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Subscribes to the commands the client sends (Ftp.CommandSent).
 	/// </summary>
-	internal static class SingletonHolder1422
+	internal static class FtpCommandSentBinder
 	{
 		internal static void Invoke(Ftp ftp, FtpCommandSentEventHandler handler)
 		{
@@ -52,7 +52,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Subscribes to the client's state changes (Ftp.StateChanged).
 	/// </summary>
-	internal static class StaticHolder075
+	internal static class FtpStateChangedBinder
 	{
 		internal static void Invoke(Ftp ftp, FtpStateChangedEventHandler handler)
 		{
@@ -74,7 +74,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Returns the client's proxy settings (Ftp.Proxy).
 	/// </summary>
-	internal static class ClientHandle
+	internal static class FtpProxyGetter
 	{
 		internal static Proxy Invoke(Ftp ftp)
 		{
@@ -85,7 +85,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Sets passive or active data connections (Ftp.Passive).
 	/// </summary>
-	internal static class VideoProfiles
+	internal static class FtpPassiveSetter
 	{
 		internal static void Invoke(Ftp ftp, bool passive)
 		{
@@ -97,7 +97,7 @@ namespace WelleNor.Actions
 	/// Sets the transfer type from the project's transfer mode (Ftp.TransferType): ASCII as text,
 	/// Binary and Compressed as binary.
 	/// </summary>
-	internal static class WindowLayoutStore
+	internal static class FtpTransferTypeSetter
 	{
 		internal static void Invoke(Ftp ftp, FtpTransferMode mode)
 		{
@@ -119,7 +119,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Opens a plain connection and returns the server's greeting (Ftp.Connect).
 	/// </summary>
-	internal static class ResourceLoader
+	internal static class FtpPlainConnector
 	{
 		internal static FtpResponse Invoke(Ftp ftp, string serverName, int serverPort)
 		{
@@ -141,7 +141,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Closes the connection and returns the server's reply (Ftp.Disconnect).
 	/// </summary>
-	internal static class ClientDisposer
+	internal static class FtpDisconnector
 	{
 		internal static FtpResponse Invoke(Ftp ftp)
 		{
@@ -152,7 +152,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Stops the running transfer (Ftp.Abort).
 	/// </summary>
-	internal static class StaticHolder048
+	internal static class FtpTransferAborter
 	{
 		internal static void Invoke(Ftp ftp)
 		{
@@ -163,7 +163,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Renames a remote file (Ftp.Rename).
 	/// </summary>
-	internal static class Holder99
+	internal static class FtpRenamer
 	{
 		internal static void Rename(Ftp ftp, string fromPath, string toPath)
 		{
@@ -207,7 +207,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Returns the reply line read (FtpResponseReadEventArgs.Response).
 	/// </summary>
-	internal static class StaticHolder105
+	internal static class FtpResponseTextGetter
 	{
 		internal static string Invoke(FtpResponseReadEventArgs e)
 		{
@@ -233,18 +233,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Sets the proxy kind from the project's ProxyType, numbered alike (Proxy.ProxyType).
 	/// </summary>
-	internal static class FallbackHolder25
-	{
-		internal static void Invoke(Proxy proxy, ProxyType type)
-		{
-			proxy.ProxyType = (Rebex.Net.ProxyType)type;
-		}
-	}
-
-	/// <summary>
-	/// Sets the proxy kind from the project's ProxyType, numbered alike (Proxy.ProxyType).
-	/// </summary>
-	internal static class ProviderHolder14
+	internal static class ProxyTypeSetter
 	{
 		internal static void Invoke(Proxy proxy, ProxyType type)
 		{
@@ -255,18 +244,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Sets the proxy host (Proxy.Host).
 	/// </summary>
-	internal static class KrillRegistry
-	{
-		internal static void Invoke(Proxy proxy, string host)
-		{
-			proxy.Host = host;
-		}
-	}
-
-	/// <summary>
-	/// Sets the proxy host (Proxy.Host).
-	/// </summary>
-	internal static class SingletonHolder054
+	internal static class ProxyHostSetter
 	{
 		internal static void Invoke(Proxy proxy, string host)
 		{
@@ -277,18 +255,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Sets the proxy user name (Proxy.UserName).
 	/// </summary>
-	internal static class CultureSelector
-	{
-		internal static void Invoke(Proxy proxy, string userName)
-		{
-			proxy.UserName = userName;
-		}
-	}
-
-	/// <summary>
-	/// Sets the proxy user name (Proxy.UserName).
-	/// </summary>
-	internal static class SingletonHolder0732
+	internal static class ProxyUserNameSetter
 	{
 		internal static void Invoke(Proxy proxy, string userName)
 		{
@@ -299,18 +266,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Sets the proxy password (Proxy.Password).
 	/// </summary>
-	internal static class Token053
-	{
-		internal static void Invoke(Proxy proxy, string password)
-		{
-			proxy.Password = password;
-		}
-	}
-
-	/// <summary>
-	/// Sets the proxy password (Proxy.Password).
-	/// </summary>
-	internal static class SingletonHolder098
+	internal static class ProxyPasswordSetter
 	{
 		internal static void Invoke(Proxy proxy, string password)
 		{
@@ -322,17 +278,6 @@ namespace WelleNor.Actions
 	/// Sets the proxy port (Proxy.Port).
 	/// </summary>
 	internal static class ProxyPortSetter
-	{
-		internal static void Invoke(Proxy proxy, int port)
-		{
-			proxy.Port = port;
-		}
-	}
-
-	/// <summary>
-	/// Sets the proxy port (Proxy.Port).
-	/// </summary>
-	internal static class ProxyPortSetter2
 	{
 		internal static void Invoke(Proxy proxy, int port)
 		{
@@ -354,7 +299,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Sets how the server certificate is checked (TlsParameters.CertificateVerifier).
 	/// </summary>
-	internal static class SingletonHolder0462
+	internal static class CertificateVerifierSetter
 	{
 		internal static void Invoke(TlsParameters parameters, CertificateVerifier verifier)
 		{
@@ -369,7 +314,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Creates an SFTP client (new Sftp()).
 	/// </summary>
-	internal static class SingletonHolder056
+	internal static class SftpClientFactory
 	{
 		internal static Sftp Create()
 		{
@@ -380,7 +325,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Subscribes to the client's transfer progress (Sftp.TransferProgress).
 	/// </summary>
-	internal static class FallbackHolder48
+	internal static class SftpTransferProgressBinder
 	{
 		internal static void Invoke(Sftp sftp, SftpTransferProgressEventHandler handler)
 		{
@@ -413,7 +358,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Subscribes to the client's state changes (Sftp.StateChanged).
 	/// </summary>
-	internal static class SingletonHolder062
+	internal static class SftpStateChangedBinder
 	{
 		internal static void Invoke(Sftp sftp, SftpStateChangedEventHandler handler)
 		{
@@ -424,7 +369,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Subscribes to the host-key check (Sftp.FingerprintCheck).
 	/// </summary>
-	internal static class MenuStyles
+	internal static class FingerprintCheckBinder
 	{
 		internal static void Invoke(Sftp sftp, SshFingerprintEventHandler handler)
 		{
@@ -435,7 +380,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Returns the client's connection state (Sftp.State).
 	/// </summary>
-	internal static class CategoryTree
+	internal static class SftpClientStateReader
 	{
 		internal static SftpState Invoke(Sftp sftp)
 		{
@@ -446,7 +391,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Returns the client's proxy settings (Sftp.Proxy).
 	/// </summary>
-	internal static class SingletonHolder0533
+	internal static class SftpProxyGetter
 	{
 		internal static Proxy Invoke(Sftp sftp)
 		{
@@ -457,7 +402,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Sets the time allowed to connect and for each request, in milliseconds (Sftp.Timeout).
 	/// </summary>
-	internal static class SingletonHolder1222
+	internal static class SftpTimeoutSetter
 	{
 		internal static void Invoke(Sftp sftp, int timeout)
 		{
@@ -468,7 +413,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Names the server to connect to (Sftp.Connect).
 	/// </summary>
-	internal static class Flag3
+	internal static class SftpConnector
 	{
 		internal static void Invoke(Sftp sftp, string serverName, int serverPort)
 		{
@@ -479,7 +424,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Logs in with a password (Sftp.Login).
 	/// </summary>
-	internal static class Token125
+	internal static class SftpPasswordLoginCaller
 	{
 		internal static void Invoke(Sftp sftp, string userName, string password)
 		{
@@ -501,7 +446,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Logs in with a private key (Sftp.Login).
 	/// </summary>
-	internal static class ProviderHolder28
+	internal static class SftpPrivateKeyLoginCaller
 	{
 		internal static void Invoke(Sftp sftp, string userName, SshPrivateKey privateKey)
 		{
@@ -512,7 +457,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Closes the connection (Sftp.Disconnect).
 	/// </summary>
-	internal static class HeathStore
+	internal static class SftpDisconnector
 	{
 		internal static void Invoke(Sftp sftp)
 		{
@@ -523,7 +468,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Stops the running transfer (Sftp.Abort).
 	/// </summary>
-	internal static class SftpConnectionCloser
+	internal static class SftpTransferAborter
 	{
 		internal static void Invoke(Sftp sftp)
 		{
@@ -556,7 +501,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Accepts or refuses the host key (SshFingerprintEventArgs.Accept).
 	/// </summary>
-	internal static class SingletonHolder0203
+	internal static class FingerprintAcceptSetter
 	{
 		internal static void Invoke(SshFingerprintEventArgs e, bool accept)
 		{
@@ -567,7 +512,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Returns the request made (SftpCommandSentEventArgs.Command).
 	/// </summary>
-	internal static class InstanceHolder066
+	internal static class SftpSentCommandGetter
 	{
 		internal static string Invoke(SftpCommandSentEventArgs e)
 		{
@@ -578,7 +523,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Returns how a request ended (SftpResponseReadEventArgs.Response).
 	/// </summary>
-	internal static class ResponseLogFormatter
+	internal static class SftpResponseTextGetter
 	{
 		internal static string Invoke(SftpResponseReadEventArgs e)
 		{
@@ -589,7 +534,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Returns the bytes moved so far (SftpTransferProgressEventArgs.BytesTransferred).
 	/// </summary>
-	internal static class NettleRegistry
+	internal static class SftpBytesTransferredGetter
 	{
 		internal static long Invoke(SftpTransferProgressEventArgs e)
 		{

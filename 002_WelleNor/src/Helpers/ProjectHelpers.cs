@@ -13,7 +13,7 @@ namespace WelleNor
 	/// <summary>
 	/// <c>base.SaveSettings(xml)</c> for the caller, whose own type is <typeparamref name="T"/>.
 	/// </summary>
-	internal static class Holder23
+	internal static class BaseSettingsSaver
 	{
 		internal static void Invoke<T>(T options, XmlNode xml) where T : class
 		{
@@ -24,18 +24,23 @@ namespace WelleNor
 	/// <summary>
 	/// <c>base.LoadSettings(xml)</c> for the caller, whose own type is <typeparamref name="T"/>.
 	/// </summary>
-	internal static class SingletonHolder133
+	internal static class BaseSettingsLoader
 	{
 		internal static void Invoke<T>(T options, XmlNode xml) where T : class
 		{
 			BaseMethod.Get<System.Action<object, XmlNode>>(typeof(T), "LoadSettings")(options, xml);
+		}
+
+		internal static void Call<T>(T node, XmlNode xml) where T : class
+		{
+			BaseMethod.Get<System.Action<object, XmlNode>>(typeof(T), "LoadSettings")(node, xml);
 		}
 	}
 
 	/// <summary>
 	/// <c>base.CopySettingsFrom(source)</c> for the caller, whose own type is <typeparamref name="T"/>.
 	/// </summary>
-	internal static class StaticHolder066
+	internal static class BaseSettingsCopier
 	{
 		internal static void Invoke<T>(T options, BuildOptions source) where T : BuildOptions
 		{
@@ -78,7 +83,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls the action's <c>GetIcon</c>.
 	/// </summary>
-	internal static class AlderVault
+	internal static class ActionIconGetter
 	{
 		internal static Image Apply(WelleNor.Actions.Action action)
 		{
@@ -132,7 +137,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="IActionSettingsPage.GetUI"/>.
 	/// </summary>
-	internal static class DiffViewer
+	internal static class SettingsPageUIGetter
 	{
 		internal static Control Apply(IActionSettingsPage page)
 		{
@@ -143,7 +148,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets the action's display name (<c>GetDisplayName</c>).
 	/// </summary>
-	internal static class DuneStore
+	internal static class ActionDisplayNameGetter
 	{
 		internal static string Invoke(WelleNor.Actions.Action action)
 		{
@@ -154,7 +159,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Makes the design-time action the root action of the design-time build manager.
 	/// </summary>
-	internal static class EventBinder2
+	internal static class BuildRootActionSetter
 	{
 		internal static void Invoke(BuildManager build, WelleNor.Actions.DesignTimeAction action)
 		{
@@ -165,7 +170,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="IImageSource.GetImage"/>.
 	/// </summary>
-	internal static class Holder119
+	internal static class ImageSourceImageGetter
 	{
 		internal static Image Invoke(IImageSource source)
 		{
@@ -176,7 +181,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="IActionSettingsPage.UpdateUIFromSettings"/>.
 	/// </summary>
-	internal static class Holder126
+	internal static class PageUIFromSettingsUpdater
 	{
 		internal static void Apply(IActionSettingsPage page)
 		{
@@ -187,7 +192,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Hands the build log over as the listener the build manager attaches.
 	/// </summary>
-	internal static class Holder66
+	internal static class BuildLogEventSinkCaster
 	{
 		internal static IBuildEventSink Invoke(BuildLogPlugin log)
 		{
@@ -231,7 +236,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="Script"/>.
 	/// </summary>
-	internal static class InstanceHolder064
+	internal static class ScriptFactory
 	{
 		internal static Script Invoke(string code, ScriptLanguage language, string languageName)
 		{
@@ -242,7 +247,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// <c>base.UpdateUIFromSettings()</c> for the caller, whose own type is <typeparamref name="T"/>.
 	/// </summary>
-	internal static class InstanceHolder105
+	internal static class BaseUIFromSettingsUpdater
 	{
 		internal static void Execute<T>(T page) where T : class
 		{
@@ -275,7 +280,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="IActionSettingsPage.GetImage"/>.
 	/// </summary>
-	internal static class PageInfoReader
+	internal static class SettingsPageImageGetter
 	{
 		internal static Image Apply(IActionSettingsPage page)
 		{
@@ -308,7 +313,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// <c>base.UpdateSettingsFromUI()</c> for the caller, whose own type is <typeparamref name="T"/>.
 	/// </summary>
-	internal static class Rivet
+	internal static class BaseSettingsFromUIUpdater
 	{
 		internal static void Execute<T>(T page) where T : class
 		{
@@ -319,7 +324,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls the action's <c>GetScripts</c>.
 	/// </summary>
-	internal static class SingletonHolder0073
+	internal static class ActionScriptsCollector
 	{
 		internal static void Invoke(WelleNor.Actions.Action action, List<Script> scripts)
 		{
@@ -341,7 +346,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets the number of settings pages.
 	/// </summary>
-	internal static class SingletonHolder0252
+	internal static class SettingsPageCountGetter
 	{
 		internal static int Invoke(List<IActionSettingsPage> pages)
 		{
@@ -362,7 +367,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Script.HasCode"/>.
 	/// </summary>
-	internal static class SingletonHolder0352
+	internal static class ScriptHasCodeChecker
 	{
 		internal static bool Invoke(Script script)
 		{
@@ -373,7 +378,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="IActionSettingsPage.UpdateSettingsFromUI"/>.
 	/// </summary>
-	internal static class SingletonHolder0622
+	internal static class PageSettingsFromUIUpdater
 	{
 		internal static void Apply(IActionSettingsPage page)
 		{
@@ -404,20 +409,9 @@ namespace WelleNor.ActionSettingsUI2
 	}
 
 	/// <summary>
-	/// <c>base.LoadSettings(xml)</c> for the caller, whose own type is <typeparamref name="T"/>.
-	/// </summary>
-	internal static class ThymeVault
-	{
-		internal static void Call<T>(T node, XmlNode xml) where T : class
-		{
-			BaseMethod.Get<System.Action<object, XmlNode>>(typeof(T), "LoadSettings")(node, xml);
-		}
-	}
-
-	/// <summary>
 	/// Creates the build log that the design-time build manager records into.
 	/// </summary>
-	internal static class Token040
+	internal static class BuildLogPluginFactory
 	{
 		internal static BuildLogPlugin Create()
 		{
@@ -438,7 +432,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Adds a settings page to the action's page list.
 	/// </summary>
-	internal static class DataBinder
+	internal static class SettingsPageAdder
 	{
 		internal static void InsertPage(List<IActionSettingsPage> pages, IActionSettingsPage page)
 		{
@@ -495,7 +489,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Leaves the current action list of the running build with a result (<see cref="BuildManager.ExitActionList"/>).
 	/// </summary>
-	internal static class FallbackHolder23
+	internal static class ActionListExiter
 	{
 		internal static void Invoke(BuildManager build, WelleNor.Actions.ActionResult result)
 		{
@@ -506,7 +500,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Gets the iterator's <c>CurrentFileOrFolderName</c>.
 	/// </summary>
-	internal static class Holder115
+	internal static class CurrentFileOrFolderNameGetter
 	{
 		internal static object Invoke(WelleNor.Actions.FileFolderSetIterator iterator)
 		{
@@ -517,7 +511,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Gets the running build the action belongs to (<c>ConnectionLookup</c>).
 	/// </summary>
-	internal static class InstanceHolder020
+	internal static class ActionBuildManagerGetter
 	{
 		internal static BuildManager GetDocument(WelleNor.Actions.Action action)
 		{
@@ -580,7 +574,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Gets the iterator's <c>GetIterationTypeName</c>, the start of its section name.
 	/// </summary>
-	internal static class ProviderHolder07
+	internal static class IterationTypeNameGetter
 	{
 		internal static string Invoke(WelleNor.Actions.IteratorAction iterator)
 		{
@@ -591,7 +585,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Sets the string action's <c>OutputString</c>.
 	/// </summary>
-	internal static class ProviderHolder60
+	internal static class OutputStringSetter
 	{
 		internal static void Invoke(WelleNor.Actions.StringAction action, string value)
 		{
@@ -602,7 +596,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Gets the iterator's <c>CurrentFileOrFolderPath</c>.
 	/// </summary>
-	internal static class SageVault
+	internal static class CurrentFileOrFolderPathGetter
 	{
 		internal static object Invoke(WelleNor.Actions.FileFolderSetIterator iterator)
 		{
@@ -613,7 +607,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Creates the shared <see cref="SubversionOptions"/>.
 	/// </summary>
-	internal static class SingletonHolder002
+	internal static class SubversionOptionsFactory
 	{
 		internal static SubversionOptions GetInstance()
 		{
@@ -624,7 +618,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Creates the shared <see cref="SignToolOptions"/>.
 	/// </summary>
-	internal static class SingletonHolder045
+	internal static class SignToolOptionsFactory
 	{
 		internal static SignToolOptions GetInstance()
 		{
@@ -635,7 +629,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Gets the string action's <c>OutputString</c>.
 	/// </summary>
-	internal static class SingletonHolder0683
+	internal static class OutputStringGetter
 	{
 		internal static string Invoke(WelleNor.Actions.StringAction action)
 		{
@@ -646,7 +640,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// <c>base.InitDefaults()</c> for the caller, whose own type is <typeparamref name="T"/>.
 	/// </summary>
-	internal static class StaticHolder033
+	internal static class BaseDefaultsInitializer
 	{
 		internal static void Invoke<T>(T action) where T : WelleNor.Actions.Action
 		{
@@ -657,7 +651,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Writes a line of a given type to the action's log (<c>Log</c>).
 	/// </summary>
-	internal static class StaticHolder067
+	internal static class ActionTypedLogWriter
 	{
 		internal static void Invoke(WelleNor.Actions.Action action, string message, LogMessageType type)
 		{
@@ -673,7 +667,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Reports the progress of the running action in percent to the build of this thread (<see cref="BuildManager.Action_SetCurrentActionProgress"/>).
 	/// </summary>
-	internal static class StaticHolder102
+	internal static class ActionProgressReporter
 	{
 		internal static void Invoke(WelleNor.Actions.Action action, int percent)
 		{
@@ -684,46 +678,19 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Writes a line to the action's log (<c>Log</c>).
 	/// </summary>
-	internal static class StaticHolder132
+	internal static class ActionLogWriter
 	{
 		internal static void Invoke(WelleNor.Actions.Action action, string message)
 		{
 			action.Log(message);
 		}
 
-		internal static void Log(WelleNor.Actions.Action action, string message)
-		{
-			action.Log(message);
-		}
-	}
-
-	/// <summary>
-	/// Sets the main window's title (<see cref="Control.Text"/>).
-	/// </summary>
-	internal static class ThumbnailCache
-	{
-		internal static void Invoke(Control form, string title)
-		{
-			form.Text = title;
-		}
-	}
-
-	/// <summary>
-	/// Writes a line to the action's log (<c>Log</c>).
-	/// </summary>
-	internal static class ToolbarBuilder
-	{
 		internal static void Log(WelleNor.Actions.Action action, string message)
 		{
 			action.Log(message);
 		}
 
 		internal static void Apply(WelleNor.Actions.Action action, string message)
-		{
-			action.Log(message);
-		}
-
-		internal static void Invoke(WelleNor.Actions.Action action, string message)
 		{
 			action.Log(message);
 		}
@@ -735,9 +702,20 @@ namespace WelleNor.Actions
 	}
 
 	/// <summary>
+	/// Sets the main window's title (<see cref="Control.Text"/>).
+	/// </summary>
+	internal static class FormTitleSetter
+	{
+		internal static void Invoke(Control form, string title)
+		{
+			form.Text = title;
+		}
+	}
+
+	/// <summary>
 	/// Expands the variables in a text through the running build (<see cref="BuildManager.ExpandVariables"/>).
 	/// </summary>
-	internal static class ZinniaStore
+	internal static class VariableExpander
 	{
 		internal static string Safeguard(BuildManager build, string text)
 		{

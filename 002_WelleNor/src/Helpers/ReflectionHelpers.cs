@@ -13,7 +13,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="CompilerResults.Errors"/>.
 	/// </summary>
-	internal static class AnimationClock
+	internal static class CompilerErrorsGetter
 	{
 		internal static CompilerErrorCollection Invoke(CompilerResults results)
 		{
@@ -80,7 +80,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// Calls <see cref="CodeDomProvider.CompileAssemblyFromSource"/>: AssemblyCompiler is given
 	/// the source text of a script (the project script in its template, an action's script).
 	/// </summary>
-	internal static class FileCompiler
+	internal static class AssemblyFromSourceCompiler
 	{
 		internal static CompilerResults Invoke(CodeDomProvider provider, CompilerParameters parameters, string[] sources)
 		{
@@ -91,7 +91,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Compares two assemblies (<c>!=</c>).
 	/// </summary>
-	internal static class FileExistence
+	internal static class AssemblyInequalityChecker
 	{
 		internal static bool Call(Assembly a, Assembly b)
 		{
@@ -124,7 +124,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="CompilerResults.PathToAssembly"/>.
 	/// </summary>
-	internal static class Holder39
+	internal static class PathToAssemblyGetter
 	{
 		internal static string Invoke(CompilerResults results)
 		{
@@ -172,7 +172,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="Assembly.Location"/>.
 	/// </summary>
-	internal static class InstanceHolder100
+	internal static class AssemblyLocationGetter
 	{
 		internal static string Invoke(Assembly assembly)
 		{
@@ -183,7 +183,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="CompilerResults.CompiledAssembly"/>.
 	/// </summary>
-	internal static class InstanceHolder109
+	internal static class CompiledAssemblyGetter
 	{
 		internal static Assembly Invoke(CompilerResults results)
 		{
@@ -194,7 +194,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Assembly.GetExecutingAssembly"/>.
 	/// </summary>
-	internal static class IrisRegistry
+	internal static class ExecutingAssemblyGetter
 	{
 		internal static Assembly Call()
 		{
@@ -227,7 +227,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="CompilerParameters.ReferencedAssemblies"/>.
 	/// </summary>
-	internal static class ProviderHolder45
+	internal static class ReferencedAssembliesGetter
 	{
 		internal static StringCollection Invoke(CompilerParameters parameters)
 		{
@@ -238,7 +238,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="AppDomain.CurrentDomain"/>.
 	/// </summary>
-	internal static class RowanVault
+	internal static class CurrentDomainGetter
 	{
 		internal static AppDomain Call()
 		{
@@ -271,7 +271,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="CompilerParameters.GenerateExecutable"/>.
 	/// </summary>
-	internal static class SingletonHolder018
+	internal static class GenerateExecutableSetter
 	{
 		internal static void Invoke(CompilerParameters parameters, bool value)
 		{
@@ -304,7 +304,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="ResolveEventArgs.Name"/>.
 	/// </summary>
-	internal static class SingletonHolder044
+	internal static class ResolveEventArgsNameGetter
 	{
 		internal static string Invoke(ResolveEventArgs e)
 		{
@@ -315,7 +315,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Compares two assemblies (<c>==</c>).
 	/// </summary>
-	internal static class SingletonHolder0453
+	internal static class AssemblyEqualityChecker
 	{
 		internal static bool Invoke(Assembly a, Assembly b)
 		{
@@ -326,7 +326,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="CompilerParameters.OutputAssembly"/>.
 	/// </summary>
-	internal static class SingletonHolder0693
+	internal static class OutputAssemblySetter
 	{
 		internal static void Invoke(CompilerParameters parameters, string path)
 		{
@@ -337,7 +337,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Assembly.LoadFrom(string)"/>.
 	/// </summary>
-	internal static class StaticHolder106
+	internal static class AssemblyLoadFromCaller
 	{
 		internal static Assembly Call(string path)
 		{
@@ -348,7 +348,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Subscribes to <see cref="AppDomain.AssemblyResolve"/>.
 	/// </summary>
-	internal static class ThemeSwitcher
+	internal static class AssemblyResolveBinder
 	{
 		internal static void Invoke(AppDomain domain, ResolveEventHandler handler)
 		{
@@ -359,7 +359,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Unsubscribes from <see cref="AppDomain.AssemblyResolve"/>.
 	/// </summary>
-	internal static class Token021
+	internal static class AssemblyResolveUnbinder
 	{
 		internal static void Invoke(AppDomain domain, ResolveEventHandler handler)
 		{
@@ -370,7 +370,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="StringCollection.Add"/>.
 	/// </summary>
-	internal static class Token057
+	internal static class StringCollectionAdder
 	{
 		internal static void Invoke(StringCollection collection, string value)
 		{
@@ -381,7 +381,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="Assembly.FullName"/>.
 	/// </summary>
-	internal static class Token116
+	internal static class AssemblyFullNameGetter
 	{
 		internal static string Invoke(Assembly assembly)
 		{
@@ -392,7 +392,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="CSharpCodeProvider"/>.
 	/// </summary>
-	internal static class Token129
+	internal static class CSharpCodeProviderFactory
 	{
 		internal static CSharpCodeProvider Call(Dictionary<string, string> options)
 		{
@@ -446,7 +446,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates the provider options dictionary.
 	/// </summary>
-	internal static class YewStore
+	internal static class ProviderOptionsDictionaryFactory
 	{
 		internal static Dictionary<string, string> Call()
 		{

@@ -13,7 +13,7 @@ namespace WelleNor
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class IconLoader2
+	internal static class NUnitOptionsImage
 	{
 		internal static Image Invoke()
 		{
@@ -24,7 +24,7 @@ namespace WelleNor
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class InstanceHolder078
+	internal static class XUnitIcon
 	{
 		internal static Image Invoke()
 		{
@@ -40,7 +40,7 @@ namespace WelleNor
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class SoundBank
+	internal static class VisualStudioOptionsImage
 	{
 		internal static Image Invoke()
 		{
@@ -121,7 +121,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class InstanceHolder27
+	internal static class CurrentActionListTabIcon
 	{
 		internal static Image Call()
 		{
@@ -132,7 +132,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class KrillStore
+	internal static class PropertiesSectionIcon
 	{
 		internal static Image Call()
 		{
@@ -148,9 +148,14 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// The window icon, whose resource name is lost: the blank placeholder image as an icon.
 	/// </summary>
-	internal static class OwnerProvider
+	internal static class MainWindowIcon
 	{
 		internal static Icon Call()
+		{
+			return Icon.FromHandle(global::WelleNor.Properties.Resources.Placeholder.GetHicon());
+		}
+
+		internal static Icon Invoke()
 		{
 			return Icon.FromHandle(global::WelleNor.Properties.Resources.Placeholder.GetHicon());
 		}
@@ -159,7 +164,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class ProviderHolder16
+	internal static class OtherActionListTabIcon
 	{
 		internal static Image Call()
 		{
@@ -181,7 +186,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class ProviderHolder48
+	internal static class VariableSettingImage
 	{
 		internal static Image GetImage()
 		{
@@ -217,17 +222,6 @@ namespace WelleNor.ActionSettingsUI2
 	}
 
 	/// <summary>
-	/// The window icon, whose resource name is lost: the blank placeholder image as an icon.
-	/// </summary>
-	internal static class ResourceProvider
-	{
-		internal static Icon Invoke()
-		{
-			return Icon.FromHandle(global::WelleNor.Properties.Resources.Placeholder.GetHicon());
-		}
-	}
-
-	/// <summary>
 	/// Calls <see cref="ResourceManager.ReleaseAllResources"/>.
 	/// </summary>
 	internal static class ResourceReleaser
@@ -252,7 +246,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// The window icon, whose resource name is lost: the blank placeholder image as an icon.
 	/// </summary>
-	internal static class SettingsProvider
+	internal static class AboutDialogIcon
 	{
 		internal static Icon Get()
 		{
@@ -263,7 +257,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class SingletonHolder0722
+	internal static class IterationSectionIcon
 	{
 		internal static Image Call()
 		{
@@ -274,7 +268,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class SingletonHolder0742
+	internal static class ChannelRegistryImage
 	{
 		internal static Image GetImage()
 		{
@@ -285,7 +279,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class StaticHolder074
+	internal static class ConditionSectionIcon
 	{
 		internal static Image Call()
 		{
@@ -296,7 +290,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="ComponentResourceManager"/>.
 	/// </summary>
-	internal static class Token109
+	internal static class ComponentResourceManagerFactory
 	{
 		internal static ComponentResourceManager Call(Type type)
 		{
@@ -333,7 +327,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class CloverStore
+	internal static class SFTPDeleteDirectoryIcon
 	{
 		internal static Image Invoke()
 		{
@@ -382,7 +376,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class IconLoader3
+	internal static class GetFileOrFolderSizeIcon
 	{
 		internal static Image Invoke()
 		{
@@ -404,7 +398,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class IconResources2
+	internal static class FTPDefineConnectionIcon
 	{
 		internal static Image Create()
 		{
@@ -426,7 +420,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class SingletonHolder0052
+	internal static class SignToolTimeStampIcon
 	{
 		internal static Image GetImage()
 		{
@@ -437,7 +431,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class SingletonHolder026
+	internal static class FTPListDirectoryIcon
 	{
 		internal static Image Invoke()
 		{
@@ -448,7 +442,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class SingletonHolder0343
+	internal static class SubVersionActionIcon
 	{
 		internal static Image GetImage()
 		{
@@ -459,7 +453,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class SingletonHolder102
+	internal static class FolderExistsIcon
 	{
 		internal static Image GetImage()
 		{
@@ -470,7 +464,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class SingletonHolder1122
+	internal static class GetFileOrFolderDateIcon
 	{
 		internal static Image Invoke()
 		{
@@ -481,7 +475,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class StaticHolder026
+	internal static class SFTPDefineConnectionIcon
 	{
 		internal static Image Create()
 		{
@@ -492,7 +486,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class StaticHolder135
+	internal static class SignToolSignIcon
 	{
 		internal static Image GetImage()
 		{
@@ -503,7 +497,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class Token064
+	internal static class SignToolVerifyIcon
 	{
 		internal static Image Invoke()
 		{
@@ -514,7 +508,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class Token089
+	internal static class UnmapNetworkDriveIcon
 	{
 		internal static Image GetImage()
 		{
@@ -525,7 +519,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// The image of this item, whose resource name is lost: the blank placeholder image.
 	/// </summary>
-	internal static class WhitespaceFormatter
+	internal static class ZipFileIcon
 	{
 		internal static Image Invoke()
 		{

@@ -14,7 +14,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Returns the script text held by an editor document (Document.Text).
 	/// </summary>
-	internal static class ScriptNameGetter
+	internal static class DocumentTextGetter
 	{
 		internal static string Apply(ActiproSoftware.SyntaxEditor.Document document)
 		{

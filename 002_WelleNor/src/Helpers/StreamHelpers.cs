@@ -95,7 +95,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="Encoding.UTF32"/>.
 	/// </summary>
-	internal static class InstanceHolder019
+	internal static class Utf32EncodingGetter
 	{
 		internal static Encoding Get()
 		{
@@ -182,7 +182,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="Encoding.ASCII"/>.
 	/// </summary>
-	internal static class SearchIndex
+	internal static class AsciiEncodingGetter
 	{
 		internal static Encoding Get()
 		{
@@ -328,7 +328,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="Encoding.EncodingName"/>.
 	/// </summary>
-	internal static class Token031
+	internal static class EncodingNameGetter
 	{
 		internal static string Invoke(Encoding encoding)
 		{
@@ -388,7 +388,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Stream.Position"/>.
 	/// </summary>
-	internal static class UriBuilder
+	internal static class StreamPositionSetter
 	{
 		internal static void Invoke(Stream stream, long position)
 		{

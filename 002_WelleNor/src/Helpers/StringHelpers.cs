@@ -42,7 +42,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets <see cref="Environment.NewLine"/>.
 	/// </summary>
-	internal static class CedarRegistry
+	internal static class NewLineGetter
 	{
 		internal static string Invoke()
 		{
@@ -101,7 +101,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Creates a <see cref="StringBuilder"/>.
 	/// </summary>
-	internal static class Holder100
+	internal static class StringBuilderFactory
 	{
 		internal static StringBuilder Call()
 		{
@@ -134,7 +134,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="string.Format(IFormatProvider, string, object[])"/> with the type name as the format.
 	/// </summary>
-	internal static class Holder56
+	internal static class InvariantCultureFormatter
 	{
 		internal static string Format(string text)
 		{
@@ -237,7 +237,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="string.Equals(string, string, StringComparison)"/>.
 	/// </summary>
-	internal static class SingletonHolder051
+	internal static class StringComparisonEqualityChecker
 	{
 		internal static bool Invoke(string a, string b, StringComparison comparison)
 		{
@@ -305,7 +305,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="object.ToString"/>.
 	/// </summary>
-	internal static class SingletonHolder140
+	internal static class ObjectToStringCaller
 	{
 		internal static string Invoke(object value)
 		{
@@ -368,7 +368,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Calls <see cref="string.EndsWith(string)"/>.
 	/// </summary>
-	internal static class PathMatcher
+	internal static class StringEndsWithChecker
 	{
 		internal static bool Invoke(string text, string value)
 		{
@@ -379,7 +379,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Calls <see cref="string.Format(string, object[])"/>.
 	/// </summary>
-	internal static class SingletonHolder119
+	internal static class ArgumentArrayFormatter
 	{
 		internal static string Format(string format, object[] args)
 		{

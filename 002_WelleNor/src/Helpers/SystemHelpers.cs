@@ -33,7 +33,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Monitor.Exit"/>.
 	/// </summary>
-	internal static class InstanceHolder039
+	internal static class MonitorExitCaller
 	{
 		internal static void Call(object target)
 		{
@@ -155,7 +155,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Monitor.Enter(object, ref bool)"/>.
 	/// </summary>
-	internal static class SingletonHolder0072
+	internal static class MonitorEnterCaller
 	{
 		internal static void Call(object target, ref bool lockTaken)
 		{
@@ -204,7 +204,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Clipboard.SetText(string)"/>.
 	/// </summary>
-	internal static class SymbolTable
+	internal static class ClipboardTextSetter
 	{
 		internal static void Invoke(string text)
 		{
