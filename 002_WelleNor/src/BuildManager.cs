@@ -20,7 +20,7 @@ namespace WelleNor
 	/// <summary>
 	/// Runs a build: the start action of one action list and everything under it, on a worker
 	/// thread, reporting to the attached sinks. Actions reach the build that runs them through
-	/// Action.ConnectionLookup. The static Default instance also keeps the tool options that the
+	/// Action.RunningBuild. The static Default instance also keeps the tool options that the
 	/// action types register.
 	/// </summary>
 	public sealed class BuildManager : IRecordSource, IImageSource

@@ -7,7 +7,7 @@ namespace WelleNor.Actions
 {
 	/// <summary>
 	/// The run-time half of an action: its result, how the build runs it, its log, and the
-	/// running build it reaches through ConnectionLookup.
+	/// running build it reaches through RunningBuild.
 	/// </summary>
 	public partial class Action
 	{
@@ -133,7 +133,7 @@ namespace WelleNor.Actions
 		/// <summary>
 		/// The build that runs this action (on the command line and in the main window alike).
 		/// </summary>
-		internal BuildManager ConnectionLookup
+		internal BuildManager RunningBuild
 		{
 			get { return BuildManager.ForThread; }
 		}
@@ -143,7 +143,7 @@ namespace WelleNor.Actions
 		/// </summary>
 		internal void CheckForStop()
 		{
-			ConnectionLookup.CheckForStop();
+			RunningBuild.CheckForStop();
 		}
 
 		/// <summary>
@@ -182,7 +182,7 @@ namespace WelleNor.Actions
 				CloseLogSection();
 			}
 			object result = null;
-			ConnectionLookup.ExecuteScript(script, ref result);
+			RunningBuild.ExecuteScript(script, ref result);
 			return result;
 		}
 
@@ -196,7 +196,7 @@ namespace WelleNor.Actions
 		/// </summary>
 		internal string ExpandEnvVars(string text)
 		{
-			return ConnectionLookup.ExpandVariables(text);
+			return RunningBuild.ExpandVariables(text);
 		}
 
 		/// <summary>
@@ -258,7 +258,7 @@ namespace WelleNor.Actions
 			MessageSource = source;
 			MessageText = message;
 			OnLogMessage();
-			ConnectionLookup.LogMessage(this, message, messageType);
+			RunningBuild.LogMessage(this, message, messageType);
 		}
 
 		/// <summary>
@@ -266,7 +266,7 @@ namespace WelleNor.Actions
 		/// </summary>
 		internal void Log(string message, SectionType sectionType, LogMessageType messageType)
 		{
-			ConnectionLookup.LogMessage(this, message, sectionType, messageType);
+			RunningBuild.LogMessage(this, message, sectionType, messageType);
 		}
 
 		/// <summary>
@@ -274,7 +274,7 @@ namespace WelleNor.Actions
 		/// </summary>
 		internal void CloseLogSection()
 		{
-			ConnectionLookup.SectionStarted(this, null, SectionType.Unchanged);
+			RunningBuild.SectionStarted(this, null, SectionType.Unchanged);
 		}
 
 		/// <summary>

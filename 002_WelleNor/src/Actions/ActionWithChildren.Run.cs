@@ -27,7 +27,7 @@ namespace WelleNor.Actions
 		/// </summary>
 		internal void SkipToNextBrother(Action next)
 		{
-			ConnectionLookup.SkipTo(next);
+			RunningBuild.SkipTo(next);
 		}
 
 		/// <summary>
@@ -46,13 +46,13 @@ namespace WelleNor.Actions
 			}
 			try
 			{
-				ConnectionLookup.RunList(children, this, null);
+				RunningBuild.RunList(children, this, null);
 				return true;
 			}
 			catch (ActionFailedException)
 			{
 				if (IsTry)
-					throw new TryException(ConnectionLookup.LastFailedAction, ConnectionLookup.LastFailedAction.GetDisplayName());
+					throw new TryException(RunningBuild.LastFailedAction, RunningBuild.LastFailedAction.GetDisplayName());
 				if (!rethrow && IgnoreError)
 					return false;
 				throw;

@@ -49,13 +49,13 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            string file1 = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(File1Path));
+            string file1 = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(File1Path));
             // The emptiness check comes after resolution, so a path that resolves to nothing also
             // stops the step with the File1 error.
             if (CommonHelpers.IsNullOrEmpty(file1))
                 return Error(Resources.AreFilesEqualFile1NotSet);
 
-            string file2 = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(File2Path));
+            string file2 = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(File2Path));
             if (CommonHelpers.IsNullOrEmpty(file2))
                 return Error(Resources.AreFilesEqualFile2NotSet);
 

@@ -67,10 +67,10 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			string sources = ConnectionLookup.ExpandVariables(Source);
+			string sources = RunningBuild.ExpandVariables(Source);
 			if (CommonHelpers.IsNullOrEmpty(sources))
 				return Error("No source files are set.");
-			string pattern = AllFiles || CommonHelpers.IsNullOrEmpty(File) ? "*" : ConnectionLookup.ExpandVariables(File);
+			string pattern = AllFiles || CommonHelpers.IsNullOrEmpty(File) ? "*" : RunningBuild.ExpandVariables(File);
 			List<string> files = new List<string>();
 			foreach (string entry in sources.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
 			{

@@ -97,13 +97,13 @@ namespace WelleNor.Actions {
 			string expandedIdentifier = ProcessIdentifier;
 			if(FindMode == WelleNor.Actions.ProcessFindMode.ByID) {
 				try {
-					ProcessId = ConnectionLookup.TryParseInt32(ProcessIdentifier);
+					ProcessId = RunningBuild.TryParseInt32(ProcessIdentifier);
 					Log("No errors" + ProcessId.ToString());
 				} catch (Exception exc) {
 					return Error("Cant convert input to int." + CommonHelpers.FlattenExceptionMessages(exc));
 				}
 			} else {
-				expandedIdentifier = ConnectionLookup.ExpandVariables(ProcessIdentifier);
+				expandedIdentifier = RunningBuild.ExpandVariables(ProcessIdentifier);
 				Log("No errors" + expandedIdentifier);
 			}
 			// Find the process
@@ -142,7 +142,7 @@ namespace WelleNor.Actions {
 					try {
 						// WaitTime is parsed only when waiting is on, so a bad timeout fails the
 						// action only in that case.
-						waitUntil = ConnectionLookup.TryParseUInt32(WaitTime);
+						waitUntil = RunningBuild.TryParseUInt32(WaitTime);
 					} catch (Exception exc) {
 						return Error("Error: Cant convert timeout input to uint." + CommonHelpers.FlattenExceptionMessages(exc));
 					}

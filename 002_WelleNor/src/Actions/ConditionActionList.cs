@@ -71,7 +71,7 @@ namespace WelleNor.Actions
                 ok = true ;
                 foreach ( ConditionAction condition in this )
                 {
-                    if ( !parentAction.ConnectionLookup.RunCondition( condition ) )
+                    if ( !parentAction.RunningBuild.RunCondition( condition ) )
                     {
                         ok = false ;
                         break ;
@@ -85,7 +85,7 @@ namespace WelleNor.Actions
                 ok = false ;
                 foreach ( ConditionAction condition in this )
                 {
-                    if ( parentAction.ConnectionLookup.RunCondition( condition ) )
+                    if ( parentAction.RunningBuild.RunCondition( condition ) )
                     {
                         ok = true ;
                         break ;

@@ -223,7 +223,7 @@ namespace WelleNor.Actions
                         {
                             // The threshold is read in milliseconds, so a value of 30000 allows 30
                             // seconds.
-                            timeout = new TimeSpan(0, 0, 0, 0, ConnectionLookup.ParseIntOrDefault(WelleNorThreshold));
+                            timeout = new TimeSpan(0, 0, 0, 0, RunningBuild.ParseIntOrDefault(WelleNorThreshold));
                         }
                         catch (Exception ex)
                         {

@@ -154,8 +154,8 @@ namespace WelleNor.Actions
 		/// <returns></returns>
 		internal override bool Execute()
 		{
-			string expandedSource = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(sourcePath));
-			string expandedDestination = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(destinationPath));
+			string expandedSource = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(sourcePath));
+			string expandedDestination = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(destinationPath));
 
 			try
 			{

@@ -73,10 +73,10 @@ namespace WelleNor.Actions
         }
         internal override bool Execute()
         {
-            string expandedSource = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(sourceFolder));
+            string expandedSource = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(sourceFolder));
             if (string.IsNullOrEmpty(expandedSource))
                 return Error("No source folder specified");
-            string expandedDestination = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(destinationFolder));
+            string expandedDestination = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(destinationFolder));
             if (string.IsNullOrEmpty(expandedDestination))
                 return Error("No destination folder specified");
             // Only exact text is compared, ignoring case; a destination given in another form, or

@@ -54,7 +54,7 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			string path = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(folderPath));
+			string path = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(folderPath));
 			if (CommonHelpers.IsNullOrEmpty(path))
 				return Error("No folder is set.");
 			if (Directory.Exists(path))

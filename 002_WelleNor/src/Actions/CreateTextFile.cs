@@ -132,7 +132,7 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            string expandedPath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(filePath));
+            string expandedPath = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(filePath));
 
             if (CommonHelpers.IsNullOrEmpty(expandedPath))
                 return Error(Strings.CreateTextFile_Err_EmptyFileName);
@@ -183,7 +183,7 @@ namespace WelleNor.Actions
             Log(Strings.CreateTextFile_Msg_WritingData);
             // Contents are expanded only after every check has passed, so a skipped or failed run
             // never expands them.
-            string expandedContents = ConnectionLookup.ExpandVariables(fileContents);
+            string expandedContents = RunningBuild.ExpandVariables(fileContents);
             // WriteAllText replaces an existing file entirely; the encoding name is turned into an
             // Encoding only at this point, so the parse happens at write time.
             System.IO.File.WriteAllText(expandedPath, expandedContents, Utilities.ParseEncoding(encoding));

@@ -48,7 +48,7 @@ namespace WelleNor.Actions
             // "X", so that what the build writes to them leaves the declared values as they are.
             BuildProjectHandle locals = new BuildProjectHandle();
             locals.OverwriteBy(GetVariables());
-            ConnectionLookup.SetProperty("X", locals);
+            RunningBuild.SetProperty("X", locals);
 
             //done
             return true;

@@ -51,7 +51,7 @@ namespace WelleNor.Actions
         {
             for (int i = 0; i < files.Count; i++)
             {
-                var filename = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(files[i]));
+                var filename = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(files[i]));
 
                 Log(CommonHelpers.Format("Deleting '{0}'", new object[] { filename }));
 

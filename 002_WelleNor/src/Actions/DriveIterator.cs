@@ -38,7 +38,7 @@ namespace WelleNor.Actions
                 // CurrentDrive changes as the loop moves on.
                 if (IsAThreadWithSpecificData())
                 {
-                    return (string)ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(22893));
+                    return (string)RunningBuild.GetThreadSpecifcVariable(this, StringTable.ReadString(22893));
                 }
                 else
                 {
@@ -51,7 +51,7 @@ namespace WelleNor.Actions
             base.SetThreadSpecificData(threadID);
             // Saves the current drive for the thread at the moment it is set up, so later loop
             // passes cannot change it.
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(22893), Drive);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(22893), Drive);
         }
         internal override bool Execute()
         {

@@ -90,7 +90,7 @@ namespace WelleNor.Actions
 				arguments.Add(new LocalVariablesSetting(variable.Name, text != null ? ExpandEnvVars(text) : variable.Value));
 			}
 
-			ActionResult result = ConnectionLookup.RunActionList(list, this, arguments);
+			ActionResult result = RunningBuild.RunActionList(list, this, arguments);
 			return result != ActionResult.Failure;
 		}
 

@@ -62,15 +62,15 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			string zipPath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(m_sZipFilePath));
+			string zipPath = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(m_sZipFilePath));
 			if (CommonHelpers.IsNullOrEmpty(zipPath))
 				return Error("No zip file is set.");
 			if (!File.Exists(zipPath))
 				return Error(string.Format("The zip file '{0}' does not exist.", zipPath));
-			string destination = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(m_sDestPath));
+			string destination = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(m_sDestPath));
 			if (CommonHelpers.IsNullOrEmpty(destination))
 				return Error("No destination folder is set.");
-			string pattern = ConnectionLookup.ExpandVariables(m_sPattern);
+			string pattern = RunningBuild.ExpandVariables(m_sPattern);
 			Log(string.Format("Extracting '{0}' to '{1}'", zipPath, destination));
 			ExtractedCount = 0;
 			using (ZipFile zip = ZipFile.Read(zipPath))

@@ -143,7 +143,7 @@ public sealed class FTPChangeDirectory : Action {
 	/// <returns>Success</returns>
 	internal override bool Execute() {
 		// Retrieve the file settings
-		FTPDefineConnection def = ConnectionLookup.Find<FTPDefineConnection>(
+		FTPDefineConnection def = RunningBuild.Find<FTPDefineConnection>(
 			ftpConnectionId);
 
 		// Error if not found
@@ -159,7 +159,7 @@ public sealed class FTPChangeDirectory : Action {
 			def.Connect(this.loggingEnabled, this);
 
 			// Finish work
-			string expandedDirectory = ConnectionLookup.ExpandVariables(remoteDirectory);
+			string expandedDirectory = RunningBuild.ExpandVariables(remoteDirectory);
 
 			// Change the directory
 			def.ftpClient.ChangeDirectory(expandedDirectory);

@@ -131,7 +131,7 @@ public sealed class FTPChangeToParentDirectory : Action {
 	/// <returns>Success</returns>
 	internal override bool Execute() {
 		// Retrieve the file settings
-		FTPDefineConnection def = ConnectionLookup.Find<FTPDefineConnection>(
+		FTPDefineConnection def = RunningBuild.Find<FTPDefineConnection>(
 			ftpConnectionId);
 
 		// Error if not found

@@ -19,7 +19,7 @@ namespace WelleNor.Actions
         #region Private Variables
 
         /// <summary>
-        /// Identifier of a saved connection, looked up by ConnectionLookup when the step runs.
+        /// Identifier of a saved connection, looked up by RunningBuild when the step runs.
         /// </summary>
         internal string ftpConnectionId;
         internal string remoteDirectory;
@@ -159,7 +159,7 @@ namespace WelleNor.Actions
         {
             // The connection is resolved on every run, so a connection deleted or renamed after
             // the step was set up is caught here instead of failing inside the FTP client.
-            FTPDefineConnection ftpConnection = ConnectionLookup.Find<FTPDefineConnection>(ftpConnectionId);
+            FTPDefineConnection ftpConnection = RunningBuild.Find<FTPDefineConnection>(ftpConnectionId);
 
             #region Check For Errors
 
@@ -178,7 +178,7 @@ namespace WelleNor.Actions
                 ftpConnection.Connect(loggingEnabled, this);
 
                 // Expand variables.
-                string expandedDirectory = ConnectionLookup.ExpandVariables(remoteDirectory);
+                string expandedDirectory = RunningBuild.ExpandVariables(remoteDirectory);
 
                 // Write to the log the current status.
                 Log(string.Format(StringTable.ReadString(114760), expandedDirectory));

@@ -15,7 +15,7 @@ namespace WelleNor.Actions
     public sealed class FTPDeleteDirectory : Action
     {
         /// <summary>
-        /// Key looked up through ConnectionLookup to find the FTPDefineConnection to use.
+        /// Key looked up through RunningBuild to find the FTPDefineConnection to use.
         /// </summary>
         internal String connectionKey;
 
@@ -196,7 +196,7 @@ namespace WelleNor.Actions
         internal override Boolean Execute()
         {
             //Locate the connection
-            FTPDefineConnection ftpConnection = ConnectionLookup.Find<FTPDefineConnection>( this.connectionKey );
+            FTPDefineConnection ftpConnection = RunningBuild.Find<FTPDefineConnection>( this.connectionKey );
             if ( ftpConnection == null )
             {
                 return ( Error( "Unable to locate FTP connection" ) );
@@ -210,7 +210,7 @@ namespace WelleNor.Actions
 
                 // The path is expanded into a local, so later runs, GetDescription and SaveToXml
                 // still see the original variable text.
-                String expandedPath = ConnectionLookup.ExpandVariables(this.targetPath );
+                String expandedPath = RunningBuild.ExpandVariables(this.targetPath );
 
                 this.Log( String.Format( "Delete Remote Directory: '{0}'", expandedPath ) );
 

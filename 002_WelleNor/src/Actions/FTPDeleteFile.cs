@@ -103,7 +103,7 @@ namespace WelleNor.Actions {
         internal override bool Execute()
         {
             FTPDefineConnection ConnectionReference;
-            ConnectionReference = ConnectionLookup.Find<FTPDefineConnection>(FtpConnectionIdValue);
+            ConnectionReference = RunningBuild.Find<FTPDefineConnection>(FtpConnectionIdValue);
             if (ConnectionReference == null)
                 return Error(StringTable.ReadString(67410));
 

@@ -148,7 +148,7 @@ namespace WelleNor.Actions
                 // On a threaded run the value comes from thread storage, because the cached fields
                 // are shared and may already hold another item.
                 if ( this.IsAThreadWithSpecificData() )
-                    return ( (Boolean)ConnectionLookup.GetThreadSpecifcVariable( this, "CurrentItemIsFile" ) );
+                    return ( (Boolean)RunningBuild.GetThreadSpecifcVariable( this, "CurrentItemIsFile" ) );
                 return ( this.cachedIsFile );
             }
         }
@@ -162,7 +162,7 @@ namespace WelleNor.Actions
             get
             {
                 if ( this.IsAThreadWithSpecificData() )
-                    return ( (DateTime)ConnectionLookup.GetThreadSpecifcVariable( this, "CurrentItemDateModified" ) );
+                    return ( (DateTime)RunningBuild.GetThreadSpecifcVariable( this, "CurrentItemDateModified" ) );
                 return ( this.cachedDateModified );
             }
         }
@@ -176,7 +176,7 @@ namespace WelleNor.Actions
             get
             {
                 if ( this.IsAThreadWithSpecificData() )
-                    return ( ConnectionLookup.GetThreadSpecifcVariable( this, "CurrentItemName" ) as String );
+                    return ( RunningBuild.GetThreadSpecifcVariable( this, "CurrentItemName" ) as String );
                 return ( this.cachedName );
             }
         }
@@ -190,7 +190,7 @@ namespace WelleNor.Actions
             get
             {
                 if ( this.IsAThreadWithSpecificData() )
-                    return ( (Int64)ConnectionLookup.GetThreadSpecifcVariable( this, "CurrentItemSize" ) );
+                    return ( (Int64)RunningBuild.GetThreadSpecifcVariable( this, "CurrentItemSize" ) );
                 return ( this.cachedSize );
             }
         }
@@ -204,7 +204,7 @@ namespace WelleNor.Actions
             get
             {
                 if ( this.IsAThreadWithSpecificData() )
-                    return ( (String)ConnectionLookup.GetThreadSpecifcVariable( this, "CurrentItemFormattedSize" ) );
+                    return ( (String)RunningBuild.GetThreadSpecifcVariable( this, "CurrentItemFormattedSize" ) );
                 return ( this.cachedFormattedSize );
             }
         }
@@ -218,11 +218,11 @@ namespace WelleNor.Actions
             // Stores a snapshot of the current item under the thread ID; it must be called after
             // the cached fields are set for the item.
             base.SetThreadSpecificData( threadID );
-            ConnectionLookup.SetThreadSpecifcVariable( this, threadID, "CurrentItemIsFile", this.cachedIsFile );
-            ConnectionLookup.SetThreadSpecifcVariable( this, threadID, "CurrentItemSize", this.cachedSize );
-            ConnectionLookup.SetThreadSpecifcVariable( this, threadID, "CurrentItemFormattedSize", this.cachedFormattedSize );
-            ConnectionLookup.SetThreadSpecifcVariable( this, threadID, "CurrentItemDateModified", this.cachedDateModified );
-            ConnectionLookup.SetThreadSpecifcVariable( this, threadID, "CurrentItemName", this.cachedName );
+            RunningBuild.SetThreadSpecifcVariable( this, threadID, "CurrentItemIsFile", this.cachedIsFile );
+            RunningBuild.SetThreadSpecifcVariable( this, threadID, "CurrentItemSize", this.cachedSize );
+            RunningBuild.SetThreadSpecifcVariable( this, threadID, "CurrentItemFormattedSize", this.cachedFormattedSize );
+            RunningBuild.SetThreadSpecifcVariable( this, threadID, "CurrentItemDateModified", this.cachedDateModified );
+            RunningBuild.SetThreadSpecifcVariable( this, threadID, "CurrentItemName", this.cachedName );
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace WelleNor.Actions
         internal override Boolean Execute()
         {
             //Locate the connection
-            FTPDefineConnection ftpConnection = ConnectionLookup.Find<FTPDefineConnection>( this.connectionKey );
+            FTPDefineConnection ftpConnection = RunningBuild.Find<FTPDefineConnection>( this.connectionKey );
             if ( ftpConnection == null )
             {
                 return ( Error( "Unable to locate FTP connection" ) );
@@ -324,7 +324,7 @@ namespace WelleNor.Actions
 
                 // The path is expanded into a local, so a variable in RemoteDirectory is expanded
                 // on every run and the variable text is what gets saved.
-                String expandedPath = ConnectionLookup.ExpandVariables(this.targetPath );
+                String expandedPath = RunningBuild.ExpandVariables(this.targetPath );
 
                 this.Log( String.Format( "Remote List Of '{0}'", expandedPath ) );
 

@@ -76,7 +76,7 @@ namespace WelleNor.Actions
         {
             // The connection is looked up by its id among the project's defined connections when
             // the action runs, not when it is configured.
-            FTPDefineConnection defConnect = ConnectionLookup.Find<FTPDefineConnection>( ftpConnectionId ) ;
+            FTPDefineConnection defConnect = RunningBuild.Find<FTPDefineConnection>( ftpConnectionId ) ;
             if ( defConnect == null )
                 return Error( "FTP disconnect could not find a defined connection" ) ;
 

@@ -115,7 +115,7 @@ namespace WelleNor.Actions
         {
             // Connections are defined by another action and looked up by id; a missing or unknown
             // id fails here before any network work.
-            var info = ConnectionLookup.Find<FTPDefineConnection>(ftpConnectionId);
+            var info = RunningBuild.Find<FTPDefineConnection>(ftpConnectionId);
             if (info == null)
                 return Error("Connection name not specified");
             // The connection object is shared by every action using the same id, so connecting and
@@ -126,8 +126,8 @@ namespace WelleNor.Actions
                 info.Connect(loggingEnabled, this);
                 // The preprocessed paths are kept in locals, so a later SaveToXml or CopyFrom sees
                 // what the user typed, not the resolved paths.
-                var remotePath = FileSystemHelpers.PreprocessLocalFileLocation(this.ConnectionLookup, remoteFile);
-                var localPath = FileSystemHelpers.PreprocessLocalFileLocation(this.ConnectionLookup, localFile);
+                var remotePath = FileSystemHelpers.PreprocessLocalFileLocation(this.RunningBuild, remoteFile);
+                var localPath = FileSystemHelpers.PreprocessLocalFileLocation(this.RunningBuild, localFile);
 
                 Log("Remote file" + remotePath);
                 Log("Local  file" + localPath);

@@ -129,7 +129,7 @@ namespace WelleNor.Actions
         {
             // The stored name is the ID of the connection step; if it is missing or of another
             // type, the step fails with an error instead of connecting.
-            FTPDefineConnection oCoreFTPConnection = ConnectionLookup.Find<FTPDefineConnection>(this.FtpConnectionName);
+            FTPDefineConnection oCoreFTPConnection = RunningBuild.Find<FTPDefineConnection>(this.FtpConnectionName);
             if (oCoreFTPConnection == null)
             {
                 return (Error("FTP Connection does not exist."));

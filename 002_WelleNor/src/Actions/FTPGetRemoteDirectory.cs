@@ -158,7 +158,7 @@ namespace WelleNor.Actions
 		{
 			// A missing connection is reported as a failure, not thrown, so the build sees a
 			// normal task failure.
-			FTPDefineConnection ftpDefineConnection = ConnectionLookup.Find<FTPDefineConnection>(ftpConnectionId);
+			FTPDefineConnection ftpDefineConnection = RunningBuild.Find<FTPDefineConnection>(ftpConnectionId);
 			if (null == ftpDefineConnection)
 			{
 				return Error(Resources.Action_FtpRemote_NullFtpDefineConnection);

@@ -96,7 +96,7 @@ namespace WelleNor.Actions
         {
             // The ID must name a connection defined earlier; a null result means no such
             // definition exists.
-            FTPDefineConnection fconn = ConnectionLookup.Find<FTPDefineConnection>(this.ftpConnectionId);
+            FTPDefineConnection fconn = RunningBuild.Find<FTPDefineConnection>(this.ftpConnectionId);
 
             if (fconn == null)
                 return Error("FtpConnectionID doesn't reference previously defined FTP connection!");

@@ -119,7 +119,7 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            FTPDefineConnection connection = ConnectionLookup.Find<FTPDefineConnection>(this.ftpConnectionId);
+            FTPDefineConnection connection = RunningBuild.Find<FTPDefineConnection>(this.ftpConnectionId);
             // An unknown or removed connection id fails the step before anything is sent.
             if (connection == null)
             {

@@ -104,7 +104,7 @@ namespace WelleNor.Actions
         internal override bool Execute()
         {
             //Get FTP connection value
-            FTPDefineConnection ftpConnection = ConnectionLookup.Find<FTPDefineConnection>(ftpConnectionId);
+            FTPDefineConnection ftpConnection = RunningBuild.Find<FTPDefineConnection>(ftpConnectionId);
             // An unknown or empty connection ID fails the step before any connection attempt is
             // made.
             if (ftpConnection == null)

@@ -80,10 +80,10 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			FTPDefineConnection connection = ConnectionLookup.Find<FTPDefineConnection>(Connection);
+			FTPDefineConnection connection = RunningBuild.Find<FTPDefineConnection>(Connection);
 			if (connection == null)
 				return Error("The specified connection wasn't found");
-			string command = ConnectionLookup.ExpandVariables(RemotePath);
+			string command = RunningBuild.ExpandVariables(RemotePath);
 			if (CommonHelpers.IsNullOrEmpty(command))
 				return Error("No command to send");
 

@@ -188,7 +188,7 @@ public sealed class FTPUploadFile : Action {
 	internal override bool Execute() {
 		// Retrieve the file settings
 		FTPDefineConnection def =
-			ConnectionLookup.Find<FTPDefineConnection>(ftpConnectionId);
+			RunningBuild.Find<FTPDefineConnection>(ftpConnectionId);
 
 		// Error if not found
 		if(def == null) {
@@ -204,10 +204,10 @@ public sealed class FTPUploadFile : Action {
 			def.Connect(this.loggingEnabled, this);
 
 			// Finish work
-			string expandedRemoteFile = ConnectionLookup.ExpandVariables(remoteFile);
+			string expandedRemoteFile = RunningBuild.ExpandVariables(remoteFile);
 			// Variables are expanded into locals, so after a run the stored paths keep their
 			// variables and later saves or descriptions show them.
-			string expandedLocalFile = ConnectionLookup.ExpandVariables(localFile);
+			string expandedLocalFile = RunningBuild.ExpandVariables(localFile);
 
 			// Active Debug
 			this.Log("Started FTP Upload of " + expandedLocalFile);

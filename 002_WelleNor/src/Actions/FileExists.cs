@@ -45,7 +45,7 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            string expandedPath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(FilePath));
+            string expandedPath = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(FilePath));
             bool exists = File.Exists(expandedPath);
             // Renames the action on every run to show the checked path and whether it was found.
             // Any earlier Name is replaced.

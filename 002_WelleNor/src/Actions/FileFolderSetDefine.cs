@@ -64,7 +64,7 @@ namespace WelleNor.Actions
 			Files.Clear();
 			foreach (string entry in FolderSet)
 			{
-				string path = ConnectionLookup.ExpandVariables(entry);
+				string path = RunningBuild.ExpandVariables(entry);
 				if (CommonHelpers.IsNullOrEmpty(path))
 					continue;
 				path = CommonHelpers.MakeAbsolutePath(path, null);
@@ -122,7 +122,7 @@ namespace WelleNor.Actions
 			{
 				Refresh();
 				Log(string.Format("{0} files and folders in the set", Files.Count));
-				string output = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(txOutputFile));
+				string output = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(txOutputFile));
 				if (!CommonHelpers.IsNullOrEmpty(output))
 				{
 					File.WriteAllLines(output, new List<string>(Files.Keys).ToArray());

@@ -55,7 +55,7 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			FileFolderSetDefine set = ConnectionLookup.Find<FileFolderSetDefine>(SetName);
+			FileFolderSetDefine set = RunningBuild.Find<FileFolderSetDefine>(SetName);
 			if (set == null)
 				return Error(StringTable.ReadString(41236));
 			lock (set)

@@ -86,7 +86,7 @@ namespace WelleNor.Actions
                 // the shared field.
                 if (IsAThreadWithSpecificData())
                 {
-                    return ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(54437)) as string;
+                    return RunningBuild.GetThreadSpecifcVariable(this, StringTable.ReadString(54437)) as string;
                 }
                 else
                 {
@@ -105,7 +105,7 @@ namespace WelleNor.Actions
             {
                 if (IsAThreadWithSpecificData())
                 {
-                    return ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(54484)) as string;
+                    return RunningBuild.GetThreadSpecifcVariable(this, StringTable.ReadString(54484)) as string;
                 }
                 else
                 {
@@ -124,8 +124,8 @@ namespace WelleNor.Actions
         public override void SetThreadSpecificData(string threadID)
         {
             base.SetThreadSpecificData(threadID);
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(54437), CurrentFileOrFolderPathGetter.Invoke(this));
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(54484), CurrentFileOrFolderNameGetter.Invoke(this));
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(54437), CurrentFileOrFolderPathGetter.Invoke(this));
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(54484), CurrentFileOrFolderNameGetter.Invoke(this));
         }
 
         public override string GetIterationSectionName()
@@ -136,7 +136,7 @@ namespace WelleNor.Actions
         internal override bool Execute()
         {
             // When no set has this ID, the step fails with an error and runs no child steps.
-            FileFolderSetDefine fileFolderSet = ConnectionLookup.Find<FileFolderSetDefine>(fileFolderSetId);
+            FileFolderSetDefine fileFolderSet = RunningBuild.Find<FileFolderSetDefine>(fileFolderSetId);
             if (fileFolderSet == null)
             {
                 return Error(StringTable.ReadString(41236));

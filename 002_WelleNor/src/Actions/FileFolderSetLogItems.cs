@@ -54,7 +54,7 @@ namespace WelleNor.Actions {
         internal override bool Execute()
         {
             FileFolderSetDefine FileFolderSetReference;
-            FileFolderSetReference = ConnectionLookup.Find<FileFolderSetDefine>(FileFolderSetIdValue);
+            FileFolderSetReference = RunningBuild.Find<FileFolderSetDefine>(FileFolderSetIdValue);
             if (FileFolderSetReference == null)
                 return Error(StringTable.ReadString(41236));
 

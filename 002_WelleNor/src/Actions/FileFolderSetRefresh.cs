@@ -55,7 +55,7 @@ namespace WelleNor.Actions
         {
             // Looks up the set by its stored id each run, so renaming or removing the set
             // definition is noticed here rather than at load time.
-            FileFolderSetDefine ffsd = ConnectionLookup.Find<FileFolderSetDefine>(fileFolderSetId);
+            FileFolderSetDefine ffsd = RunningBuild.Find<FileFolderSetDefine>(fileFolderSetId);
 
             if (ffsd == null) { return Error("Cannot be \"Undefined\""); }
 

@@ -52,7 +52,7 @@ namespace WelleNor.Actions
         }
         internal override bool Execute()
         {
-            FileFolderSetDefine set = ConnectionLookup.Find<FileFolderSetDefine>(FileFolderSetID);
+            FileFolderSetDefine set = RunningBuild.Find<FileFolderSetDefine>(FileFolderSetID);
             if (set == null)
                 return Error(StringTable.ReadString(41236));
             string tmpDest = null;

@@ -37,7 +37,7 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            NativeMethods.FlashWindow(ConnectionLookup, 3);
+            NativeMethods.FlashWindow(RunningBuild, 3);
 
             // Always returns true, so this step never reports failure.
             return true;

@@ -52,9 +52,9 @@ namespace WelleNor.Actions
 			long from, to, step;
 			try
 			{
-				from = ConnectionLookup.TryParseInt64(From);
-				to = ConnectionLookup.TryParseInt64(To);
-				step = ConnectionLookup.TryParseInt64(Step);
+				from = RunningBuild.TryParseInt64(From);
+				to = RunningBuild.TryParseInt64(To);
+				step = RunningBuild.TryParseInt64(Step);
 			}
 			catch (Exception ex)
 			{

@@ -145,7 +145,7 @@ namespace WelleNor.Actions
 
 			if (source == AssemblySource.File)
 			{
-				string file = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(assemblyPath));
+				string file = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(assemblyPath));
 				AssemblyName name = AssemblyName.GetAssemblyName(file);
 				byte[] token = name.GetPublicKeyToken();
 				if (requireStrongName && (token == null || token.Length == 0))
@@ -160,7 +160,7 @@ namespace WelleNor.Actions
 			}
 			else
 			{
-				AppendValue("/il", CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(assemblyPath)));
+				AppendValue("/il", CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(assemblyPath)));
 			}
 			AppendLog("/f", allowOverwrite);
 

@@ -70,10 +70,10 @@ namespace WelleNor.Actions
             // The key depends on the global store key, so every instance of this step shares one
             // Random through the lookup instead of creating generators that might be seeded alike.
             string key = string.Format(StoreKeyFormat, GlobalStore.Key);
-            if (!ConnectionLookup.TryGetValue(key, out storedGenerator))
+            if (!RunningBuild.TryGetValue(key, out storedGenerator))
             {
                 Generator = new Random();
-                ConnectionLookup.Store(typeof(Random), key, Generator);
+                RunningBuild.Store(typeof(Random), key, Generator);
             }
             else
             {

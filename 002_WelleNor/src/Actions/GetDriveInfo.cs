@@ -56,7 +56,7 @@ namespace WelleNor.Actions
         {
             // The expanded value goes into a local, so a later run or save still sees the
             // original variable reference.
-            string expandedDrive = ConnectionLookup.ExpandVariables(drive);
+            string expandedDrive = RunningBuild.ExpandVariables(drive);
 
             #region Check For Errors
 

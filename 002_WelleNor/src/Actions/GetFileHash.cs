@@ -53,7 +53,7 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			string path = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(strPathToFile));
+			string path = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(strPathToFile));
 			if (CommonHelpers.IsNullOrEmpty(path))
 				return Error("No file is set.");
 			if (!File.Exists(path))

@@ -159,7 +159,7 @@ namespace WelleNor.Actions
 		{
 			// Variables are expanded into locals, so settings copied or saved after Execute hold
 			// the templates, not the expanded values.
-			string expandedUrl = ConnectionLookup.ExpandVariables(this.url);
+			string expandedUrl = RunningBuild.ExpandVariables(this.url);
 			HttpWebRequest webReq = (HttpWebRequest)System.Net.WebRequest.Create(expandedUrl);
 			webReq.UserAgent = "WelleNor";
 			// Timeout is in milliseconds: 100 * 1000 gives 100 seconds to get the response.
@@ -171,15 +171,15 @@ namespace WelleNor.Actions
 				{
 					// A failure to read the proxy port is turned into ActionPropertyException so
 					// it surfaces as a settings error.
-					port = ConnectionLookup.ParseIntOrDefault(this.proxyPort);
+					port = RunningBuild.ParseIntOrDefault(this.proxyPort);
 				}
 				catch (Exception ex)
 				{
 					throw new ActionPropertyException("could not obtain existing file timestamp", ex);
 				}
-				string expandedHost     = ConnectionLookup.ExpandVariables(this.proxyHost);
-				string expandedUser     = ConnectionLookup.ExpandVariables(this.proxyUserName);
-				string expandedPassword = ConnectionLookup.ExpandVariables(this.proxyPassword);
+				string expandedHost     = RunningBuild.ExpandVariables(this.proxyHost);
+				string expandedUser     = RunningBuild.ExpandVariables(this.proxyUserName);
+				string expandedPassword = RunningBuild.ExpandVariables(this.proxyPassword);
 				webReq.Proxy            = new WebProxy(expandedHost, port);
 
 				// Proxy credentials are set only when a user name is given; otherwise the proxy is
@@ -189,8 +189,8 @@ namespace WelleNor.Actions
 					webReq.Proxy.Credentials = new NetworkCredential(expandedUser, expandedPassword);
 				}
 			}
-			string serverUserName = ConnectionLookup.ExpandVariables(this.userNameKeyName);
-			string serverPassword = ConnectionLookup.ExpandVariables(this.passwordKeyName);
+			string serverUserName = RunningBuild.ExpandVariables(this.userNameKeyName);
+			string serverPassword = RunningBuild.ExpandVariables(this.passwordKeyName);
 			// Server credentials are set only when the user name has text; the password alone is
 			// never sent.
 			if (CommonHelpers.HasText(serverUserName))
@@ -211,7 +211,7 @@ namespace WelleNor.Actions
 				using (var source = webResp.GetResponseStream())
 				{
 					this.Log(string.Format("Downloading {0}", expandedUrl));
-					string expandedDestination = ConnectionLookup.ExpandVariables(this.destinationFile);
+					string expandedDestination = RunningBuild.ExpandVariables(this.destinationFile);
 					using (var dest = new FileStream(expandedDestination, FileMode.Create, FileAccess.Write, FileShare.None))
 					{
 						this.Log(string.Format("    To file: {0}", expandedDestination));
@@ -227,7 +227,7 @@ namespace WelleNor.Actions
 							// 50.
 							if (totalBytes > 0)
 							{
-								ConnectionLookup.Action_SetCurrentActionProgress(this, (int)(totalBytesRead / (double)totalBytes * 100));
+								RunningBuild.Action_SetCurrentActionProgress(this, (int)(totalBytesRead / (double)totalBytes * 100));
 							}
 
 							try

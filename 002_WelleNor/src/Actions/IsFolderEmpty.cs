@@ -57,7 +57,7 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            string expandedPath = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(folderPath));
+            string expandedPath = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(folderPath));
 
             // A missing folder counts as empty, and this path returns without writing a log
             // message.

@@ -43,7 +43,7 @@ namespace WelleNor.Actions
 		{
 			if (CommonHelpers.IsNullOrEmpty(Variable_ID))
 				return Error(InvalidDesignMessage + "no variable name is given.");
-			return ConnectionLookup[Variable_ID] == null;
+			return RunningBuild[Variable_ID] == null;
 		}
 
 		internal override void SaveToXml(XmlNode node)

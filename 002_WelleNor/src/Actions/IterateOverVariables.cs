@@ -57,7 +57,7 @@ namespace WelleNor.Actions
             {
                 // Each variable value is run as a script expression, and its result must be
                 // enumerable.
-                object o = ConnectionLookup.Scripting_Eval(ConnectionLookup, variable.Value as string);
+                object o = RunningBuild.Scripting_Eval(RunningBuild, variable.Value as string);
 
                 System.Collections.IEnumerable enumerable = o as System.Collections.IEnumerable;
                 if (enumerable == null)

@@ -46,7 +46,7 @@ namespace WelleNor.Actions
 		/// </summary>
 		internal override bool ExecuteChildren(bool rethrow)
 		{
-			BuildManager manager = ConnectionLookup;
+			BuildManager manager = RunningBuild;
 			foreach (string name in indexVariables)
 			{
 				VariableSetting variable = GetVariables().Find(name);
@@ -100,7 +100,7 @@ namespace WelleNor.Actions
 		/// </summary>
 		internal void EndIteration()
 		{
-			ConnectionLookup.ClearThreadSpecificData(this);
+			RunningBuild.ClearThreadSpecificData(this);
 			iterationIndex = 0;
 		}
 
@@ -109,7 +109,7 @@ namespace WelleNor.Actions
 		/// </summary>
 		internal bool IsAThreadWithSpecificData()
 		{
-			return ConnectionLookup.HasThreadSpecificData(this);
+			return RunningBuild.HasThreadSpecificData(this);
 		}
 
 		/// <summary>

@@ -62,7 +62,7 @@ namespace WelleNor.Actions
 				if (CommonHelpers.IsNullOrEmpty(name))
 					continue;
 				XmlAttribute value = node.Attributes["value"];
-				ConnectionLookup.SetVariable(name, value != null ? value.Value : null);
+				RunningBuild.SetVariable(name, value != null ? value.Value : null);
 				count++;
 			}
 			Log("Total Variables Loaded: " + count);

@@ -51,7 +51,7 @@ namespace WelleNor.Actions
         public override String GetRuntimeDynamicDescription()
         {
             // The stored message keeps its variables, so each run expands them anew.
-            return ConnectionLookup.ExpandVariables(message);
+            return RunningBuild.ExpandVariables(message);
         }
 
         internal override Image GetIcon()

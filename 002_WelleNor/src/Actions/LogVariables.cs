@@ -59,7 +59,7 @@ namespace WelleNor.Actions
                 // for that name and the rest are still written.
                 try
                 {
-                    object val = ConnectionLookup[varName];
+                    object val = RunningBuild[varName];
                     // A null value is logged as the default text instead of calling ToString on
                     // null.
                     Log(CommonHelpers.Format(StringTable.ReadString(26102), varName, val != null ? val.ToString() : CommonHelpers.DefaultText));

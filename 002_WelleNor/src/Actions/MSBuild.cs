@@ -86,7 +86,7 @@ namespace WelleNor.Actions
 				throw new Exception("No project file is set.");
 			}
 
-			ExpandValue(CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(projectFile)));
+			ExpandValue(CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(projectFile)));
 			AppendPath("/t", targets);
 			AppendPath("/p", properties);
 			AppendCommand("/v", verbosity.ToString().ToLowerInvariant());

@@ -269,7 +269,7 @@ namespace WelleNor.Actions
 							}
 						}
 
-						t = ConnectionLookup.ResolveReference(t);
+						t = RunningBuild.ResolveReference(t);
 						v.WriteValue(this, t, null);
 
 						c++;

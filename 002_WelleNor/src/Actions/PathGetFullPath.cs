@@ -27,7 +27,7 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			string expandedInput = ConnectionLookup.ExpandVariables(InputText);
+			string expandedInput = RunningBuild.ExpandVariables(InputText);
 
 			Log(String.Concat(StringTable.ReadString(121568), Environment.NewLine, expandedInput));
 

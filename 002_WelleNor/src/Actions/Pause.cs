@@ -52,7 +52,7 @@ namespace WelleNor.Actions
             {
                 // Any parse failure, including text that is not a whole non-negative number, ends
                 // the step with an error rather than pausing.
-                timeVal = ConnectionLookup.TryParseUInt32(time);
+                timeVal = RunningBuild.TryParseUInt32(time);
             }
             catch (System.Exception e)
             {

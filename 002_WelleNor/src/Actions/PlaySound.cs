@@ -54,7 +54,7 @@ namespace WelleNor.Actions
         {
             // Variables are expanded into a local, so the saved setting keeps its variables for
             // the next run.
-            string expandedName = ConnectionLookup.ExpandVariables(aliasOrFileName);
+            string expandedName = RunningBuild.ExpandVariables(aliasOrFileName);
 
             if (soundType == SoundType.FileName)
             {

@@ -59,17 +59,17 @@ namespace WelleNor.Actions {
 		internal override bool Execute() {
 			// Variables are expanded before the id is parsed, so the id can come from a build
 			// variable. The expanded text goes into a local, so the stored identifier is unchanged.
-			string expandedIdentifier = ConnectionLookup.ExpandVariables(ProcessIdentifier);
+			string expandedIdentifier = RunningBuild.ExpandVariables(ProcessIdentifier);
 			int ProcessId = 0;
 			if(FindMode == WelleNor.Actions.ProcessFindMode.ByID) {
 				try {
-					ProcessId = ConnectionLookup.TryParseInt32(expandedIdentifier);
+					ProcessId = RunningBuild.TryParseInt32(expandedIdentifier);
 					Log("No errors" + ProcessId.ToString());
 				} catch (Exception exc) {
 					return Error("Cant convert input to int." + CommonHelpers.FlattenExceptionMessages(exc));
 				}
 			} else {
-				expandedIdentifier = ConnectionLookup.ExpandVariables(expandedIdentifier);
+				expandedIdentifier = RunningBuild.ExpandVariables(expandedIdentifier);
 				Log("No errors" + expandedIdentifier);
 			}
 			// Try to find the process

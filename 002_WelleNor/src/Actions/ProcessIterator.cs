@@ -106,7 +106,7 @@ namespace WelleNor.Actions
             {
                 // Read on the main thread, the value comes from the per-thread store filled by
                 // SetThreadSpecificData; otherwise the current loop field is returned.
-                return IsAThreadWithSpecificData() ? (int)ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(129400)) : processId; 
+                return IsAThreadWithSpecificData() ? (int)RunningBuild.GetThreadSpecifcVariable(this, StringTable.ReadString(129400)) : processId; 
             }
         }
         [Help]
@@ -114,7 +114,7 @@ namespace WelleNor.Actions
         {
             get
             {
-                return IsAThreadWithSpecificData() ? (string)ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(129419)) : processName; 
+                return IsAThreadWithSpecificData() ? (string)RunningBuild.GetThreadSpecifcVariable(this, StringTable.ReadString(129419)) : processName; 
             }
         }
         [Help]
@@ -122,7 +122,7 @@ namespace WelleNor.Actions
         {
             get
             {
-                return IsAThreadWithSpecificData() ? (string)ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(129442)) : processFileName;
+                return IsAThreadWithSpecificData() ? (string)RunningBuild.GetThreadSpecifcVariable(this, StringTable.ReadString(129442)) : processFileName;
             }
         }
         [Help]
@@ -130,7 +130,7 @@ namespace WelleNor.Actions
         {
             get
             {
-                return IsAThreadWithSpecificData() ? (Process)ConnectionLookup.GetThreadSpecifcVariable(this, StringTable.ReadString(129473)) : process;
+                return IsAThreadWithSpecificData() ? (Process)RunningBuild.GetThreadSpecifcVariable(this, StringTable.ReadString(129473)) : process;
             }
         }
         public override void SetThreadSpecificData(string threadID)
@@ -138,10 +138,10 @@ namespace WelleNor.Actions
             base.SetThreadSpecificData(threadID);
             // Copies the current values into the store kept for threadID, so main-thread readers
             // see this thread's process, not the last one written.
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(129473), Process);
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(129442), ProcessFileName);
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(129419), ProcessName);
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(129400), ProcessID);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(129473), Process);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(129442), ProcessFileName);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(129419), ProcessName);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, StringTable.ReadString(129400), ProcessID);
         }
         #endregion
     }

@@ -133,11 +133,11 @@ namespace WelleNor.Actions
             using (PasswordPromptForm passwordForm = new PasswordPromptForm(this))
             {
                 //Prepare variables
-                CaptionText = ConnectionLookup.ExpandVariables(CaptionText);
-                Message = ConnectionLookup.ExpandVariables(Message);
+                CaptionText = RunningBuild.ExpandVariables(CaptionText);
+                Message = RunningBuild.ExpandVariables(Message);
 
                 //Show dialog
-                BuildManager bm = ConnectionLookup;
+                BuildManager bm = RunningBuild;
                 // The dialog has to be created and shown on the UI thread, so it is marshalled
                 // through the build; this call waits until the dialog closes.
                 bm.Invoke((MethodInvoker)(() =>

@@ -115,8 +115,8 @@ namespace WelleNor.Actions
                 DialogResult result;
                 // Title and message are replaced by their evaluated text, so the stored
                 // expressions are overwritten on this instance by the first run.
-                PromptTitle = ConnectionLookup.Scripting_Eval_String(ConnectionLookup, PromptTitle);
-                PromptMessage = ConnectionLookup.Scripting_Eval_String(ConnectionLookup, PromptMessage);
+                PromptTitle = RunningBuild.Scripting_Eval_String(RunningBuild, PromptTitle);
+                PromptMessage = RunningBuild.Scripting_Eval_String(RunningBuild, PromptMessage);
                 foreach (ActionVariable field in items)
                 {
                     try
@@ -124,7 +124,7 @@ namespace WelleNor.Actions
                         // Each field's current variable value becomes the value shown in the
                         // dialog; a failed lookup aborts the step with the field's name in the
                         // message.
-                        field.defaultValue = ConnectionLookup.GetValue(field.valueDisplay, field.GetVariableType());
+                        field.defaultValue = RunningBuild.GetValue(field.valueDisplay, field.GetVariableType());
                     }
                     catch (Exception ex)
                     {
@@ -135,7 +135,7 @@ namespace WelleNor.Actions
                 result = DialogResult.None;
                 // The dialog is shown through the host's invoke so it runs on the UI thread;
                 // result stays None if it never returns a value.
-                ConnectionLookup.Invoke(new MethodInvoker(delegate { result = form.ShowDialog(ActionRegistry.Registrar); }), null);
+                RunningBuild.Invoke(new MethodInvoker(delegate { result = form.ShowDialog(ActionRegistry.Registrar); }), null);
                 if (result == DialogResult.Cancel)
                     Error(StringTable.ReadString(129083), ContinueOnCancel);
 
@@ -144,7 +144,7 @@ namespace WelleNor.Actions
                 {
                     try
                     {
-                        ConnectionLookup.SetVariable(field.valueDisplay, field.defaultValue);
+                        RunningBuild.SetVariable(field.valueDisplay, field.defaultValue);
                         // Name and value pairs, one per line, are handed to the build in one call
                         // after the loop.
                         code += field.valueDisplay + StringTable.ReadString(95899) + field.defaultValue + Environment.NewLine;
@@ -155,7 +155,7 @@ namespace WelleNor.Actions
                     }
                     Log(CommonHelpers.Format(StringTable.ReadString(129201), field.valueDisplay, field.defaultValue), LogMessageType.Detail);
                 }
-                ConnectionLookup.UserVars(code);
+                RunningBuild.UserVars(code);
             }
             finally
             {

@@ -57,7 +57,7 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			string path = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(FileName));
+			string path = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(FileName));
 			if (CommonHelpers.IsNullOrEmpty(path))
 				return Error("No file is set.");
 			if (!File.Exists(path))

@@ -22,7 +22,7 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			string expandedSubKey = ConnectionLookup.ExpandVariables(SubKey);
+			string expandedSubKey = RunningBuild.ExpandVariables(SubKey);
 
 			// An empty subkey would open the hive itself, so the step stops with an error first.
 			if (CommonHelpers.IsNullOrEmpty(expandedSubKey))

@@ -98,7 +98,7 @@ namespace WelleNor.Actions
 		{
             // SubKey is substituted into a local, so the tokens stay in the setting and every run
             // expands them again.
-            string expandedSubKey = ConnectionLookup.ExpandVariables(SubKey);
+            string expandedSubKey = RunningBuild.ExpandVariables(SubKey);
 
 			// An empty path is refused here because otherwise the delete calls would be aimed at
 			// the hive root itself.

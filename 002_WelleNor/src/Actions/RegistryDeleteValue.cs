@@ -76,7 +76,7 @@ namespace WelleNor.Actions
         {
             // The subkey is expanded into a local, so later runs and the description still see
             // the original variables.
-            string expandedSubKey = ConnectionLookup.ExpandVariables(SubKey);
+            string expandedSubKey = RunningBuild.ExpandVariables(SubKey);
 
             if (CommonHelpers.IsNullOrEmpty(expandedSubKey))
                 return Error("Please set a valid subKey (not null or empty).");
@@ -97,7 +97,7 @@ namespace WelleNor.Actions
                 Log(System.String.Format("key \"{0}\" opened",
                       RegistryKeyHelper.BuildKeyPath(expandedSubKey, rootKey)));
 
-                string expandedValueName = ConnectionLookup.ExpandVariables(valueName);
+                string expandedValueName = RunningBuild.ExpandVariables(valueName);
 
                 try
                 {

@@ -68,7 +68,7 @@ namespace WelleNor.Actions
 		internal override bool Execute()
 		{
 			valueRead = null;
-			string subKey = ConnectionLookup.ExpandVariables(SubKey);
+			string subKey = RunningBuild.ExpandVariables(SubKey);
 			if (CommonHelpers.IsNullOrEmpty(subKey))
 				return Error(Loc.RegistryInvalidSubkeyName);
 
@@ -78,7 +78,7 @@ namespace WelleNor.Actions
 				if (key == null)
 					return Error("Registry key does not exist: " + RegistryKeyHelper.BuildKeyPath(subKey, rootKey));
 
-				string name = ConnectionLookup.ExpandVariables(KeyPath);
+				string name = RunningBuild.ExpandVariables(KeyPath);
 				object data = key.GetValue(name);
 				if (data == null)
 					return Error(CommonHelpers.Format("Value \"{0}\" does not exist in {1}.", name, RegistryKeyHelper.BuildKeyPath(subKey, rootKey)));

@@ -175,7 +175,7 @@ namespace WelleNor.Actions
                 // Worker threads get the values copied at thread setup rather than the live
                 // fields, which the main loop overwrites on every step.
                 if (this.IsAThreadWithSpecificData())
-                    return (string)ConnectionLookup.GetThreadSpecifcVariable(this, "_currentSubkeyName");
+                    return (string)RunningBuild.GetThreadSpecifcVariable(this, "_currentSubkeyName");
 
                 return currentSubKeyName;
             }            
@@ -186,8 +186,8 @@ namespace WelleNor.Actions
             base.SetThreadSpecificData(threadID);
             // Snapshots the current subkey name and path for the given thread so each worker keeps
             // the values that were current when it started.
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, "_currentSubkeyName", this.currentSubKeyName);
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, "_currentSubkeyPath", this.currentSubKeyPath);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, "_currentSubkeyName", this.currentSubKeyName);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, "_currentSubkeyPath", this.currentSubKeyPath);
         }          
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace WelleNor.Actions
             get
             {
                 if (this.IsAThreadWithSpecificData())
-                    return (string)ConnectionLookup.GetThreadSpecifcVariable(this, "_currentSubkeyPath");
+                    return (string)RunningBuild.GetThreadSpecifcVariable(this, "_currentSubkeyPath");
 
                 return currentSubKeyPath;
             }            
@@ -227,7 +227,7 @@ namespace WelleNor.Actions
         {
             // The path is expanded into a local, so variables in the path are resolved on each
             // run and the stored path keeps them for saving.
-            string expandedPath = ConnectionLookup.ExpandVariables(this.subKeyPath);
+            string expandedPath = RunningBuild.ExpandVariables(this.subKeyPath);
 
             // An empty path would open the hive root itself, so it is rejected as a design error
             // before any key is opened.

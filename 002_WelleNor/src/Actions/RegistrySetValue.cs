@@ -111,23 +111,23 @@ namespace WelleNor.Actions
             switch (valueKind)
             {
                 case RegistryValueKind.Binary:
-                    return (byte[])ConnectionLookup.Scripting_Eval(ConnectionLookup, value);
+                    return (byte[])RunningBuild.Scripting_Eval(RunningBuild, value);
 
                 case RegistryValueKind.DWord:
-                    return ConnectionLookup.Convert_ToInt32(ConnectionLookup.Scripting_Eval(ConnectionLookup, value));
+                    return RunningBuild.Convert_ToInt32(RunningBuild.Scripting_Eval(RunningBuild, value));
 
                 case RegistryValueKind.ExpandString:
                 case RegistryValueKind.String:
-                    return ConnectionLookup.Scripting_Eval(ConnectionLookup, value).ToString();
+                    return RunningBuild.Scripting_Eval(RunningBuild, value).ToString();
 
                 case RegistryValueKind.MultiString:
-                    string valueAsString = ConnectionLookup.Scripting_Eval(ConnectionLookup, value).ToString();
+                    string valueAsString = RunningBuild.Scripting_Eval(RunningBuild, value).ToString();
                     // MultiString data is stored as a single string. For example, "a;b;c" is
                     // written as the three strings a, b and c.
                     return CommonHelpers.SplitOnCharacter(valueAsString, ';');
 
                 case RegistryValueKind.QWord:
-                    return Convert.ToInt64(ConnectionLookup.Scripting_Eval(ConnectionLookup, value), System.Globalization.CultureInfo.InvariantCulture);
+                    return Convert.ToInt64(RunningBuild.Scripting_Eval(RunningBuild, value), System.Globalization.CultureInfo.InvariantCulture);
 
                 default:
                     throw Exc.Unexpected();
@@ -138,7 +138,7 @@ namespace WelleNor.Actions
         {
             // Variables are replaced in a local, so the property keeps the original subkey after
             // this run.
-            string expandedSubKey = ConnectionLookup.ExpandVariables(this.SubKey);
+            string expandedSubKey = RunningBuild.ExpandVariables(this.SubKey);
 
             if (CommonHelpers.IsNullOrEmpty(expandedSubKey))
                 return Error(Loc.RegistryInvalidSubkeyName);
@@ -171,7 +171,7 @@ namespace WelleNor.Actions
 
                 // This expands the value name locally, so the field keeps the stored name after
                 // the run. A null or empty name targets the key's default value.
-                string expandedValueName = ConnectionLookup.ExpandVariables(this.valueName);
+                string expandedValueName = RunningBuild.ExpandVariables(this.valueName);
 
                 object value = GetValueToSet();
                 subkey.SetValue(expandedValueName, value, valueKind);

@@ -189,7 +189,7 @@ namespace WelleNor.Actions
         /// <returns>true if successfull, false otherwise</returns>
         internal override bool Execute()
         {            
-            string expandedPath = ConnectionLookup.ExpandVariables(this.subKeyPath);
+            string expandedPath = RunningBuild.ExpandVariables(this.subKeyPath);
 
             RegistryKey baseKey = OpenBaseKey();
 
@@ -204,7 +204,7 @@ namespace WelleNor.Actions
 
                 // Expanded only after the key is found, into a local, so later runs expand the
                 // stored name again.
-                string expandedName = ConnectionLookup.ExpandVariables(this.valueName);
+                string expandedName = RunningBuild.ExpandVariables(this.valueName);
 
                 //get the value
                 object o = k.GetValue(expandedName, value);

@@ -31,7 +31,7 @@ namespace WelleNor.Actions
                 // stored by SetThreadSpecificData instead of the shared field.
                 if (this.IsAThreadWithSpecificData())
                 {
-                    return (string) ConnectionLookup.GetThreadSpecifcVariable(this, "CurrentValueName");
+                    return (string) RunningBuild.GetThreadSpecifcVariable(this, "CurrentValueName");
                 }
 
                 return this.CurrentValue;
@@ -43,7 +43,7 @@ namespace WelleNor.Actions
             base.SetThreadSpecificData(threadID);
             // Records the current name under the same key that the CurrentValueName getter reads,
             // so the two strings must stay equal.
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, "CurrentValueName", this.CurrentValueName);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, "CurrentValueName", this.CurrentValueName);
         }
 
         internal override bool Execute()

@@ -225,7 +225,7 @@ if(PauseBetweenTriesValue != null)
 {
 try{
         pauseBetweenTriesValue=
-         ConnectionLookup.TryParseUInt32
+         RunningBuild.TryParseUInt32
          (
 Convert.ToString(PauseBetweenTriesValue));
 }catch(Exception 

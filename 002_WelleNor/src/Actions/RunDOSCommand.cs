@@ -32,7 +32,7 @@ namespace WelleNor.Actions
 
 		internal override void Prepare()
 		{
-			string command = ConnectionLookup.ExpandVariables(Command);
+			string command = RunningBuild.ExpandVariables(Command);
 			if (CommonHelpers.IsNullOrEmpty(command))
 				return;
 			if (Path.DirectorySeparatorChar == '\\')

@@ -101,12 +101,12 @@ namespace WelleNor.Actions
 
         internal void AppendLog(string text, bool condition)
         {
-            CommonHelpers.AppendIf(LogBuilder, ConnectionLookup.ExpandVariables(text), condition);
+            CommonHelpers.AppendIf(LogBuilder, RunningBuild.ExpandVariables(text), condition);
         }
 
         internal string AppendExpanded(string name, string value)
         {
-            value = ConnectionLookup.ExpandVariables(value);
+            value = RunningBuild.ExpandVariables(value);
             CommonHelpers.AppendQuotedIfNotEmpty(LogBuilder, name, value);
             return value;
         }
@@ -129,7 +129,7 @@ namespace WelleNor.Actions
 
         internal string ExpandValue(string value)
         {
-            value = ConnectionLookup.ExpandVariables(value);
+            value = RunningBuild.ExpandVariables(value);
             CommonHelpers.AppendQuoted(LogBuilder, value);
             return value;
         }
@@ -144,56 +144,56 @@ namespace WelleNor.Actions
                 return value;
             }
 
-            value = ConnectionLookup.ExpandVariables(value);
+            value = RunningBuild.ExpandVariables(value);
             CommonHelpers.AppendQuoted(LogBuilder, value);
             return value;
         }
 
         internal string AppendValue(string name, string value)
         {
-            value = ConnectionLookup.ExpandVariables(value);
+            value = RunningBuild.ExpandVariables(value);
             CommonHelpers.AppendQuoted(LogBuilder, name, value);
             return value;
         }
 
         internal string AppendPath(string name, string value)
         {
-            value = ConnectionLookup.ExpandVariables(value);
+            value = RunningBuild.ExpandVariables(value);
             CommonHelpers.AppendColonPairIfNotEmpty(LogBuilder, name, value);
             return value;
         }
 
         internal string AppendCommand(string name, string value)
         {
-            value = ConnectionLookup.ExpandVariables(value);
+            value = RunningBuild.ExpandVariables(value);
             CommonHelpers.AppendColonPair(LogBuilder, name, value);
             return value;
         }
 
         internal string AppendWorkingDir(string name, string value)
         {
-            value = ConnectionLookup.ExpandVariables(value);
+            value = RunningBuild.ExpandVariables(value);
             CommonHelpers.AppendPairIfNotEmpty(LogBuilder, name, value);
             return value;
         }
 
         internal string AppendArguments(string name, string value)
         {
-            value = ConnectionLookup.ExpandVariables(value);
+            value = RunningBuild.ExpandVariables(value);
             CommonHelpers.AppendPair(LogBuilder, name, value);
             return value;
         }
 
         internal string AppendEnvironment(string name, string value)
         {
-            value = ConnectionLookup.ExpandVariables(value);
+            value = RunningBuild.ExpandVariables(value);
             CommonHelpers.AppendAssignmentIfNotEmpty(LogBuilder, name, value);
             return value;
         }
 
         internal string AppendComment(string name, string value)
         {
-            value = ConnectionLookup.ExpandVariables(value);
+            value = RunningBuild.ExpandVariables(value);
             CommonHelpers.AppendAssignment(LogBuilder, name, value);
             return value;
         }
@@ -281,10 +281,10 @@ namespace WelleNor.Actions
                 }
                 else
                 {
-                    expandedCmdLine = ConnectionLookup.ExpandVariables(CmdLineArgs);
+                    expandedCmdLine = RunningBuild.ExpandVariables(CmdLineArgs);
                 }
-                expandedExePath = ConnectionLookup.ExpandVariables(ExePath);
-                string expandedWorkDir = ConnectionLookup.ExpandVariables(WorkDirectory);
+                expandedExePath = RunningBuild.ExpandVariables(ExePath);
+                string expandedWorkDir = RunningBuild.ExpandVariables(WorkDirectory);
 
                 try
                 {
@@ -370,7 +370,7 @@ namespace WelleNor.Actions
                         {
                             try
                             {
-                                timeout = ConnectionLookup.ExpandTimeProperty(Timeout);
+                                timeout = RunningBuild.ExpandTimeProperty(Timeout);
                                 if (timeout == 0)
                                 {
                                     timeout = ulong.MaxValue;

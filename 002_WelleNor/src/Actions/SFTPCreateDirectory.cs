@@ -138,7 +138,7 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            SFTPDefineConnection cp =  ConnectionLookup.Find<SFTPDefineConnection>(sftpConnectionId);
+            SFTPDefineConnection cp =  RunningBuild.Find<SFTPDefineConnection>(sftpConnectionId);
             // A missing connection id, or one that is not an SFTP connection, fails the step
             // before any network work.
             if (cp == null)
@@ -154,7 +154,7 @@ namespace WelleNor.Actions
                 cp.SetCallback(loggingEnabled, this, true);
                 // Variables are expanded at run time. The expanded path is what is checked,
                 // created and logged.
-                string expandedDirectory = ConnectionLookup.ExpandVariables(remoteDirectory);
+                string expandedDirectory = RunningBuild.ExpandVariables(remoteDirectory);
                 Log(string.Format("Getting legal remote path {0}", expandedDirectory));
                 // An existing directory counts as success unless failIfDirectoryExists is set.
                 // Either way the early return skips CreateDirectory, and the finally block still

@@ -172,7 +172,7 @@ namespace WelleNor.Actions
         {
             // The lookup uses the raw ID as it is stored. A missing connection fails the step
             // before anything touches the server.
-            SFTPDefineConnection a = ConnectionLookup.Find<SFTPDefineConnection>(this.SftpConnectionKey);
+            SFTPDefineConnection a = RunningBuild.Find<SFTPDefineConnection>(this.SftpConnectionKey);
             if (a == null)
             {
                 return

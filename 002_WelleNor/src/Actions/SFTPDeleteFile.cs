@@ -81,7 +81,7 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			SFTPDefineConnection connection = ConnectionLookup.Find<SFTPDefineConnection>(Connection);
+			SFTPDefineConnection connection = RunningBuild.Find<SFTPDefineConnection>(Connection);
 			if (connection == null)
 				return Error("SFTP Connection does not exist.");
 
@@ -90,7 +90,7 @@ namespace WelleNor.Actions
 			lock (connection)
 			{
 				connection.SetCallback(IncludeSubfolders, this, true);
-				string path = ConnectionLookup.ExpandVariables(FilePath);
+				string path = RunningBuild.ExpandVariables(FilePath);
 				Log("Delete " + path);
 				if (Recursive && connection.sftpClient.DirectoryExists(path))
 					FTPHelpers.DeleteDirectory(connection.sftpClient, path);

@@ -127,7 +127,7 @@ namespace WelleNor.Actions
                 // fields, which may already hold a later item.
                 if (IsAThreadWithSpecificData())
                 {
-                    return (Boolean)ConnectionLookup.GetThreadSpecifcVariable(this, "IsFile");
+                    return (Boolean)RunningBuild.GetThreadSpecifcVariable(this, "IsFile");
                 }
                 else
                 {
@@ -142,7 +142,7 @@ namespace WelleNor.Actions
             {
                 if (IsAThreadWithSpecificData())
                 {
-                    return (DateTime)ConnectionLookup.GetThreadSpecifcVariable(this, "DateModified");
+                    return (DateTime)RunningBuild.GetThreadSpecifcVariable(this, "DateModified");
                 }
                 else
                 {
@@ -157,7 +157,7 @@ namespace WelleNor.Actions
             {
                 if (IsAThreadWithSpecificData())
                 {
-                    return (DateTime)ConnectionLookup.GetThreadSpecifcVariable(this, "DateAccessed");
+                    return (DateTime)RunningBuild.GetThreadSpecifcVariable(this, "DateAccessed");
                 }
                 else
                 {
@@ -173,7 +173,7 @@ namespace WelleNor.Actions
             {
                 if (IsAThreadWithSpecificData())
                 {
-                    return (DateTime)ConnectionLookup.GetThreadSpecifcVariable(this, "DateCreated");
+                    return (DateTime)RunningBuild.GetThreadSpecifcVariable(this, "DateCreated");
                 }
                 else
                 {
@@ -189,7 +189,7 @@ namespace WelleNor.Actions
             {
                 if (IsAThreadWithSpecificData())
                 {
-                    return ConnectionLookup.GetThreadSpecifcVariable(this, "Name") as string;
+                    return RunningBuild.GetThreadSpecifcVariable(this, "Name") as string;
                 }
                 else
                 {
@@ -205,7 +205,7 @@ namespace WelleNor.Actions
             {
                 if (IsAThreadWithSpecificData())
                 {
-                    return (long)ConnectionLookup.GetThreadSpecifcVariable(this, "Size");
+                    return (long)RunningBuild.GetThreadSpecifcVariable(this, "Size");
                 }
                 else
                 {
@@ -222,12 +222,12 @@ namespace WelleNor.Actions
         {
             base.SetThreadSpecificData(threadID);
 
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, "IsFile", CachedIsFile);
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, "Size", CachedSize);
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, "DateModified", ModifiedTime);
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, "DateCreated", CreatedTime);
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, "DateAccessed", AccessedTime);
-            ConnectionLookup.SetThreadSpecifcVariable(this, threadID, "Name", CachedName);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, "IsFile", CachedIsFile);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, "Size", CachedSize);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, "DateModified", ModifiedTime);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, "DateCreated", CreatedTime);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, "DateAccessed", AccessedTime);
+            RunningBuild.SetThreadSpecifcVariable(this, threadID, "Name", CachedName);
         }
 
         public String SftpConnectionID
@@ -306,7 +306,7 @@ namespace WelleNor.Actions
         {
             // ConnectionName is the asset key; a deleted connection asset fails the action instead
             // of throwing.
-            SFTPDefineConnection sftpConnection = ConnectionLookup.Find<SFTPDefineConnection>(ConnectionName);
+            SFTPDefineConnection sftpConnection = RunningBuild.Find<SFTPDefineConnection>(ConnectionName);
             if (sftpConnection == null)
             {
                 return Error("Connection no longer exists in the Assets");

@@ -78,7 +78,7 @@ namespace WelleNor.Actions
         internal override bool Execute()
         {
             // An unknown ID fails the step without touching any connection.
-            var connection = ConnectionLookup.Find<SFTPDefineConnection>(sftpConnectionId);
+            var connection = RunningBuild.Find<SFTPDefineConnection>(sftpConnectionId);
             if (connection == null)
             {
                 return Error("Could not find SFTPConnectionID");

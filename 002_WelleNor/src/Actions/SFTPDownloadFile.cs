@@ -163,7 +163,7 @@ namespace WelleNor.Actions
         {
             // The connection is looked up by id at run time, so a deleted or renamed connection
             // only fails here.
-            SFTPDefineConnection x = ConnectionLookup.Find<SFTPDefineConnection>(sftpConnectionId);
+            SFTPDefineConnection x = RunningBuild.Find<SFTPDefineConnection>(sftpConnectionId);
             if (x == null)
                 return Error("The SFTP/SCP connection does not exist.");
 

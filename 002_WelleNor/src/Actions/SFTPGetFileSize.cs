@@ -93,7 +93,7 @@ namespace WelleNor.Actions
         {
             // The stored name is the ID of the connection step; a missing ID or a step of another
             // type yields null and the step fails here.
-            SFTPDefineConnection oSFTPConnection = ConnectionLookup.Find<SFTPDefineConnection>(this.SftpConnectionName);
+            SFTPDefineConnection oSFTPConnection = RunningBuild.Find<SFTPDefineConnection>(this.SftpConnectionName);
             if (oSFTPConnection == null)
             {
                 return (Error("SFTP Connection does not exist."));

@@ -72,7 +72,7 @@ namespace WelleNor.Actions
         {
             // VariableContents is called on the connection id, so a null id here fails when the
             // caption is built.
-            return string.Format("{0}, {1}, {2}", ConnectionLookup.ExpandVariables(sftpConnectionId), oldFilePath, newFilePath);
+            return string.Format("{0}, {1}, {2}", RunningBuild.ExpandVariables(sftpConnectionId), oldFilePath, newFilePath);
         }
 
 
@@ -172,7 +172,7 @@ namespace WelleNor.Actions
 
         internal override bool Execute()
         {
-            SFTPDefineConnection conn = ConnectionLookup.Find<SFTPDefineConnection>(this.sftpConnectionId);
+            SFTPDefineConnection conn = RunningBuild.Find<SFTPDefineConnection>(this.sftpConnectionId);
 
             // The id may be null or refer to an action removed from the script; either way the
             // lookup gives null and the action fails without touching the server.
@@ -194,8 +194,8 @@ namespace WelleNor.Actions
 
                 // The resolved paths are kept in locals, so the fields keep their variables and a
                 // later run or save uses the original text.
-                string expandedNewPath = ConnectionLookup.ExpandVariables(this.newFilePath);
-                string expandedOldPath = ConnectionLookup.ExpandVariables(this.oldFilePath);
+                string expandedNewPath = RunningBuild.ExpandVariables(this.newFilePath);
+                string expandedOldPath = RunningBuild.ExpandVariables(this.oldFilePath);
 
                 Log(String.Format("Source file path: {0}", expandedOldPath));
                 Log(String.Format("Destination file path: {0}", expandedNewPath));

@@ -147,7 +147,7 @@ namespace WelleNor.Actions
         internal override bool Execute()
         {
             //Get connection
-            SFTPDefineConnection connection = ConnectionLookup.Find<SFTPDefineConnection>(ConnectionId);
+            SFTPDefineConnection connection = RunningBuild.Find<SFTPDefineConnection>(ConnectionId);
             // An unknown or wrongly typed ID cancels the step instead of throwing.
             if (connection == null)
             {
@@ -168,10 +168,10 @@ namespace WelleNor.Actions
                 connection.SetCallback(Logging, this, true);
 
                 //Prepare paths
-                string expandedNewPath = ConnectionLookup.ExpandVariables(NewPath);
+                string expandedNewPath = RunningBuild.ExpandVariables(NewPath);
                 // The paths are expanded into locals, so saving after a run writes the variables,
                 // not the expanded values.
-                string expandedOldPath = ConnectionLookup.ExpandVariables(OldPath);
+                string expandedOldPath = RunningBuild.ExpandVariables(OldPath);
                 Log(string.Format("Renaming {0}", expandedOldPath));
                 Log(string.Format("to {0}", expandedNewPath));
 

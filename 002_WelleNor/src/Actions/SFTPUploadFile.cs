@@ -211,7 +211,7 @@ namespace WelleNor.Actions
 		internal override bool Execute()
 		{
 			// get the connection
-			SFTPDefineConnection conn = ConnectionLookup.Find<SFTPDefineConnection>(SftpConnectionId);
+			SFTPDefineConnection conn = RunningBuild.Find<SFTPDefineConnection>(SftpConnectionId);
 			// An unknown connection ID fails the action before the lock is taken.
 			if (conn == null)
 			{
@@ -225,10 +225,10 @@ namespace WelleNor.Actions
 				conn.SetCallback(LoggingEnabled2, this, true);
 
 				// resolve the remote file
-				string remotePath = ConnectionLookup.ExpandVariables(RemoteFile2);
+				string remotePath = RunningBuild.ExpandVariables(RemoteFile2);
 
 				// resolve the local file
-				string localPath = ConnectionLookup.ExpandVariables(LocalFile2);
+				string localPath = RunningBuild.ExpandVariables(LocalFile2);
 
 				// indicate what is being done
 				Log(StringTable.ReadString(93640) + localPath);

@@ -74,7 +74,7 @@ namespace WelleNor.Actions
 
                 // The value is stored as its ToString text, so the type of the value is not kept
                 // in the file.
-                object obj = ConnectionLookup[varName];
+                object obj = RunningBuild[varName];
                 // A variable with no value in the lookup still gets an element, but it carries
                 // only the name attribute.
                 if (obj != null)

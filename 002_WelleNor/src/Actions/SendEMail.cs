@@ -193,14 +193,14 @@ namespace WelleNor.Actions
             MailMessage msg = new MailMessage();
 
             // Sender
-            string expandedFromAddress = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, fromAddress);
+            string expandedFromAddress = BuildManager.Default.Scripting_Eval_String(RunningBuild, fromAddress);
             // The sender is checked after script evaluation, so a script that yields an empty
             // string is rejected here.
             if (CommonHelpers.IsNullOrEmpty(expandedFromAddress))
             {
                 return Error("You didn't specify sender address");
             }
-            string expandedFromName = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, fromName);
+            string expandedFromName = BuildManager.Default.Scripting_Eval_String(RunningBuild, fromName);
             msg.From.Add(new MailAddress(expandedFromAddress, expandedFromName));
 
             // The recipient check runs after the sender is added but before any address is
@@ -213,39 +213,39 @@ namespace WelleNor.Actions
             // Receiver
             for (int i = 0; i < toAddresses.Count; i++)
             {
-                string address = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, toAddresses[i]);
-                string name = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, toNames[i]);
+                string address = BuildManager.Default.Scripting_Eval_String(RunningBuild, toAddresses[i]);
+                string name = BuildManager.Default.Scripting_Eval_String(RunningBuild, toNames[i]);
                 msg.To.Add(new MailAddress(address, name));
             }
 
             // Carbon copy
             for (int i = 0; i < ccAddresses.Count; i++)
             {
-                string address = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, ccAddresses[i]);
-                string name = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, ccNames[i]);
+                string address = BuildManager.Default.Scripting_Eval_String(RunningBuild, ccAddresses[i]);
+                string name = BuildManager.Default.Scripting_Eval_String(RunningBuild, ccNames[i]);
                 msg.CC.Add(new MailAddress(address, name));
             }
 
             // Blind carbon copy
             for (int i = 0; i < bccAddresses.Count; i++)
             {
-                string address = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, bccAddresses[i]);
-                string name = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, bccNames[i]);
+                string address = BuildManager.Default.Scripting_Eval_String(RunningBuild, bccAddresses[i]);
+                string name = BuildManager.Default.Scripting_Eval_String(RunningBuild, bccNames[i]);
                 msg.Bcc.Add(new MailAddress(address, name));
             }
 
             // ReplyTo
             for (int i = 0; i < replyToAddresses.Count; i++)
             {
-                string address = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, replyToAddresses[i]);
-                string name = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, replyToNames[i]);
+                string address = BuildManager.Default.Scripting_Eval_String(RunningBuild, replyToAddresses[i]);
+                string name = BuildManager.Default.Scripting_Eval_String(RunningBuild, replyToNames[i]);
                 msg.ReplyTo.Add(new MailAddress(address, name));
             }
 
-            msg.Subject = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, subject);
+            msg.Subject = BuildManager.Default.Scripting_Eval_String(RunningBuild, subject);
 
             // Text content
-            string expandedBodyText = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, bodyText);
+            string expandedBodyText = BuildManager.Default.Scripting_Eval_String(RunningBuild, bodyText);
             // An empty text or HTML body is left unset on the message instead of being assigned as
             // an empty part.
             if (!CommonHelpers.IsNullOrEmpty(expandedBodyText))
@@ -254,7 +254,7 @@ namespace WelleNor.Actions
             }
 
             // HTML
-            string expandedBodyHtml = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, bodyHtml);
+            string expandedBodyHtml = BuildManager.Default.Scripting_Eval_String(RunningBuild, bodyHtml);
             if (!CommonHelpers.IsNullOrEmpty(expandedBodyHtml))
             {
                 msg.BodyHtml = expandedBodyHtml;
@@ -265,7 +265,7 @@ namespace WelleNor.Actions
             // Attachments
             for (int i = 0; i < attachments.Count; i++)
             {
-                msg.Attachments.Add(new Attachment(BuildManager.Default.Scripting_Eval_String(ConnectionLookup, attachments[i])));
+                msg.Attachments.Add(new Attachment(BuildManager.Default.Scripting_Eval_String(RunningBuild, attachments[i])));
             }
 
 
@@ -275,9 +275,9 @@ namespace WelleNor.Actions
             smtp.TransferProgress += new SmtpTransferProgressEventHandler(smtp_TransferProgress);
             // port can hold a number or scripted text, so it is evaluated and converted to an int
             // here, into a local that the Connect call uses.
-            int expandedPort = BuildManager.Default.Convert_ToInt32(BuildManager.Default.Scripting_Eval(ConnectionLookup, port));
+            int expandedPort = BuildManager.Default.Convert_ToInt32(BuildManager.Default.Scripting_Eval(RunningBuild, port));
 
-            string expandedHost = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, host);
+            string expandedHost = BuildManager.Default.Scripting_Eval_String(RunningBuild, host);
 
             // Try to connect
             Log(StringTable.ReadString(41953));
@@ -285,8 +285,8 @@ namespace WelleNor.Actions
             // therefore fails before any login work.
             smtp.Connect(expandedHost, expandedPort, null, security);
 
-            string expandedUsername = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, username);
-            string expandedPassword = BuildManager.Default.Scripting_Eval_String(ConnectionLookup, password);
+            string expandedUsername = BuildManager.Default.Scripting_Eval_String(RunningBuild, username);
+            string expandedPassword = BuildManager.Default.Scripting_Eval_String(RunningBuild, password);
             Log(StringTable.ReadString(42010));
 
             // If username is specified, try to authenticate

@@ -67,9 +67,9 @@ namespace WelleNor.Actions
                 this,
                 "Setting build title to " + processedTitle);
             // Applies the title to the main form, on its thread; the command line has no main form.
-            MainForm2 form = ConnectionLookup.MainForm;
+            MainForm2 form = RunningBuild.MainForm;
             if (form != null)
-                ConnectionLookup.Invoke((System.Windows.Forms.MethodInvoker)delegate { FormTitleSetter.Invoke(form, processedTitle); }, null);
+                RunningBuild.Invoke((System.Windows.Forms.MethodInvoker)delegate { FormTitleSetter.Invoke(form, processedTitle); }, null);
             return true;
         }
 

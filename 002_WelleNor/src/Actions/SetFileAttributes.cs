@@ -72,7 +72,7 @@ namespace WelleNor.Actions
         {
             for (int i = 0; i < files.Count; ++i)
             {
-                string filename = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(files[i]));
+                string filename = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(files[i]));
 
                 Log("SetFileAttributes on: " + filename);
                 if (File.Exists(filename))

@@ -58,7 +58,7 @@ namespace WelleNor.Actions {
 
         internal override bool Execute() {
             // This step always reports success, whatever the value is.
-            ConnectionLookup.SetVariable(VariableNameStore, VariableValueStore);
+            RunningBuild.SetVariable(VariableNameStore, VariableValueStore);
 
             return true;
         }

@@ -254,8 +254,8 @@ public sealed class ShowMessageBox : Action
     {
         // Placeholders are expanded into locals, so Text and Caption keep their stored text and
         // later runs start from it again.
-        string expandedText = ConnectionLookup.ExpandVariables(Text);
-        string expandedCaption = ConnectionLookup.ExpandVariables(Caption);
+        string expandedText = RunningBuild.ExpandVariables(Text);
+        string expandedCaption = RunningBuild.ExpandVariables(Caption);
         // The delay stays 0 unless WaitBeforeDisplaying is set.
         uint delay_seconds = 0;
         if (WaitBeforeDisplaying == true)
@@ -264,7 +264,7 @@ public sealed class ShowMessageBox : Action
             {
                 // A delay value that cannot be parsed as an unsigned integer stops the action
                 // through RiskError, with the flattened exception messages.
-                delay_seconds = ConnectionLookup.TryParseUInt32(customWaitOrDelayValue);
+                delay_seconds = RunningBuild.TryParseUInt32(customWaitOrDelayValue);
             }
             catch (Exception ex)
             {
@@ -278,7 +278,7 @@ public sealed class ShowMessageBox : Action
         {
             this.DialogResult = TimedMessageBox.ShowTimed(ActionRegistry.Registrar, expandedText, expandedCaption, Buttons, Icon, DefaultButton, delay_seconds);
         };
-        ConnectionLookup.Invoke(invoker, null);
+        RunningBuild.Invoke(invoker, null);
         // This line reads DialogResult after Invoke returns, so it depends on the delegate having
         // finished by then. The answer is logged by name, for example "Retry".
         Log(WelleNor.Properties.Resources.ActionResources.variableIs1(this.DialogResult.ToString()));

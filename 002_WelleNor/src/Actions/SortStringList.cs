@@ -58,7 +58,7 @@ namespace WelleNor.Actions
 		{
 			List<string> lines = new List<string>();
 			foreach (string line in Files)
-				lines.Add(ConnectionLookup.ExpandVariables(line));
+				lines.Add(RunningBuild.ExpandVariables(line));
 			CommonHelpers.SortLines(lines, SortType, SortOrder);
 			OutputString = string.Join(Environment.NewLine, lines.ToArray());
 			Log(string.Format("Sorted {0} strings:{1}{2}", lines.Count, Environment.NewLine, OutputString));

@@ -45,12 +45,12 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			string input = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(InputFile));
+			string input = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(InputFile));
 			if (CommonHelpers.IsNullOrEmpty(input))
 				return Error("No input file is set.");
 			if (!File.Exists(input))
 				return Error(string.Format("The file '{0}' does not exist.", input));
-			string output = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(OutputFile));
+			string output = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(OutputFile));
 			if (CommonHelpers.IsNullOrEmpty(output))
 				output = input;
 			List<string> lines = new List<string>(File.ReadAllLines(input));

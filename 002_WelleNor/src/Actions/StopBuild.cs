@@ -32,7 +32,7 @@ namespace WelleNor.Actions
 		/// </summary>
 		internal override bool RunProgram()
 		{
-			ConnectionLookup.Prepare(ExitCode);
+			RunningBuild.Prepare(ExitCode);
 			CheckForStop();
 			return true;
 		}

@@ -32,7 +32,7 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			string expandedInput = ConnectionLookup.ExpandVariables(InputText);
+			string expandedInput = RunningBuild.ExpandVariables(InputText);
 			Log(string.Format("Value: {0}", expandedInput));
 			string text = expandedInput ?? "";
 			OutputString = ChangeToSelectedCase == StringCase.LowerCase ? text.ToLower() : text.ToUpper();

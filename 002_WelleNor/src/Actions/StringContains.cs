@@ -57,8 +57,8 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			string text = ConnectionLookup.ExpandVariables(matchText) ?? "";
-			string search = ConnectionLookup.ExpandVariables(searchText);
+			string text = RunningBuild.ExpandVariables(matchText) ?? "";
+			string search = RunningBuild.ExpandVariables(searchText);
 			if (CommonHelpers.IsNullOrEmpty(search))
 				return Error("No search text is set.");
 			bool result = Matches(text, search);

@@ -48,7 +48,7 @@ namespace WelleNor.Actions
         {
             // Placeholders in the text are resolved against the project before logging and
             // trimming.
-            string expandedInput = ConnectionLookup.ExpandVariables(InputText);
+            string expandedInput = RunningBuild.ExpandVariables(InputText);
 
             Log(string.Format("Value: {0}", expandedInput));
 

@@ -77,7 +77,7 @@ namespace WelleNor.Actions
                 // The expanded path is kept in a local, so InputValue keeps the unexpanded form
                 // after a run; the same holds for SearchText and OutputFilePath below, while
                 // ReplacementText is written back because EvaluateMatch reads it.
-                string expandedInput = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(InputValue));
+                string expandedInput = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(InputValue));
                 str = File.ReadAllText(expandedInput);
                 Log(StringTable.ReadString(53149) + expandedInput);
             }
@@ -85,13 +85,13 @@ namespace WelleNor.Actions
             {
                 // For a value source the expanded text itself is searched and InputValue is left
                 // unchanged.
-                str = ConnectionLookup.ExpandVariables(InputValue);
+                str = RunningBuild.ExpandVariables(InputValue);
             }
 
-            string expandedSearch = ConnectionLookup.ExpandVariables(SearchText);
+            string expandedSearch = RunningBuild.ExpandVariables(SearchText);
             Log(StringTable.ReadString(53174) + expandedSearch);
             
-            ReplacementText = ConnectionLookup.ExpandVariables(ReplacementText);
+            ReplacementText = RunningBuild.ExpandVariables(ReplacementText);
             Log(StringTable.ReadString(53205) + ReplacementText);
 
             // The evaluator runs once per match, so MatchCount, LastMatch and LastReplacement are
@@ -103,7 +103,7 @@ namespace WelleNor.Actions
             if (SaveFlag)
             {
                 // The output path is expanded only after the replacement, just before writing.
-                string expandedOutput = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(OutputFilePath));
+                string expandedOutput = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(OutputFilePath));
                 File.WriteAllText(expandedOutput, ReplacedText);
                 Log(StringTable.ReadString(53301) + expandedOutput);
             }

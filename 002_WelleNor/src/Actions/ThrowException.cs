@@ -47,7 +47,7 @@ namespace WelleNor.Actions
 		{
 			// Parameters in the message are replaced through the owning group, so the result can
 			// differ from the stored text.
-			string s = ConnectionLookup.ExpandVariables(ErrorMessage);
+			string s = RunningBuild.ExpandVariables(ErrorMessage);
 			if (!CommonHelpers.IsNullOrEmpty(s)) {
 				base.Log(s, LogMessageType.Error);
 			}

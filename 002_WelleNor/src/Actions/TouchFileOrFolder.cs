@@ -132,11 +132,11 @@ namespace WelleNor.Actions
             DateTime usingDate = useNow ? DateTime.Now : dateTime ;
             // The date is published before any path is resolved, so later actions can read it even
             // if none of the paths exist.
-            ConnectionLookup.SetVariable("date", usingDate.ToString()) ;
+            RunningBuild.SetVariable("date", usingDate.ToString()) ;
             for ( int i = 0 ; i < filesOrFolders.Count ; i++ )
             {
                 // Each entry is expanded through the variable engine before it is checked on disk.
-                string fileOrFolder = CommonHelpers.NormalizePath( ConnectionLookup.ExpandVariables( filesOrFolders[i] ) ) ;
+                string fileOrFolder = CommonHelpers.NormalizePath( RunningBuild.ExpandVariables( filesOrFolders[i] ) ) ;
 
                 // Directories are tested first, so a path that is a folder never reaches the File
                 // calls.

@@ -21,7 +21,7 @@ namespace WelleNor.Actions {
 				ExecuteChildren(true);
 
 				if (f != null) {
-					ConnectionLookup.Run(f, false);
+					RunningBuild.Run(f, false);
 				}
 			}
 			catch (TryException ex) {
@@ -32,11 +32,11 @@ namespace WelleNor.Actions {
                 Result = ActionResult.Running;
 
                 if (c != null) {
-                    ConnectionLookup.Run(c, false);
+                    RunningBuild.Run(c, false);
                 }
 
                 if (f != null) {
-                    ConnectionLookup.Run(f, false);
+                    RunningBuild.Run(f, false);
                 }
 
                 // The failure counts as handled only when a Catch section exists; otherwise the

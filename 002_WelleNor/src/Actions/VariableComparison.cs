@@ -63,7 +63,7 @@ public sealed class VariableComparison : ConditionAction
         long comparisonResult = 0;
         // The resolved value's runtime type picks the branch, and so decides how compareValue is
         // parsed.
-        object variableValue = ConnectionLookup[variableName];
+        object variableValue = RunningBuild[variableName];
         VariableType variableType = CommonHelpers.GetVariableType(variableValue);
         switch (variableType)
         {
@@ -73,7 +73,7 @@ public sealed class VariableComparison : ConditionAction
                 // than parsed. The result is 0 only if that variable is also null, and it is never
                 // negative. So LessThan is always false here, and GreaterThan is true whenever the
                 // other variable is set.
-                comparisonResult = ConnectionLookup[compareValue] == null ? 0 : 1;
+                comparisonResult = RunningBuild[compareValue] == null ? 0 : 1;
                 break;
 
             case VariableType.Enum:
@@ -84,7 +84,7 @@ public sealed class VariableComparison : ConditionAction
                 try
                 {
                     //Get value
-                    object otherEnumValue = Enum.Parse(variableValue.GetType(), ConnectionLookup.ExpandVariables(compareValue));
+                    object otherEnumValue = Enum.Parse(variableValue.GetType(), RunningBuild.ExpandVariables(compareValue));
 
                     //Now Compare
                     IComparable c = variableValue as IComparable;
@@ -101,13 +101,13 @@ public sealed class VariableComparison : ConditionAction
                 string variableStringValue = (string)variableValue;
                 // The ignoreCase flag is passed straight through. The comparison is
                 // culture-sensitive.
-                comparisonResult = string.Compare(variableStringValue, ConnectionLookup.ExpandVariables(compareValue), ignoreCase);
+                comparisonResult = string.Compare(variableStringValue, RunningBuild.ExpandVariables(compareValue), ignoreCase);
                 break;
 
             case VariableType.Boolean:
 
                 bool boolValue = (bool)variableValue;
-                bool otherValueBool = ConnectionLookup.TryParseBoolean(compareValue);
+                bool otherValueBool = RunningBuild.TryParseBoolean(compareValue);
                 // Booleans yield only 0 or 1, so LessThan is never true. GreaterThan and
                 // NotEqualTo are true exactly when the two values differ.
                 comparisonResult = (boolValue == otherValueBool) ? 0 : 1;
@@ -116,7 +116,7 @@ public sealed class VariableComparison : ConditionAction
             case VariableType.Char:
 
                 char charValue = (char)variableValue;
-                char otherValueChar = ConnectionLookup.TryParseChar(compareValue);
+                char otherValueChar = RunningBuild.TryParseChar(compareValue);
                 // The chars are promoted to int before subtracting, so the sign is correct. For
                 // example, 'a' - 'c' = -2.
                 comparisonResult = charValue - otherValueChar;
@@ -125,7 +125,7 @@ public sealed class VariableComparison : ConditionAction
             case VariableType.Byte:
 
                 byte byteValue = (byte)variableValue;
-                byte othervalueByte = ConnectionLookup.TryParseByte(compareValue);
+                byte othervalueByte = RunningBuild.TryParseByte(compareValue);
                 // The bytes are promoted to int, so 3 - 5 gives -2 rather than wrapping.
                 comparisonResult = byteValue - othervalueByte;
                 break;
@@ -133,21 +133,21 @@ public sealed class VariableComparison : ConditionAction
             case VariableType.SignedByte:
 
                 sbyte signedByteValue = (sbyte)variableValue;
-                sbyte othervalueSByte = ConnectionLookup.TryParseSByte(compareValue);
+                sbyte othervalueSByte = RunningBuild.TryParseSByte(compareValue);
                 comparisonResult = signedByteValue - othervalueSByte;
                 break;
 
             case VariableType.Decimal:
 
                 decimal decimalValue = (decimal)variableValue;
-                decimal otherValueDecimal = ConnectionLookup.TryParseDecimal(compareValue);
+                decimal otherValueDecimal = RunningBuild.TryParseDecimal(compareValue);
                 comparisonResult = decimal.Compare(decimalValue, otherValueDecimal);
                 break;
 
             case VariableType.DateTime:
 
                 DateTime dateTimeValue = (DateTime)variableValue;
-                DateTime othervalueDateTime = ConnectionLookup.TryParseDateTime(compareValue);
+                DateTime othervalueDateTime = RunningBuild.TryParseDateTime(compareValue);
 
                 TimeSpan difference = dateTimeValue.Subtract(othervalueDateTime);
                 // Ordering comes from the sign of the tick difference. Values one second apart
@@ -158,14 +158,14 @@ public sealed class VariableComparison : ConditionAction
             case VariableType.Int16:
 
                 short shortValue = (short)variableValue;
-                short otherValueShort = ConnectionLookup.TryParseInt16(compareValue);
+                short otherValueShort = RunningBuild.TryParseInt16(compareValue);
                 comparisonResult = shortValue - otherValueShort;
                 break;
 
             case VariableType.Int32:
 
                 int intValue = (int)variableValue;
-                int otherValueInt = ConnectionLookup.TryParseInt32(compareValue);
+                int otherValueInt = RunningBuild.TryParseInt32(compareValue);
                 // The subtraction is done in int and only then widened to long.
                 comparisonResult = intValue - otherValueInt;
                 break;
@@ -173,14 +173,14 @@ public sealed class VariableComparison : ConditionAction
             case VariableType.Int64:
 
                 long longValue = (long)variableValue;
-                long othervalueLong = ConnectionLookup.TryParseInt64(compareValue);
+                long othervalueLong = RunningBuild.TryParseInt64(compareValue);
                 comparisonResult = longValue - othervalueLong;
                 break;
 
             case VariableType.UInt16:
 
                 UInt16 uShortValue = (UInt16)variableValue;
-                UInt16 othervalueUShort = ConnectionLookup.TryParseUInt16(compareValue);
+                UInt16 othervalueUShort = RunningBuild.TryParseUInt16(compareValue);
                 // UInt16 operands are promoted to int, so 3 - 5 gives -2.
                 comparisonResult = uShortValue - othervalueUShort;
                 break;
@@ -188,7 +188,7 @@ public sealed class VariableComparison : ConditionAction
             case VariableType.UInt32:
 
                 UInt32 uIntValue = (UInt32)variableValue;
-                UInt32 otherValueUInt = ConnectionLookup.TryParseUInt32(compareValue);
+                UInt32 otherValueUInt = RunningBuild.TryParseUInt32(compareValue);
                 // The cast to long comes before subtracting so that the difference stays signed.
                 // For example, 3u - 5u gives -2.
                 comparisonResult = (long)uIntValue - otherValueUInt;
@@ -197,14 +197,14 @@ public sealed class VariableComparison : ConditionAction
             case VariableType.UInt64:
 
                 UInt64 uLongValue = (UInt64)variableValue;
-                UInt64 othervalueULong = ConnectionLookup.TryParseUInt64(compareValue);
+                UInt64 othervalueULong = RunningBuild.TryParseUInt64(compareValue);
                 comparisonResult = (long)(uLongValue - othervalueULong);
                 break;
 
             case VariableType.Float:
 
                 float floatValue = (float)variableValue;
-                float otherValueFloat = ConnectionLookup.TryParseFloat(compareValue);
+                float otherValueFloat = RunningBuild.TryParseFloat(compareValue);
 
                 // The floating-point difference is reduced to -1, 0 or 1, because it cannot be
                 // stored in comparisonResult directly.
@@ -226,7 +226,7 @@ public sealed class VariableComparison : ConditionAction
             case VariableType.Double:
 
                 double doubleValue = (double)variableValue;
-                double otherValueDouble = ConnectionLookup.TryParseDouble(compareValue);
+                double otherValueDouble = RunningBuild.TryParseDouble(compareValue);
                 double epsilonDouble = doubleValue - otherValueDouble;
                 if (epsilonDouble == 0)
                 {

@@ -80,7 +80,7 @@ namespace WelleNor.Actions
 				throw new Exception("No assembly file is set.");
 			}
 
-			string file = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(assemblyFile));
+			string file = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(assemblyFile));
 			if (requireVersion)
 			{
 				AssemblyName name = AssemblyName.GetAssemblyName(file);

@@ -45,11 +45,11 @@ namespace WelleNor.Actions
 
 		internal override bool Execute()
 		{
-			DateTime buildStart = ConnectionLookup.RootAction.StartTime;
+			DateTime buildStart = RunningBuild.RootAction.StartTime;
 			bool ok = true;
 			foreach (string entry in FileFilter)
 			{
-				string path = CommonHelpers.NormalizePath(ConnectionLookup.ExpandVariables(entry));
+				string path = CommonHelpers.NormalizePath(RunningBuild.ExpandVariables(entry));
 				if (CommonHelpers.IsNullOrEmpty(path))
 					continue;
 				if (!File.Exists(path))

@@ -91,7 +91,7 @@ namespace WelleNor.Actions
             {
                 try
                 {
-                    timeOut = ConnectionLookup.TryParseUInt32(_timeOut);
+                    timeOut = RunningBuild.TryParseUInt32(_timeOut);
                 }
                 catch (Exception ex)
                 {
@@ -105,7 +105,7 @@ namespace WelleNor.Actions
             try
             {
                 // Zero is accepted, which makes the loop re-evaluate with no pause between checks.
-                pollingInterval = ConnectionLookup.TryParseUInt32(this.pollingInterval);
+                pollingInterval = RunningBuild.TryParseUInt32(this.pollingInterval);
             }
             catch (Exception ex)
             {

@@ -509,43 +509,43 @@ namespace WelleNor.Actions
 	}
 
 	/// <summary>
-	/// Gets the running build the action belongs to (<c>ConnectionLookup</c>).
+	/// Gets the running build the action belongs to (<c>RunningBuild</c>).
 	/// </summary>
 	internal static class ActionBuildManagerGetter
 	{
 		internal static BuildManager GetDocument(WelleNor.Actions.Action action)
 		{
-			return action.ConnectionLookup;
+			return action.RunningBuild;
 		}
 
 		internal static BuildManager Invoke(WelleNor.Actions.Action action)
 		{
-			return action.ConnectionLookup;
+			return action.RunningBuild;
 		}
 
 		internal static BuildManager GetData(WelleNor.Actions.Action action)
 		{
-			return action.ConnectionLookup;
+			return action.RunningBuild;
 		}
 
 		internal static BuildManager Get(WelleNor.Actions.Action action)
 		{
-			return action.ConnectionLookup;
+			return action.RunningBuild;
 		}
 
 		internal static BuildManager GetContext(WelleNor.Actions.Action action)
 		{
-			return action.ConnectionLookup;
+			return action.RunningBuild;
 		}
 
 		internal static BuildManager Create(WelleNor.Actions.Action action)
 		{
-			return action.ConnectionLookup;
+			return action.RunningBuild;
 		}
 
 		internal static BuildManager Call(WelleNor.Actions.Action action)
 		{
-			return action.ConnectionLookup;
+			return action.RunningBuild;
 		}
 	}
 
