@@ -206,7 +206,7 @@ namespace WelleNor
 						VariableResolver resolver = new VariableResolver();
 						resolver.SetValue(StringTable.ReadString(245), ProjectScript.Code);
 						resolver.SetValue(StringTable.ReadString(254), AssemblyCompiler.JoinLines(ReferencePaths));
-						string source = resolver.Expand(AssemblyCompiler.Instance.outputFolder);
+						string source = resolver.Expand(AssemblyCompiler.Instance.projectScriptTemplate);
 
 						CompiledAssembly = AssemblyCompiler.Instance.LoadAssembly(source, this, false, null);
 					}
@@ -215,7 +215,7 @@ namespace WelleNor
 						VariableResolver resolver = new VariableResolver();
 						resolver.SetValue(StringTable.ReadString(245), ProjectScript.Code);
 						resolver.SetValue(StringTable.ReadString(254), AssemblyLoader.JoinLines(ReferencePaths));
-						string source = resolver.Expand(AssemblyLoader.Instance.DefaultExtension);
+						string source = resolver.Expand(AssemblyLoader.Instance.ProjectScriptTemplate);
 
 						CompiledAssembly = AssemblyLoader.Instance.LoadAssembly(source, this, false, null);
 					}

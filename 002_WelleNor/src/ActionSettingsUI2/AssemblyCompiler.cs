@@ -8,14 +8,14 @@ namespace WelleNor.ActionSettingsUI2 {
     using System.Text;
     
     internal sealed class AssemblyCompiler {
-        internal string tempFolder;
+        internal string actionScriptTemplate;
         internal string cacheFolder;
-        internal string outputFolder;
+        internal string projectScriptTemplate;
         internal Dictionary<string, Assembly> loadedAssemblies = new Dictionary<string, Assembly>();
         internal AssemblyCompiler() {
-            this.tempFolder = CommonHelpers.ReadEmbeddedText(StringTable.ReadString(0x1AAEC));
+            this.actionScriptTemplate = CommonHelpers.ReadEmbeddedText(StringTable.ReadString(0x1AAEC));
             this.cacheFolder = CommonHelpers.ReadEmbeddedText(StringTable.ReadString(0x1AB39));
-            this.outputFolder = CommonHelpers.ReadEmbeddedText(StringTable.ReadString(0x1AB92));
+            this.projectScriptTemplate = CommonHelpers.ReadEmbeddedText(StringTable.ReadString(0x1AB92));
         }
         /// <summary>
         /// Shared instance, so every caller uses one assembly cache.

@@ -16,9 +16,9 @@ namespace WelleNor.ActionSettingsUI2
     sealed class AssemblyLoader
     {
         // Fields
-        internal string DefaultPrefix;
+        internal string ActionScriptTemplate;
         internal string DefaultSuffix;
-        internal string DefaultExtension;
+        internal string ProjectScriptTemplate;
         internal Dictionary<string, System.Reflection.Assembly> AssemblyCache = new Dictionary<string, System.Reflection.Assembly>();
 
         internal static AssemblyLoader Instance = new AssemblyLoader();
@@ -34,9 +34,9 @@ namespace WelleNor.ActionSettingsUI2
         // Methods
         internal AssemblyLoader()
         {
-            this.DefaultPrefix = CommonHelpers.ReadEmbeddedText(StringTable.ReadString(91907));
+            this.ActionScriptTemplate = CommonHelpers.ReadEmbeddedText(StringTable.ReadString(91907));
             this.DefaultSuffix = CommonHelpers.ReadEmbeddedText(StringTable.ReadString(91984));
-            this.DefaultExtension = CommonHelpers.ReadEmbeddedText(StringTable.ReadString(92073));
+            this.ProjectScriptTemplate = CommonHelpers.ReadEmbeddedText(StringTable.ReadString(92073));
         }
 
         internal Assembly CompileAssembly(string scriptCode, BuildProject parentProject, bool generateInMemory, Assembly[] referencedAssemblies)

@@ -55,7 +55,7 @@ namespace WelleNor.ActionSettingsUI2
 
                         // With no calling action, a different template is used for the header and
                         // footer.
-                        string code = actionp != null ? AssemblyCompiler.Instance.tempFolder : AssemblyCompiler.Instance.outputFolder;
+                        string code = actionp != null ? AssemblyCompiler.Instance.actionScriptTemplate : AssemblyCompiler.Instance.projectScriptTemplate;
 
                         // Template is split at its first newline: text before it becomes the
                         // read-only header, text after it the footer. If the template has no
@@ -75,7 +75,7 @@ namespace WelleNor.ActionSettingsUI2
                     {
                         CodeEditor.Document.Language = StatusMessages.VBLanguage;
 
-                        string code = actionp != null ? AssemblyLoader.Instance.DefaultPrefix : AssemblyLoader.Instance.DefaultExtension;
+                        string code = actionp != null ? AssemblyLoader.Instance.ActionScriptTemplate : AssemblyLoader.Instance.ProjectScriptTemplate;
 
                         int length = code.IndexOf(Environment.NewLine);
 
