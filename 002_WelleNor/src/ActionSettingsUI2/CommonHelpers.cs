@@ -423,13 +423,13 @@ namespace WelleNor.ActionSettingsUI2
         }
 
         /// <summary>
-        /// Output always starts with delimiter. Only the first item is written, followed by a count
+        /// Output always starts with prefix. Only the first item is written, followed by a count
         /// of the remaining items when there is more than one.
         /// </summary>
-        internal static string JoinWithConjunction(this List<string> strs, string delimiter)
+        internal static string JoinWithConjunction(this List<string> strs, string prefix)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append(delimiter);
+            sb.Append(prefix);
             if (strs.Count > 0)
                 sb.AppendFormat(capt(5), strs[0], capt(6));
             else

@@ -172,9 +172,9 @@ namespace WelleNor.ActionSettingsUI2
 				}
 				StringBuilder builder = new StringBuilder();
 				builder.Append(textEditor.Text.Substring(0, textEditor.SelectionStart));
-				// Only the Ctrl+5 path clears m_IsFocused, so a popup opened by F4 inserts no
+				// Only the Ctrl+5 path clears m_SkipOpeningMarker, so a popup opened by F4 inserts no
 				// leading marker.
-				if (!m_IsFocused)
+				if (!m_SkipOpeningMarker)
 				{
 					builder.Append(StringTable.ReadString(995));
 				}
@@ -205,12 +205,12 @@ namespace WelleNor.ActionSettingsUI2
 				textEditor.SelectionStart = start;
 				textEditor.SelectionLength = length;
 			}
-			m_IsFocused = true;
+			m_SkipOpeningMarker = true;
 		}
 
 		#region Check_Uncheck
 
-		private bool m_IsFocused = true;
+		private bool m_SkipOpeningMarker = true;
 
 		private void textEditorControl1_KeyDown(object sender, KeyEventArgs e)
 		{
@@ -242,7 +242,7 @@ namespace WelleNor.ActionSettingsUI2
 					{
 						// Cleared so the popup close handler writes the opening token marker
 						// itself; the close handler always resets it to true.
-						m_IsFocused = false;
+						m_SkipOpeningMarker = false;
 
 						ShowAutoComplete();
 					}

@@ -21,7 +21,7 @@ namespace WelleNor.ActionSettingsUI2 {
         internal PropertyPopupEditor EditEntry;
         internal int SavedSelectionStart = -1;
 
-        private bool bCalcNewlines = true;
+        private bool addOpeningMarker = true;
 
         internal const string FileTypeName = "File";
         internal const string FolderTypeName = "Folder";
@@ -237,7 +237,7 @@ namespace WelleNor.ActionSettingsUI2 {
 
         private void OnClosed(object sender, ClosedEventArgs e)
         {
-            bCalcNewlines = true;
+            addOpeningMarker = true;
 
             // -1 means no insertion happened during this popup session; OnQueryPopUp resets it
             // each time the popup opens.
@@ -282,10 +282,10 @@ namespace WelleNor.ActionSettingsUI2 {
             StringBuilder textSource = new StringBuilder();
             textSource.Append(Text.Substring(0, SelectionStart));
 
-            // bCalcNewlines starts true and is set false only when the popup is opened by typing
+            // addOpeningMarker starts true and is set false only when the popup is opened by typing
             // '%', so in that case the opening marker is not added twice. OnClosed sets it back to
             // true.
-            if (bCalcNewlines)
+            if (addOpeningMarker)
                 textSource.Append(marker);
 
             textSource.Append(EditEntry.SelectedValue);
@@ -430,7 +430,7 @@ namespace WelleNor.ActionSettingsUI2 {
 
                     //an even count means a new variable is started
                     if ((wordCount % 2) == 0) {
-                        bCalcNewlines = false;
+                        addOpeningMarker = false;
                         this.ShowPopup();
                     }
                 }

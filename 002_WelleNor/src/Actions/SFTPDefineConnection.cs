@@ -331,17 +331,17 @@ namespace WelleNor.Actions
 				string expandedPassword = VariableExpander.Invoke (ActionBuildManagerGetter.Create (this), loginPassword);
 				
 				// Stays 0 when useTimeout is off, and 0 is what the client then receives.
-				uint mtu = 0;
+				uint timeoutValue = 0;
 				if (useTimeout)
 					try {
-						mtu = ActionBuildManagerGetter.Create (this).TryParseUInt32(timeout);
+						timeoutValue = ActionBuildManagerGetter.Create (this).TryParseUInt32(timeout);
 					}
 					catch (Exception e) {
 						// A failure while reading the timeout is rethrown with message 21815 and
 						// the flattened messages of the original exception.
 						throw ExceptionFactory.Create (SingletonHolder0842.Create (StringTable.ReadString (21815), CommonHelpers.FlattenExceptionMessages (e)));
 					}
-				SftpTimeoutSetter.Invoke (sftpClient, (int)mtu);
+				SftpTimeoutSetter.Invoke (sftpClient, (int)timeoutValue);
 				
 				SftpConnector.Invoke (sftpClient, expandedHost, portNumber);
 				// Any mode other than UsingPassword falls through to key-file login, so a new enum
