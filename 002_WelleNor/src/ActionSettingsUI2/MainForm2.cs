@@ -269,7 +269,7 @@ namespace WelleNor.ActionSettingsUI2
             // Only a Success result gets the asterisk sound. Every other result plays the hand
             // sound.
             SoundType soundType = Manager.Status.GetSummary().Result == ActionResult.Success ? SoundType.SystemAsterisk : SoundType.SystemHand;
-            WinMmSoundNative.PlaySound(soundType.ToString(), IntPtr.Zero, 0x00010003);
+            WinMmSoundNative.PlaySound(soundType.ToString(), IntPtr.Zero, WinMmSoundNative.SND_ALIAS | WinMmSoundNative.SND_NODEFAULT | WinMmSoundNative.SND_ASYNC);
         }
 
         private void ShowBuildAlert()
