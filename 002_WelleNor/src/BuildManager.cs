@@ -864,9 +864,9 @@ namespace WelleNor
 				sources.Add(project);
 			sources.Add(ChannelRegistry.Instance);
 			sources.Add(EnvironmentConfig.Instance);
-			sources.Sort(delegate(IRecordSource a, IRecordSource b)
+			sources.Sort(delegate(IRecordSource first, IRecordSource second)
 			{
-				return b.GetSummary().CompareTo(a.GetSummary());
+				return second.GetSummary().CompareTo(first.GetSummary());
 			});
 			return sources;
 		}
@@ -1071,9 +1071,9 @@ namespace WelleNor
 		{
 			if (CommonHelpers.IsNullOrEmpty(key) || char.IsDigit(key[0]))
 				return false;
-			foreach (char c in key)
+			foreach (char character in key)
 			{
-				if (!char.IsLetterOrDigit(c) && c != '_' && c != '.')
+				if (!char.IsLetterOrDigit(character) && character != '_' && character != '.')
 					return false;
 			}
 			return true;

@@ -31,24 +31,24 @@ namespace WelleNor.ActionSettingsUI2
         {
             // The as-cast yields null if ActionSettings is not an ExtractZipFile, and the next
             // line would then throw; the panel must only be bound to that action type.
-            WelleNor.Actions.ExtractZipFile a = ActionSettings as WelleNor.Actions.ExtractZipFile;
-            CommonHelpers.SetValue(this.privateTextBoxZipFile, a.m_sZipFilePath);
-            CommonHelpers.SetValue(this.privateTextBoxDestPath, a.m_sDestPath);
-            privateComboBoxHandlingMode.SetValue<ExistingFileHandlingMode>(a.m_sHandlingMode);
-            CommonHelpers.SetValue(this.privateTextBoxPattern, a.m_sPattern);
+            WelleNor.Actions.ExtractZipFile action = ActionSettings as WelleNor.Actions.ExtractZipFile;
+            CommonHelpers.SetValue(this.privateTextBoxZipFile, action.m_sZipFilePath);
+            CommonHelpers.SetValue(this.privateTextBoxDestPath, action.m_sDestPath);
+            privateComboBoxHandlingMode.SetValue<ExistingFileHandlingMode>(action.m_sHandlingMode);
+            CommonHelpers.SetValue(this.privateTextBoxPattern, action.m_sPattern);
         }
 
         public override void UpdateSettingsFromUI()
         {
             // Same precondition as UpdateUIFromSettings: ActionSettings must be an ExtractZipFile
             // or the first assignment throws.
-            WelleNor.Actions.ExtractZipFile a = ActionSettings as WelleNor.Actions.ExtractZipFile;
-            a.m_sZipFilePath = CommonHelpers.GetValue(this.privateTextBoxZipFile);
-            a.m_sDestPath = CommonHelpers.GetValue(this.privateTextBoxDestPath);
+            WelleNor.Actions.ExtractZipFile action = ActionSettings as WelleNor.Actions.ExtractZipFile;
+            action.m_sZipFilePath = CommonHelpers.GetValue(this.privateTextBoxZipFile);
+            action.m_sDestPath = CommonHelpers.GetValue(this.privateTextBoxDestPath);
             // The combo lists ExistingFileHandlingMode values, so the stored mode is always one of
             // that enum's members.
-            a.m_sHandlingMode = privateComboBoxHandlingMode.GetValue<ExistingFileHandlingMode>();
-            a.m_sPattern = CommonHelpers.GetValue(this.privateTextBoxPattern);
+            action.m_sHandlingMode = privateComboBoxHandlingMode.GetValue<ExistingFileHandlingMode>();
+            action.m_sPattern = CommonHelpers.GetValue(this.privateTextBoxPattern);
         }
 
         //UserControl overrides dispose to clean up the component list.

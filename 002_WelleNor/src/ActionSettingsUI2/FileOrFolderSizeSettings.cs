@@ -18,14 +18,14 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a GetFileOrFolderSize; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.GetFileOrFolderSize a = ActionSettings as WelleNor.Actions.GetFileOrFolderSize;
-			fileOrFolderPathEdit.Text = a.FileOrFolderPath;
+			WelleNor.Actions.GetFileOrFolderSize action = ActionSettings as WelleNor.Actions.GetFileOrFolderSize;
+			fileOrFolderPathEdit.Text = action.FileOrFolderPath;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.GetFileOrFolderSize a = ActionSettings as WelleNor.Actions.GetFileOrFolderSize;
-			a.FileOrFolderPath = fileOrFolderPathEdit.Text;
+			WelleNor.Actions.GetFileOrFolderSize action = ActionSettings as WelleNor.Actions.GetFileOrFolderSize;
+			action.FileOrFolderPath = fileOrFolderPathEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -43,29 +43,29 @@ namespace WelleNor.ActionSettingsUI2
             // The cast yields null when ActionSettings is not an FTPDefineConnection, and the next
             // line then throws a NullReferenceException, so this panel must only be attached to
             // that step.
-            FTPDefineConnection f = ActionSettings as FTPDefineConnection;
+            FTPDefineConnection action = ActionSettings as FTPDefineConnection;
 
-            CommonHelpers.SetValue(ceUseProxy, f.useProxy);
-            CommonHelpers.SetValue(ceProxyServer, f.proxyServerName);
-            CommonHelpers.SetValue(ceProxyPort, f.proxyPortNumber);
-            CommonHelpers.SetValue(ceProxyUsername, f.proxyUserName);
-            CommonHelpers.SetValue(ceProxyPassword, f.proxyPasswordText);
+            CommonHelpers.SetValue(ceUseProxy, action.useProxy);
+            CommonHelpers.SetValue(ceProxyServer, action.proxyServerName);
+            CommonHelpers.SetValue(ceProxyPort, action.proxyPortNumber);
+            CommonHelpers.SetValue(ceProxyUsername, action.proxyUserName);
+            CommonHelpers.SetValue(ceProxyPassword, action.proxyPasswordText);
             // The ProxyType type argument must match the one used when saving, so that the stored
             // enum round-trips.
-            cProxyType.SetValue<ProxyType>(f.proxyType);
+            cProxyType.SetValue<ProxyType>(action.proxyType);
         }
 
         // update data from UI
         public override void UpdateSettingsFromUI()
         {
-            FTPDefineConnection f = ActionSettings as FTPDefineConnection;
+            FTPDefineConnection action = ActionSettings as FTPDefineConnection;
 
-            f.useProxy = CommonHelpers.GetValue(ceUseProxy);
-            f.proxyServerName = CommonHelpers.GetValue(ceProxyServer);
-            f.proxyPortNumber = CommonHelpers.GetLength(ceProxyPort);
-            f.proxyUserName = CommonHelpers.GetValue(ceProxyUsername);
-            f.proxyPasswordText = CommonHelpers.GetValue(ceProxyPassword);
-            f.proxyType = cProxyType.GetValue<ProxyType>();
+            action.useProxy = CommonHelpers.GetValue(ceUseProxy);
+            action.proxyServerName = CommonHelpers.GetValue(ceProxyServer);
+            action.proxyPortNumber = CommonHelpers.GetLength(ceProxyPort);
+            action.proxyUserName = CommonHelpers.GetValue(ceProxyUsername);
+            action.proxyPasswordText = CommonHelpers.GetValue(ceProxyPassword);
+            action.proxyType = cProxyType.GetValue<ProxyType>();
         }
 
         protected override void Dispose(bool disposing)

@@ -18,14 +18,14 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a GetFileVersionInfo; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.GetFileVersionInfo a = ActionSettings as WelleNor.Actions.GetFileVersionInfo;
-			sourceEdit.Text = a.source;
+			WelleNor.Actions.GetFileVersionInfo action = ActionSettings as WelleNor.Actions.GetFileVersionInfo;
+			sourceEdit.Text = action.source;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.GetFileVersionInfo a = ActionSettings as WelleNor.Actions.GetFileVersionInfo;
-			a.source = sourceEdit.Text;
+			WelleNor.Actions.GetFileVersionInfo action = ActionSettings as WelleNor.Actions.GetFileVersionInfo;
+			action.source = sourceEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

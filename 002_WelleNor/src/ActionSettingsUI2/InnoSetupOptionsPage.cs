@@ -19,15 +19,15 @@ namespace WelleNor.ActionSettingsUI2
 			base.Reset();
 			// Options must be an InnoSetupOptions; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.InnoSetupOptions a = Options as WelleNor.InnoSetupOptions;
-			compilerPathEdit.Text = a.PathToInnoSetup;
+			WelleNor.InnoSetupOptions innoSetupOptions = Options as WelleNor.InnoSetupOptions;
+			compilerPathEdit.Text = innoSetupOptions.PathToInnoSetup;
 		}
 
 		public override void Refresh()
 		{
 			base.Refresh();
-			WelleNor.InnoSetupOptions a = Options as WelleNor.InnoSetupOptions;
-			a.PathToInnoSetup = compilerPathEdit.Text;
+			WelleNor.InnoSetupOptions innoSetupOptions = Options as WelleNor.InnoSetupOptions;
+			innoSetupOptions.PathToInnoSetup = compilerPathEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

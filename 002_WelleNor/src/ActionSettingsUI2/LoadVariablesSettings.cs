@@ -18,14 +18,14 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a LoadVariables; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.LoadVariables a = ActionSettings as WelleNor.Actions.LoadVariables;
-			filePathEdit.Text = a.filePath;
+			WelleNor.Actions.LoadVariables action = ActionSettings as WelleNor.Actions.LoadVariables;
+			filePathEdit.Text = action.filePath;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.LoadVariables a = ActionSettings as WelleNor.Actions.LoadVariables;
-			a.filePath = filePathEdit.Text;
+			WelleNor.Actions.LoadVariables action = ActionSettings as WelleNor.Actions.LoadVariables;
+			action.filePath = filePathEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -16,28 +16,28 @@ namespace WelleNor.ActionSettingsUI2
 {
     internal sealed partial class MainForm2 : XtraForm
     {
-        private void OnRemoveActionListClick(object a, ItemClickEventArgs b)
+        private void OnRemoveActionListClick(object sender, ItemClickEventArgs e)
         {
             // A null result means no action list page is selected, and the click is ignored.
-            ActionsDocument c = FindSelectedPage();
-            if (c != null)
+            ActionsDocument document = FindSelectedPage();
+            if (document != null)
             {
-                string f = StringTable.ReadString(3519);
-                object[] d = new object[] {c.ActionList.Name};
+                string format = StringTable.ReadString(3519);
+                object[] args = new object[] {document.ActionList.Name};
                 // Cancel leaves everything unchanged. The tab and the list are removed only if
                 // PathValidator.Call also returns true.
                 if (
-                    XtraMessageBox.Show(CommonHelpers.Format(f, d), StringTable.ReadString(438),
+                    XtraMessageBox.Show(CommonHelpers.Format(format, args), StringTable.ReadString(438),
                                         MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 {
                     return;
                 }
-                if (PathValidator.Call(c.ActionList.ActionListID, Project.CurrentActionListId))
+                if (PathValidator.Call(document.ActionList.ActionListID, Project.CurrentActionListId))
                 {
                     // The tab is removed first so that FindSelectedPage returns the page now
                     // selected. That may be null, and it is passed to ShowDocument as it is.
                     mainTabs.TabPages.Remove(mainTabs.SelectedTabPage);
-                    Project.ActionLists.Remove(c.ActionList);
+                    Project.ActionLists.Remove(document.ActionList);
                     ShowDocument(FindSelectedPage());
                     RefreshActionLists();
                     MarkDirty();
@@ -45,75 +45,75 @@ namespace WelleNor.ActionSettingsUI2
             }
         }
 
-        private void OnFirstCommandClick(object a, ItemClickEventArgs b)
+        private void OnFirstCommandClick(object sender, ItemClickEventArgs e)
         {
-            ActionsDocument c = FindSelectedPage();
-            if (c == null)
+            ActionsDocument document = FindSelectedPage();
+            if (document == null)
             {
                 return;
             }
-            c.PerformFirstCommand();
+            document.PerformFirstCommand();
         }
 
-        private void OnBuildClick(object a, ItemClickEventArgs b)
+        private void OnBuildClick(object sender, ItemClickEventArgs e)
         {
             HandleBuildAction(BuildAction.Build);
         }
 
-        private void OnRebuildClick(object a, ItemClickEventArgs b)
+        private void OnRebuildClick(object sender, ItemClickEventArgs e)
         {
             HandleBuildAction(BuildAction.Rebuild);
         }
 
-        private void OnCleanClick(object a, ItemClickEventArgs b)
+        private void OnCleanClick(object sender, ItemClickEventArgs e)
         {
             HandleBuildAction(BuildAction.Clean);
         }
 
-        private void OnStateChanged(object a, EventArgs b)
+        private void OnStateChanged(object sender, EventArgs e)
         {
             UpdateToolbar();
         }
 
-        private void OnSecondCommandClick(object a, ItemClickEventArgs b)
+        private void OnSecondCommandClick(object sender, ItemClickEventArgs e)
         {
-            ActionsDocument c = FindSelectedPage();
-            if (c == null)
+            ActionsDocument document = FindSelectedPage();
+            if (document == null)
             {
                 return;
             }
-            c.PerformSecondCommand();
+            document.PerformSecondCommand();
         }
 
-        private void OnThirdCommandClick(object a, ItemClickEventArgs b)
+        private void OnThirdCommandClick(object sender, ItemClickEventArgs e)
         {
-            ActionsDocument c = FindSelectedPage();
-            if (c == null)
+            ActionsDocument document = FindSelectedPage();
+            if (document == null)
             {
                 return;
             }
-            c.PerformThirdCommand();
+            document.PerformThirdCommand();
         }
 
-        private void OnFourthCommandClick(object a, ItemClickEventArgs b)
+        private void OnFourthCommandClick(object sender, ItemClickEventArgs e)
         {
-            ActionsDocument c = FindSelectedPage();
-            if (c == null)
+            ActionsDocument document = FindSelectedPage();
+            if (document == null)
             {
                 return;
             }
-            c.PerformFourthCommand();
+            document.PerformFourthCommand();
         }
 
-        private void OnAlertFormLoad(object a, AlertFormEventArgs b)
+        private void OnAlertFormLoad(object sender, AlertFormEventArgs e)
         {
             // The alert window is kept here so that a later click on the alert can pass it on.
-            alertForm = b.AlertForm as AlertForm;
+            alertForm = e.AlertForm as AlertForm;
         }
 
-        private void OnAlertClick(object a, AlertClickEventArgs b)
+        private void OnAlertClick(object sender, AlertClickEventArgs e)
         {
-            AlertClickHandledSetter.Invoke(b, true);
+            AlertClickHandledSetter.Invoke(e, true);
             // A minimized window is restored as maximized rather than normal. Any other window
             // state is left unchanged.
             if (WindowState == FormWindowState.Minimized)
@@ -132,14 +132,14 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         private void EditProjectSettings()
         {
-            BuildProject c = this.Project.Clone();
-            ActionSettingsForm2 d = new ActionSettingsForm2(c);
+            BuildProject projectCopy = this.Project.Clone();
+            ActionSettingsForm2 settingsForm = new ActionSettingsForm2(projectCopy);
             try
             {
-                DialogResult dr = d.ShowDialog(this);
+                DialogResult dr = settingsForm.ShowDialog(this);
                 if (dr == DialogResult.OK)
                 {
-                    this.Project.CopyFrom(c);
+                    this.Project.CopyFrom(projectCopy);
                     ProjectSaver.Save(this.Project);
 
                     this.MarkDirty();
@@ -149,14 +149,14 @@ namespace WelleNor.ActionSettingsUI2
             {
                 // The dialog is disposed in finally, whether it closes with OK, Cancel or an
                 // exception.
-                if (d != null)
+                if (settingsForm != null)
                 {
-                    d.Dispose();
+                    settingsForm.Dispose();
                 }
             }
         }
 
-        private void OnProjectSettingsClick(object a, ItemClickEventArgs b)
+        private void OnProjectSettingsClick(object sender, ItemClickEventArgs e)
         {
             EditProjectSettings();
         }
@@ -165,43 +165,43 @@ namespace WelleNor.ActionSettingsUI2
         /// DragEventArgs gives screen coordinates, so they are converted to client coordinates
         /// before the hit test. Hovering over a page header during a drag selects that page.
         /// </summary>
-        private void OnTabsDragOver(object a, DragEventArgs b)
+        private void OnTabsDragOver(object sender, DragEventArgs e)
         {
-            Point d = new Point(b.X, b.Y);
-            XtraTabHitInfo xtraTabHitInfo = mainTabs.CalcHitInfo(mainTabs.PointToClient(d));
+            Point screenPoint = new Point(e.X, e.Y);
+            XtraTabHitInfo xtraTabHitInfo = mainTabs.CalcHitInfo(mainTabs.PointToClient(screenPoint));
             if (xtraTabHitInfo.HitTest == XtraTabHitTest.PageHeader)
             {
                 mainTabs.SelectedTabPage = (XtraTabPage)xtraTabHitInfo.Page;
             }
         }
 
-        private void OnRunClick(object a, ItemClickEventArgs b)
+        private void OnRunClick(object sender, ItemClickEventArgs e)
         {
             HandleBuildAction(BuildAction.Run);
         }
 
-        private void OnStopClick(object a, ItemClickEventArgs b)
+        private void OnStopClick(object sender, ItemClickEventArgs e)
         {
             HandleBuildAction(BuildAction.Stop);
         }
 
-        private void OnBuildTreeClick(object a, ItemClickEventArgs b)
+        private void OnBuildTreeClick(object sender, ItemClickEventArgs e)
         {
             // The tree nodes are refreshed only when the dialog closes with OK.
-            BuildTreeForm c = new BuildTreeForm(BuildManager.Default.Options);
+            BuildTreeForm buildTreeForm = new BuildTreeForm(BuildManager.Default.Options);
             try
             {
-                if (c.ShowDialog() == DialogResult.OK)
+                if (buildTreeForm.ShowDialog() == DialogResult.OK)
                 {
-                    c.RefreshNodes();
+                    buildTreeForm.RefreshNodes();
                     BuildManager.Default.Options.Save();
                 }
             }
             finally
             {
-                if (c != null)
+                if (buildTreeForm != null)
                 {
-                    c.Dispose();
+                    buildTreeForm.Dispose();
                 }
             }
         }
@@ -209,10 +209,10 @@ namespace WelleNor.ActionSettingsUI2
         /// <summary>
         /// Every child is visited with no early exit, because each visit also updates that child.
         /// </summary>
-        private bool HasVisibleChildren(TreeListNode a)
+        private bool HasVisibleChildren(TreeListNode parentNode)
         {
             bool hasError = false;
-            foreach (TreeListNode node in a.Nodes) {
+            foreach (TreeListNode node in parentNode.Nodes) {
                 if (UpdateNodeVisibility(node))
                 {
                     hasError = true;
@@ -225,39 +225,39 @@ namespace WelleNor.ActionSettingsUI2
         /// Works bottom-up, so children are handled before their parent. Returns true when this
         /// node or any descendant is to stay visible.
         /// </summary>
-        private bool UpdateNodeVisibility(TreeListNode a)
+        private bool UpdateNodeVisibility(TreeListNode node)
         {
-            bool hasError = HasVisibleChildren(a);
-            var e = a[0] as ActionNode;
-            if (e != null)
+            bool hasError = HasVisibleChildren(node);
+            var actionNode = node[0] as ActionNode;
+            if (actionNode != null)
             {
                 // Each completed result has its own preference: Failure uses Enabled,
                 // FailureIgnored uses AutoStart, and every other completed result uses
                 // ConfirmOnRun. When the preference is set, the node counts as visible and
                 // NodeVisibleSetter is not called.
-                if (WelleNor.Actions.Action.IsCompleted(e.Result))
+                if (WelleNor.Actions.Action.IsCompleted(actionNode.Result))
                 {
-                    if (e.Result == ActionResult.Failure)
+                    if (actionNode.Result == ActionResult.Failure)
                     {
                         if (!Preferences.Enabled)
                         {
-                            NodeVisibleSetter.Invoke(a, hasError);
+                            NodeVisibleSetter.Invoke(node, hasError);
                             return hasError;
                         }
                         return true;
                     }
-                    if (e.Result == ActionResult.FailureIgnored)
+                    if (actionNode.Result == ActionResult.FailureIgnored)
                     {
                         if (!Preferences.AutoStart)
                         {
-                            NodeVisibleSetter.Invoke(a, hasError);
+                            NodeVisibleSetter.Invoke(node, hasError);
                             return hasError;
                         }
                         return true;
                     }
                     if (!Preferences.ConfirmOnRun)
                     {
-                        NodeVisibleSetter.Invoke(a, hasError);
+                        NodeVisibleSetter.Invoke(node, hasError);
                         return hasError;
                     }
                     return true;
@@ -268,7 +268,7 @@ namespace WelleNor.ActionSettingsUI2
             return hasError;
         }
 
-        private void OnShowTreeCheckClick(object a, ItemClickEventArgs b)
+        private void OnShowTreeCheckClick(object sender, ItemClickEventArgs e)
         {
             Preferences.Enabled = showTreeCheck.Checked;
 
@@ -288,14 +288,14 @@ namespace WelleNor.ActionSettingsUI2
             }
         }
 
-        private void OnShowLogCheckClick(object a, ItemClickEventArgs b)
+        private void OnShowLogCheckClick(object sender, ItemClickEventArgs e)
         {
             Preferences.ConfirmOnRun = showLogCheck.Checked;
 
             ApplyFilter();
         }
 
-        private void OnAutoSaveCheckClick(object a, ItemClickEventArgs b)
+        private void OnAutoSaveCheckClick(object sender, ItemClickEventArgs e)
         {
             Preferences.AutoStart = autoSaveCheck.Checked;
             ApplyFilter();
@@ -306,23 +306,23 @@ namespace WelleNor.ActionSettingsUI2
         /// sibling of the nearest ancestor that has one. Returns null after the last node, so the
         /// search never wraps around.
         /// </summary>
-        internal TreeListNode GetNextNode(TreeListNode a)
+        internal TreeListNode GetNextNode(TreeListNode current)
         {
-            if (a.HasChildren)
+            if (current.HasChildren)
             {
                 // Expanding and collapsing again leaves the node's visible state unchanged, but
                 // any expand handling runs once before its children are read.
-                if (!a.Expanded)
+                if (!current.Expanded)
                 {
-                    a.Expanded = true;
-                    a.Expanded = false;
+                    current.Expanded = true;
+                    current.Expanded = false;
                 }
-                return a.Nodes.FirstNode;
+                return current.Nodes.FirstNode;
             }
-            TreeListNode node = a.NextNode;
+            TreeListNode node = current.NextNode;
             if (node == null)
             {
-                node = a;
+                node = current;
                 while ((node = node.ParentNode) != null)
                 {
                     if (node.NextNode != null)
@@ -342,13 +342,13 @@ namespace WelleNor.ActionSettingsUI2
         /// This is the exact reverse of GetNextNode: the deepest last descendant of the previous
         /// sibling, or else the parent. Returns null at the first root node.
         /// </summary>
-        internal TreeListNode GetPreviousNode(TreeListNode a)
+        internal TreeListNode GetPreviousNode(TreeListNode node)
         {
             TreeListNode ok = null;
-            ok = a.PrevNode;
+            ok = node.PrevNode;
             if (ok == null)
             {
-                ok = a.ParentNode;
+                ok = node.ParentNode;
             }
             else
             {
@@ -361,19 +361,19 @@ namespace WelleNor.ActionSettingsUI2
         /// Descends through last children until it reaches a leaf. A node without children is
         /// returned as is.
         /// </summary>
-        private TreeListNode GetLastDescendant(TreeListNode a)
+        private TreeListNode GetLastDescendant(TreeListNode node)
         {
-            while (a.HasChildren)
+            while (node.HasChildren)
             {
-                if (!a.Expanded)
+                if (!node.Expanded)
                 {
-                    a.Expanded = true;
-                    a.Expanded = false;
+                    node.Expanded = true;
+                    node.Expanded = false;
                 }
 
-                a = a.Nodes.LastNode;
+                node = node.Nodes.LastNode;
             }
-            return a;
+            return node;
         }
 
         internal bool FindNext()
@@ -381,19 +381,19 @@ namespace WelleNor.ActionSettingsUI2
             return FindNext(ActionTree.FocusedNode);
         }
 
-        internal bool FindNext(TreeListNode a)
+        internal bool FindNext(TreeListNode startNode)
         {
             // When nothing matches, focus stays where it was and false is returned.
             bool ok = false;
             ActionTree.BeginUpdate();
             try
             {
-                TreeListNode b = this.FindNextMatch(a);
-                if (b != null)
+                TreeListNode match = this.FindNextMatch(startNode);
+                if (match != null)
                 {
-                    ActionTree.FocusedNode = b;
+                    ActionTree.FocusedNode = match;
                     ActionTree.FocusedColumn = nameColumn;
-                    MakeNodeVisibleCaller.Invoke(ActionTree, b);
+                    MakeNodeVisibleCaller.Invoke(ActionTree, match);
                     ok = true;
                 }
             }
@@ -410,18 +410,18 @@ namespace WelleNor.ActionSettingsUI2
             return FindPrevious(ActionTree.FocusedNode);
         }
 
-        internal bool FindPrevious(TreeListNode a)
+        internal bool FindPrevious(TreeListNode startNode)
         {
             bool ok = false;
             ActionTree.BeginUpdate();
             try
             {
-                TreeListNode b = this.FindPreviousMatch(a);
-                if (b != null)
+                TreeListNode match = this.FindPreviousMatch(startNode);
+                if (match != null)
                 {
-                    ActionTree.FocusedNode = b;
+                    ActionTree.FocusedNode = match;
                     ActionTree.FocusedColumn = nameColumn;
-                    MakeNodeVisibleCaller.Invoke(ActionTree, b);
+                    MakeNodeVisibleCaller.Invoke(ActionTree, match);
                     ok = true;
                 }
             }
@@ -436,24 +436,24 @@ namespace WelleNor.ActionSettingsUI2
         /// With no focused node the search starts at the first root node and includes it. Otherwise
         /// the focused node is skipped, so repeated calls move forward.
         /// </summary>
-        private TreeListNode FindNextMatch(TreeListNode a)
+        private TreeListNode FindNextMatch(TreeListNode node)
         {
-            if (a == null)
+            if (node == null)
             {
-                a = ActionTree.Nodes.FirstNode;
+                node = ActionTree.Nodes.FirstNode;
             }
             else
             {
-                a = GetNextNode(a);
+                node = GetNextNode(node);
             }
 
-            while (a != null)
+            while (node != null)
             {
-                if (IsMatch(a))
+                if (IsMatch(node))
                 {
-                    return a;
+                    return node;
                 }
-                a = GetNextNode(a);
+                node = GetNextNode(node);
             }
 
             return null;
@@ -463,24 +463,24 @@ namespace WelleNor.ActionSettingsUI2
         /// With no focused node the search starts at the last root node itself, not at its deepest
         /// descendant.
         /// </summary>
-        private TreeListNode FindPreviousMatch(TreeListNode a)
+        private TreeListNode FindPreviousMatch(TreeListNode node)
         {
-            if (a == null)
+            if (node == null)
             {
-                a = ActionTree.Nodes.LastNode;
+                node = ActionTree.Nodes.LastNode;
             }
             else
             {
-                a = GetPreviousNode(a);
+                node = GetPreviousNode(node);
             }
 
-            while (a != null)
+            while (node != null)
             {
-                if (IsMatch(a))
+                if (IsMatch(node))
                 {
-                    return a;
+                    return node;
                 }
-                a = GetPreviousNode(a);
+                node = GetPreviousNode(node);
             }
 
             return null;
@@ -491,14 +491,14 @@ namespace WelleNor.ActionSettingsUI2
         /// only for the length of that text. If that text is "Comp", an action named "Compile"
         /// matches, while an action named "Comp" does not match the text "Compile".
         /// </summary>
-        private bool IsMatch(TreeListNode a)
+        private bool IsMatch(TreeListNode node)
         {
             if (this.pendingText.StartsWith(StringTable.ReadString(3572)))
             {
-                var b = a[0] as ActionNode;
-                if (b != null)
+                var actionNode = node[0] as ActionNode;
+                if (actionNode != null)
                 {
-                    if (string.Compare(b.ActionName, 0, this.pendingText, StringTable.ReadString(3572).Length, this.pendingText.Length - StringTable.ReadString(3572).Length) == 0)
+                    if (string.Compare(actionNode.ActionName, 0, this.pendingText, StringTable.ReadString(3572).Length, this.pendingText.Length - StringTable.ReadString(3572).Length) == 0)
                     {
                         return true;
                     }
@@ -509,11 +509,11 @@ namespace WelleNor.ActionSettingsUI2
                 // In pattern mode, the search checks the text in column 1. Action nodes are
                 // searched only when RunInBackground is set, and other log nodes only when
                 // LogErrors is set.
-                var c = a[1] as string;
-                if (c != null)
+                var text = node[1] as string;
+                if (text != null)
                 {
-                    var d = a[0] as ILogNode;
-                    if (d is ActionNode)
+                    var logNode = node[0] as ILogNode;
+                    if (logNode is ActionNode)
                     {
                         if (!Preferences.RunInBackground)
                         {
@@ -527,33 +527,33 @@ namespace WelleNor.ActionSettingsUI2
                             return false;
                         }
                     }
-                    return CommonHelpers.MatchesPattern(c, this.pendingText, Preferences.MatchMode, Preferences.ShowStatus);
+                    return CommonHelpers.MatchesPattern(text, this.pendingText, Preferences.MatchMode, Preferences.ShowStatus);
                 }
             }
             return false;
         }
 
-        private void OnFindNextClick(object a, ItemClickEventArgs b)
+        private void OnFindNextClick(object sender, ItemClickEventArgs e)
         {
             this.FindNext();
         }
 
-        private void OnFindPreviousClick(object a, ItemClickEventArgs b)
+        private void OnFindPreviousClick(object sender, ItemClickEventArgs e)
         {
             this.FindPrevious();
         }
 
-        private void OnActionTreeCustomDrawNodeCell(object a, CustomDrawNodeCellEventArgs b)
+        private void OnActionTreeCustomDrawNodeCell(object sender, CustomDrawNodeCellEventArgs e)
         {
             // Only the cell at the focused node and focused column is drawn custom. All other
             // cells keep the default drawing.
-            if ((b.Node == ActionTree.FocusedNode))
+            if ((e.Node == ActionTree.FocusedNode))
             {
-                if ((b.Column == ActionTree.FocusedColumn))
+                if ((e.Column == ActionTree.FocusedColumn))
                 {
-                    AppearanceObject c = AppearanceFactory.Invoke(FocusedCellAppearanceGetter.Invoke(TreeListAppearanceGetter.Invoke(ActionTree)));
-                    TextPainter.Invoke(GraphicsFactory.Call(), BoundsGetter.Invoke(b), CellTextGetter.Invoke(b),
-                                       AppearanceForeColorGetter.Invoke(c), FontGetter.Invoke(c));
+                    AppearanceObject appearance = AppearanceFactory.Invoke(FocusedCellAppearanceGetter.Invoke(TreeListAppearanceGetter.Invoke(ActionTree)));
+                    TextPainter.Invoke(GraphicsFactory.Call(), BoundsGetter.Invoke(e), CellTextGetter.Invoke(e),
+                                       AppearanceForeColorGetter.Invoke(appearance), FontGetter.Invoke(appearance));
                 }
             }
         }
@@ -572,12 +572,12 @@ namespace WelleNor.ActionSettingsUI2
             Preferences.MatchMode = StringMatchMode.WildCard;
         }
 
-        private void OnNormalMatchClick(object a, ItemClickEventArgs b)
+        private void OnNormalMatchClick(object sender, ItemClickEventArgs e)
         {
             this.UpdateMatchMode();
         }
 
-        private void OnWildcardMatchClick(object a, ItemClickEventArgs b)
+        private void OnWildcardMatchClick(object sender, ItemClickEventArgs e)
         {
             this.UpdateMatchMode();
         }
@@ -586,12 +586,12 @@ namespace WelleNor.ActionSettingsUI2
         /// This only stores the preference. Its effect appears on the next search, because IsMatch
         /// reads it then.
         /// </summary>
-        private void OnTraceCheckClick(object a, ItemClickEventArgs b)
+        private void OnTraceCheckClick(object sender, ItemClickEventArgs e)
         {
             Preferences.ShowStatus = traceCheck.Checked;
         }
 
-        private void OnLockCheckClick(object a, ItemClickEventArgs b)
+        private void OnLockCheckClick(object sender, ItemClickEventArgs e)
         {
             Preferences.RunInBackground = lockCheck.Checked;
         }

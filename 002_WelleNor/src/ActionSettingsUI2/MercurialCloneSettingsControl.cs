@@ -27,26 +27,26 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a MercurialClone; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.MercurialClone a = ActionSettings as WelleNor.Actions.MercurialClone;
-			sourceUrlEdit.Text = a.SourceUrl;
-			targetPathEdit.Text = a.TargetPath;
-			branchEdit.Text = a.Branch;
-			revisionEdit.Text = a.Revision;
-			skipUpdateEdit.Checked = a.SkipUpdate;
-			includeSubreposEdit.Checked = a.IncludeSubrepos;
-			includeTagsEdit.Checked = a.IncludeTags;
+			WelleNor.Actions.MercurialClone action = ActionSettings as WelleNor.Actions.MercurialClone;
+			sourceUrlEdit.Text = action.SourceUrl;
+			targetPathEdit.Text = action.TargetPath;
+			branchEdit.Text = action.Branch;
+			revisionEdit.Text = action.Revision;
+			skipUpdateEdit.Checked = action.SkipUpdate;
+			includeSubreposEdit.Checked = action.IncludeSubrepos;
+			includeTagsEdit.Checked = action.IncludeTags;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.MercurialClone a = ActionSettings as WelleNor.Actions.MercurialClone;
-			a.SourceUrl = sourceUrlEdit.Text;
-			a.TargetPath = targetPathEdit.Text;
-			a.Branch = branchEdit.Text;
-			a.Revision = revisionEdit.Text;
-			a.SkipUpdate = skipUpdateEdit.Checked;
-			a.IncludeSubrepos = includeSubreposEdit.Checked;
-			a.IncludeTags = includeTagsEdit.Checked;
+			WelleNor.Actions.MercurialClone action = ActionSettings as WelleNor.Actions.MercurialClone;
+			action.SourceUrl = sourceUrlEdit.Text;
+			action.TargetPath = targetPathEdit.Text;
+			action.Branch = branchEdit.Text;
+			action.Revision = revisionEdit.Text;
+			action.SkipUpdate = skipUpdateEdit.Checked;
+			action.IncludeSubrepos = includeSubreposEdit.Checked;
+			action.IncludeTags = includeTagsEdit.Checked;
 		}
 
 		protected override void Dispose(bool disposing)

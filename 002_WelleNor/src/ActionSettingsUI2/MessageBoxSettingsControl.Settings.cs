@@ -18,20 +18,20 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateSettingsFromUI()
         {
-            // If ActionSettings is not a ShowMessageBox, p is null and the next line throws a
+            // If ActionSettings is not a ShowMessageBox, action is null and the next line throws a
             // NullReferenceException.
-            ShowMessageBox p = ActionSettings as ShowMessageBox;
+            ShowMessageBox action = ActionSettings as ShowMessageBox;
 
-            p.messageButtons = cboButtons.GetValue<MessageBoxButtons>();
-            p.messageIcon = cboIcon.GetValue<MessageBoxIcon>();
-            p.messageDefaultButton = cboDefaultButton.GetValue<MessageBoxDefaultButton>();
+            action.messageButtons = cboButtons.GetValue<MessageBoxButtons>();
+            action.messageIcon = cboIcon.GetValue<MessageBoxIcon>();
+            action.messageDefaultButton = cboDefaultButton.GetValue<MessageBoxDefaultButton>();
             // No selection stores 0, meaning no options. Otherwise the selected enum name is
             // parsed back, so the items must stay enum names.
-            p.messageOptions = (MessageBoxOptions)(Options.SelectedItem == null ? 0 : Enum.Parse(typeof(MessageBoxOptions), Options.SelectedItem as string));
-            p.messageText = txtPrompt.Text;
-            p.messageCaption = txtTitle.Text;
-            p.WaitBeforeDisplaying = CommonHelpers.GetValue(checkEdit_BlockAction);
-            p.customWaitOrDelayValue = CommonHelpers.GetValue((TextEdit)txtClickResult);
+            action.messageOptions = (MessageBoxOptions)(Options.SelectedItem == null ? 0 : Enum.Parse(typeof(MessageBoxOptions), Options.SelectedItem as string));
+            action.messageText = txtPrompt.Text;
+            action.messageCaption = txtTitle.Text;
+            action.WaitBeforeDisplaying = CommonHelpers.GetValue(checkEdit_BlockAction);
+            action.customWaitOrDelayValue = CommonHelpers.GetValue((TextEdit)txtClickResult);
         }
 
         /// <summary>
@@ -39,21 +39,21 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateUIFromSettings()
         {
-            ShowMessageBox p = ActionSettings as ShowMessageBox;
+            ShowMessageBox action = ActionSettings as ShowMessageBox;
 
-            txtPrompt.Text = p.messageText;
-            txtTitle.Text = p.messageCaption;
-            cboButtons.SetValue<MessageBoxButtons>(p.messageButtons);
-            cboIcon.SetValue<MessageBoxIcon>(p.messageIcon);
-            cboDefaultButton.SetValue<MessageBoxDefaultButton>(p.messageDefaultButton);
+            txtPrompt.Text = action.messageText;
+            txtTitle.Text = action.messageCaption;
+            cboButtons.SetValue<MessageBoxButtons>(action.messageButtons);
+            cboIcon.SetValue<MessageBoxIcon>(action.messageIcon);
+            cboDefaultButton.SetValue<MessageBoxDefaultButton>(action.messageDefaultButton);
             // These names are the only strings that line 305 can parse back into
             // MessageBoxOptions.
             Options.Properties.Items.AddRange(Enum.GetNames(typeof(MessageBoxOptions)));
-            Options.SelectedItem = p.messageOptions.ToString();
-            CommonHelpers.SetValue(checkEdit_BlockAction, p.WaitBeforeDisplaying);
+            Options.SelectedItem = action.messageOptions.ToString();
+            CommonHelpers.SetValue(checkEdit_BlockAction, action.WaitBeforeDisplaying);
             // Convert.ToString turns a null delay into an empty string, so the editor never
             // gets null.
-            CommonHelpers.SetValue((TextEdit)txtClickResult, Convert.ToString(p.customWaitOrDelayValue));
+            CommonHelpers.SetValue((TextEdit)txtClickResult, Convert.ToString(action.customWaitOrDelayValue));
 
             // CheckedChanged fires only when the value actually changes, so this direct call keeps
             // txtClickResult in step with the loaded setting.

@@ -18,14 +18,14 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a CreateZipFile; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.CreateZipFile a = ActionSettings as WelleNor.Actions.CreateZipFile;
-			fileOrFolderListEdit.SetText(a.FileOrFolderList);
+			WelleNor.Actions.CreateZipFile action = ActionSettings as WelleNor.Actions.CreateZipFile;
+			fileOrFolderListEdit.SetText(action.FileOrFolderList);
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.CreateZipFile a = ActionSettings as WelleNor.Actions.CreateZipFile;
-			fileOrFolderListEdit.ReadLines(a.FileOrFolderList);
+			WelleNor.Actions.CreateZipFile action = ActionSettings as WelleNor.Actions.CreateZipFile;
+			fileOrFolderListEdit.ReadLines(action.FileOrFolderList);
 		}
 
 		protected override void Dispose(bool disposing)

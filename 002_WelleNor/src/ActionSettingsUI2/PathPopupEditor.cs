@@ -421,10 +421,10 @@ namespace WelleNor.ActionSettingsUI2 {
                     int wordCount = 0;
                     //count the % chars before the cursor on the current line
                     for (int i = SelectionStart - 1; i >= 0; i--) {
-                        char c = Text[i];
-                        if (c == '%')
+                        char character = Text[i];
+                        if (character == '%')
                             wordCount += 1;
-                        else if ( c ==  '\n')
+                        else if ( character ==  '\n')
                             break;
                     }
 

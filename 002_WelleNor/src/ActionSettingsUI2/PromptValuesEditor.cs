@@ -33,38 +33,38 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI()
         {
-            PromptForValues a = ActionSettings as PromptForValues;
+            PromptForValues action = ActionSettings as PromptForValues;
 
             // The list is cleared and rebuilt from the nodes, so variables removed from the list
             // do not survive.
-            a.items.Clear();
+            action.items.Clear();
 
             // Saved order follows the list's node order, so the move buttons decide the order of
             // the prompts. Each node's Tag holds the ActionVariable, and the cell edits below
             // write into that object.
-            foreach( TreeListNode n in this.variablesList.Nodes )
-                a.items.Add( n.Tag as ActionVariable );
+            foreach( TreeListNode node in this.variablesList.Nodes )
+                action.items.Add( node.Tag as ActionVariable );
 
-            a.PromptMessage = this.messageText.Text;
-            a.PromptTitle = this.captionSource.Text;
+            action.PromptMessage = this.messageText.Text;
+            action.PromptTitle = this.captionSource.Text;
             // The check box named showSaveAsDialog holds the ContinueOnCancel setting.
-            a.ContinueOnCancel = this.showSaveAsDialog.Checked;
+            action.ContinueOnCancel = this.showSaveAsDialog.Checked;
         }
 
         public override void UpdateUIFromSettings()
         {
-            PromptForValues a = ActionSettings as PromptForValues;
+            PromptForValues action = ActionSettings as PromptForValues;
 
-            this.messageText.Text = a.PromptMessage;
-            this.captionSource.Text = a.PromptTitle;
-            this.showSaveAsDialog.Checked = a.ContinueOnCancel;
+            this.messageText.Text = action.PromptMessage;
+            this.captionSource.Text = action.PromptTitle;
+            this.showSaveAsDialog.Checked = action.ContinueOnCancel;
 
             // Appending inside Begin/EndUnboundLoad batches the node creation. The finally block
             // ends the load even if a variable throws.
             this.variablesList.BeginUnboundLoad();
             try
             {
-                foreach( ActionVariable vd in a.items )
+                foreach( ActionVariable vd in action.items )
                 {
                     // Nodes are appended to whatever is already in the list.
                     AddNode( vd );

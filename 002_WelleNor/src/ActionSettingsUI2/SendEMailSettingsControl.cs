@@ -28,24 +28,24 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a SendEMail; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.SendEMail a = ActionSettings as WelleNor.Actions.SendEMail;
-			fromAddressEdit.Text = a.fromAddress;
-			fromNameEdit.Text = a.fromName;
-			toEdit.SetText(JoinRecipients(a.toAddresses, a.toNames));
-			ccEdit.SetText(JoinRecipients(a.ccAddresses, a.ccNames));
-			bccEdit.SetText(JoinRecipients(a.bccAddresses, a.bccNames));
-			replyToEdit.SetText(JoinRecipients(a.replyToAddresses, a.replyToNames));
+			WelleNor.Actions.SendEMail action = ActionSettings as WelleNor.Actions.SendEMail;
+			fromAddressEdit.Text = action.fromAddress;
+			fromNameEdit.Text = action.fromName;
+			toEdit.SetText(JoinRecipients(action.toAddresses, action.toNames));
+			ccEdit.SetText(JoinRecipients(action.ccAddresses, action.ccNames));
+			bccEdit.SetText(JoinRecipients(action.bccAddresses, action.bccNames));
+			replyToEdit.SetText(JoinRecipients(action.replyToAddresses, action.replyToNames));
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.SendEMail a = ActionSettings as WelleNor.Actions.SendEMail;
-			a.fromAddress = fromAddressEdit.Text;
-			a.fromName = fromNameEdit.Text;
-			SplitRecipients(toEdit, a.toAddresses, a.toNames);
-			SplitRecipients(ccEdit, a.ccAddresses, a.ccNames);
-			SplitRecipients(bccEdit, a.bccAddresses, a.bccNames);
-			SplitRecipients(replyToEdit, a.replyToAddresses, a.replyToNames);
+			WelleNor.Actions.SendEMail action = ActionSettings as WelleNor.Actions.SendEMail;
+			action.fromAddress = fromAddressEdit.Text;
+			action.fromName = fromNameEdit.Text;
+			SplitRecipients(toEdit, action.toAddresses, action.toNames);
+			SplitRecipients(ccEdit, action.ccAddresses, action.ccNames);
+			SplitRecipients(bccEdit, action.bccAddresses, action.bccNames);
+			SplitRecipients(replyToEdit, action.replyToAddresses, action.replyToNames);
 		}
 
 		/// <summary>

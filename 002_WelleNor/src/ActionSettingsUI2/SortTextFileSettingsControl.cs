@@ -132,23 +132,23 @@ this.ResumeLayout(false);
 this.PerformLayout();
 }
 public override void UpdateSettingsFromUI() {
-// Assumes ActionSettings is a SortTextFile; any other type makes x null and the next line throws.
-WelleNor.Actions.SortTextFile x = ActionSettings as WelleNor.Actions.SortTextFile;
-x.InputFile = inputFileEdit.Text;
-x.OutputFile = outputFileEdit.Text;
-x.SortType = this.sortTypeComboBox.GetValue<global::WelleNor.Actions.SortType>();
+// Assumes ActionSettings is a SortTextFile; any other type makes action null and the next line throws.
+WelleNor.Actions.SortTextFile action = ActionSettings as WelleNor.Actions.SortTextFile;
+action.InputFile = inputFileEdit.Text;
+action.OutputFile = outputFileEdit.Text;
+action.SortType = this.sortTypeComboBox.GetValue<global::WelleNor.Actions.SortType>();
 // Any unchecked state is saved as Descending, since the two check edits share radio group 0 and
 // only Ascending is tested.
-x.SortOrder = ascendingCheckEdit.Checked ? global::WelleNor.Actions.SortOrder.Ascending : global::WelleNor.Actions.SortOrder.Descending;
+action.SortOrder = ascendingCheckEdit.Checked ? global::WelleNor.Actions.SortOrder.Ascending : global::WelleNor.Actions.SortOrder.Descending;
 }
 public override void UpdateUIFromSettings() {
-WelleNor.Actions.SortTextFile x = ActionSettings as WelleNor.Actions.SortTextFile;
-inputFileEdit.Text = x.InputFile;
-outputFileEdit.Text = x.OutputFile;
-this.sortTypeComboBox.SetValue<global::WelleNor.Actions.SortType>(x.SortType);
+WelleNor.Actions.SortTextFile action = ActionSettings as WelleNor.Actions.SortTextFile;
+inputFileEdit.Text = action.InputFile;
+outputFileEdit.Text = action.OutputFile;
+this.sortTypeComboBox.SetValue<global::WelleNor.Actions.SortType>(action.SortType);
 // Setting the other button checked clears this one through the shared radio group, so exactly one
 // stays selected.
-if (x.SortOrder == global::WelleNor.Actions.SortOrder.Ascending) ascendingCheckEdit.Checked = true;
+if (action.SortOrder == global::WelleNor.Actions.SortOrder.Ascending) ascendingCheckEdit.Checked = true;
 else descendingCheckEdit.Checked = true;
 }
 }

@@ -57,9 +57,9 @@ namespace WelleNor.Actions
 		{
 			get
 			{
-				for (Action a = Parent; a != null; a = a.Parent)
+				for (Action ancestor = Parent; ancestor != null; ancestor = ancestor.Parent)
 				{
-					IteratorAction loop = a as IteratorAction;
+					IteratorAction loop = ancestor as IteratorAction;
 					if (loop != null)
 						return loop;
 				}
@@ -232,8 +232,8 @@ namespace WelleNor.Actions
 		internal virtual string GetBlockHierarchyForDescription()
 		{
 			string names = "";
-			for (Action a = Parent; a != null; a = a.Parent)
-				names = names.Length > 0 ? a.GetDisplayName() + "/" + names : a.GetDisplayName();
+			for (Action ancestor = Parent; ancestor != null; ancestor = ancestor.Parent)
+				names = names.Length > 0 ? ancestor.GetDisplayName() + "/" + names : ancestor.GetDisplayName();
 			return names;
 		}
 

@@ -108,11 +108,11 @@ namespace WelleNor.Actions
         /// </summary>
         internal override string GetDescription()
         {
-            string s = StringTable.ReadString(129535);
+            string format = StringTable.ReadString(129535);
             object[] args = new object[2];
             args[0] = ActionValue.ToString();
             args[1] = ServiceNameValue;
-            return string.Format(s, args);
+            return string.Format(format, args);
         }
         internal override void AddSettingsPages(List<IActionSettingsPage> Pages, ref int iPosition)
         {

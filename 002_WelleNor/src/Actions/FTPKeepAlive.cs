@@ -67,10 +67,10 @@ namespace WelleNor.Actions
 
             // attributes:
 
-            XmlAttribute a;
+            XmlAttribute attribute;
 
-            a = CommonHelpers.SetAttribute(node, ftpConnectionId, "ftpConnectionID");
-            a = CommonHelpers.SetAttribute(node, this.loggingEnabled, "enableLogging");
+            attribute = CommonHelpers.SetAttribute(node, ftpConnectionId, "ftpConnectionID");
+            attribute = CommonHelpers.SetAttribute(node, this.loggingEnabled, "enableLogging");
         }
 
         internal override void AddSettingsPages(List<WelleNor.ActionSettingsUI.IActionSettingsPage> settingsPages, ref int currId)

@@ -76,7 +76,7 @@ namespace WelleNor.Actions {
 
 		internal override void SaveToXml (XmlNode node) {
 			base.SaveToXml (node);
-			XmlAttribute a = CommonHelpers.SetAttribute (node, FileFolderSetIdValue, "fileFolderSetID");
+			XmlAttribute attribute = CommonHelpers.SetAttribute (node, FileFolderSetIdValue, "fileFolderSetID");
 		}
 
 		internal override void LoadFromXml (XmlNode node) {
@@ -88,9 +88,9 @@ namespace WelleNor.Actions {
 		/// The source must be a FileFolderSetLogItems, because the unchecked cast would leave fda
 		/// null and the copy would throw.
 		/// </summary>
-		internal override void CopyFrom (Action a) {
-			base.CopyFrom (a);
-			FileFolderSetLogItems fda = a as FileFolderSetLogItems;
+		internal override void CopyFrom (Action source) {
+			base.CopyFrom (source);
+			FileFolderSetLogItems fda = source as FileFolderSetLogItems;
 			FileFolderSetIdValue = fda.FileFolderSetIdValue;
 		}
 

@@ -75,10 +75,10 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            XmlAttribute a;
+            XmlAttribute attribute;
 
-            a = CommonHelpers.SetAttribute(node, message, "message");
-            a = CommonHelpers.SetAttribute<LogMessageType>(node, messageType, "messageType");
+            attribute = CommonHelpers.SetAttribute(node, message, "message");
+            attribute = CommonHelpers.SetAttribute<LogMessageType>(node, messageType, "messageType");
         }
 
         internal override void LoadFromXml(XmlNode node)

@@ -32,18 +32,18 @@ namespace WelleNor.Actions
             return CommonHelpers.Format(StringTable.ReadString(55384), new object[] { GetDisplayName(), Repository, CommonHelpers.JoinWithConjunction(FileSpec, "") });
         }
 
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
+            base.CopyFrom(source);
 
             // The cast yields null for any other action type, and the field reads below would then
             // throw, so callers must pass a MercurialCopy.
-            MercurialCopy z = a as MercurialCopy;
+            MercurialCopy other = source as MercurialCopy;
 
-            Recursive = z.Recursive;
-            Force = z.Force;
-            Verbose = z.Verbose;
-            Target = z.Target;
+            Recursive = other.Recursive;
+            Force = other.Force;
+            Verbose = other.Verbose;
+            Target = other.Target;
         }
 
         internal override void SaveToXml(XmlNode node)

@@ -79,9 +79,9 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            XmlAttribute a;
+            XmlAttribute attribute;
 
-            a = CommonHelpers.SetAttribute(node, time.ToString(), "time");
+            attribute = CommonHelpers.SetAttribute(node, time.ToString(), "time");
         }
 
         internal override void LoadFromXml(XmlNode node)

@@ -44,10 +44,10 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            XmlAttribute a;
+            XmlAttribute attribute;
 
-            a = CommonHelpers.SetAttribute(node, failIfMissing, "failIfMissing");
-            a = CommonHelpers.SetAttribute(node, valueName, "valueName");
+            attribute = CommonHelpers.SetAttribute(node, failIfMissing, "failIfMissing");
+            attribute = CommonHelpers.SetAttribute(node, valueName, "valueName");
         }
 
         internal override void LoadFromXml(XmlNode node)

@@ -26,8 +26,8 @@ namespace WelleNor.Actions
         }
         internal override String GetDescription()
         {
-            string s = @"Securely download the remote file ({0}) to {1}";
-            return String.Format(s, FormatHelper.GetSetting(sftpConnectionId), remoteFile);
+            string format = @"Securely download the remote file ({0}) to {1}";
+            return String.Format(format, FormatHelper.GetSetting(sftpConnectionId), remoteFile);
         }
         internal override Image GetIcon()
         {
@@ -163,17 +163,17 @@ namespace WelleNor.Actions
         {
             // The connection is looked up by id at run time, so a deleted or renamed connection
             // only fails here.
-            SFTPDefineConnection x = RunningBuild.Find<SFTPDefineConnection>(sftpConnectionId);
-            if (x == null)
+            SFTPDefineConnection connection = RunningBuild.Find<SFTPDefineConnection>(sftpConnectionId);
+            if (connection == null)
                 return Error("The SFTP/SCP connection does not exist.");
 
             // Locking the shared connection keeps two actions from setting its callback or
             // transferring over it at the same time.
-            lock (x)
+            lock (connection)
             {
                 // Logging is attached to this action before any transfer, so the messages from
                 // this download go to it.
-                x.SetCallback(loggingEnabled, this, true);
+                connection.SetCallback(loggingEnabled, this, true);
 
                 // Both paths are expanded into locals, so the stored fields keep their variables.
                 String remotePath = VariableExpander.Apply(ActionBuildManagerGetter.Invoke(this), remoteFile);
@@ -188,7 +188,7 @@ namespace WelleNor.Actions
                 // which branch runs.
                 if (overwriteMode >= ExistingFileHandlingMode.Overwrite)
                 {
-                    Int64 filesize = x.sftpClient.GetFile(remotePath, localPath);
+                    Int64 filesize = connection.sftpClient.GetFile(remotePath, localPath);
                 }
                 else if (overwriteMode == ExistingFileHandlingMode.Skip)
                 {
@@ -196,7 +196,7 @@ namespace WelleNor.Actions
                     // reports success.
                     if (!File.Exists(localPath))
                     {
-                        Int64 filesize = x.sftpClient.GetFile(remotePath, localPath);
+                        Int64 filesize = connection.sftpClient.GetFile(remotePath, localPath);
                     }
                 }
                 else if (overwriteMode == ExistingFileHandlingMode.Fail)
@@ -209,7 +209,7 @@ namespace WelleNor.Actions
                         // error message and no download.
                         return false;
                     }
-                    Int64 filesize = x.sftpClient.GetFile(remotePath, localPath);
+                    Int64 filesize = connection.sftpClient.GetFile(remotePath, localPath);
                 }
             }
             return true;

@@ -144,10 +144,10 @@ namespace WelleNor.Actions
         }
 
 
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
-            SignToolTimeStamp action = a as SignToolTimeStamp;
+            base.CopyFrom(source);
+            SignToolTimeStamp action = source as SignToolTimeStamp;
             // Every field that SaveToXml writes is copied, so a copied step saves the same
             // settings as its source.
             fileName = action.fileName;
