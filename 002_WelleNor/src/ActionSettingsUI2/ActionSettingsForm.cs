@@ -54,9 +54,9 @@ namespace WelleNor.ActionSettingsUI2
         }
 
         public
-            ActionSettingsForm(WelleNor.Actions.Action a)
+            ActionSettingsForm(WelleNor.Actions.Action editedAction)
         {
-            action = a;
+            action = editedAction;
             InitializeComponent();
 
             // The stored size is applied only when that check fails, so a dialog opened before any
@@ -121,8 +121,8 @@ namespace WelleNor.ActionSettingsUI2
                 id = id2;
             }
 
-            DevExpress.XtraTab.XtraTabPage t;
-            System.Drawing.Bitmap b;
+            DevExpress.XtraTab.XtraTabPage tabPage;
+            System.Drawing.Bitmap actionImage;
 
             // Each page is bound to the action before its control is placed into a new tab and
             // docked to fill it.
@@ -130,9 +130,9 @@ namespace WelleNor.ActionSettingsUI2
             {
                 PageActionBinder.Apply(cb, action);
                 PageUIFromSettingsUpdater.Apply(cb);
-                t = TabPageFactory.Apply(TabPagesGetter.Apply(pageTabs), PageTitleReader.Apply(cb));
-                ControlAdder.Apply(ControlCollectionGetter.Apply(t), SettingsPageUIGetter.Apply(cb));
-                TabPageImageSetter.Apply(t, SettingsPageImageGetter.Apply(cb));
+                tabPage = TabPageFactory.Apply(TabPagesGetter.Apply(pageTabs), PageTitleReader.Apply(cb));
+                ControlAdder.Apply(ControlCollectionGetter.Apply(tabPage), SettingsPageUIGetter.Apply(cb));
+                TabPageImageSetter.Apply(tabPage, SettingsPageImageGetter.Apply(cb));
                 DockSetter.Apply(SettingsPageUIGetter.Apply(cb), System.Windows.Forms.DockStyle.Fill);
             }
 
@@ -158,11 +158,11 @@ namespace WelleNor.ActionSettingsUI2
 
             // The action's image is used as the form icon only when it is a Bitmap. Any other
             // image type leaves the default icon.
-            b = ActionIconGetter.Apply(action) as System.Drawing.Bitmap;
+            actionImage = ActionIconGetter.Apply(action) as System.Drawing.Bitmap;
 
-            if (b != null)
+            if (actionImage != null)
             {
-                FormIconSetter.Invoke(this, CommonHelpers.ToIcon(b));
+                FormIconSetter.Invoke(this, CommonHelpers.ToIcon(actionImage));
             }
         }
 
@@ -242,7 +242,7 @@ namespace WelleNor.ActionSettingsUI2
 
         #region Event processing
 
-        private void ActionSettingsForm_KeyDown(object a, System.Windows.Forms.KeyEventArgs b)
+        private void ActionSettingsForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
 
         }

@@ -176,17 +176,17 @@ namespace WelleNor.ActionSettingsUI2
             try
             {
                 RegistryKey rk = null;
-                int i = regField.IndexOf('\\');
-                if (i == -1)
+                int separatorIndex = regField.IndexOf('\\');
+                if (separatorIndex == -1)
                     return null;
                 string isDefault = "";
                 // The value name is split off before the root is matched. For
                 // "HKLM\Software\X@Path" the value name is "Path" and the subkey is "Software\X".
-                i = regField.IndexOf('@');
-                if (i != -1)
+                separatorIndex = regField.IndexOf('@');
+                if (separatorIndex != -1)
                 {
-                    isDefault = regField.Substring(i + 1);
-                    regField = regField.Substring(0, i);
+                    isDefault = regField.Substring(separatorIndex + 1);
+                    regField = regField.Substring(0, separatorIndex);
                 }
 
                 if (regField.StartsWith("HKEY_LOCAL_MACHINE") || regField.StartsWith("HKLM"))
@@ -267,12 +267,12 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         internal static string ToDisplayString(this object str)
         {
-            string s = null;
+            string text = null;
             if (str != null)
-                s = str.ToString();
-            if (s == null)
-                s = "";
-            return s;
+                text = str.ToString();
+            if (text == null)
+                text = "";
+            return text;
         }
 
         /// <summary>
@@ -283,9 +283,9 @@ namespace WelleNor.ActionSettingsUI2
         {
             if (sb.Length > 0)
                 sb.Append(Environment.NewLine);
-            string s = val.ToDisplayString();
-            sb.Append(s);
-            return s;
+            string text = val.ToDisplayString();
+            sb.Append(text);
+            return text;
         }
 
         /// <summary>
@@ -293,13 +293,13 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         internal static System.Security.SecureString ToSecureString(this string str)
         {
-            SecureString r = new SecureString();
+            SecureString secureString = new SecureString();
             int length = str.Length;
             char[] cc = str.ToCharArray(0, length);
             foreach (char c in cc)
-                r.AppendChar(c);
+                secureString.AppendChar(c);
 
-            return r;
+            return secureString;
         }
 
         internal static string GetTypeName(this ISettingsPersistable action)
@@ -363,27 +363,27 @@ namespace WelleNor.ActionSettingsUI2
         /// For a node whose Tag is ActionWithChildren, and when forceNode is false, the node itself
         /// is the container. The position is its first child, or null when inserting.
         /// </summary>
-        internal static void GetNodeRange(this TreeListNode n, out TreeListNode container, out TreeListNode node, bool forceNode, bool includeDisabled, bool forInsert)
+        internal static void GetNodeRange(this TreeListNode selectedNode, out TreeListNode container, out TreeListNode node, bool forceNode, bool includeDisabled, bool forInsert)
         {
             container = null;
             node = null;
 
-            if (n != null)
+            if (selectedNode != null)
             {
-                ActionWithChildren swChildren = n.Tag as ActionWithChildren;
+                ActionWithChildren swChildren = selectedNode.Tag as ActionWithChildren;
 
                 if (forceNode)
                     swChildren = null;
 
                 if (swChildren != null)
                 {
-                    container = n;
-                    node = forInsert ? null : n.FirstNode;
+                    container = selectedNode;
+                    node = forInsert ? null : selectedNode.FirstNode;
                 }
                 else
                 {
-                    container = n.ParentNode;
-                    node = n;
+                    container = selectedNode.ParentNode;
+                    node = selectedNode;
 
                     if (forInsert)
                         node = node.NextNode;
@@ -391,12 +391,12 @@ namespace WelleNor.ActionSettingsUI2
             }
         }
 
-        internal static WelleNor.VariableType GetVariableType(this object o)
+        internal static WelleNor.VariableType GetVariableType(this object value)
         {
-            if (o == null)
+            if (value == null)
                 return WelleNor.VariableType.Null;
 
-            return GetVariableType(o.GetType());
+            return GetVariableType(value.GetType());
         }
 
         /// <summary>
@@ -462,20 +462,20 @@ namespace WelleNor.ActionSettingsUI2
 
         internal static string GetVersionDirectory(WelleNor.DotNetVersion dotNetVer, bool x64)
         {
-            string r = GetNetFrameworkPath();
+            string directory = GetNetFrameworkPath();
             if (x64)
-                r = Path.Combine(r, capt(9));
+                directory = Path.Combine(directory, capt(9));
             else
-                r = Path.Combine(r, capt(10));
-            r = Path.Combine(r, GetDescription(dotNetVer));
-            return r;
+                directory = Path.Combine(directory, capt(10));
+            directory = Path.Combine(directory, GetDescription(dotNetVer));
+            return directory;
         }
 
         internal static string GetVersionPath(WelleNor.DotNetVersion dotNetVer, bool x64)
         {
-            string r = GetVersionDirectory(dotNetVer, x64);
-            r = Path.Combine(r, capt(11));
-            return r;
+            string path = GetVersionDirectory(dotNetVer, x64);
+            path = Path.Combine(path, capt(11));
+            return path;
         }
 
         internal static void AppendFormatted(this StringBuilder sb, string str, params object[] args)

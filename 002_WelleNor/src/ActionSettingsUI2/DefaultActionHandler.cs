@@ -24,21 +24,21 @@ namespace WelleNor.ActionSettingsUI2
 			base.Reset();
 			// Options must be a RecentActionOptions; any other type makes
 			// the cast yield null and the next line throw.
-			RecentActionOptions a = Options as RecentActionOptions;
-			maxRecentCountEdit.Value = a.MaxRecentCount;
-			priorityEdit.Value = a.Priority;
-			scopeEdit.SetValue<SearchScope>(a.Scope);
-			keepOpenEdit.Checked = a.KeepOpen;
+			RecentActionOptions recentOptions = Options as RecentActionOptions;
+			maxRecentCountEdit.Value = recentOptions.MaxRecentCount;
+			priorityEdit.Value = recentOptions.Priority;
+			scopeEdit.SetValue<SearchScope>(recentOptions.Scope);
+			keepOpenEdit.Checked = recentOptions.KeepOpen;
 		}
 
 		public override void Refresh()
 		{
 			base.Refresh();
-			RecentActionOptions a = Options as RecentActionOptions;
-			a.MaxRecentCount = (int)maxRecentCountEdit.Value;
-			a.Priority = (int)priorityEdit.Value;
-			a.Scope = scopeEdit.GetValue<SearchScope>();
-			a.KeepOpen = keepOpenEdit.Checked;
+			RecentActionOptions recentOptions = Options as RecentActionOptions;
+			recentOptions.MaxRecentCount = (int)maxRecentCountEdit.Value;
+			recentOptions.Priority = (int)priorityEdit.Value;
+			recentOptions.Scope = scopeEdit.GetValue<SearchScope>();
+			recentOptions.KeepOpen = keepOpenEdit.Checked;
 		}
 
 		protected override void Dispose(bool disposing)

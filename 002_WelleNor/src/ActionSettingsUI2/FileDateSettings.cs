@@ -36,21 +36,21 @@ namespace WelleNor.ActionSettingsUI2
 					break;
 			}
 
-			int c = fileDate.CompareTo(date);
+			int compareResult = fileDate.CompareTo(date);
 			switch (Comparison)
 			{
 				case ComparisonOperator.NotEqualTo:
-					return c != 0;
+					return compareResult != 0;
 				case ComparisonOperator.GreaterThan:
-					return c > 0;
+					return compareResult > 0;
 				case ComparisonOperator.GreaterThanOrEqualTo:
-					return c >= 0;
+					return compareResult >= 0;
 				case ComparisonOperator.LessThan:
-					return c < 0;
+					return compareResult < 0;
 				case ComparisonOperator.LessThanOrEqualTo:
-					return c <= 0;
+					return compareResult <= 0;
 				default:
-					return c == 0;
+					return compareResult == 0;
 			}
 		}
 

@@ -19,14 +19,14 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a FileFolderSetDefine; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.FileFolderSetDefine a = ActionSettings as WelleNor.Actions.FileFolderSetDefine;
-			folderSetView.SetFolderSet(a.FolderSet);
+			WelleNor.Actions.FileFolderSetDefine action = ActionSettings as WelleNor.Actions.FileFolderSetDefine;
+			folderSetView.SetFolderSet(action.FolderSet);
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.FileFolderSetDefine a = ActionSettings as WelleNor.Actions.FileFolderSetDefine;
-			a.FolderSet = folderSetView.GetFolderSet();
+			WelleNor.Actions.FileFolderSetDefine action = ActionSettings as WelleNor.Actions.FileFolderSetDefine;
+			action.FolderSet = folderSetView.GetFolderSet();
 		}
 
 		protected override void Dispose(bool disposing)

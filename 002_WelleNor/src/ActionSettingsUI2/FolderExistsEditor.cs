@@ -14,19 +14,19 @@ namespace WelleNor.ActionSettingsUI2
             // path.
             base.UpdateSettingsFromUI();
 
-            WelleNor.Actions.FolderExists a = this.ActionSettings as WelleNor.Actions.FolderExists;
+            WelleNor.Actions.FolderExists action = this.ActionSettings as WelleNor.Actions.FolderExists;
 
             // Stores the raw box text, so an empty box saves an empty path.
-            a.folderPath = this.tbHtmlPath.Text;
+            action.folderPath = this.tbHtmlPath.Text;
         }
 
         public override void UpdateUIFromSettings()
         {
             base.UpdateUIFromSettings();
 
-            WelleNor.Actions.FolderExists a = this.ActionSettings as WelleNor.Actions.FolderExists;
+            WelleNor.Actions.FolderExists action = this.ActionSettings as WelleNor.Actions.FolderExists;
 
-            this.tbHtmlPath.Text = a.folderPath;
+            this.tbHtmlPath.Text = action.folderPath;
         }
     }
 }

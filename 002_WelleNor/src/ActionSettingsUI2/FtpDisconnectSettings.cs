@@ -18,14 +18,14 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a FTPDisconnect; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.FTPDisconnect a = ActionSettings as WelleNor.Actions.FTPDisconnect;
-			ftpConnectionIdEdit.SetValue(typeof(WelleNor.Actions.FTPDefineConnection), a.ftpConnectionId);
+			WelleNor.Actions.FTPDisconnect action = ActionSettings as WelleNor.Actions.FTPDisconnect;
+			ftpConnectionIdEdit.SetValue(typeof(WelleNor.Actions.FTPDefineConnection), action.ftpConnectionId);
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.FTPDisconnect a = ActionSettings as WelleNor.Actions.FTPDisconnect;
-			a.ftpConnectionId = ftpConnectionIdEdit.GetValue();
+			WelleNor.Actions.FTPDisconnect action = ActionSettings as WelleNor.Actions.FTPDisconnect;
+			action.ftpConnectionId = ftpConnectionIdEdit.GetValue();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -19,15 +19,15 @@ namespace WelleNor.ActionSettingsUI2
 			base.Reset();
 			// Options must be a HtmlHelpCompilerOptions; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.HtmlHelpCompilerOptions a = Options as WelleNor.HtmlHelpCompilerOptions;
-			compilerPathEdit.Text = a.compilerPath;
+			WelleNor.HtmlHelpCompilerOptions compilerOptions = Options as WelleNor.HtmlHelpCompilerOptions;
+			compilerPathEdit.Text = compilerOptions.compilerPath;
 		}
 
 		public override void Refresh()
 		{
 			base.Refresh();
-			WelleNor.HtmlHelpCompilerOptions a = Options as WelleNor.HtmlHelpCompilerOptions;
-			a.compilerPath = compilerPathEdit.Text;
+			WelleNor.HtmlHelpCompilerOptions compilerOptions = Options as WelleNor.HtmlHelpCompilerOptions;
+			compilerOptions.compilerPath = compilerPathEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

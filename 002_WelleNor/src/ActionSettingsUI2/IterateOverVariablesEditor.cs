@@ -21,8 +21,8 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be an IterateOverVariables; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.IterateOverVariables a = ActionSettings as WelleNor.Actions.IterateOverVariables;
-			variablesEdit.SetValue(a.GetVariables());
+			WelleNor.Actions.IterateOverVariables action = ActionSettings as WelleNor.Actions.IterateOverVariables;
+			variablesEdit.SetValue(action.GetVariables());
 		}
 
 		/// <summary>
@@ -31,8 +31,8 @@ namespace WelleNor.ActionSettingsUI2
 		/// </summary>
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.IterateOverVariables a = ActionSettings as WelleNor.Actions.IterateOverVariables;
-			BuildProjectHandle variables = a.GetVariables();
+			WelleNor.Actions.IterateOverVariables action = ActionSettings as WelleNor.Actions.IterateOverVariables;
+			BuildProjectHandle variables = action.GetVariables();
 			System.Collections.Generic.List<VariableSetting> edited = new System.Collections.Generic.List<VariableSetting>();
 			foreach (VariableSetting variable in variablesEdit.GetValue().GetVariables())
 			{

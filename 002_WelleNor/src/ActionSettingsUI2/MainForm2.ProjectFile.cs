@@ -89,7 +89,7 @@ namespace WelleNor.ActionSettingsUI2
                     {
                         // User settings are written only after the project file write succeeds;
                         // their result is not checked before the dirty flag is cleared.
-                        var r = BuildProject.WriteUserSettings();
+                        var settingsWritten = BuildProject.WriteUserSettings();
                         // The dirty flag is cleared before the title update so the dirty marker
                         // drops out of the title.
                         IsDirty = false;
@@ -133,7 +133,7 @@ namespace WelleNor.ActionSettingsUI2
             }
             catch (System.Exception e)
             {
-                var r = DevExpress.XtraEditors.XtraMessageBox.Show(string.Concat(StringTable.ReadString(2435), e.Message), StringTable.ReadString(438), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                var answer = DevExpress.XtraEditors.XtraMessageBox.Show(string.Concat(StringTable.ReadString(2435), e.Message), StringTable.ReadString(438), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 // After a failure the form is reset so it does not hold a half-opened project.
                 ResetProject();
 
@@ -170,12 +170,12 @@ namespace WelleNor.ActionSettingsUI2
 
         private void OnSaveItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            var r = SaveProject();
+            var saved = SaveProject();
         }
 
         private void OnSaveAsItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            var r = SaveProjectAs();
+            var saved = SaveProjectAs();
         }
 
         private void OnInfoItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -338,13 +338,13 @@ namespace WelleNor.ActionSettingsUI2
                     // Build time fills the first two columns. The fourth column is save time minus
                     // build time, for example a save at 10:05 after a build at 10:00 gives 5
                     // minutes; it is negative when the save came first.
-                    object[] d = new object[6]
+                    object[] nodeValues = new object[6]
                 { action.lastBuildTime,action.lastBuildTime,
                     action.lastSaveTime,action.lastSaveTime-action.lastBuildTime,
                     action.lastResult,action.projectVersion};
 
                     // The item itself is stored as the node tag so later views can reach it.
-                    detailTree.AppendNode(d, null, action);
+                    detailTree.AppendNode(nodeValues, null, action);
                 }
 
 
@@ -384,9 +384,9 @@ namespace WelleNor.ActionSettingsUI2
             // Only Return starts a search; the text is read at that moment, not as the user types.
             if (e.KeyCode == Keys.Return)
             {
-                var r = PostEditorCaller.Call(ActiveEditItemLinkGetter.Call(toolbarHost));
+                var posted = PostEditorCaller.Call(ActiveEditItemLinkGetter.Call(toolbarHost));
                 pendingText = searchEdit.EditValue as string;
-                var x = FindNext(FocusedNodeGetter.Call(ActionTree));
+                var found = FindNext(FocusedNodeGetter.Call(ActionTree));
             }
         }
     }

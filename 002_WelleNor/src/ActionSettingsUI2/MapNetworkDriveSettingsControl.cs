@@ -26,31 +26,31 @@ namespace WelleNor.ActionSettingsUI2
         public override void UpdateSettingsFromUI()
         {
             // ActionSettings must be a MapNetworkDrive; otherwise the cast yields null.
-            var a = ActionSettings as Actions.MapNetworkDrive;
-            a.drive = drive.Text;
-            a.mapToNextAvailableDrive = mapToNextAvailableDrive.Checked;
-            a.username = username.Text;
-            a.password = password.Text;
-            a.persistent = persistent.Checked;
-            a.path = path.Text;
+            var action = ActionSettings as Actions.MapNetworkDrive;
+            action.drive = drive.Text;
+            action.mapToNextAvailableDrive = mapToNextAvailableDrive.Checked;
+            action.username = username.Text;
+            action.password = password.Text;
+            action.persistent = persistent.Checked;
+            action.path = path.Text;
         }
 
         public override void UpdateUIFromSettings()
         {
-            var a = ActionSettings as Actions.MapNetworkDrive;
+            var action = ActionSettings as Actions.MapNetworkDrive;
 
             // Both options share radio group 0, so checking one clears the other; only the one to
             // select is ever set to true.
-            if (a.mapToNextAvailableDrive)
+            if (action.mapToNextAvailableDrive)
                 mapToNextAvailableDrive.Checked = true;
             else
                 mapToDrive.Checked = true;
 
-            drive.Text = a.drive;
-            username.Text = a.username;
-            password.Text = a.password;
-            persistent.Checked = a.persistent;
-            path.Text = a.path;
+            drive.Text = action.drive;
+            username.Text = action.username;
+            password.Text = action.password;
+            persistent.Checked = action.persistent;
+            path.Text = action.path;
 
             // Setting Checked raises CheckedChanged only when the value changes, so drive's
             // enabled state is refreshed here explicitly.

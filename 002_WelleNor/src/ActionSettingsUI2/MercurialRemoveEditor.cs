@@ -21,20 +21,20 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a MercurialRemove; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.MercurialRemove a = ActionSettings as WelleNor.Actions.MercurialRemove;
-			repositoryEdit.Text = a.Repository;
-			fileSpecEdit.LoadFromAction(a);
-			forceRemovalEdit.Checked = a.ForceRemoval;
-			recordOnlyEdit.Checked = a.RecordOnly;
+			WelleNor.Actions.MercurialRemove action = ActionSettings as WelleNor.Actions.MercurialRemove;
+			repositoryEdit.Text = action.Repository;
+			fileSpecEdit.LoadFromAction(action);
+			forceRemovalEdit.Checked = action.ForceRemoval;
+			recordOnlyEdit.Checked = action.RecordOnly;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.MercurialRemove a = ActionSettings as WelleNor.Actions.MercurialRemove;
-			a.Repository = repositoryEdit.Text;
-			fileSpecEdit.SaveToAction(a);
-			a.ForceRemoval = forceRemovalEdit.Checked;
-			a.RecordOnly = recordOnlyEdit.Checked;
+			WelleNor.Actions.MercurialRemove action = ActionSettings as WelleNor.Actions.MercurialRemove;
+			action.Repository = repositoryEdit.Text;
+			fileSpecEdit.SaveToAction(action);
+			action.ForceRemoval = forceRemovalEdit.Checked;
+			action.RecordOnly = recordOnlyEdit.Checked;
 		}
 
 		protected override void Dispose(bool disposing)

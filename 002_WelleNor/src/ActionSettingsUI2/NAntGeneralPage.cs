@@ -22,18 +22,18 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a NAnt; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.NAnt a = ActionSettings as WelleNor.Actions.NAnt;
-			fileNameEdit.Text = a.fileName;
-			targetsEdit.Text = a.targets;
-			logFileEdit.Text = a.logFile;
+			WelleNor.Actions.NAnt action = ActionSettings as WelleNor.Actions.NAnt;
+			fileNameEdit.Text = action.fileName;
+			targetsEdit.Text = action.targets;
+			logFileEdit.Text = action.logFile;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.NAnt a = ActionSettings as WelleNor.Actions.NAnt;
-			a.fileName = fileNameEdit.Text;
-			a.targets = targetsEdit.Text;
-			a.logFile = logFileEdit.Text;
+			WelleNor.Actions.NAnt action = ActionSettings as WelleNor.Actions.NAnt;
+			action.fileName = fileNameEdit.Text;
+			action.targets = targetsEdit.Text;
+			action.logFile = logFileEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -22,20 +22,20 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a PromptForPassword; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.PromptForPassword a = ActionSettings as WelleNor.Actions.PromptForPassword;
-			captionTextEdit.Text = a.CaptionText;
-			messageEdit.Text = a.Message;
-			requireWindowEdit.Checked = a.RequireWindow;
-			validateInputEdit.Checked = a.ValidateInput;
+			WelleNor.Actions.PromptForPassword action = ActionSettings as WelleNor.Actions.PromptForPassword;
+			captionTextEdit.Text = action.CaptionText;
+			messageEdit.Text = action.Message;
+			requireWindowEdit.Checked = action.RequireWindow;
+			validateInputEdit.Checked = action.ValidateInput;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.PromptForPassword a = ActionSettings as WelleNor.Actions.PromptForPassword;
-			a.CaptionText = captionTextEdit.Text;
-			a.Message = messageEdit.Text;
-			a.RequireWindow = requireWindowEdit.Checked;
-			a.ValidateInput = validateInputEdit.Checked;
+			WelleNor.Actions.PromptForPassword action = ActionSettings as WelleNor.Actions.PromptForPassword;
+			action.CaptionText = captionTextEdit.Text;
+			action.Message = messageEdit.Text;
+			action.RequireWindow = requireWindowEdit.Checked;
+			action.ValidateInput = validateInputEdit.Checked;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -46,12 +46,12 @@ namespace WelleNor.ActionSettingsUI2 {
             return StringTable.ReadString(69689);
         }
         public override void UpdateUIFromSettings() {
-            WelleNor.Actions.SubVersionMkDir a = ActionSettings as WelleNor.Actions.SubVersionMkDir;
-            this.directoryPaths.SetText(a.DirectoryPaths);
+            WelleNor.Actions.SubVersionMkDir action = ActionSettings as WelleNor.Actions.SubVersionMkDir;
+            this.directoryPaths.SetText(action.DirectoryPaths);
         }
         public override void UpdateSettingsFromUI() {
-            WelleNor.Actions.SubVersionMkDir a = ActionSettings as WelleNor.Actions.SubVersionMkDir;
-            this.directoryPaths.ReadLines(a.DirectoryPaths);
+            WelleNor.Actions.SubVersionMkDir action = ActionSettings as WelleNor.Actions.SubVersionMkDir;
+            this.directoryPaths.ReadLines(action.DirectoryPaths);
         }
     }
     internal sealed class SftpDisconnectEditor : ActionSettingsControl {
@@ -71,12 +71,12 @@ namespace WelleNor.ActionSettingsUI2 {
             InitializeComponent();
         }
         public override void UpdateUIFromSettings() {
-            WelleNor.Actions.SFTPDisconnect a = ActionSettings as WelleNor.Actions.SFTPDisconnect;
-            this.connectionSelector2.SetValue(typeof(WelleNor.Actions.SFTPDefineConnection), a.sftpConnectionId);
+            WelleNor.Actions.SFTPDisconnect action = ActionSettings as WelleNor.Actions.SFTPDisconnect;
+            this.connectionSelector2.SetValue(typeof(WelleNor.Actions.SFTPDefineConnection), action.sftpConnectionId);
         }
         public override void UpdateSettingsFromUI() {
-            WelleNor.Actions.SFTPDisconnect a = ActionSettings as WelleNor.Actions.SFTPDisconnect;
-            a.sftpConnectionId = this.connectionSelector2.GetValue();
+            WelleNor.Actions.SFTPDisconnect action = ActionSettings as WelleNor.Actions.SFTPDisconnect;
+            action.sftpConnectionId = this.connectionSelector2.GetValue();
         }
         private ActionComboBoxEdit connectionSelector2;
         private void InitializeComponent() {

@@ -205,7 +205,7 @@ namespace WelleNor.ActionSettingsUI2 {
 				byte[] bytes = StoredData.ToArray();
 				String text = Convert.ToBase64String(bytes);
 				
-				var m=CommonHelpers.SetAttribute(dataNode, text, "Value");
+				var valueAttribute=CommonHelpers.SetAttribute(dataNode, text, "Value");
 			} }catch{}
 		}
 

@@ -191,34 +191,34 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a ResignAssembly, otherwise the cast yields null and the next
 			// line throws.
-			ResignAssembly a = this.ActionSettings as ResignAssembly;
-			a.assembly = CommonHelpers.GetValue(this.assemblyFile);
-			a.keyFileOrContainer = CommonHelpers.GetValue(this.keyFile);
+			ResignAssembly action = this.ActionSettings as ResignAssembly;
+			action.assembly = CommonHelpers.GetValue(this.assemblyFile);
+			action.keyFileOrContainer = CommonHelpers.GetValue(this.keyFile);
 			// The control named signAssemblyCheck holds the quiet option, and
 			// signAssemblyFromCSPCheck holds recomputeHashes.
-			a.quiet = CommonHelpers.GetValue(this.signAssemblyCheck);
-			a.recomputeHashes = CommonHelpers.GetValue(this.signAssemblyFromCSPCheck);
+			action.quiet = CommonHelpers.GetValue(this.signAssemblyCheck);
+			action.recomputeHashes = CommonHelpers.GetValue(this.signAssemblyFromCSPCheck);
 
 			// The two radio checks share RadioGroupIndex 0, so at most one is set; each check maps
 			// to the KeySource at the same array index.
-			a.keySource = CommonHelpers.GetValue<KeySource>(
+			action.keySource = CommonHelpers.GetValue<KeySource>(
 				new CheckEdit[] { this.signAssemblyFromFileCheck, this.signAssemblyFromContainerCheck },
 				new KeySource[] { KeySource.File, KeySource.Container });
 		}
 
 		public override void UpdateUIFromSettings()
 		{
-			ResignAssembly a = this.ActionSettings as ResignAssembly;
-			CommonHelpers.SetValue(this.assemblyFile, a.assembly);
-			CommonHelpers.SetValue(this.keyFile, a.keyFileOrContainer);
-			CommonHelpers.SetValue(this.signAssemblyCheck, a.quiet);
-			CommonHelpers.SetValue(this.signAssemblyFromCSPCheck, a.recomputeHashes);
+			ResignAssembly action = this.ActionSettings as ResignAssembly;
+			CommonHelpers.SetValue(this.assemblyFile, action.assembly);
+			CommonHelpers.SetValue(this.keyFile, action.keyFileOrContainer);
+			CommonHelpers.SetValue(this.signAssemblyCheck, action.quiet);
+			CommonHelpers.SetValue(this.signAssemblyFromCSPCheck, action.recomputeHashes);
 			// Keep these arrays in the same order as in UpdateSettingsFromUI so that a saved key
 			// source round-trips to the same radio check.
 			CommonHelpers.SetValue<KeySource>(
 				new CheckEdit[] { this.signAssemblyFromFileCheck, this.signAssemblyFromContainerCheck },
 				new KeySource[] { KeySource.File, KeySource.Container },
-				a.keySource);
+				action.keySource);
 		}
 	}
 }

@@ -32,27 +32,27 @@ namespace WelleNor.ActionSettingsUI2
 	    {
             // ActionSettings must be an Actions.SendEMail. With any other target, the "as"
             // cast yields null and the first field access throws.
-            Actions.SendEMail a = ActionSettings as Actions.SendEMail;
+            Actions.SendEMail action = ActionSettings as Actions.SendEMail;
 
-            a.host = CommonHelpers.GetValue(txt_Host);
-            a.port = CommonHelpers.GetValue(txt_Port);
-            a.username = CommonHelpers.GetValue(txt_Login);
-            a.password = CommonHelpers.GetValue(txt_Password);
-            a.security = txt_SMTPSecurity.GetValue<Actions.SmtpSecurity>();
+            action.host = CommonHelpers.GetValue(txt_Host);
+            action.port = CommonHelpers.GetValue(txt_Port);
+            action.username = CommonHelpers.GetValue(txt_Login);
+            action.password = CommonHelpers.GetValue(txt_Password);
+            action.security = txt_SMTPSecurity.GetValue<Actions.SmtpSecurity>();
 
 	    }
 
 	    public override void UpdateUIFromSettings()
 	    {
-            Actions.SendEMail a = ActionSettings as Actions.SendEMail;
+            Actions.SendEMail action = ActionSettings as Actions.SendEMail;
 
-            CommonHelpers.SetValue(txt_Host, a.host);
+            CommonHelpers.SetValue(txt_Host, action.host);
             // Port goes through Convert.ToString so the editor is always handed text, whatever
-            // a.port holds.
-            CommonHelpers.SetValue(txt_Port, Convert.ToString(a.port));
-            CommonHelpers.SetValue(txt_Login, a.username);
-            CommonHelpers.SetValue(txt_Password, a.password);
-            txt_SMTPSecurity.SetValue<Actions.SmtpSecurity>(a.security);
+            // action.port holds.
+            CommonHelpers.SetValue(txt_Port, Convert.ToString(action.port));
+            CommonHelpers.SetValue(txt_Login, action.username);
+            CommonHelpers.SetValue(txt_Password, action.password);
+            txt_SMTPSecurity.SetValue<Actions.SmtpSecurity>(action.security);
 	    }
     }
 }

@@ -21,18 +21,18 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a GenerateStrongNameKey; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.GenerateStrongNameKey a = ActionSettings as WelleNor.Actions.GenerateStrongNameKey;
-			keyfileEdit.Text = a.keyfile;
-			keySizeEdit.Value = a.keySize;
-			quietEdit.Checked = a.quiet;
+			WelleNor.Actions.GenerateStrongNameKey action = ActionSettings as WelleNor.Actions.GenerateStrongNameKey;
+			keyfileEdit.Text = action.keyfile;
+			keySizeEdit.Value = action.keySize;
+			quietEdit.Checked = action.quiet;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.GenerateStrongNameKey a = ActionSettings as WelleNor.Actions.GenerateStrongNameKey;
-			a.keyfile = keyfileEdit.Text;
-			a.keySize = (int)keySizeEdit.Value;
-			a.quiet = quietEdit.Checked;
+			WelleNor.Actions.GenerateStrongNameKey action = ActionSettings as WelleNor.Actions.GenerateStrongNameKey;
+			action.keyfile = keyfileEdit.Text;
+			action.keySize = (int)keySizeEdit.Value;
+			action.quiet = quietEdit.Checked;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -188,7 +188,7 @@ namespace WelleNor.Actions
             // LoadFromXml.
             XmlAttribute f1 = CommonHelpers.SetAttribute(node, File1Path, "file1");
             XmlAttribute f2 = CommonHelpers.SetAttribute(node, File2Path, "file2");
-            XmlAttribute o = CommonHelpers.SetAttribute<FileComparisonOptions>(node, ComparisonOptions, "options");
+            XmlAttribute optionsAttribute = CommonHelpers.SetAttribute<FileComparisonOptions>(node, ComparisonOptions, "options");
         } 
 
         internal override void LoadFromXml(XmlNode node)
@@ -200,10 +200,10 @@ namespace WelleNor.Actions
             ComparisonOptions = CommonHelpers.GetAttribute<FileComparisonOptions>(node, ComparisonOptions, "options");
         }
 
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
-            AreFilesEqual afe = a as AreFilesEqual;
+            base.CopyFrom(source);
+            AreFilesEqual afe = source as AreFilesEqual;
             File1Path = afe.File1Path;
             File2Path = afe.File2Path;
             ComparisonOptions = afe.ComparisonOptions;

@@ -245,12 +245,12 @@ namespace WelleNor.Actions
             copy = CommonHelpers.GetAttribute(node, copy, "Copy");
             existingFileHandlingMode = CommonHelpers.GetAttribute<ExistingFileHandlingMode>(node, existingFileHandlingMode, "existing_file_handling_mode");
         }
-        internal override void CopyFrom(Action c)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(c);
-            // Assumes c is a CopyOrMoveFolder; any other type leaves action null and the next line
+            base.CopyFrom(source);
+            // Assumes source is a CopyOrMoveFolder; any other type leaves action null and the next line
             // throws.
-            CopyOrMoveFolder action = c as CopyOrMoveFolder;
+            CopyOrMoveFolder action = source as CopyOrMoveFolder;
             sourceFolder = action.sourceFolder;
             destinationFolder = action.destinationFolder;
             copy = action.copy;

@@ -47,38 +47,38 @@ namespace WelleNor.Actions
         /// Expects an action of this same type; every saved setting is copied so the copy runs the
         /// same way.
         /// </summary>
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
-            FTPListDirectory directory = a as FTPListDirectory;
+            base.CopyFrom(source);
+            FTPListDirectory directory = source as FTPListDirectory;
             this.ftpConnectionId = directory.ftpConnectionId;
             this.remoteDirectory = directory.remoteDirectory;
             this.loggingEnabled = directory.loggingEnabled;
         }
 
-        internal override void LoadFromXml(XmlNode a)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.LoadFromXml(a);
+            base.LoadFromXml(node);
             // Each attribute is read with the current value as the fallback, so a missing
             // attribute leaves the field as it was. The attribute names here must match those
             // written in SaveToXml.
-            this.ftpConnectionId = CommonHelpers.GetAttribute(a, this.ftpConnectionId, StringTable.ReadString(67379));
-            this.remoteDirectory = CommonHelpers.GetAttribute(a, this.remoteDirectory, StringTable.ReadString(67581));
-            this.loggingEnabled = CommonHelpers.GetAttribute(a, this.loggingEnabled, StringTable.ReadString(21679));
+            this.ftpConnectionId = CommonHelpers.GetAttribute(node, this.ftpConnectionId, StringTable.ReadString(67379));
+            this.remoteDirectory = CommonHelpers.GetAttribute(node, this.remoteDirectory, StringTable.ReadString(67581));
+            this.loggingEnabled = CommonHelpers.GetAttribute(node, this.loggingEnabled, StringTable.ReadString(21679));
         }
 
-        internal override void SaveToXml(XmlNode a)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.SaveToXml(a);
-            XmlAttribute _this = CommonHelpers.SetAttribute(a, this.ftpConnectionId, StringTable.ReadString(67379));
-            XmlAttribute _attribute = CommonHelpers.SetAttribute(a, this.remoteDirectory, StringTable.ReadString(67581));
-            XmlAttribute _attribute2 = CommonHelpers.SetAttribute(a, this.loggingEnabled, StringTable.ReadString(21679));
+            base.SaveToXml(node);
+            XmlAttribute _this = CommonHelpers.SetAttribute(node, this.ftpConnectionId, StringTable.ReadString(67379));
+            XmlAttribute _attribute = CommonHelpers.SetAttribute(node, this.remoteDirectory, StringTable.ReadString(67581));
+            XmlAttribute _attribute2 = CommonHelpers.SetAttribute(node, this.loggingEnabled, StringTable.ReadString(21679));
         }
 
-        internal override void AddSettingsPages(List<IActionSettingsPage> a, ref int b)
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int selectedPage)
         {
-            base.AddSettingsPages(a, ref b);
-            SettingsPageAdder.Call(a, new FtpListDirectorySettingsControl());
+            base.AddSettingsPages(pages, ref selectedPage);
+            SettingsPageAdder.Call(pages, new FtpListDirectorySettingsControl());
         }
 
         public string FtpConnectionID

@@ -47,10 +47,10 @@ namespace WelleNor.Actions
 			return Icons4.ftp_send_command;
 		}
 
-		internal override void CopyFrom(Action a)
+		internal override void CopyFrom(Action sourceAction)
 		{
-			base.CopyFrom(a);
-			FTPSendCommand source = a as FTPSendCommand;
+			base.CopyFrom(sourceAction);
+			FTPSendCommand source = sourceAction as FTPSendCommand;
 			Connection = source.Connection;
 			RemotePath = source.RemotePath;
 			IncludeSubfolders = source.IncludeSubfolders;

@@ -38,10 +38,10 @@ namespace WelleNor.Actions
 
         internal override string GetDescription()
         {
-            string b = "Get date of the specified file or folder.";
-            object[] a = new object[1];
-            a[0] = this.FileOrFolderPath;
-            return string.Format(b, a);
+            string format = "Get date of the specified file or folder.";
+            object[] args = new object[1];
+            args[0] = this.FileOrFolderPath;
+            return string.Format(format, args);
         }
 
         internal override System.Drawing.Image GetIcon()
@@ -49,17 +49,17 @@ namespace WelleNor.Actions
             return GetFileOrFolderDateIcon.Invoke();
         }
 
-        internal override void AddDependencies(List<string> a)
+        internal override void AddDependencies(List<string> dependencies)
         {
-            base.AddDependencies(a);
-            List<string> c = a;
-            string[] b = new string[4];
-            b[0] = "Variables";
-            b[1] = "Each of these variables will be set with a System.DateTime objection in the local of" +
+            base.AddDependencies(dependencies);
+            List<string> dependencyList = dependencies;
+            string[] entries = new string[4];
+            entries[0] = "Variables";
+            entries[1] = "Each of these variables will be set with a System.DateTime objection in the local of" +
                 "fset.";
-            b[2] = "DateModified - System.DateTime";
-            b[3] = "DateCreated - System.DateTime";
-            c.AddRange(b);
+            entries[2] = "DateModified - System.DateTime";
+            entries[3] = "DateCreated - System.DateTime";
+            dependencyList.AddRange(entries);
         }
         
         public string FileOrFolder
@@ -124,31 +124,31 @@ namespace WelleNor.Actions
         {
             // The path is processed before the empty check. A path that only becomes empty after
             // processing fails here.
-            string b = CommonHelpers.NormalizePath(VariableExpander.Invoke(ActionBuildManagerGetter.Invoke(this), this.FileOrFolderPath));
-            if (CommonHelpers.IsNullOrEmpty(b))
+            string path = CommonHelpers.NormalizePath(VariableExpander.Invoke(ActionBuildManagerGetter.Invoke(this), this.FileOrFolderPath));
+            if (CommonHelpers.IsNullOrEmpty(path))
             {
                 return this.Error("No file or folder was set.");
             }
-            ActionLogWriter.Invoke(this, "Get date of the specified file or folder " + b);
+            ActionLogWriter.Invoke(this, "Get date of the specified file or folder " + path);
             // Files are checked before directories. A path that exists as neither fails, and the
             // three dates keep the values from any earlier run.
-            if (System.IO.File.Exists(b))
+            if (System.IO.File.Exists(path))
             {
                 // These File methods return local time. The three calls are separate, so an access
                 // between them can leave DateAccessed later than the other two.
-                this.DateModified = System.IO.File.GetLastWriteTime(b);
-                this.DateCreated = System.IO.File.GetCreationTime(b);
-                this.DateAccessed = System.IO.File.GetLastAccessTime(b);
+                this.DateModified = System.IO.File.GetLastWriteTime(path);
+                this.DateCreated = System.IO.File.GetCreationTime(path);
+                this.DateAccessed = System.IO.File.GetLastAccessTime(path);
             }
             else
             {
-                if (System.IO.Directory.Exists(b))
+                if (System.IO.Directory.Exists(path))
                 {
                     // The Directory methods also return local time, so folder and file results use
                     // the same offset.
-                    this.DateModified = System.IO.Directory.GetLastWriteTime(b);
-                    this.DateCreated = System.IO.Directory.GetCreationTime(b);
-                    this.DateAccessed = System.IO.Directory.GetLastAccessTime(b);
+                    this.DateModified = System.IO.Directory.GetLastWriteTime(path);
+                    this.DateCreated = System.IO.Directory.GetCreationTime(path);
+                    this.DateAccessed = System.IO.Directory.GetLastAccessTime(path);
                 }
                 else
                 {
@@ -158,44 +158,44 @@ namespace WelleNor.Actions
 
             GetFileOrFolderDate af = this;
             string ag = "{0}File or folder date modified {1}, date created {2}, date accessed {3}";
-            object[] a = new object[4];
-            a[0] = NewLineGetter.Invoke();
+            object[] args = new object[4];
+            args[0] = NewLineGetter.Invoke();
             // ToString uses the current culture, so the logged format depends on the machine
             // running the build. The stored values are not affected.
-            a[1] = this.DateModified.ToString();
-            a[2] = this.DateCreated.ToString();
-            a[3] = this.DateAccessed.ToString();
-            ActionLogWriter.Invoke(af, string.Format(ag, a));
+            args[1] = this.DateModified.ToString();
+            args[2] = this.DateCreated.ToString();
+            args[3] = this.DateAccessed.ToString();
+            ActionLogWriter.Invoke(af, string.Format(ag, args));
             return true;
         }
 
-        internal override void SaveToXml(XmlNode a)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.SaveToXml(a);
+            base.SaveToXml(node);
             // "fileOrFolder" must match the attribute that LoadFromXml reads. The dates are not
             // saved, because they are produced at run time.
-            System.Xml.XmlAttribute e = CommonHelpers.SetAttribute(a, this.FileOrFolderPath, "fileOrFolder");
+            System.Xml.XmlAttribute attribute = CommonHelpers.SetAttribute(node, this.FileOrFolderPath, "fileOrFolder");
         }
         
-        internal override void LoadFromXml(XmlNode a)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.LoadFromXml(a);
-            this.FileOrFolderPath = CommonHelpers.GetAttribute(a, this.FileOrFolderPath, "fileOrFolder");
+            base.LoadFromXml(node);
+            this.FileOrFolderPath = CommonHelpers.GetAttribute(node, this.FileOrFolderPath, "fileOrFolder");
         }
 
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
+            base.CopyFrom(source);
             // The source must be a GetFileOrFolderDate. Only the path is copied. The dates are
             // results and are not carried over.
-            GetFileOrFolderDate b = a as GetFileOrFolderDate;
-            this.FileOrFolderPath = b.FileOrFolderPath;
+            GetFileOrFolderDate other = source as GetFileOrFolderDate;
+            this.FileOrFolderPath = other.FileOrFolderPath;
         }
         
-        internal override void AddSettingsPages(List<IActionSettingsPage> a, ref int b)
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int selectedPage)
         {
-            base.AddSettingsPages(a, ref b);
-            a.Add(new GetFileOrFolderDateSettingsUI());
+            base.AddSettingsPages(pages, ref selectedPage);
+            pages.Add(new GetFileOrFolderDateSettingsUI());
         }
     }
 }

@@ -79,13 +79,13 @@ namespace WelleNor.Actions
 			return GraphicalResources.R.ISCC;
 		}
 
-		internal override void AddSettingsPages(List<IActionSettingsPage> pg, ref int i)
+		internal override void AddSettingsPages(List<IActionSettingsPage> pg, ref int selectedPage)
 		{
-			base.AddSettingsPages(pg, ref i);
+			base.AddSettingsPages(pg, ref selectedPage);
 			pg.Add(new InnoSetupSettingsPanel2());
 			// Selects the page just added, so the dialog opens on InnoSetupSettingsPanel2 rather
 			// than on a base page or the panel added after it.
-			i = (pg.Count - 1);
+			selectedPage = (pg.Count - 1);
 			pg.Add(new InnoSetupSettingsPanel());
 		}
 
@@ -121,23 +121,23 @@ namespace WelleNor.Actions
 
 		/// <summary>
 		/// Completes the duplication of the current action by copying all
-		/// action-specific values from <b>a</b>.
+		/// action-specific values from <b>source</b>.
 		/// </summary>
-		/// <param name="a">The action to preform the copy from</param>
-		internal override void CopyFrom(Action a)
+		/// <param name="source">The action to preform the copy from</param>
+		internal override void CopyFrom(Action source)
 		{
 			// The base values are copied first; the cast below assumes the source is also an
 			// InnoSetup.
-			base.CopyFrom(a);
+			base.CopyFrom(source);
 
-			InnoSetup t = a as InnoSetup;
+			InnoSetup other = source as InnoSetup;
 			// Entries are added into the existing dictionary rather than replacing it, so defines
 			// already held by this action stay unless a copied key overwrites them.
-			CommonHelpers.AddAllEntries(Defines, t.Defines);
-			ScriptPath = t.ScriptPath;
-			Silent = t.Silent;
-			ExtraArguments = t.ExtraArguments;
-			OutputPath = t.OutputPath;
+			CommonHelpers.AddAllEntries(Defines, other.Defines);
+			ScriptPath = other.ScriptPath;
+			Silent = other.Silent;
+			ExtraArguments = other.ExtraArguments;
+			OutputPath = other.OutputPath;
 		}
 
 		internal override void Prepare()
@@ -153,10 +153,10 @@ namespace WelleNor.Actions
 			}
 
 			// The expanded define text is not stored; Defines itself keeps its unexpanded values.
-			foreach (KeyValuePair<string,string> p in Defines) {
+			foreach (KeyValuePair<string,string> define in Defines) {
 				ExpandValue(String.Concat(R.InnoDefine,
-					p.Key, R.InnoDefine2,
-					p.Value));
+					define.Key, R.InnoDefine2,
+					define.Value));
 			}
 
 			AppendLog(R.QQ, Silent);

@@ -27,7 +27,7 @@ namespace WelleNor.Actions
 
         internal override string GetDescription()
         {
-            string t = "Use the list of variables (";
+            string prefix = "Use the list of variables (";
             IEnumerable<string> names;
 
             // With no variables, null names are passed to the join helper instead of calling
@@ -41,7 +41,7 @@ namespace WelleNor.Actions
                 names = GetVariables().GetNames();
             }
 
-            return t + CommonHelpers.JoinWithSeparator(names, ',');
+            return prefix + CommonHelpers.JoinWithSeparator(names, ',');
         }
 
         internal override Image GetIcon()
@@ -49,27 +49,27 @@ namespace WelleNor.Actions
             return Resources.Images.iterator_db_16;
         }
 
-        internal override void SaveToXml(XmlNode x)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.SaveToXml(x);
+            base.SaveToXml(node);
             // Values are written after the base settings, and read back in the same order in
             // LoadFromXml.
-            SaveValuesToXml(x);
+            SaveValuesToXml(node);
         }
 
-        internal override void LoadFromXml(XmlNode x)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.LoadFromXml(x);
-            LoadValuesFromXml(x);
+            base.LoadFromXml(node);
+            LoadValuesFromXml(node);
         }
 
-        internal override void CopyFrom(Action o)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(o);
+            base.CopyFrom(source);
 
             // Both the base class and CopyValuesFrom expect the source to be a ListIterator;
             // another action type gives null here.
-            ListIterator lit = o as ListIterator;
+            ListIterator lit = source as ListIterator;
 
             //store values, var names are copied in the base iterator action
             CopyValuesFrom(lit);
@@ -80,14 +80,14 @@ namespace WelleNor.Actions
             return ExecuteIterations();
         }
 
-        internal override void AddSettingsPages(List<IActionSettingsPage> p, ref int i)
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int selectedPage)
         {
-            base.AddSettingsPages(p, ref i);
+            base.AddSettingsPages(pages, ref selectedPage);
 
-            p.Add(new ListIteratorEditor());
+            pages.Add(new ListIteratorEditor());
 
             //return position to the action page
-            i = p.Count - 1;
+            selectedPage = pages.Count - 1;
         }
     }
 }

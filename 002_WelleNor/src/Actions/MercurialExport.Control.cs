@@ -33,12 +33,12 @@ namespace WelleNor.Actions
 			return string.Format("{0} {1} to {2}", GetDisplayName(), this.Repository, this.exportDirectory);
 		}
 
-		internal override void CopyFrom(Action a)
+		internal override void CopyFrom(Action sourceAction)
 		{
-			base.CopyFrom(a);
+			base.CopyFrom(sourceAction);
 			// Assumes the source is a MercurialExport; any other type makes source null and the
 			// next line throws.
-			MercurialExport source       = a as MercurialExport;
+			MercurialExport source       = sourceAction as MercurialExport;
 			this.exportDirectory         = source.exportDirectory;
 			this.cleanupDir              = source.cleanupDir;
 			this.revision                = source.revision;

@@ -42,21 +42,21 @@ namespace WelleNor.Actions
             Message = MercurialAction.SharedOptions.Message;
         }
 
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
+            base.CopyFrom(source);
 
             // A non-MercurialTag argument makes this null and the copies below throw.
-            MercurialTag z = a as MercurialTag;
+            MercurialTag other = source as MercurialTag;
 
-            Force = z.Force;
-            Local = z.Local;
-            Revision = z.Revision;
-            Remove = z.Remove;
-            User = z.User;
-            Date = z.Date;
-            Message = z.Message;
-            TagName = z.TagName;
+            Force = other.Force;
+            Local = other.Local;
+            Revision = other.Revision;
+            Remove = other.Remove;
+            User = other.User;
+            Date = other.Date;
+            Message = other.Message;
+            TagName = other.TagName;
         }
 
         internal override void SaveToXml(XmlNode node)

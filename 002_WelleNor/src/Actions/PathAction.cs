@@ -19,9 +19,9 @@ namespace WelleNor.Actions {
 		internal override Image GetIcon () {
 			return global::WelleNor.Properties.Resources.folder_horizontal_open;
 		}
-		internal override void AddSettingsPages (List<IActionSettingsPage> a, ref int b) {
-			base.AddSettingsPages(a, ref b);
-			a.Add (new StringActionSettingsPanel());
+		internal override void AddSettingsPages (List<IActionSettingsPage> pages, ref int selectedPage) {
+			base.AddSettingsPages(pages, ref selectedPage);
+			pages.Add (new StringActionSettingsPanel());
 		}
 	}
 	public sealed class PathGetFileName : PathAction {
@@ -31,24 +31,24 @@ namespace WelleNor.Actions {
 			return StringTable.ReadString(121478);
 		}
 		internal override string GetDescription () {
-			string b = StringTable.ReadString(121513);
-			object[] a = new object[] {
+			string format = StringTable.ReadString(121513);
+			object[] args = new object[] {
 				InputText
 			};
-			return CommonHelpers.Format (b, a);
+			return CommonHelpers.Format (format, args);
 		}
 		internal override bool Execute () {
-			string c = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), InputText);
-			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), NewLineGetter.Invoke(), c));
-			OutputStringSetter.Invoke (this, c);
+			string expandedInput = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), InputText);
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), NewLineGetter.Invoke(), expandedInput));
+			OutputStringSetter.Invoke (this, expandedInput);
 			// Path methods throw on some inputs but return null for null, so null is turned into
 			// empty to give an empty result instead.
-			if (c == null) {
-				c = "";
+			if (expandedInput == null) {
+				expandedInput = "";
 			}
 			// The input is logged before it is changed, then the file name is logged; "C:\a\b.txt"
 			// gives "b.txt".
-			OutputStringSetter.Invoke (this, Path.GetFileName(c));
+			OutputStringSetter.Invoke (this, Path.GetFileName(expandedInput));
 			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121583), NewLineGetter.Invoke(), OutputStringGetter.Invoke(this)));
 			return true;
 		}
@@ -60,22 +60,22 @@ namespace WelleNor.Actions {
 			return StringTable.ReadString(121604);
 		}
 		internal override string GetDescription () {
-			string b = StringTable.ReadString(121675);
-			object[] a = new object[] {
+			string format = StringTable.ReadString(121675);
+			object[] args = new object[] {
 				InputText
 			};
-			return CommonHelpers.Format (b, a);
+			return CommonHelpers.Format (format, args);
 		}
 		internal override bool Execute () {
-			string c = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), InputText);
-			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), NewLineGetter.Invoke(), c));
-			OutputStringSetter.Invoke (this, c);
-			if (c == null) {
-				c = "";
+			string expandedInput = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), InputText);
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), NewLineGetter.Invoke(), expandedInput));
+			OutputStringSetter.Invoke (this, expandedInput);
+			if (expandedInput == null) {
+				expandedInput = "";
 			}
 			// "C:\a\b.txt" gives "b"; only the last extension is removed, so "x.tar.gz" gives
 			// "x.tar".
-			OutputStringSetter.Invoke (this, Path.GetFileNameWithoutExtension(c));
+			OutputStringSetter.Invoke (this, Path.GetFileNameWithoutExtension(expandedInput));
 			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121766), NewLineGetter.Invoke(), OutputStringGetter.Invoke(this)));
 			return true;
 		}
@@ -88,11 +88,11 @@ namespace WelleNor.Actions {
 			return StringTable.ReadString(121823);
 		}
 		internal override string GetDescription () {
-			string b = StringTable.ReadString(121866);
-			object[] a = new object[] {
+			string format = StringTable.ReadString(121866);
+			object[] args = new object[] {
 				InputText
 			};
-			return CommonHelpers.Format (b, a);
+			return CommonHelpers.Format (format, args);
 		}
 		public string NewExtension {
 			get {
@@ -103,45 +103,45 @@ namespace WelleNor.Actions {
 			}
 		}
 		internal override bool Execute () {
-			string c = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), InputText);
-			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), NewLineGetter.Invoke(), c));
-			OutputStringSetter.Invoke (this, c);
-			if (c == null) {
-				c = "";
+			string expandedInput = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), InputText);
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121568), NewLineGetter.Invoke(), expandedInput));
+			OutputStringSetter.Invoke (this, expandedInput);
+			if (expandedInput == null) {
+				expandedInput = "";
 			}
-			string d = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), newExtension);
+			string expandedExtension = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), newExtension);
 			// Path.ChangeExtension removes the extension when passed null, so an empty setting
 			// strips it: "a\b.txt" becomes "a\b".
-			if (d == "") {
-				d = null;
+			if (expandedExtension == "") {
+				expandedExtension = null;
 			}
-			OutputStringSetter.Invoke (this, Path.ChangeExtension(c, d));
+			OutputStringSetter.Invoke (this, Path.ChangeExtension(expandedInput, expandedExtension));
 			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(121927), NewLineGetter.Invoke(), OutputStringGetter.Invoke(this)));
 			return true;
 		}
-		internal override void SaveToXml (XmlNode a) {
-			base.SaveToXml(a);
-			XmlAttribute e = CommonHelpers.SetAttribute (a, newExtension, StringTable.ReadString(121944));
+		internal override void SaveToXml (XmlNode node) {
+			base.SaveToXml(node);
+			XmlAttribute attribute = CommonHelpers.SetAttribute (node, newExtension, StringTable.ReadString(121944));
 		}
-		internal override void LoadFromXml (XmlNode a) {
-			base.LoadFromXml(a);
+		internal override void LoadFromXml (XmlNode node) {
+			base.LoadFromXml(node);
 			// The current value is passed in, presumably as the fallback when the attribute is
 			// absent.
-			newExtension = CommonHelpers.GetAttribute (a, newExtension, StringTable.ReadString(121944));
+			newExtension = CommonHelpers.GetAttribute (node, newExtension, StringTable.ReadString(121944));
 		}
-		internal override void CopyFrom (Action a) {
-			base.CopyFrom(a);
-			// A non-matching source type makes b null and the next line throw; callers must pass
+		internal override void CopyFrom (Action source) {
+			base.CopyFrom(source);
+			// A non-matching source type makes other null and the next line throw; callers must pass
 			// the same type.
-			PathChangeExtension b = a as PathChangeExtension;
-			newExtension = b.newExtension;
+			PathChangeExtension other = source as PathChangeExtension;
+			newExtension = other.newExtension;
 		}
-		internal override void AddSettingsPages (List<IActionSettingsPage> a, ref int b) {
-			base.AddSettingsPages(a, ref b);
+		internal override void AddSettingsPages (List<IActionSettingsPage> pages, ref int selectedPage) {
+			base.AddSettingsPages(pages, ref selectedPage);
 			// Drops the panel that PathAction appended last, so this step shows its own panel in
 			// its place; this relies on PathAction adding exactly one panel at the end.
-			a.RemoveAt (a.Count - 1);
-			a.Add (new PathChangeExtensionSettingsUI());
+			pages.RemoveAt (pages.Count - 1);
+			pages.Add (new PathChangeExtensionSettingsUI());
 		}
 	}
 	public sealed class PathCombine : PathAction {
@@ -152,11 +152,11 @@ namespace WelleNor.Actions {
 			return StringTable.ReadString(121969);
 		}
 		internal override string GetDescription () {
-			string b = StringTable.ReadString(121996);
-			object[] a = new object[] {
+			string format = StringTable.ReadString(121996);
+			object[] args = new object[] {
 				InputText, pathToCombine
 			};
-			return CommonHelpers.Format (b, a);
+			return CommonHelpers.Format (format, args);
 		}
 		public string PathToCombine {
 			get {
@@ -167,43 +167,43 @@ namespace WelleNor.Actions {
 			}
 		}
 		internal override bool Execute () {
-			string c = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), InputText);
-			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122055), NewLineGetter.Invoke(), c));
-			OutputStringSetter.Invoke (this, c);
-			if (c == null) {
-				c = "";
+			string expandedInput = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), InputText);
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122055), NewLineGetter.Invoke(), expandedInput));
+			OutputStringSetter.Invoke (this, expandedInput);
+			if (expandedInput == null) {
+				expandedInput = "";
 			}
 			// Expands the setting into a local; Path.Combine returns this
 			// second path unchanged when it is rooted, so "C:\x" plus "D:\y" gives "D:\y".
-			string d = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), pathToCombine);
-			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122076), NewLineGetter.Invoke(), d));
-			OutputStringSetter.Invoke (this, Path.Combine(c, d ?? ""));
+			string expandedPathToCombine = VariableExpander.Call (ActionBuildManagerGetter.Invoke(this), pathToCombine);
+			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122076), NewLineGetter.Invoke(), expandedPathToCombine));
+			OutputStringSetter.Invoke (this, Path.Combine(expandedInput, expandedPathToCombine ?? ""));
 			ActionLogWriter.Invoke (this, HelpTypeTopicBuilder.Invoke(StringTable.ReadString(122097), NewLineGetter.Invoke(), OutputStringGetter.Invoke(this)));
 			return true;
 		}
-		internal override void SaveToXml (XmlNode a) {
-			base.SaveToXml(a);
-			XmlAttribute e = CommonHelpers.SetAttribute (a, pathToCombine, StringTable.ReadString(122128));
+		internal override void SaveToXml (XmlNode node) {
+			base.SaveToXml(node);
+			XmlAttribute attribute = CommonHelpers.SetAttribute (node, pathToCombine, StringTable.ReadString(122128));
 		}
-		internal override void LoadFromXml (XmlNode a) {
-			base.LoadFromXml(a);
+		internal override void LoadFromXml (XmlNode node) {
+			base.LoadFromXml(node);
 			// The current value is passed in, presumably as the fallback when the attribute is
 			// absent.
-			pathToCombine = CommonHelpers.GetAttribute (a, pathToCombine, StringTable.ReadString(122128));
+			pathToCombine = CommonHelpers.GetAttribute (node, pathToCombine, StringTable.ReadString(122128));
 		}
-		internal override void CopyFrom (Action a) {
-			base.CopyFrom(a);
-			// Same as PathChangeExtension.CopyFrom: the source must be a PathCombine or b is null
+		internal override void CopyFrom (Action source) {
+			base.CopyFrom(source);
+			// Same as PathChangeExtension.CopyFrom: the source must be a PathCombine or other is null
 			// and the copy throws.
-			PathCombine b = a as PathCombine;
-			pathToCombine = b.pathToCombine;
+			PathCombine other = source as PathCombine;
+			pathToCombine = other.pathToCombine;
 		}
-		internal override void AddSettingsPages (List<IActionSettingsPage> a, ref int b) {
-			base.AddSettingsPages(a, ref b);
+		internal override void AddSettingsPages (List<IActionSettingsPage> pages, ref int selectedPage) {
+			base.AddSettingsPages(pages, ref selectedPage);
 			// Same swap as in PathChangeExtension: the inherited last panel is replaced by the
 			// combine panel.
-			a.RemoveAt (a.Count - 1);
-			a.Add (new PathCombineSettingsControl());
+			pages.RemoveAt (pages.Count - 1);
+			pages.Add (new PathCombineSettingsControl());
 		}
 	}
 }

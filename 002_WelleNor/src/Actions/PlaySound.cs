@@ -87,10 +87,10 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            XmlAttribute a;
+            XmlAttribute attribute;
 
-            a = CommonHelpers.SetAttribute<SoundType>(node, soundType, "type");
-            a = CommonHelpers.SetAttribute(node, aliasOrFileName, "aliasOrFileName");
+            attribute = CommonHelpers.SetAttribute<SoundType>(node, soundType, "type");
+            attribute = CommonHelpers.SetAttribute(node, aliasOrFileName, "aliasOrFileName");
         }
 
         internal override void LoadFromXml(XmlNode node)

@@ -98,9 +98,9 @@ namespace WelleNor.Actions
         internal override void SaveToXml(XmlNode doc)
         {
             base.SaveToXml(doc);
-            XmlAttribute a = CommonHelpers.SetAttribute<RegistryHive>(doc, hive, "hive");
-            XmlAttribute b = CommonHelpers.SetAttribute(doc, subKeyPath, "subKeyPath");
-            XmlAttribute c = CommonHelpers.SetAttribute<RegistryType>(doc, registryType, "registryType");
+            XmlAttribute hiveAttribute = CommonHelpers.SetAttribute<RegistryHive>(doc, hive, "hive");
+            XmlAttribute subKeyPathAttribute = CommonHelpers.SetAttribute(doc, subKeyPath, "subKeyPath");
+            XmlAttribute registryTypeAttribute = CommonHelpers.SetAttribute<RegistryType>(doc, registryType, "registryType");
         }
 
         /// <summary>
@@ -115,11 +115,11 @@ namespace WelleNor.Actions
             this.registryType = CommonHelpers.GetAttribute<RegistryType>(doc, this.registryType, "registryType");
         }
 
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
+            base.CopyFrom(source);
 
-            RegistryIteratorAction act = a as RegistryIteratorAction;
+            RegistryIteratorAction act = source as RegistryIteratorAction;
 
             this.hive = act.hive;
             this.subKeyPath = act.subKeyPath;
@@ -238,17 +238,17 @@ namespace WelleNor.Actions
 
             // Opened read-only; a null result means the key is missing or not reachable in this
             // view, which is reported with its full path.
-            RegistryKey k = baseKey.OpenSubKey(expandedPath, false);
+            RegistryKey subKey = baseKey.OpenSubKey(expandedPath, false);
             try
             {
-                if (k == null)                
+                if (subKey == null)                
                     return Error(String.Format(InvalidDesignMessage + "cannot find registry key [{0}]", RegistryKeyHelper.BuildKeyPath(expandedPath, baseKey)));                                    
 
                 try
                 {
                     // The subkey names are read once up front, so children that add or delete
                     // subkeys do not change this pass; no subkeys means children never run.
-                    foreach (string keyName in k.GetSubKeyNames())
+                    foreach (string keyName in subKey.GetSubKeyNames())
                     {
                         currentSubKeyName = keyName;
                         // Builds the child path relative to the hive, for example path
@@ -267,9 +267,9 @@ namespace WelleNor.Actions
             }
             finally
             {
-                // k can be null here only after the missing-key error return above.
-                if (k != null)
-                    Utility.CloseKey(k);
+                // subKey can be null here only after the missing-key error return above.
+                if (subKey != null)
+                    Utility.CloseKey(subKey);
             }
 
             return true;

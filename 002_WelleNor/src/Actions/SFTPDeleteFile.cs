@@ -45,10 +45,10 @@ namespace WelleNor.Actions
 			return Icons4.sftp_delete_file;
 		}
 
-		internal override void CopyFrom(Action a)
+		internal override void CopyFrom(Action sourceAction)
 		{
-			base.CopyFrom(a);
-			SFTPDeleteFile source = a as SFTPDeleteFile;
+			base.CopyFrom(sourceAction);
+			SFTPDeleteFile source = sourceAction as SFTPDeleteFile;
 			Connection = source.Connection;
 			FilePath = source.FilePath;
 			IncludeSubfolders = source.IncludeSubfolders;

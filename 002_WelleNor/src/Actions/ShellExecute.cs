@@ -34,8 +34,8 @@ namespace WelleNor.Actions {
 		/// </summary>
 		/// <returns></returns>
 		internal override string GetDescription() {
-			string s = "Execute \"{0}\" with the arguments \"{1}\"";
-			return CommonHelpers.Format(s, new object[] {ArgumentsText, ExePath});
+			string format = "Execute \"{0}\" with the arguments \"{1}\"";
+			return CommonHelpers.Format(format, new object[] {ArgumentsText, ExePath});
 		}
 
 		/// <summary>
@@ -62,11 +62,11 @@ namespace WelleNor.Actions {
 		/// Collect all pages that's included in the vistaframe for the action
 		/// </summary>
 		/// <param name="list"></param>
-		/// <param name="x"></param>
-		internal override void AddSettingsPages(List<IActionSettingsPage>list, ref int x) {
+		/// <param name="selectedPage"></param>
+		internal override void AddSettingsPages(List<IActionSettingsPage>list, ref int selectedPage) {
 			// Base pages are added first, so the shell page comes after the external-program
 			// pages.
-			base.AddSettingsPages(list, ref x);
+			base.AddSettingsPages(list, ref selectedPage);
 			list.Add(new ShellExecuteSettingsPanel());
 		}
 	}

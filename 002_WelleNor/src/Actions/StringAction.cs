@@ -24,13 +24,13 @@ namespace WelleNor.Actions {
 
 
 		/// <summary>
-		/// Copies the settings from a
+		/// Copies the settings from source
 		/// </summary>
-		/// <param name="a"></param>
-		internal override void CopyFrom(Action a) {
-			base.CopyFrom(a);
-			// Precondition: a is a StringAction.
-			StringAction copy = a as StringAction;
+		/// <param name="source"></param>
+		internal override void CopyFrom(Action source) {
+			base.CopyFrom(source);
+			// Precondition: source is a StringAction.
+			StringAction copy = source as StringAction;
 			InputText = copy.InputText;
 		}
 

@@ -47,9 +47,9 @@ namespace WelleNor.Actions
 		{
 			// Parameters in the message are replaced through the owning group, so the result can
 			// differ from the stored text.
-			string s = RunningBuild.ExpandVariables(ErrorMessage);
-			if (!CommonHelpers.IsNullOrEmpty(s)) {
-				base.Log(s, LogMessageType.Error);
+			string expandedMessage = RunningBuild.ExpandVariables(ErrorMessage);
+			if (!CommonHelpers.IsNullOrEmpty(expandedMessage)) {
+				base.Log(expandedMessage, LogMessageType.Error);
 			}
 			
 			// The step fails, so an enclosing Try runs its Catch.
@@ -87,17 +87,17 @@ namespace WelleNor.Actions
 				(string)null, R.Message);
 		}
 
-		internal override void CopyFrom(Action a)
+		internal override void CopyFrom(Action source)
 		{
-			base.CopyFrom(a);
+			base.CopyFrom(source);
 
-			ThrowException t = a as ThrowException;
-			ErrorMessage = t.ErrorMessage;
+			ThrowException other = source as ThrowException;
+			ErrorMessage = other.ErrorMessage;
 		}
 		
-		internal override void AddSettingsPages(List<IActionSettingsPage> pg, ref int i)
+		internal override void AddSettingsPages(List<IActionSettingsPage> pg, ref int selectedPage)
 		{
-			base.AddSettingsPages(pg, ref i);
+			base.AddSettingsPages(pg, ref selectedPage);
 			pg.Add(new ActionSettingsPage_ThrowException());
 		}
 	}
