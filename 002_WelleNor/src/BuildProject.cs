@@ -844,17 +844,17 @@ namespace WelleNor
 
 			foreach (ProjectActionList al in ActionLists)
 			{
-				foreach (Actions.Action a in al)
+				foreach (Actions.Action action in al)
 				{
 					// An empty id, or the reserved placeholder value, gets a fresh id. Any other
 					// id is kept and only recorded, so references to it stay valid after loading.
-					if (CommonHelpers.IsNullOrEmpty(a.ActionID) || a.ActionID == StringTable.ReadString(927))
+					if (CommonHelpers.IsNullOrEmpty(action.ActionID) || action.ActionID == StringTable.ReadString(927))
 					{
-						RegisterAction(a);
+						RegisterAction(action);
 					}
 					else
 					{
-						UnregisterAction(a);
+						UnregisterAction(action);
 					}
 				}
 			}
@@ -928,10 +928,10 @@ namespace WelleNor
 		/// Instantiates a new action of the given type, adds it to this project,
 		/// and returns a reference to the new action for convenience.
 		/// </summary>
-		internal Actions.Action AllocateAction(Type t)
+		internal Actions.Action AllocateAction(Type actionType)
 		{
 			// Gives null when the type does not derive from Action.
-			Actions.Action ret = Activator.CreateInstance(t) as Actions.Action;
+			Actions.Action ret = Activator.CreateInstance(actionType) as Actions.Action;
 
 			AddActionToProject(ret);
 
@@ -941,16 +941,16 @@ namespace WelleNor
 		/// <summary>
 		/// Adds the action to this project.
 		/// </summary>
-		/// <param name="a">
+		/// <param name="action">
 		/// The action to add to this project.
 		/// </param>
-		private void AddActionToProject(Actions.Action a)
+		private void AddActionToProject(Actions.Action action)
 		{
-			RegisterAction(a);
+			RegisterAction(action);
 
 			// The action gets its id before OnAddedToProject runs, so the callback can already use
 			// it.
-			a.OnAddedToProject();
+			action.OnAddedToProject();
 		}
 
 		/// <summary>
@@ -959,8 +959,8 @@ namespace WelleNor
 		internal void AddActions(IEnumerable<Actions.Action> actions)
 		{
 			// Each action is given a fresh id, and any id it had before is replaced.
-			foreach (Actions.Action a in actions)
-				RegisterAction(a);
+			foreach (Actions.Action action in actions)
+				RegisterAction(action);
 		}
 
 		/// <summary>
@@ -979,14 +979,14 @@ namespace WelleNor
 		/// Gives the action and its children a unique id and records them
 		/// in the project.
 		/// </summary>
-		/// <param name="a">
+		/// <param name="action">
 		/// The Action to add to the project.
 		/// </param>
-		internal void RegisterAction(Actions.Action a)
+		internal void RegisterAction(Actions.Action action)
 		{
-			a.Project = this;
+			action.Project = this;
 
-			string id = a.GetActionTypeName();
+			string id = action.GetActionTypeName();
 
 			int next = 1;
 
@@ -1008,12 +1008,12 @@ namespace WelleNor
 				idName = id + next.ToString();
 			}
 
-			a.ActionID = idName;
+			action.ActionID = idName;
 
 			// The action is recorded before its children, so a child never takes the parent's id.
-			IndexAction(id, idName, a);
+			IndexAction(id, idName, action);
 
-			Actions.ActionWithChildren awc = a as Actions.ActionWithChildren;
+			Actions.ActionWithChildren awc = action as Actions.ActionWithChildren;
 
 			if (awc != null)
 			{
@@ -1031,14 +1031,14 @@ namespace WelleNor
 		/// Records the action and its children in the lookup lists of the project,
 		/// keeping their ids.
 		/// </summary>
-		/// <param name="a">
+		/// <param name="action">
 		/// The action to be recorded.
 		/// </param>
-		internal void UnregisterAction(Actions.Action a)
+		internal void UnregisterAction(Actions.Action action)
 		{
-			IndexAction(a.GetActionTypeName(), a.ActionID, a);
+			IndexAction(action.GetActionTypeName(), action.ActionID, action);
 
-			Actions.ActionWithChildren awc = a as Actions.ActionWithChildren;
+			Actions.ActionWithChildren awc = action as Actions.ActionWithChildren;
 
 			if (awc != null)
 			{
@@ -1061,15 +1061,15 @@ namespace WelleNor
 		/// </summary>
 		/// <param name="types">The internal id named used for counting.</param>
 		/// <param name="id">The id of the action.</param>
-		/// <param name="a">The action being recorded.</param>
-		internal void IndexAction(string types, string id, Actions.Action a)
+		/// <param name="action">The action being recorded.</param>
+		internal void IndexAction(string types, string id, Actions.Action action)
 		{
 			/// Keeps track of all the actions in the project
 			ActionRegistrationCount++;
 
 			// A duplicate id replaces the earlier entry, so lookups by id return the action
 			// recorded last.
-			ActionsDict[id] = a;
+			ActionsDict[id] = action;
 
 			/// Create or increment a counter for the type of the action.
 			int next = 0;
@@ -1092,11 +1092,11 @@ namespace WelleNor
 		/// </summary>
 		internal string GetActionResult(string id)
 		{
-			Actions.Action a = GetActionFromID(id);
+			Actions.Action action = GetActionFromID(id);
 
-			if (a != null)
+			if (action != null)
 			{
-				return a.GetResult();
+				return action.GetResult();
 			}
 
 			return null;
@@ -1149,9 +1149,9 @@ namespace WelleNor
 		{
 			foreach (ProjectActionList al in ActionLists)
 			{
-				foreach (Actions.Action a in al)
+				foreach (Actions.Action action in al)
 				{
-					a.Initialize();
+					action.Initialize();
 				}
 			}
 		}
@@ -1163,11 +1163,11 @@ namespace WelleNor
 		/// <returns>A reference to the requested ActionList.</returns>
 		public ProjectActionList GetActionListFromName(string name)
 		{
-			foreach (ProjectActionList a in ActionLists)
+			foreach (ProjectActionList actionList in ActionLists)
 			{
-				if (a.Name == name)
+				if (actionList.Name == name)
 				{
-					return a;
+					return actionList;
 				}
 			}
 
@@ -1181,11 +1181,11 @@ namespace WelleNor
 		/// <returns>A reference to the requested ActionList.</returns>
 		public ProjectActionList GetActionListFromID(string id)
 		{
-			foreach (ProjectActionList a in ActionLists)
+			foreach (ProjectActionList actionList in ActionLists)
 			{
-				if (a.ActionListID == id)
+				if (actionList.ActionListID == id)
 				{
-					return a;
+					return actionList;
 				}
 			}
 
@@ -1199,13 +1199,13 @@ namespace WelleNor
 		/// <returns>A reference to the requested ActionList.</returns>
 		public ProjectActionList GetActionListFromNameOrID(string nameOrID)
 		{
-			foreach (ProjectActionList a in ActionLists)
+			foreach (ProjectActionList actionList in ActionLists)
 			{
 				// The first list matching either the id or the name wins. The id is not preferred
 				// over the name.
-				if (a.ActionListID == nameOrID || a.Name == nameOrID)
+				if (actionList.ActionListID == nameOrID || actionList.Name == nameOrID)
 				{
-					return a;
+					return actionList;
 				}
 			}
 
@@ -1222,26 +1222,26 @@ namespace WelleNor
 			// Checked first because Dictionary.TryGetValue throws on a null key.
 			if (id == null)
 				return null;
-			Actions.Action a;
+			Actions.Action action;
 
-			ActionsDict.TryGetValue(id, out a);
+			ActionsDict.TryGetValue(id, out action);
 
-			return a;
+			return action;
 		}
 
 		/// <summary>
 		/// Yields all the actions in the project that are of the given type.
 		/// </summary>
-		/// <param name="t">The type which defines which classes to return.</param>
-		public IEnumerable<Actions.Action> GetActionsOfType(Type t)
+		/// <param name="actionType">The type which defines which classes to return.</param>
+		public IEnumerable<Actions.Action> GetActionsOfType(Type actionType)
 		{
-			foreach (ProjectActionList a in ActionLists)
+			foreach (ProjectActionList actionList in ActionLists)
 			{
-				foreach(Actions.Action b in a.EnumerateAllActions())
+				foreach(Actions.Action action in actionList.EnumerateAllActions())
 				{
 					// Subclasses of the given type are included.
-					if (t.IsAssignableFrom(b.GetType()))
-						yield return b;
+					if (actionType.IsAssignableFrom(action.GetType()))
+						yield return action;
 				}
 			}
 		}
@@ -1260,7 +1260,7 @@ namespace WelleNor
 		{
 			string cnName = source.GetTitle();
 
-			long l;
+			long parsedNumber;
 
 			foreach (VariableSetting ad in VariableCatalog.GetVariables(source, false))
 			{
@@ -1286,7 +1286,7 @@ namespace WelleNor
 					if (CommonHelpers.IsNullOrEmpty(varvalue))
 						continue;
 
-					if (long.TryParse(varvalue, out l))
+					if (long.TryParse(varvalue, out parsedNumber))
 						continue;
 
 					// The key is the source title, a separator and the variable name.

@@ -112,8 +112,8 @@ namespace WelleNor.ActionSettingsUI2
 			StringBuilder expression = new StringBuilder("^");
 			for (int i = 0; i < pattern.Length; i++)
 			{
-				char c = pattern[i];
-				if (c == '*' && i + 1 < pattern.Length && pattern[i + 1] == '*')
+				char patternChar = pattern[i];
+				if (patternChar == '*' && i + 1 < pattern.Length && pattern[i + 1] == '*')
 				{
 					i++;
 					if (i + 1 < pattern.Length && (pattern[i + 1] == '\\' || pattern[i + 1] == '/'))
@@ -124,14 +124,14 @@ namespace WelleNor.ActionSettingsUI2
 					else
 						expression.Append(".*");
 				}
-				else if (c == '*')
+				else if (patternChar == '*')
 					expression.Append(@"[^\\/]*");
-				else if (c == '?')
+				else if (patternChar == '?')
 					expression.Append(@"[^\\/]");
-				else if (c == '\\' || c == '/')
+				else if (patternChar == '\\' || patternChar == '/')
 					expression.Append(@"[\\/]");
 				else
-					expression.Append(Regex.Escape(c.ToString()));
+					expression.Append(Regex.Escape(patternChar.ToString()));
 			}
 			expression.Append('$');
 			return new Regex(expression.ToString(), RegexOptions.IgnoreCase);

@@ -45,19 +45,19 @@ namespace WelleNor.ActionSettingsUI2
 		/// <summary>
 		/// Splits the string on the given character.
 		/// </summary>
-		/// <param name="s">String to split.</param>
+		/// <param name="text">String to split.</param>
 		/// <param name="splitChar">Char to split on.</param>
-		internal static string[] SplitOnCharacter(string s, char splitChar)
+		internal static string[] SplitOnCharacter(string text, char splitChar)
 		{
 			// Null and empty input both give null rather than an empty array, so callers must
 			// check for null before using the result.
-			if (IsNullOrEmpty(s))
+			if (IsNullOrEmpty(text))
 				return null;
 
 			char[] splitChars = new char[1];
 			splitChars[0] = splitChar;
 			// Empty fields are kept: "a,,b" split on ',' gives three items, the middle one empty.
-			return s.Split(splitChars);
+			return text.Split(splitChars);
 		}
 
 		#region Backuping and Restoring tree

@@ -18,8 +18,8 @@ namespace WelleNor.ActionSettingsUI2
 
         internal static string GetStringResourceCopy()
         {
-            string r = StringTable.ReadString(438);
-            return r;
+            string resourceText = StringTable.ReadString(438);
+            return resourceText;
         }
 
         /// <summary>
@@ -63,16 +63,16 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         internal static string GetCDataValue(this XmlNode xmlNode, string value)
         {
-            string v = value;
+            string result = value;
             if (xmlNode.FirstChild != null)
             {
                 if (xmlNode.FirstChild.FirstChild != null)
                 {
                     XmlCDataSection cd = xmlNode.FirstChild.FirstChild as XmlCDataSection;
-                    v = cd.Value;
+                    result = cd.Value;
                 }
             }
-            return v;
+            return result;
         }
         /// <summary>
         /// Looks up the named child and returns the text of its first child as character data; the
@@ -80,14 +80,14 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         internal static string GetCDataValue(this XmlNode xmlNode, string element, string value)
         {
-            string v = value;
+            string result = value;
             XmlNode node = xmlNode.SelectSingleNode(element);
             if (node != null)
             {
                 XmlCDataSection cd = node.FirstChild as XmlCDataSection;
-                v = cd.Value;
+                result = cd.Value;
             }
-            return v;
+            return result;
         }
 
         /// <summary>
@@ -224,7 +224,7 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         internal static int GetAttribute(this XmlNode xmlNode, int value, string name)
         {
-            int v = value;
+            int result = value;
             try
             {
                 // Attributes is null for nodes that cannot carry attributes; the resulting
@@ -232,151 +232,151 @@ namespace WelleNor.ActionSettingsUI2
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = Convert.ToInt32(attribute.Value, CultureInfo.InvariantCulture);
+                    result = Convert.ToInt32(attribute.Value, CultureInfo.InvariantCulture);
                 }
             }
             catch
             {
             }
 
-            return v;
+            return result;
         }
 
         internal static float GetAttribute(this XmlNode xmlNode, float value, string name)
         {
-            float v = value;
+            float result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = Convert.ToSingle(attribute.Value, CultureInfo.InvariantCulture);
+                    result = Convert.ToSingle(attribute.Value, CultureInfo.InvariantCulture);
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
         internal static double GetAttribute(this XmlNode xmlNode, double value, string name)
         {
-            double v = value;
+            double result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = Convert.ToDouble(attribute.Value, CultureInfo.InvariantCulture);
+                    result = Convert.ToDouble(attribute.Value, CultureInfo.InvariantCulture);
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
 
         internal static decimal GetAttribute(this XmlNode xmlNode, decimal value, string name)
         {
-            decimal v = value;
+            decimal result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = Convert.ToDecimal(attribute.Value, CultureInfo.InvariantCulture);
+                    result = Convert.ToDecimal(attribute.Value, CultureInfo.InvariantCulture);
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
 
         internal static byte GetAttribute(this XmlNode xmlNode, byte value, string name)
         {
-            byte v = value;
+            byte result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = Convert.ToByte(attribute.Value, CultureInfo.InvariantCulture);
+                    result = Convert.ToByte(attribute.Value, CultureInfo.InvariantCulture);
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
         internal static sbyte GetAttribute(this XmlNode xmlNode, sbyte value, string name)
         {
-            sbyte v = value;
+            sbyte result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = Convert.ToSByte(attribute.Value, CultureInfo.InvariantCulture);
+                    result = Convert.ToSByte(attribute.Value, CultureInfo.InvariantCulture);
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
 
         internal static short GetAttribute(this XmlNode xmlNode, short value, string name)
         {
-            short v = value;
+            short result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = Convert.ToInt16(attribute.Value, CultureInfo.InvariantCulture);
+                    result = Convert.ToInt16(attribute.Value, CultureInfo.InvariantCulture);
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
 
         internal static ushort GetAttribute(this XmlNode xmlNode, ushort value, string name)
         {
-            ushort v = value;
+            ushort result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = Convert.ToUInt16(attribute.Value, CultureInfo.InvariantCulture);
+                    result = Convert.ToUInt16(attribute.Value, CultureInfo.InvariantCulture);
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
         internal static ulong GetAttribute(this XmlNode xmlNode, ulong value, string name)
         {
-            ulong v = value;
+            ulong result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = Convert.ToUInt64(attribute.Value, CultureInfo.InvariantCulture);
+                    result = Convert.ToUInt64(attribute.Value, CultureInfo.InvariantCulture);
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
         internal static char GetAttribute(this XmlNode xmlNode, char value, string name)
         {
-            char v = value;
+            char result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
@@ -384,18 +384,18 @@ namespace WelleNor.ActionSettingsUI2
                 {
                     // Convert.ToChar on a string succeeds only for text of exactly one character;
                     // anything else falls back.
-                    v = Convert.ToChar(attribute.Value);
+                    result = Convert.ToChar(attribute.Value);
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
 
         internal static bool GetAttribute(this XmlNode xmlNode, bool value, string name)
         {
-            bool v = value;
+            bool result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
@@ -403,68 +403,68 @@ namespace WelleNor.ActionSettingsUI2
                 {
                     // Accepts only "True" or "False" in any letter case, matching what the bool
                     // SetAttribute writes.
-                    v = Convert.ToBoolean(attribute.Value);
+                    result = Convert.ToBoolean(attribute.Value);
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
 
         internal static uint GetAttribute(this XmlNode xmlNode, uint value, string name)
         {
-            uint v = value;
+            uint result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = Convert.ToUInt32(attribute.Value, CultureInfo.InvariantCulture);
+                    result = Convert.ToUInt32(attribute.Value, CultureInfo.InvariantCulture);
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
         internal static long GetAttribute(this XmlNode xmlNode, long value, string name)
         {
-            long v = value;
+            long result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = Convert.ToInt64(attribute.Value, CultureInfo.InvariantCulture);
+                    result = Convert.ToInt64(attribute.Value, CultureInfo.InvariantCulture);
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
 
         internal static string GetAttribute(this XmlNode xmlNode, string value, string name)
         {
-            string v = value;
+            string result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = attribute.Value;
+                    result = attribute.Value;
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
 
         internal static System.DateTime GetAttribute(this XmlNode xmlNode, System.DateTime value, string name)
         {
-            System.DateTime v = value;
+            System.DateTime result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
@@ -472,55 +472,55 @@ namespace WelleNor.ActionSettingsUI2
                 {
                     // Interprets the stored text as ticks, as written by the DateTime
                     // SetAttribute; a tick count outside the DateTime range throws and falls back.
-                    long l = Convert.ToInt64(attribute.Value, CultureInfo.InvariantCulture);
-                    v = new System.DateTime(l);
+                    long ticks = Convert.ToInt64(attribute.Value, CultureInfo.InvariantCulture);
+                    result = new System.DateTime(ticks);
                 }
             }
             catch
             {
             }
 
-            return v;
+            return result;
         }
 
         internal static System.TimeSpan GetAttribute(this XmlNode xmlNode, System.TimeSpan value, string name)
         {
-            System.TimeSpan v = value;
+            System.TimeSpan result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    long l = Convert.ToInt64(attribute.Value, CultureInfo.InvariantCulture);
-                    v = new System.TimeSpan(l);
+                    long ticks = Convert.ToInt64(attribute.Value, CultureInfo.InvariantCulture);
+                    result = new System.TimeSpan(ticks);
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
 
         internal static System.Guid GetAttribute(this XmlNode xmlNode, System.Guid value, string name)
         {
-            System.Guid v = value;
+            System.Guid result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = new System.Guid(attribute.Value);
+                    result = new System.Guid(attribute.Value);
                 }
             }
             catch
             {
             }
 
-            return v;
+            return result;
         }
         internal static System.Drawing.Color GetAttribute(this XmlNode xmlNode, System.Drawing.Color value, string name)
         {
-            System.Drawing.Color v = value;
+            System.Drawing.Color result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
@@ -529,13 +529,13 @@ namespace WelleNor.ActionSettingsUI2
                     // Parsed as hexadecimal, so the stored text must carry no prefix such as "0x";
                     // eight digits like "FF0000FF" cover alpha and fits Int32 as a negative
                     // number.
-                    v = System.Drawing.Color.FromArgb(Int32.Parse(attribute.Value, NumberStyles.HexNumber, CultureInfo.InvariantCulture));
+                    result = System.Drawing.Color.FromArgb(Int32.Parse(attribute.Value, NumberStyles.HexNumber, CultureInfo.InvariantCulture));
                 }
             }
             catch
             {
             }
-            return v;
+            return result;
         }
 
         /// <summary>
@@ -544,21 +544,21 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         internal static T GetAttribute<T>(this XmlNode xmlNode, T value, string name)
         {
-            object v = value;
+            object result = value;
             try
             {
                 XmlAttribute attribute = xmlNode.Attributes[name];
                 if (attribute != null)
                 {
-                    v = Enum.Parse(typeof(T), attribute.Value);
+                    result = Enum.Parse(typeof(T), attribute.Value);
                 }
             }
             catch
             {
             }
-            // The cast back to T is outside the try, but v only holds either the fallback or a
+            // The cast back to T is outside the try, but result only holds either the fallback or a
             // value parsed as T, so it matches.
-            return (T)v;
+            return (T)result;
         }
 
         /// <summary>
@@ -567,13 +567,13 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         internal static int ParseIntOrDefault(this string text, int defaultValue)
         {
-            int i;
+            int parsed;
 
-            if (!Int32.TryParse(text, out i))
+            if (!Int32.TryParse(text, out parsed))
             {
-                i = defaultValue;
+                parsed = defaultValue;
             }
-            return i;
+            return parsed;
         }
     }
 }

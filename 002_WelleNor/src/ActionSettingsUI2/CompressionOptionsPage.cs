@@ -18,14 +18,14 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a CreateZipFile; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.CreateZipFile a = ActionSettings as WelleNor.Actions.CreateZipFile;
-			noCompressListEdit.SetText(a.NoCompressList);
+			WelleNor.Actions.CreateZipFile action = ActionSettings as WelleNor.Actions.CreateZipFile;
+			noCompressListEdit.SetText(action.NoCompressList);
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.CreateZipFile a = ActionSettings as WelleNor.Actions.CreateZipFile;
-			noCompressListEdit.ReadLines(a.NoCompressList);
+			WelleNor.Actions.CreateZipFile action = ActionSettings as WelleNor.Actions.CreateZipFile;
+			noCompressListEdit.ReadLines(action.NoCompressList);
 		}
 
 		protected override void Dispose(bool disposing)

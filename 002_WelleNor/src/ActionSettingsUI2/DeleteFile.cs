@@ -19,16 +19,16 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a DeleteFile; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.DeleteFile a = ActionSettings as WelleNor.Actions.DeleteFile;
-			filesEdit.SetText(a.files);
-			failIfNotExistEdit.Checked = a.failIfNotExist;
+			WelleNor.Actions.DeleteFile action = ActionSettings as WelleNor.Actions.DeleteFile;
+			filesEdit.SetText(action.files);
+			failIfNotExistEdit.Checked = action.failIfNotExist;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.DeleteFile a = ActionSettings as WelleNor.Actions.DeleteFile;
-			filesEdit.ReadLines(a.files);
-			a.failIfNotExist = failIfNotExistEdit.Checked;
+			WelleNor.Actions.DeleteFile action = ActionSettings as WelleNor.Actions.DeleteFile;
+			filesEdit.ReadLines(action.files);
+			action.failIfNotExist = failIfNotExistEdit.Checked;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -109,10 +109,10 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateSettingsFromUI()
         {
-            WelleNor.Actions.FileFolderSetDefine a 
+            WelleNor.Actions.FileFolderSetDefine action 
                 = this.ActionSettings as WelleNor.Actions.FileFolderSetDefine;
 
-            a.txOutputFile = this.txOutputFile.Text;
+            action.txOutputFile = this.txOutputFile.Text;
         }
 
         /// <summary>
@@ -121,10 +121,10 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateUIFromSettings()
         {
-            WelleNor.Actions.FileFolderSetDefine a
+            WelleNor.Actions.FileFolderSetDefine action
                 = this.ActionSettings as WelleNor.Actions.FileFolderSetDefine;
 
-            this.txOutputFile.Text = a.txOutputFile;
+            this.txOutputFile.Text = action.txOutputFile;
         }
     }
 }

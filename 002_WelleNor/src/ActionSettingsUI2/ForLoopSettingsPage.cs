@@ -24,20 +24,20 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a ForLoop; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.ForLoop a = ActionSettings as WelleNor.Actions.ForLoop;
-			variableNameEdit.Text = a.VariableName;
-			fromEdit.Text = System.Convert.ToString(a.From);
-			toEdit.Text = System.Convert.ToString(a.To);
-			stepEdit.Text = System.Convert.ToString(a.Step);
+			WelleNor.Actions.ForLoop action = ActionSettings as WelleNor.Actions.ForLoop;
+			variableNameEdit.Text = action.VariableName;
+			fromEdit.Text = System.Convert.ToString(action.From);
+			toEdit.Text = System.Convert.ToString(action.To);
+			stepEdit.Text = System.Convert.ToString(action.Step);
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.ForLoop a = ActionSettings as WelleNor.Actions.ForLoop;
-			a.VariableName = variableNameEdit.Text;
-			a.From = fromEdit.Text;
-			a.To = toEdit.Text;
-			a.Step = stepEdit.Text;
+			WelleNor.Actions.ForLoop action = ActionSettings as WelleNor.Actions.ForLoop;
+			action.VariableName = variableNameEdit.Text;
+			action.From = fromEdit.Text;
+			action.To = toEdit.Text;
+			action.Step = stepEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

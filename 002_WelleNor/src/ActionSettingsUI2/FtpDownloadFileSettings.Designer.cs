@@ -177,23 +177,23 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override void UpdateUIFromSettings()
 		{
-            WelleNor.Actions.FTPDownloadFile a = ActionSettings as WelleNor.Actions.FTPDownloadFile;
-            this.connectionSelector.SetValue(typeof(WelleNor.Actions.FTPDefineConnection), a.ftpConnectionId);
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.remotePathEdit, a.remoteFile);
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.localPathEdit, a.localFile);
-            CommonHelpers.SetValue(this.checkIncludeSubfolders, a.loggingEnabled);
+            WelleNor.Actions.FTPDownloadFile action = ActionSettings as WelleNor.Actions.FTPDownloadFile;
+            this.connectionSelector.SetValue(typeof(WelleNor.Actions.FTPDefineConnection), action.ftpConnectionId);
+            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.remotePathEdit, action.remoteFile);
+            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.localPathEdit, action.localFile);
+            CommonHelpers.SetValue(this.checkIncludeSubfolders, action.loggingEnabled);
             WelleNor.Actions.ExistingFileHandlingMode[] modes = new WelleNor.Actions.ExistingFileHandlingMode[] { WelleNor.Actions.ExistingFileHandlingMode.OverwriteIfNewer, WelleNor.Actions.ExistingFileHandlingMode.OverwriteIfOlder };
-            this.fileHandlingModeSelector.SetValue<WelleNor.Actions.ExistingFileHandlingMode>(a.overwriteMode, modes);
+            this.fileHandlingModeSelector.SetValue<WelleNor.Actions.ExistingFileHandlingMode>(action.overwriteMode, modes);
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-            WelleNor.Actions.FTPDownloadFile a = ActionSettings as WelleNor.Actions.FTPDownloadFile;
-            a.ftpConnectionId = connectionSelector.GetValue();
-            a.remoteFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)remotePathEdit);
-            a.localFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)localPathEdit);
-            a.loggingEnabled = CommonHelpers.GetValue(checkIncludeSubfolders);
-            a.overwriteMode = fileHandlingModeSelector.GetValue<WelleNor.Actions.ExistingFileHandlingMode>();
+            WelleNor.Actions.FTPDownloadFile action = ActionSettings as WelleNor.Actions.FTPDownloadFile;
+            action.ftpConnectionId = connectionSelector.GetValue();
+            action.remoteFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)remotePathEdit);
+            action.localFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)localPathEdit);
+            action.loggingEnabled = CommonHelpers.GetValue(checkIncludeSubfolders);
+            action.overwriteMode = fileHandlingModeSelector.GetValue<WelleNor.Actions.ExistingFileHandlingMode>();
 		}
     }
 }

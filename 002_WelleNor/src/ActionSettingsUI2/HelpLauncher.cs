@@ -36,6 +36,6 @@ namespace WelleNor.ActionSettingsUI2 {
         /// <summary>
         /// Builds the topic name from the type name placed between two fixed strings.
         /// </summary>
-        internal static void ShowHelp(Type t) { ShowHelp(StringTable.ReadString(1774) + InvariantCultureFormatter.Format(t.ToString()) + StringTable.ReadString(1793)); }
+        internal static void ShowHelp(Type type) { ShowHelp(StringTable.ReadString(1774) + InvariantCultureFormatter.Format(type.ToString()) + StringTable.ReadString(1793)); }
     }
 }

@@ -20,22 +20,22 @@ namespace WelleNor.ActionSettingsUI2
         public override void UpdateSettingsFromUI()
         {
             // The cast gives null for any other target type, and the next line would then throw.
-            var a = ActionSettings as HttpDownloadFile;
-            a.useProxy = CommonHelpers.GetValue(ceDisableScript);
-            a.proxyHost = CommonHelpers.GetValue(dfURL);
-            a.proxyUserName = CommonHelpers.GetValue(dfUsername);
-            a.proxyPassword = CommonHelpers.GetValue(dfPassword);
-            a.proxyPort = CommonHelpers.GetValue(dfFileName);
+            var action = ActionSettings as HttpDownloadFile;
+            action.useProxy = CommonHelpers.GetValue(ceDisableScript);
+            action.proxyHost = CommonHelpers.GetValue(dfURL);
+            action.proxyUserName = CommonHelpers.GetValue(dfUsername);
+            action.proxyPassword = CommonHelpers.GetValue(dfPassword);
+            action.proxyPort = CommonHelpers.GetValue(dfFileName);
         }
 
         public override void UpdateUIFromSettings()
         {
-            var a = ActionSettings as HttpDownloadFile;
-            CommonHelpers.SetValue(ceDisableScript, a.useProxy);
-            CommonHelpers.SetValue(dfURL, a.proxyHost);
-            CommonHelpers.SetValue(dfUsername, a.proxyUserName);
-            CommonHelpers.SetValue(dfPassword, a.proxyPassword);
-            CommonHelpers.SetValue(dfFileName, a.proxyPort);
+            var action = ActionSettings as HttpDownloadFile;
+            CommonHelpers.SetValue(ceDisableScript, action.useProxy);
+            CommonHelpers.SetValue(dfURL, action.proxyHost);
+            CommonHelpers.SetValue(dfUsername, action.proxyUserName);
+            CommonHelpers.SetValue(dfPassword, action.proxyPassword);
+            CommonHelpers.SetValue(dfFileName, action.proxyPort);
 
             // Called after the values are loaded so the inputs match the loaded switch state. If
             // the CheckedChanged event does not fire because the value is unchanged, nothing else

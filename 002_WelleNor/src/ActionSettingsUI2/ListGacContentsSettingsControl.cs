@@ -19,16 +19,16 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a ListGacContents; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.ListGacContents a = ActionSettings as WelleNor.Actions.ListGacContents;
-			assemblyNameEdit.Text = a.assemblyName;
-			showReferenceCountsEdit.Checked = a.showReferenceCounts;
+			WelleNor.Actions.ListGacContents action = ActionSettings as WelleNor.Actions.ListGacContents;
+			assemblyNameEdit.Text = action.assemblyName;
+			showReferenceCountsEdit.Checked = action.showReferenceCounts;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.ListGacContents a = ActionSettings as WelleNor.Actions.ListGacContents;
-			a.assemblyName = assemblyNameEdit.Text;
-			a.showReferenceCounts = showReferenceCountsEdit.Checked;
+			WelleNor.Actions.ListGacContents action = ActionSettings as WelleNor.Actions.ListGacContents;
+			action.assemblyName = assemblyNameEdit.Text;
+			action.showReferenceCounts = showReferenceCountsEdit.Checked;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -19,15 +19,15 @@ namespace WelleNor.ActionSettingsUI2
 			base.Reset();
 			// Options must be a MbUnitOptions; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.MbUnitOptions a = Options as WelleNor.MbUnitOptions;
-			outputFolderValueEdit.Text = a.OutputFolderValue;
+			WelleNor.MbUnitOptions mbUnitOptions = Options as WelleNor.MbUnitOptions;
+			outputFolderValueEdit.Text = mbUnitOptions.OutputFolderValue;
 		}
 
 		public override void Refresh()
 		{
 			base.Refresh();
-			WelleNor.MbUnitOptions a = Options as WelleNor.MbUnitOptions;
-			a.OutputFolderValue = outputFolderValueEdit.Text;
+			WelleNor.MbUnitOptions mbUnitOptions = Options as WelleNor.MbUnitOptions;
+			mbUnitOptions.OutputFolderValue = outputFolderValueEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -18,14 +18,14 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a MercurialInit; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.MercurialInit a = ActionSettings as WelleNor.Actions.MercurialInit;
-			repositoryEdit.Text = a.Repository;
+			WelleNor.Actions.MercurialInit action = ActionSettings as WelleNor.Actions.MercurialInit;
+			repositoryEdit.Text = action.Repository;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.MercurialInit a = ActionSettings as WelleNor.Actions.MercurialInit;
-			a.Repository = repositoryEdit.Text;
+			WelleNor.Actions.MercurialInit action = ActionSettings as WelleNor.Actions.MercurialInit;
+			action.Repository = repositoryEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

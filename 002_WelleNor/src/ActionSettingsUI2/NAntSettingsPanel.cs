@@ -25,22 +25,22 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a NAnt; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.NAnt a = ActionSettings as WelleNor.Actions.NAnt;
-			verbosityEdit.SetValue<WelleNor.Actions.NAntVerbosityLevel>(a.verbosity);
-			indentLevelEdit.Value = a.indentLevel;
-			targetFrameworkEdit.Text = a.targetFramework;
-			noLogoEdit.Checked = a.noLogo;
-			propertiesEdit.SetValue(a.properties, new string[0]);
+			WelleNor.Actions.NAnt action = ActionSettings as WelleNor.Actions.NAnt;
+			verbosityEdit.SetValue<WelleNor.Actions.NAntVerbosityLevel>(action.verbosity);
+			indentLevelEdit.Value = action.indentLevel;
+			targetFrameworkEdit.Text = action.targetFramework;
+			noLogoEdit.Checked = action.noLogo;
+			propertiesEdit.SetValue(action.properties, new string[0]);
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.NAnt a = ActionSettings as WelleNor.Actions.NAnt;
-			a.verbosity = verbosityEdit.GetValue<WelleNor.Actions.NAntVerbosityLevel>();
-			a.indentLevel = (int)indentLevelEdit.Value;
-			a.targetFramework = targetFrameworkEdit.Text;
-			a.noLogo = noLogoEdit.Checked;
-			propertiesEdit.GetValue(a.properties);
+			WelleNor.Actions.NAnt action = ActionSettings as WelleNor.Actions.NAnt;
+			action.verbosity = verbosityEdit.GetValue<WelleNor.Actions.NAntVerbosityLevel>();
+			action.indentLevel = (int)indentLevelEdit.Value;
+			action.targetFramework = targetFrameworkEdit.Text;
+			action.noLogo = noLogoEdit.Checked;
+			propertiesEdit.GetValue(action.properties);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -17,11 +17,11 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI()
         {
-            PathChangeExtension l = (this.ActionSettings as PathChangeExtension);
+            PathChangeExtension action = (this.ActionSettings as PathChangeExtension);
             // The field named newExtension takes the whole text of the box labelled "New
             // Filename", not only an extension.
-            l.newExtension = this.newExtensionEdit.Text;
-            l.InputText = this.pathEdit.Text;
+            action.newExtension = this.newExtensionEdit.Text;
+            action.InputText = this.pathEdit.Text;
         }
 
         /// <summary>
@@ -30,9 +30,9 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateUIFromSettings()
         {
-            PathChangeExtension l = (this.ActionSettings as PathChangeExtension);
-            this.newExtensionEdit.Text = l.newExtension;
-            this.pathEdit.Text = l.InputText;
+            PathChangeExtension action = (this.ActionSettings as PathChangeExtension);
+            this.newExtensionEdit.Text = action.newExtension;
+            this.pathEdit.Text = action.InputText;
         }
 
         #endregion // Public Methods

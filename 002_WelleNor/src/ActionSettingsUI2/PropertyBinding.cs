@@ -31,19 +31,19 @@ namespace WelleNor.ActionSettingsUI2
 				Caption = string.Concat(info.DeclaringType.Name, StringTable.ReadString(100928));
 		}
 
-		internal override object ReadValue(object a, string b)
+		internal override object ReadValue(object owner, string name)
 		{
 			// While a debugger is attached, properties marked with HelpAttribute return a
 			// placeholder instead of their value.
 			if(Debugger.IsAttached && IsEncrypted)
 				return "<unknown>";
 
-			// When HasIndex is set, b is passed as the single indexer argument; otherwise the
+			// When HasIndex is set, name is passed as the single indexer argument; otherwise the
 			// property is read without an index.
-			return Target.GetValue(a, HasIndex ? new object[] { b } : null);
+			return Target.GetValue(owner, HasIndex ? new object[] { name } : null);
 		}
 
-		internal override void WriteValue(object a, object b, string c)
+		internal override void WriteValue(object owner, object value, string name)
 		{
 			if(IsReadOnly)
 				throw new InvalidOperationException("This variable cannot be changed because it is marked as read-only.");
@@ -51,8 +51,8 @@ namespace WelleNor.ActionSettingsUI2
 			// The value is converted to the variable type before assignment, so SetValue receives
 			// a compatible type.
 			var type = CommonHelpers.GetVariableType(Target.PropertyType);
-			b = ActionRegistry.ActiveManager.ConvertValue(b, type);
-			Target.SetValue(a, b, HasIndex ? new object[] { c } : null);
+			value = ActionRegistry.ActiveManager.ConvertValue(value, type);
+			Target.SetValue(owner, value, HasIndex ? new object[] { name } : null);
 		}
 	}
 }

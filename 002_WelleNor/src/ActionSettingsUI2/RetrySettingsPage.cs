@@ -20,16 +20,16 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a Retry; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.Retry a = ActionSettings as WelleNor.Actions.Retry;
-			maxTriesValueEdit.Value = a.MaxTriesValue;
-			pauseBetweenTriesValueEdit.Text = System.Convert.ToString(a.PauseBetweenTriesValue);
+			WelleNor.Actions.Retry action = ActionSettings as WelleNor.Actions.Retry;
+			maxTriesValueEdit.Value = action.MaxTriesValue;
+			pauseBetweenTriesValueEdit.Text = System.Convert.ToString(action.PauseBetweenTriesValue);
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.Retry a = ActionSettings as WelleNor.Actions.Retry;
-			a.MaxTriesValue = (int)maxTriesValueEdit.Value;
-			a.PauseBetweenTriesValue = pauseBetweenTriesValueEdit.Text;
+			WelleNor.Actions.Retry action = ActionSettings as WelleNor.Actions.Retry;
+			action.MaxTriesValue = (int)maxTriesValueEdit.Value;
+			action.PauseBetweenTriesValue = pauseBetweenTriesValueEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -27,28 +27,28 @@ namespace WelleNor.ActionSettingsUI2
 		{
             // The as-cast yields null when ActionSettings is not an SFTPDefineConnection, and the
             // next line would then throw.
-            SFTPDefineConnection a = ActionSettings as SFTPDefineConnection;
+            SFTPDefineConnection action = ActionSettings as SFTPDefineConnection;
 
-            CommonHelpers.SetValue(m_useProxyEdit, a.useProxyFlag);
-            CommonHelpers.SetValue(m_proxyHostEdit, a.proxyHost);
-            CommonHelpers.SetValue(m_proxyPortEdit, a.proxyPortNumber);
-            CommonHelpers.SetValue(m_proxyUserNameEdit, a.proxyLoginUsername);
-            CommonHelpers.SetValue(m_proxyPasswordEdit, a.proxyLoginPassword);
+            CommonHelpers.SetValue(m_useProxyEdit, action.useProxyFlag);
+            CommonHelpers.SetValue(m_proxyHostEdit, action.proxyHost);
+            CommonHelpers.SetValue(m_proxyPortEdit, action.proxyPortNumber);
+            CommonHelpers.SetValue(m_proxyUserNameEdit, action.proxyLoginUsername);
+            CommonHelpers.SetValue(m_proxyPasswordEdit, action.proxyLoginPassword);
             // The combo is typed by ProxyType, so the stored kind must be a member of that enum.
-            m_proxyTypeCombo.SetValue<ProxyType>(a.proxyKind);
+            m_proxyTypeCombo.SetValue<ProxyType>(action.proxyKind);
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-            SFTPDefineConnection a = ActionSettings as SFTPDefineConnection;
+            SFTPDefineConnection action = ActionSettings as SFTPDefineConnection;
 
-            a.useProxyFlag         = CommonHelpers.GetValue(m_useProxyEdit);
-            a.proxyHost            = CommonHelpers.GetValue(m_proxyHostEdit);
+            action.useProxyFlag         = CommonHelpers.GetValue(m_useProxyEdit);
+            action.proxyHost            = CommonHelpers.GetValue(m_proxyHostEdit);
             // The port is read with GetLength, not GetValue like the other text fields.
-            a.proxyPortNumber      = CommonHelpers.GetLength(m_proxyPortEdit);
-            a.proxyLoginUsername   = CommonHelpers.GetValue(m_proxyUserNameEdit);
-            a.proxyLoginPassword   = CommonHelpers.GetValue(m_proxyPasswordEdit);
-            a.proxyKind            = m_proxyTypeCombo.GetValue<ProxyType>();
+            action.proxyPortNumber      = CommonHelpers.GetLength(m_proxyPortEdit);
+            action.proxyLoginUsername   = CommonHelpers.GetValue(m_proxyUserNameEdit);
+            action.proxyLoginPassword   = CommonHelpers.GetValue(m_proxyPasswordEdit);
+            action.proxyKind            = m_proxyTypeCombo.GetValue<ProxyType>();
 		}
 
 		/// <summary>

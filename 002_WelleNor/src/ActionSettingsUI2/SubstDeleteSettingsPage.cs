@@ -18,14 +18,14 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a SubstDelete; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.SubstDelete a = ActionSettings as WelleNor.Actions.SubstDelete;
-			driveEdit.Text = a.drive;
+			WelleNor.Actions.SubstDelete action = ActionSettings as WelleNor.Actions.SubstDelete;
+			driveEdit.Text = action.drive;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.SubstDelete a = ActionSettings as WelleNor.Actions.SubstDelete;
-			a.drive = driveEdit.Text;
+			WelleNor.Actions.SubstDelete action = ActionSettings as WelleNor.Actions.SubstDelete;
+			action.drive = driveEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -291,15 +291,15 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateUIFromSettings()
         {
-            var a = base.ActionSettings as WelleNor.Actions.xUnit;
-            CommonHelpers.SetValue(this.assemblyPathEditor, a.AssemblyPath);
-            CommonHelpers.SetValue(this.reportPathEditor, a.ReportPath);
-            CommonHelpers.SetValue(this.checkRequireStrongName, a.StopOnFail);
-            CommonHelpers.SetValue(this.checkNoBuild, a.NoBuild);
-            CommonHelpers.SetValue(this.checkShowOutput, a.ShowOutput);
-            CommonHelpers.SetValue(this.frameworkEditor, a.Framework);
-            CommonHelpers.SetValue(this.categoryEditor, a.Category);
-            CommonHelpers.SetValue(this.exclusionsEditor, a.Exclusions);
+            var action = base.ActionSettings as WelleNor.Actions.xUnit;
+            CommonHelpers.SetValue(this.assemblyPathEditor, action.AssemblyPath);
+            CommonHelpers.SetValue(this.reportPathEditor, action.ReportPath);
+            CommonHelpers.SetValue(this.checkRequireStrongName, action.StopOnFail);
+            CommonHelpers.SetValue(this.checkNoBuild, action.NoBuild);
+            CommonHelpers.SetValue(this.checkShowOutput, action.ShowOutput);
+            CommonHelpers.SetValue(this.frameworkEditor, action.Framework);
+            CommonHelpers.SetValue(this.categoryEditor, action.Category);
+            CommonHelpers.SetValue(this.exclusionsEditor, action.Exclusions);
         }
     }
 }

@@ -24,9 +24,9 @@ namespace WelleNor.Actions
 
         internal override string GetDescription()
         {
-            string g = "Local variable(s) \"{0}\" = [{1}]";
+            string format = "Local variable(s) \"{0}\" = [{1}]";
             // Lists the names only when variables exist, otherwise an empty bracket pair is shown.
-            return string.Format(g, GetDisplayName(), (HasVariables() ? CommonHelpers.JoinWithSeparator(GetVariables().GetNames(), ',') : ""));
+            return string.Format(format, GetDisplayName(), (HasVariables() ? CommonHelpers.JoinWithSeparator(GetVariables().GetNames(), ',') : ""));
         }
 
         internal override System.Drawing.Image GetIcon()
@@ -34,12 +34,12 @@ namespace WelleNor.Actions
             return Resources.Images.variable_16;
         }
 
-        internal override void AddSettingsPages(List<IActionSettingsPage> p, ref int i)
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int selectedPage)
         {
-            base.AddSettingsPages(p, ref i);
+            base.AddSettingsPages(pages, ref selectedPage);
 
             //where the values are
-            p.Add(new DefineLocalVariablesEditor());
+            pages.Add(new DefineLocalVariablesEditor());
         }
 
         internal override bool Execute()

@@ -32,10 +32,10 @@ namespace WelleNor.Actions
 		/// </summary>
 		internal override bool RunProgram()
 		{
-			for (Action a = Parent; a != null; a = a.Parent)
+			for (Action ancestor = Parent; ancestor != null; ancestor = ancestor.Parent)
 			{
-				if (a is ActionGroup)
-					throw new BuildManager.FlowException(BuildManager.FlowKind.Break, a, ExitCode);
+				if (ancestor is ActionGroup)
+					throw new BuildManager.FlowException(BuildManager.FlowKind.Break, ancestor, ExitCode);
 			}
 			return true;
 		}

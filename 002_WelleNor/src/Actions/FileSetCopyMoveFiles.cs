@@ -201,11 +201,11 @@ namespace WelleNor.Actions
              createDestinationFolder = CommonHelpers.GetAttribute(
            node, createDestinationFolder, StringTable.ReadString(135305));
         }
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
-            // Expects a to be a FileSetCopyMoveFiles; any other Action type leaves act null.
-            FileSetCopyMoveFiles act = a as FileSetCopyMoveFiles;
+            base.CopyFrom(source);
+            // Expects source to be a FileSetCopyMoveFiles; any other Action type leaves act null.
+            FileSetCopyMoveFiles act = source as FileSetCopyMoveFiles;
             FileFolderSetID = act.FileFolderSetID;
             ExistingFileHandlingMode = act.ExistingFileHandlingMode;
             recreateFolderHierarchy = act.recreateFolderHierarchy;

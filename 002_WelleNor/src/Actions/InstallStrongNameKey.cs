@@ -43,10 +43,10 @@ namespace WelleNor.Actions
             return StringTable.ReadString(20362);
         }
 
-        internal override void AddSettingsPages(List<IActionSettingsPage> a, ref int b)
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int selectedPage)
         {
-            base.AddSettingsPages(a, ref b);
-            SettingsPageAdder.Call(a, new InstallStrongNameKeyControl());
+            base.AddSettingsPages(pages, ref selectedPage);
+            SettingsPageAdder.Call(pages, new InstallStrongNameKeyControl());
         }
 
         public string ContainerName
@@ -105,34 +105,34 @@ namespace WelleNor.Actions
             base.Prepare();
         }
 
-        internal override void SaveToXml(XmlNode a)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.SaveToXml(a);
+            base.SaveToXml(node);
             // The attribute names must stay the same as those read in LoadFromXml, or saved steps
             // will reload with their previous values.
-            XmlAttribute _this = CommonHelpers.SetAttribute(a, this.containerName, StringTable.ReadString(67741));
-            XmlAttribute _attribute = CommonHelpers.SetAttribute(a, this.quiet, StringTable.ReadString(24161));
-            XmlAttribute _attribute2 = CommonHelpers.SetAttribute(a, this.keyFile, StringTable.ReadString(67768));
+            XmlAttribute _this = CommonHelpers.SetAttribute(node, this.containerName, StringTable.ReadString(67741));
+            XmlAttribute _attribute = CommonHelpers.SetAttribute(node, this.quiet, StringTable.ReadString(24161));
+            XmlAttribute _attribute2 = CommonHelpers.SetAttribute(node, this.keyFile, StringTable.ReadString(67768));
         }
 
-        internal override void LoadFromXml(XmlNode a)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.LoadFromXml(a);
+            base.LoadFromXml(node);
             // A missing attribute keeps the field's current value, because that value is passed in
             // as the fallback.
-            this.containerName = CommonHelpers.GetAttribute(a, this.containerName, StringTable.ReadString(67741));
-            this.quiet = CommonHelpers.GetAttribute(a, this.quiet, StringTable.ReadString(24161));
-            this.keyFile = CommonHelpers.GetAttribute(a, this.keyFile, StringTable.ReadString(67768));
+            this.containerName = CommonHelpers.GetAttribute(node, this.containerName, StringTable.ReadString(67741));
+            this.quiet = CommonHelpers.GetAttribute(node, this.quiet, StringTable.ReadString(24161));
+            this.keyFile = CommonHelpers.GetAttribute(node, this.keyFile, StringTable.ReadString(67768));
         }
 
         /// <summary>
         /// Expects an action of this same type; the container, quiet flag and key file are all
         /// copied.
         /// </summary>
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
-            InstallStrongNameKey key = a as InstallStrongNameKey;
+            base.CopyFrom(source);
+            InstallStrongNameKey key = source as InstallStrongNameKey;
             this.containerName = key.containerName;
             this.quiet = key.quiet;
             this.keyFile = key.keyFile;

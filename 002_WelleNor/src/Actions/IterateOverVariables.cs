@@ -19,11 +19,11 @@ namespace WelleNor.Actions
 
         internal override string GetDescription()
         {
-            string s = StringTable.ReadString(26121);
+            string format = StringTable.ReadString(26121);
             object[] args = new object[2];
             args[0] = GetDisplayName();
             args[1] = CommonHelpers.JoinWithSeparator(GetVariables().GetNames(), ',');
-            return string.Format(s, args);
+            return string.Format(format, args);
         }
 
         internal override string GetDisplayName()
@@ -57,9 +57,9 @@ namespace WelleNor.Actions
             {
                 // Each variable value is run as a script expression, and its result must be
                 // enumerable.
-                object o = RunningBuild.Scripting_Eval(RunningBuild, variable.Value as string);
+                object scriptResult = RunningBuild.Scripting_Eval(RunningBuild, variable.Value as string);
 
-                System.Collections.IEnumerable enumerable = o as System.Collections.IEnumerable;
+                System.Collections.IEnumerable enumerable = scriptResult as System.Collections.IEnumerable;
                 if (enumerable == null)
                 {
                     // One variable whose result is not enumerable stops the whole action, and

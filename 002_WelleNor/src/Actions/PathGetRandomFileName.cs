@@ -31,12 +31,12 @@ namespace WelleNor.Actions
 			return true;
 		}
 
-		internal override void AddSettingsPages(List<ActionSettingsUI.IActionSettingsPage> a, ref int index)
+		internal override void AddSettingsPages(List<ActionSettingsUI.IActionSettingsPage> pages, ref int index)
 		{
-			base.AddSettingsPages(a, ref index);
+			base.AddSettingsPages(pages, ref index);
 
 			// Drops the page the base added last, since this step reads no input.
-			a.RemoveAt(a.Count - 1);
+			pages.RemoveAt(pages.Count - 1);
 		}
 	}
 }

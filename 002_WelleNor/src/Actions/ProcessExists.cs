@@ -48,8 +48,8 @@ namespace WelleNor.Actions {
 		/// </summary>
 		/// <returns></returns>
 		internal override string GetDescription() {
-			string s = "Check if the process with the id, name or filename \"{0}\" exists";
-			return CommonHelpers.Format(s, new object[] {ProcessIdentifier});
+			string format = "Check if the process with the id, name or filename \"{0}\" exists";
+			return CommonHelpers.Format(format, new object[] {ProcessIdentifier});
 		}
 
 		/// <summary>
@@ -73,13 +73,13 @@ namespace WelleNor.Actions {
 				Log("No errors" + expandedIdentifier);
 			}
 			// Try to find the process
-			Process p = null;
+			Process foundProcess = null;
 			// The first match wins. If several processes share a name or path fragment, which one
 			// gets reported depends on the order the system lists them.
 			foreach(Process processByIterator in Process.GetProcesses()) {
 				if(FindMode == WelleNor.Actions.ProcessFindMode.ByID) {
 					if(processByIterator.Id == ProcessId) {
-						p = processByIterator; break;
+						foundProcess = processByIterator; break;
 					}
 				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByName) {
 					// The name comparison is exact and case-sensitive, and ProcessName has no
@@ -87,7 +87,7 @@ namespace WelleNor.Actions {
 					// one that has ended since the list was taken throws; it is skipped.
 					try {
 						if(processByIterator.ProcessName == expandedIdentifier) {
-							p = processByIterator; break;
+							foundProcess = processByIterator; break;
 						}
 					} catch (InvalidOperationException) {}
 				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByFileName) {
@@ -96,18 +96,18 @@ namespace WelleNor.Actions {
 						// anywhere in it. Reading MainModule throws for processes that cannot be
 						// inspected, and those are skipped so they don't fail the whole check.
 						if(processByIterator.MainModule.FileName.Contains(expandedIdentifier)) {
-							p = processByIterator; break;
+							foundProcess = processByIterator; break;
 						}
 					} catch {}
 
 				}
 			}
 
-			if(p != null) {
+			if(foundProcess != null) {
 				// Building this log line reads MainModule again and can throw. The process still
 				// counts as found when it does.
 				try {
-					Log(CommonHelpers.Format("The process {0} with id {1} exists and it's title is {2} and it's filename {3}", new object[] {Environment.NewLine, p.Id, p.ProcessName, p.MainModule.FileName}));
+					Log(CommonHelpers.Format("The process {0} with id {1} exists and it's title is {2} and it's filename {3}", new object[] {Environment.NewLine, foundProcess.Id, foundProcess.ProcessName, foundProcess.MainModule.FileName}));
 				} catch {}
 				// This is a condition action, so a missing process is a normal false result and
 				// not an error.
@@ -121,9 +121,9 @@ namespace WelleNor.Actions {
 		/// Collect all pages that's included in the vistaframe for the action
 		/// </summary>
 		/// <param name="list"></param>
-		/// <param name="x"></param>
-		internal override void AddSettingsPages(List<IActionSettingsPage>list, ref int x) {
-			base.AddSettingsPages(list, ref x);
+		/// <param name="selectedPage"></param>
+		internal override void AddSettingsPages(List<IActionSettingsPage>list, ref int selectedPage) {
+			base.AddSettingsPages(list, ref selectedPage);
 			list.Add(new ProcessExistsPanel());
 		}
 
@@ -152,13 +152,13 @@ namespace WelleNor.Actions {
 		}
 
 		/// <summary>
-		/// Copies the settings from a
+		/// Copies the settings from source
 		/// </summary>
-		/// <param name="a"></param>
-		internal override void CopyFrom(Action a) {
-			base.CopyFrom(a);
-			// Precondition: a is a ProcessExists.
-			ProcessExists copy = a as ProcessExists;
+		/// <param name="source"></param>
+		internal override void CopyFrom(Action source) {
+			base.CopyFrom(source);
+			// Precondition: source is a ProcessExists.
+			ProcessExists copy = source as ProcessExists;
 			FindMode = copy.FindMode;
 			ProcessIdentifier = copy.ProcessIdentifier;
 		}

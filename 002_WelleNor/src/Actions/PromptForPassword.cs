@@ -78,12 +78,12 @@ namespace WelleNor.Actions
         {
             base.CopyFrom(action);
 
-            PromptForPassword r = action as PromptForPassword;
+            PromptForPassword source = action as PromptForPassword;
             // Password is not copied, so a copy starts with no result until it runs itself.
-            CaptionText = r.CaptionText;
-            Message = r.Message;
-            ValidateInput = r.ValidateInput;
-            RequireWindow = r.RequireWindow;
+            CaptionText = source.CaptionText;
+            Message = source.Message;
+            ValidateInput = source.ValidateInput;
+            RequireWindow = source.RequireWindow;
         }
         #endregion
 
@@ -118,9 +118,9 @@ namespace WelleNor.Actions
         #endregion
 
         #region Overrides
-        internal override void AddSettingsPages(List<ActionSettingsUI.IActionSettingsPage> settingsPages, ref int i)
+        internal override void AddSettingsPages(List<ActionSettingsUI.IActionSettingsPage> settingsPages, ref int selectedPage)
         {
-            base.AddSettingsPages(settingsPages, ref i);
+            base.AddSettingsPages(settingsPages, ref selectedPage);
             settingsPages.Add(new PasswordPromptPanel());
         }
         #endregion

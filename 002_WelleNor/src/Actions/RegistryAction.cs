@@ -30,13 +30,13 @@ namespace WelleNor.Actions {
 		internal string SubKey = "";
 
 		/// <summary>
-		/// Copies the settings from a
+		/// Copies the settings from source
 		/// </summary>
-		/// <param name="a"></param>
-		internal override void CopyFrom(Action a) {
-			base.CopyFrom(a);
-			// Precondition: a is a RegistryAction.
-			RegistryAction copy = a as RegistryAction;
+		/// <param name="source"></param>
+		internal override void CopyFrom(Action source) {
+			base.CopyFrom(source);
+			// Precondition: source is a RegistryAction.
+			RegistryAction copy = source as RegistryAction;
 			this.HiveKey = copy.HiveKey;
 			this.SubKey = copy.SubKey;
 			this.ValueType = copy.ValueType;
@@ -79,9 +79,9 @@ namespace WelleNor.Actions {
 			base.SaveToXml(node);
 			// The Hive, RegistryType and SubKeyPath attribute names are the saved format and must
 			// stay the same as the names LoadFromXml reads.
-			XmlAttribute h = CommonHelpers.SetAttribute<RegistryHive>(node, HiveKey, "Hive");
+			XmlAttribute hiveAttribute = CommonHelpers.SetAttribute<RegistryHive>(node, HiveKey, "Hive");
 			XmlAttribute rt = CommonHelpers.SetAttribute<RegistryType>(node, ValueType, "RegistryType");
-			XmlAttribute k = CommonHelpers.SetAttribute(node, SubKey, "SubKeyPath");
+			XmlAttribute subKeyAttribute = CommonHelpers.SetAttribute(node, SubKey, "SubKeyPath");
 		}
 
 		/// <summary>

@@ -51,10 +51,10 @@ namespace WelleNor.Actions
 		/// The cast result is used without a check, so the source must be an SFTPDefineConnection
 		/// or the first field copy throws NullReferenceException.
 		/// </summary>
-		internal override void CopyFrom (Action a)
+		internal override void CopyFrom (Action source)
 		{
-			base.CopyFrom (a);
-			var oa = a as SFTPDefineConnection;
+			base.CopyFrom (source);
+			var oa = source as SFTPDefineConnection;
 			serverHost = oa.serverHost;
 			portNumber = oa.portNumber;
 			loginUsername = oa.loginUsername;
@@ -77,136 +77,136 @@ namespace WelleNor.Actions
 		/// Each attribute falls back to the current field value when absent, so defaults such as
 		/// port 22 survive older project files.
 		/// </summary>
-		internal override void LoadFromXml (XmlNode n)
+		internal override void LoadFromXml (XmlNode node)
 		{
-			base.LoadFromXml (n);
+			base.LoadFromXml (node);
 			serverHost = CommonHelpers.GetAttribute (
-				n,
+				node,
 				serverHost,
 				StringTable.ReadString (21508)
 			);
 			portNumber = CommonHelpers.GetAttribute (
-				n,
+				node,
 				portNumber,
 				StringTable.ReadString (21521)
 			);
 			loginUsername = CommonHelpers.GetAttribute (
-				n,
+				node,
 				loginUsername,
 				StringTable.ReadString (21530)
 			);
 			loginPassword = CommonHelpers.GetAttribute (
-				n,
+				node,
 				loginPassword,
 				StringTable.ReadString (21547)
 			);
 			proxyHost = CommonHelpers.GetAttribute (
-				n,
+				node,
 				proxyHost,
 				StringTable.ReadString (21564)
 			);
 			proxyPortNumber = CommonHelpers.GetAttribute (
-				n,
+				node,
 				proxyPortNumber,
 				StringTable.ReadString (21587)
 			);
 			proxyLoginUsername = CommonHelpers.GetAttribute (
-				n,
+				node,
 				proxyLoginUsername,
 				StringTable.ReadString (21606)
 			);
 			proxyLoginPassword = CommonHelpers.GetAttribute (
-				n,
+				node,
 				proxyLoginPassword,
 				StringTable.ReadString (21633)
 			);
 			proxyKind = CommonHelpers.GetAttribute<ProxyType> (
-				n,
+				node,
 				proxyKind,
 				StringTable.ReadString (21660)
 			);
 			loggingEnabled = CommonHelpers.GetAttribute (
-				n,
+				node,
 				loggingEnabled,
 				StringTable.ReadString (21679)
 			);
 			privateKeyPath = CommonHelpers.GetAttribute (
-				n,
+				node,
 				privateKeyPath,
 				StringTable.ReadString (21708)
 			);
 			serverFingerprint = CommonHelpers.GetAttribute (
-				n,
+				node,
 				serverFingerprint,
 				StringTable.ReadString (21737)
 			);
 			authMode = CommonHelpers.GetAttribute<SFTPAuthenticationMode> (
-				n,
+				node,
 				authMode,
 				StringTable.ReadString (21778)
 			);
 			// This attribute name is a literal instead of a string-table entry; it must stay in
 			// step with SaveToXml.
 			useProxyFlag = CommonHelpers.GetAttribute (
-				n,
+				node,
 				useProxyFlag,
 				"UseProxy"
 			);
-			timeout = CommonHelpers.GetAttribute (n, System.Convert.ToString (timeout), "Timeout");
-			useTimeout = CommonHelpers.GetAttribute (n, useTimeout, "UseTimeout");
+			timeout = CommonHelpers.GetAttribute (node, System.Convert.ToString (timeout), "Timeout");
+			useTimeout = CommonHelpers.GetAttribute (node, useTimeout, "UseTimeout");
 		}
 
 		/// <summary>
 		/// Attribute names must match those read in LoadFromXml, or saved settings are lost on
 		/// reload.
 		/// </summary>
-		internal override void SaveToXml (XmlNode n)
+		internal override void SaveToXml (XmlNode node)
 		{
-			base.SaveToXml (n);
+			base.SaveToXml (node);
 			XmlAttribute srv = CommonHelpers.SetAttribute (
-				n, serverHost, StringTable.ReadString (21508)
+				node, serverHost, StringTable.ReadString (21508)
 			);
 			System.Xml.XmlAttribute port = CommonHelpers.SetAttribute (
-				n, portNumber, StringTable.ReadString (21521)
+				node, portNumber, StringTable.ReadString (21521)
 			);
 			XmlAttribute un = CommonHelpers.SetAttribute (
-				n, loginUsername, StringTable.ReadString (21530)
+				node, loginUsername, StringTable.ReadString (21530)
 			);
 			XmlAttribute pwd = CommonHelpers.SetAttribute (
-				n, loginPassword, StringTable.ReadString (21547)
+				node, loginPassword, StringTable.ReadString (21547)
 			);
 			XmlAttribute psrv = CommonHelpers.SetAttribute (
-				n, proxyHost, StringTable.ReadString (21564)
+				node, proxyHost, StringTable.ReadString (21564)
 			);
 			XmlAttribute pport = CommonHelpers.SetAttribute (
-				n, proxyPortNumber, StringTable.ReadString (21587)
+				node, proxyPortNumber, StringTable.ReadString (21587)
 			);
 			XmlAttribute pun = CommonHelpers.SetAttribute (
-				n, proxyLoginUsername, StringTable.ReadString (21606)
+				node, proxyLoginUsername, StringTable.ReadString (21606)
 			);
 			XmlAttribute ppwd = CommonHelpers.SetAttribute (
-				n, proxyLoginPassword, StringTable.ReadString (21633)
+				node, proxyLoginPassword, StringTable.ReadString (21633)
 			);
 			XmlAttribute ptype = CommonHelpers.SetAttribute<ProxyType> (
-				n, proxyKind, StringTable.ReadString (21660)
+				node, proxyKind, StringTable.ReadString (21660)
 			);
 			XmlAttribute log = CommonHelpers.SetAttribute (
-				n, loggingEnabled, StringTable.ReadString (21679)
+				node, loggingEnabled, StringTable.ReadString (21679)
 			);
 			XmlAttribute pk = CommonHelpers.SetAttribute (
-				n, privateKeyPath, StringTable.ReadString (21708)
+				node, privateKeyPath, StringTable.ReadString (21708)
 			);
 			XmlAttribute fpr = CommonHelpers.SetAttribute (
-				n, serverFingerprint, StringTable.ReadString (21737)
+				node, serverFingerprint, StringTable.ReadString (21737)
 			);
 			XmlAttribute amod = CommonHelpers.SetAttribute<SFTPAuthenticationMode> (
-				n, authMode, StringTable.ReadString (21778)
+				node, authMode, StringTable.ReadString (21778)
 			);
 			XmlAttribute uprx = CommonHelpers.SetAttribute (
-				n, useProxyFlag, "UseProxy"
+				node, useProxyFlag, "UseProxy"
 			);
-			XmlAttribute tmo = CommonHelpers.SetAttribute (n, System.Convert.ToString (timeout), "Timeout");
-			XmlAttribute utmo = CommonHelpers.SetAttribute (n, useTimeout, "UseTimeout");
+			XmlAttribute tmo = CommonHelpers.SetAttribute (node, System.Convert.ToString (timeout), "Timeout");
+			XmlAttribute utmo = CommonHelpers.SetAttribute (node, useTimeout, "UseTimeout");
 		}
 
 		internal override void AddSettingsPages (List<IActionSettingsPage> pages, ref int activePageIndex)
@@ -363,7 +363,7 @@ namespace WelleNor.Actions
 		/// Accepts the host key only when its MD5 fingerprint matches serverFingerprint, compared
 		/// case-insensitively after removing string 21876 from both sides.
 		/// </summary>
-		private void OnFingerprintCheck (object s, Rebex.Net.SshFingerprintEventArgs e)
+		private void OnFingerprintCheck (object sender, Rebex.Net.SshFingerprintEventArgs e)
 		{
 			string hstcrt = SingletonHolder0102.Invoke (
 				FingerprintGetter.Invoke (
@@ -383,23 +383,23 @@ namespace WelleNor.Actions
 				StringComparisonHelper.Create (hstcrt, fingerprint, true) == 0);
 		}
 
-		void OnStateChanged (object s, Rebex.Net.SftpStateChangedEventArgs e)
+		void OnStateChanged (object sender, Rebex.Net.SftpStateChangedEventArgs e)
 		{
 		}
 
-		private void OnResponseRead (object s, Rebex.Net.SftpResponseReadEventArgs e)
+		private void OnResponseRead (object sender, Rebex.Net.SftpResponseReadEventArgs e)
 		{
 			if (logResponses)
 				ActionTypedLogWriter.Invoke (progressCallback, SingletonHolder0842.Create (StringTable.ReadString (21879), SftpResponseTextGetter.Invoke (e)), LogMessageType.Detail);
 		}
 
-		private void OnCommandSent (object s, Rebex.Net.SftpCommandSentEventArgs e)
+		private void OnCommandSent (object sender, Rebex.Net.SftpCommandSentEventArgs e)
 		{
 			if (logResponses)
 				ActionTypedLogWriter.Invoke (progressCallback, SingletonHolder0842.Create (StringTable.ReadString (21890), SftpSentCommandGetter.Invoke (e)), LogMessageType.Detail);
 		}
 
-		private void OnTransferProgress (object s, Rebex.Net.SftpTransferProgressEventArgs e)
+		private void OnTransferProgress (object sender, Rebex.Net.SftpTransferProgressEventArgs e)
 		{
 			// Without a callback no progress is reported and no stop request is checked.
 			if (progressCallback != null) {

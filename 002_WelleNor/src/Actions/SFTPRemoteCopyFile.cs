@@ -134,13 +134,13 @@ namespace WelleNor.Actions
 
         #endregion
 
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
+            base.CopyFrom(source);
 
             // Assumes the source is the same action type; any other type leaves act null and the
             // first field read throws.
-            SFTPRemoteCopyFile act = a as SFTPRemoteCopyFile;
+            SFTPRemoteCopyFile act = source as SFTPRemoteCopyFile;
 
             this.sftpConnectionId = act.sftpConnectionId;
             this.oldFilePath = act.oldFilePath;
@@ -164,10 +164,10 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(doc);
 
-            XmlAttribute a = CommonHelpers.SetAttribute(doc, this.sftpConnectionId, "sshConnectionID");
-            XmlAttribute b = CommonHelpers.SetAttribute(doc, this.oldFilePath, "oldFilePath");
-            XmlAttribute c = CommonHelpers.SetAttribute(doc, this.loggingEnabled, "enableLogging");
-            XmlAttribute d = CommonHelpers.SetAttribute(doc, this.newFilePath, "newFilePath");
+            XmlAttribute connectionIdAttribute = CommonHelpers.SetAttribute(doc, this.sftpConnectionId, "sshConnectionID");
+            XmlAttribute oldPathAttribute = CommonHelpers.SetAttribute(doc, this.oldFilePath, "oldFilePath");
+            XmlAttribute loggingAttribute = CommonHelpers.SetAttribute(doc, this.loggingEnabled, "enableLogging");
+            XmlAttribute newPathAttribute = CommonHelpers.SetAttribute(doc, this.newFilePath, "newFilePath");
         }
 
         internal override bool Execute()
@@ -180,17 +180,17 @@ namespace WelleNor.Actions
                 return Error("No connection specified, or connection could not be located in this build script.");
 
             bool autoConnect = false;
-            SFTPDefineConnection c = null;
+            SFTPDefineConnection connection = null;
             try
             {
-                c = conn;
+                connection = conn;
                 // When the connection is not already open this connects it and sets autoConnect,
                 // and the finally block then disconnects only a connection opened here.
-                c.Connect(out autoConnect);
+                connection.Connect(out autoConnect);
 
                 // Routes the connection's output through this action's log, honouring the logging
                 // flag, before any command is sent.
-                c.SetCallback(this.loggingEnabled, this, true);
+                connection.SetCallback(this.loggingEnabled, this, true);
 
                 // The resolved paths are kept in locals, so the fields keep their variables and a
                 // later run or save uses the original text.
@@ -210,7 +210,7 @@ namespace WelleNor.Actions
             finally
             {
                 if (autoConnect)
-                    c.Disconnect();
+                    connection.Disconnect();
             }
         }
     }

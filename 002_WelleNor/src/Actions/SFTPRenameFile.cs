@@ -98,12 +98,12 @@ namespace WelleNor.Actions
         internal override void CopyFrom(Action action)
         {
             base.CopyFrom(action);
-            SFTPRenameFile r = action as SFTPRenameFile;
+            SFTPRenameFile source = action as SFTPRenameFile;
             // Copies only settings.
-            ConnectionId = r.ConnectionId;
-            OldPath = r.OldPath;
-            Logging = r.Logging;
-            NewPath = r.NewPath;
+            ConnectionId = source.ConnectionId;
+            OldPath = source.OldPath;
+            Logging = source.Logging;
+            NewPath = source.NewPath;
         }
         #endregion
 
@@ -136,9 +136,9 @@ namespace WelleNor.Actions
         #endregion
 
         #region Overrides
-        internal override void AddSettingsPages(List<ActionSettingsUI.IActionSettingsPage> settingsPages, ref int i)
+        internal override void AddSettingsPages(List<ActionSettingsUI.IActionSettingsPage> settingsPages, ref int selectedPage)
         {
-            base.AddSettingsPages(settingsPages, ref i);
+            base.AddSettingsPages(settingsPages, ref selectedPage);
             settingsPages.Add(new SftpRenameFileSettingsUI());
         }
         #endregion

@@ -24,12 +24,12 @@ namespace WelleNor.Actions
 
         internal override string GetDescription()
         {
-            string b = "Set the build title to \'{0}\'.";
-            object[] a = new object[1];
+            string format = "Set the build title to \'{0}\'.";
+            object[] args = new object[1];
             // The title is cut to 100 characters only for this description text. Execute applies
             // the full title.
-            a[0] = CommonHelpers.Truncate(this.BuildTitle, 100);
-            return string.Format(b, a);
+            args[0] = CommonHelpers.Truncate(this.BuildTitle, 100);
+            return string.Format(format, args);
         }
 
         internal override System.Drawing.Image GetIcon()
@@ -73,34 +73,34 @@ namespace WelleNor.Actions
             return true;
         }
 
-        internal override void AddSettingsPages(List<IActionSettingsPage> a, ref int b)
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int selectedPage)
         {
-            base.AddSettingsPages(a, ref b);
-            a.Add(new SetBuildTitleForm());
+            base.AddSettingsPages(pages, ref selectedPage);
+            pages.Add(new SetBuildTitleForm());
         }
 
-        internal override void SaveToXml(XmlNode a)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.SaveToXml(a);
+            base.SaveToXml(node);
             // "title" must match the attribute that LoadFromXml reads.
-            System.Xml.XmlAttribute e = CommonHelpers.SetAttribute(
-                a, this.BuildTitle, "title");
+            System.Xml.XmlAttribute titleAttribute = CommonHelpers.SetAttribute(
+                node, this.BuildTitle, "title");
         }
 
-        internal override void LoadFromXml(XmlNode a)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.LoadFromXml(a);
+            base.LoadFromXml(node);
             this.BuildTitle =
-                CommonHelpers.GetAttribute(a, this.BuildTitle, "title");
+                CommonHelpers.GetAttribute(node, this.BuildTitle, "title");
         }
 
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
+            base.CopyFrom(source);
             // The source must be a SetBuildTitle. Otherwise the cast gives null and the copy
             // throws.
-            SetBuildTitle b = a as SetBuildTitle;
-            this.BuildTitle = b.BuildTitle;
+            SetBuildTitle other = source as SetBuildTitle;
+            this.BuildTitle = other.BuildTitle;
         }
     }
 }

@@ -43,16 +43,16 @@ namespace WelleNor.Actions
             CommonHelpers.AddNonEmptyRange(Paths, act.Paths);
         }
 
-        internal override void SaveToXml(XmlNode n)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.SaveToXml(n);
-            CommonHelpers.SetXmlAttributes(n, Paths, StringTable.ReadString(28596), StringTable.ReadString(20991));
+            base.SaveToXml(node);
+            CommonHelpers.SetXmlAttributes(node, Paths, StringTable.ReadString(28596), StringTable.ReadString(20991));
         }
 
-        internal override void LoadFromXml(XmlNode n)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.LoadFromXml(n);
-            CommonHelpers.CollectXmlValues(n, Paths, StringTable.ReadString(28596), StringTable.ReadString(20991));
+            base.LoadFromXml(node);
+            CommonHelpers.CollectXmlValues(node, Paths, StringTable.ReadString(28596), StringTable.ReadString(20991));
         }
 
         internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int cnt)

@@ -64,13 +64,13 @@ namespace WelleNor.Actions {
 					throw ExceptionFactory.Create(StringTable.ReadString(22777));
 				}
 				driveValue = CommonHelpers.ReplaceEnvironmentVariables(driveValue);
-				String s = ExpandValue(driveValue);
+				String expandedDrive = ExpandValue(driveValue);
 			} else {
 				// Manual mode resolves the configured drive, then replaces environment variables,
 				// in that order.
 				String resolvedDrive = VariableExpander.Resolve(ActionBuildManagerGetter.Get(this), driveValue);
 				resolvedDrive = CommonHelpers.ReplaceEnvironmentVariables(resolvedDrive);
-				String s = ExpandValue(resolvedDrive);
+				String expandedDrive = ExpandValue(resolvedDrive);
 			}
 			ExpandValue(pathValue);
 		}
@@ -109,11 +109,11 @@ namespace WelleNor.Actions {
 		}
 
 		// copy
-		internal override void CopyFrom(Action a) {
+		internal override void CopyFrom(Action action) {
 			// The argument must be a SubstAdd; any other type leaves source null and the field
 			// copies throw.
-			base.CopyFrom(a);
-			SubstAdd source = a as SubstAdd;
+			base.CopyFrom(action);
+			SubstAdd source = action as SubstAdd;
 			driveValue = source.driveValue;
 			pathValue = source.pathValue;
 			mapToNextAvailableDriveValue = source.mapToNextAvailableDriveValue;

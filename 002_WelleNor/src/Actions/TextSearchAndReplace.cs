@@ -134,14 +134,14 @@ namespace WelleNor.Actions
 
         #region Methods
 
-        string EvaluateMatch(Match m)
+        string EvaluateMatch(Match match)
         {
             MatchCount++;
-            LastMatch = m;
+            LastMatch = match;
             // Result expands substitutions such as $1 or ${name} in ReplacementText against this
             // match; the script then runs and may overwrite LastReplacement through
             // CurrentReplacement, and whatever it holds afterwards is what gets inserted.
-            LastReplacement = m.Result(ReplacementText);
+            LastReplacement = match.Result(ReplacementText);
             ExecuteScript(ScriptInstance, false);
             return LastReplacement;
         }
@@ -184,61 +184,61 @@ namespace WelleNor.Actions
             attrs.Add(StringTable.ReadString(53391));
         }
 
-        internal override void SaveToXml(XmlNode a)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.SaveToXml(a);
-            XmlAttribute P_InputVariableOrFile = CommonHelpers.SetAttribute(a, InputValue, StringTable.ReadString(53404));
-            XmlAttribute P_OutputFile = CommonHelpers.SetAttribute(a, OutputFilePath, StringTable.ReadString(53443));
-            XmlAttribute P_TextSource = CommonHelpers.SetAttribute<TextSource>(a, SourceKind, StringTable.ReadString(53464));
-            XmlAttribute P_SaveToFile = CommonHelpers.SetAttribute(a, SaveFlag, StringTable.ReadString(53485));
-            XmlAttribute P_SearchString = CommonHelpers.SetAttribute(a, SearchText, StringTable.ReadString(53506));
-            XmlAttribute P_Replacement = CommonHelpers.SetAttribute(a, ReplacementText, StringTable.ReadString(53531));
-            XmlAttribute P_SearchMode = CommonHelpers.SetAttribute<StringMatchMode>(a, MatchMode, StringTable.ReadString(53554));
-            XmlAttribute P_IgnoreCase = CommonHelpers.SetAttribute(a, IgnoreCaseFlag, StringTable.ReadString(53575));
+            base.SaveToXml(node);
+            XmlAttribute P_InputVariableOrFile = CommonHelpers.SetAttribute(node, InputValue, StringTable.ReadString(53404));
+            XmlAttribute P_OutputFile = CommonHelpers.SetAttribute(node, OutputFilePath, StringTable.ReadString(53443));
+            XmlAttribute P_TextSource = CommonHelpers.SetAttribute<TextSource>(node, SourceKind, StringTable.ReadString(53464));
+            XmlAttribute P_SaveToFile = CommonHelpers.SetAttribute(node, SaveFlag, StringTable.ReadString(53485));
+            XmlAttribute P_SearchString = CommonHelpers.SetAttribute(node, SearchText, StringTable.ReadString(53506));
+            XmlAttribute P_Replacement = CommonHelpers.SetAttribute(node, ReplacementText, StringTable.ReadString(53531));
+            XmlAttribute P_SearchMode = CommonHelpers.SetAttribute<StringMatchMode>(node, MatchMode, StringTable.ReadString(53554));
+            XmlAttribute P_IgnoreCase = CommonHelpers.SetAttribute(node, IgnoreCaseFlag, StringTable.ReadString(53575));
 
             // The script's settings are saved between IgnoreCase and RegexOptions; LoadFromXml
             // and CopyFrom keep the same order.
-            CommonHelpers.WriteObject(a, ScriptInstance, ScriptInstance.FilePath);
-            XmlAttribute P_RegexOptions = CommonHelpers.SetAttribute<RegexOptions>(a, RegexFlags, StringTable.ReadString(53596));
+            CommonHelpers.WriteObject(node, ScriptInstance, ScriptInstance.FilePath);
+            XmlAttribute P_RegexOptions = CommonHelpers.SetAttribute<RegexOptions>(node, RegexFlags, StringTable.ReadString(53596));
         }
 
-        internal override void LoadFromXml(XmlNode a)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.LoadFromXml(a);
+            base.LoadFromXml(node);
             // Each GetAttribute call passes the current field as the fallback, so an attribute
             // absent from the XML keeps the value already held.
-            InputValue = CommonHelpers.GetAttribute(a, InputValue, StringTable.ReadString(53404));
-            OutputFilePath = CommonHelpers.GetAttribute(a, OutputFilePath, StringTable.ReadString(53443));
-            SourceKind = CommonHelpers.GetAttribute<TextSource>(a, SourceKind, StringTable.ReadString(53464));
-            SaveFlag = CommonHelpers.GetAttribute(a, SaveFlag, StringTable.ReadString(53485));
-            SearchText = CommonHelpers.GetAttribute(a, SearchText, StringTable.ReadString(53506));
-            ReplacementText = CommonHelpers.GetAttribute(a, ReplacementText, StringTable.ReadString(53531));
-            MatchMode = CommonHelpers.GetAttribute<StringMatchMode>(a, MatchMode, StringTable.ReadString(53554));
-            IgnoreCaseFlag = CommonHelpers.GetAttribute(a, IgnoreCaseFlag, StringTable.ReadString(53575));
+            InputValue = CommonHelpers.GetAttribute(node, InputValue, StringTable.ReadString(53404));
+            OutputFilePath = CommonHelpers.GetAttribute(node, OutputFilePath, StringTable.ReadString(53443));
+            SourceKind = CommonHelpers.GetAttribute<TextSource>(node, SourceKind, StringTable.ReadString(53464));
+            SaveFlag = CommonHelpers.GetAttribute(node, SaveFlag, StringTable.ReadString(53485));
+            SearchText = CommonHelpers.GetAttribute(node, SearchText, StringTable.ReadString(53506));
+            ReplacementText = CommonHelpers.GetAttribute(node, ReplacementText, StringTable.ReadString(53531));
+            MatchMode = CommonHelpers.GetAttribute<StringMatchMode>(node, MatchMode, StringTable.ReadString(53554));
+            IgnoreCaseFlag = CommonHelpers.GetAttribute(node, IgnoreCaseFlag, StringTable.ReadString(53575));
 
-            CommonHelpers.ReadObject(a, ScriptInstance, ScriptInstance.FilePath);
-            RegexFlags = CommonHelpers.GetAttribute<RegexOptions>(a, RegexFlags, StringTable.ReadString(53596));
+            CommonHelpers.ReadObject(node, ScriptInstance, ScriptInstance.FilePath);
+            RegexFlags = CommonHelpers.GetAttribute<RegexOptions>(node, RegexFlags, StringTable.ReadString(53596));
         }
 
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
+            base.CopyFrom(source);
             // The cast through "as" yields null for any other action type, and the first field
             // access then throws; callers pass a TextSearchAndReplace.
-            var t = (a as TextSearchAndReplace);
-            InputValue = t.InputValue;
-            OutputFilePath = t.OutputFilePath;
-            SourceKind = t.SourceKind;
-            SaveFlag = t.SaveFlag;
-            SearchText = t.SearchText;
-            ReplacementText = t.ReplacementText;
-            MatchMode = t.MatchMode;
-            IgnoreCaseFlag = t.IgnoreCaseFlag;
+            var other = (source as TextSearchAndReplace);
+            InputValue = other.InputValue;
+            OutputFilePath = other.OutputFilePath;
+            SourceKind = other.SourceKind;
+            SaveFlag = other.SaveFlag;
+            SearchText = other.SearchText;
+            ReplacementText = other.ReplacementText;
+            MatchMode = other.MatchMode;
+            IgnoreCaseFlag = other.IgnoreCaseFlag;
             
             // The script is copied into the existing instance rather than replaced, so this action
             // keeps its own Script object.
-            ScriptInstance.CopyFrom(t.ScriptInstance);
-            RegexFlags = t.RegexFlags;
+            ScriptInstance.CopyFrom(other.ScriptInstance);
+            RegexFlags = other.RegexFlags;
         }
 
         public override void GetScripts(List<Script> scripts)

@@ -87,8 +87,8 @@ public sealed class VariableComparison : ConditionAction
                     object otherEnumValue = Enum.Parse(variableValue.GetType(), RunningBuild.ExpandVariables(compareValue));
 
                     //Now Compare
-                    IComparable c = variableValue as IComparable;
-                    comparisonResult = c.CompareTo(otherEnumValue);
+                    IComparable comparableValue = variableValue as IComparable;
+                    comparisonResult = comparableValue.CompareTo(otherEnumValue);
                     break;
                 }
                 catch
