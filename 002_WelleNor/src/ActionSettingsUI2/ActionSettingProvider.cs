@@ -20,14 +20,14 @@ namespace WelleNor.ActionSettingsUI2
         override internal object ReadValue(object theobject, string name)
         {
             // Assumes the object is an Action; other objects cause a null dereference here.
-            WelleNor.Actions.Action t = theobject as WelleNor.Actions.Action;
+            WelleNor.Actions.Action action = theobject as WelleNor.Actions.Action;
             // The container's value is used only in a local sequence and when a container exists;
             // any other case falls back to the stored Value.
-            if (t.HasFlag(ActionFlags.LocalSequence)) {
-                if (t.Parent != null) {
-                    object o;
-                    if (t.Parent.ResolveAttribute(t, Name, out o)) {
-                        return o;
+            if (action.HasFlag(ActionFlags.LocalSequence)) {
+                if (action.Parent != null) {
+                    object resolvedValue;
+                    if (action.Parent.ResolveAttribute(action, Name, out resolvedValue)) {
+                        return resolvedValue;
                     }
                 }
             }
@@ -38,7 +38,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             base.SaveSettings(node);
             // The base value is written after the base settings, under its own attribute.
-            XmlAttribute v = CommonHelpers.SetAttribute(node,
+            XmlAttribute baseValueAttribute = CommonHelpers.SetAttribute(node,
                 StringTable.ReadString(50581), R.BaseValue);
         }
     }

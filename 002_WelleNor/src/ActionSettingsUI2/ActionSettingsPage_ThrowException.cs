@@ -18,14 +18,14 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a ThrowException; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.ThrowException a = ActionSettings as WelleNor.Actions.ThrowException;
-			errorMessageEdit.Text = a.ErrorMessage;
+			WelleNor.Actions.ThrowException action = ActionSettings as WelleNor.Actions.ThrowException;
+			errorMessageEdit.Text = action.ErrorMessage;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.ThrowException a = ActionSettings as WelleNor.Actions.ThrowException;
-			a.ErrorMessage = errorMessageEdit.Text;
+			WelleNor.Actions.ThrowException action = ActionSettings as WelleNor.Actions.ThrowException;
+			action.ErrorMessage = errorMessageEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -22,11 +22,11 @@ namespace WelleNor.ActionSettingsUI2
 
         public override void UpdateSettingsFromUI ()
         {
-            Actions.ExecuteActionList s = ActionSettings as Actions.ExecuteActionList;
-            s.BuildProject = radioBuildOptions.Checked;
-            s.FilePath = CommonHelpers.GetValue (filePath);
-            s.ExecuteProjectAction = listProjects.GetActionValue (ref s.ExecuteProjectActionName);
-            s.TypeFilter = filterSearch.GetValue();
+            Actions.ExecuteActionList action = ActionSettings as Actions.ExecuteActionList;
+            action.BuildProject = radioBuildOptions.Checked;
+            action.FilePath = CommonHelpers.GetValue (filePath);
+            action.ExecuteProjectAction = listProjects.GetActionValue (ref action.ExecuteProjectActionName);
+            action.TypeFilter = filterSearch.GetValue();
         }
 
         public override void UpdateUIFromSettings ()
@@ -36,9 +36,9 @@ namespace WelleNor.ActionSettingsUI2
             // filePath and radioBuildOptions / radioBuildOptions2 need to be initialized, before
             // we can initialize the list of projects - because a change to radioBuildOptions.Check
             // can trigger UIInitialization_ProjectList.
-            Actions.ExecuteActionList s = ActionSettings as Actions.ExecuteActionList;
-            CommonHelpers.SetValue (filePath, s.FilePath);
-            if (s.BuildProject) {
+            Actions.ExecuteActionList action = ActionSettings as Actions.ExecuteActionList;
+            CommonHelpers.SetValue (filePath, action.FilePath);
+            if (action.BuildProject) {
                 radioBuildOptions.Checked = true;
             } else {
                 radioBuildOptions2.Checked = true;
@@ -54,19 +54,19 @@ namespace WelleNor.ActionSettingsUI2
 
         void UIInitialization_Search ()
         {
-            Actions.ExecuteActionList s = ActionSettings as Actions.ExecuteActionList;
+            Actions.ExecuteActionList action = ActionSettings as Actions.ExecuteActionList;
             filterSearch.SetValue(null);
 
-            BuildProjectHandle f = CommonHelpers.Clone <BuildProjectHandle> (s.TypeFilter);
+            BuildProjectHandle filter = CommonHelpers.Clone <BuildProjectHandle> (action.TypeFilter);
             Actions.ProjectActionList pal = listProjects.GetProjectActionList();
             if (pal == null) {
                 filterSearch.SetEnabled (true);
             } else {
                 filterSearch.SetEnabled (false);
-                f.DisplayInBuild (pal.Project);
-                f.DisplayInBuildDefault (pal.Project);
+                filter.DisplayInBuild (pal.Project);
+                filter.DisplayInBuildDefault (pal.Project);
             }
-            filterSearch.SetValue(f);
+            filterSearch.SetValue(filter);
         }
 
         void radioBuildOptions_CheckedChanged (object sender, EventArgs e)
@@ -80,9 +80,9 @@ namespace WelleNor.ActionSettingsUI2
 
         void UIInitialization_ProjectList ()
         {
-            Actions.ExecuteActionList s = ActionSettings as Actions.ExecuteActionList;
+            Actions.ExecuteActionList action = ActionSettings as Actions.ExecuteActionList;
             if (radioBuildOptions.Checked) {
-                listProjects.SelectItem (s.ExecuteProjectAction, ActionRegistry.CurrentProject);
+                listProjects.SelectItem (action.ExecuteProjectAction, ActionRegistry.CurrentProject);
                 return;
             }
             BuildProject project = null;
@@ -100,7 +100,7 @@ namespace WelleNor.ActionSettingsUI2
                     }
                 }
             }
-            listProjects.SelectItem (s.ExecuteProjectAction, project);
+            listProjects.SelectItem (action.ExecuteProjectAction, project);
             UIInitialization_Search();
         }
 

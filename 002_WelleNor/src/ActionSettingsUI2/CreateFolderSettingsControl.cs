@@ -16,14 +16,14 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override void UpdateUIFromSettings()
 		{
-			WelleNor.Actions.CreateFolder a = ActionSettings as WelleNor.Actions.CreateFolder;
-			folderPathEdit.Text = a.folderPath;
+			WelleNor.Actions.CreateFolder action = ActionSettings as WelleNor.Actions.CreateFolder;
+			folderPathEdit.Text = action.folderPath;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.CreateFolder a = ActionSettings as WelleNor.Actions.CreateFolder;
-			a.folderPath = folderPathEdit.Text;
+			WelleNor.Actions.CreateFolder action = ActionSettings as WelleNor.Actions.CreateFolder;
+			action.folderPath = folderPathEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -179,26 +179,26 @@ namespace WelleNor.ActionSettingsUI2 {
         /// calls.
         /// </summary>
         public override void UpdateSettingsFromUI() {
-            var a = ActionSettings as WelleNor.Actions.ExtractPublicKey;
-            a.KeyFileOrContainer = CommonHelpers.GetValue(KeyFileOrContainer);
-            a.QuietMode = CommonHelpers.GetValue(QuietMode);
+            var action = ActionSettings as WelleNor.Actions.ExtractPublicKey;
+            action.KeyFileOrContainer = CommonHelpers.GetValue(KeyFileOrContainer);
+            action.QuietMode = CommonHelpers.GetValue(QuietMode);
             // The check edits and the modes are paired by position, so the two arrays must stay
             // the same length and in the same order here and in UpdateUIFromSettings.
-            a.KeyExtractionMode = CommonHelpers.GetValue<WelleNor.Actions.PublciKeyExtractionMode>(new DevExpress.XtraEditors.CheckEdit[]{fromPublicKeyFileCheckEdit, fromKeyFileCheckEdit, fromContainerCheckEdit}, new WelleNor.Actions.PublciKeyExtractionMode[]{WelleNor.Actions.PublciKeyExtractionMode.FromAssembly, WelleNor.Actions.PublciKeyExtractionMode.FromKeyFile, WelleNor.Actions.PublciKeyExtractionMode.FromContainer});
-            a.OutputPath = CommonHelpers.GetValue(OutputPath);
+            action.KeyExtractionMode = CommonHelpers.GetValue<WelleNor.Actions.PublciKeyExtractionMode>(new DevExpress.XtraEditors.CheckEdit[]{fromPublicKeyFileCheckEdit, fromKeyFileCheckEdit, fromContainerCheckEdit}, new WelleNor.Actions.PublciKeyExtractionMode[]{WelleNor.Actions.PublciKeyExtractionMode.FromAssembly, WelleNor.Actions.PublciKeyExtractionMode.FromKeyFile, WelleNor.Actions.PublciKeyExtractionMode.FromContainer});
+            action.OutputPath = CommonHelpers.GetValue(OutputPath);
         }
 
         /// <summary>
         /// Loads every editor from the step, overwriting whatever the user had typed or picked.
         /// </summary>
         public override void UpdateUIFromSettings() {
-            var a = ActionSettings as WelleNor.Actions.ExtractPublicKey;
-            CommonHelpers.SetValue(KeyFileOrContainer, a.KeyFileOrContainer);
-            CommonHelpers.SetValue(QuietMode, a.QuietMode);
+            var action = ActionSettings as WelleNor.Actions.ExtractPublicKey;
+            CommonHelpers.SetValue(KeyFileOrContainer, action.KeyFileOrContainer);
+            CommonHelpers.SetValue(QuietMode, action.QuietMode);
             // Uses the same check-edit-to-mode pairing as UpdateSettingsFromUI, so a mode written
             // out and read back selects the same radio button.
-            CommonHelpers.SetValue(new DevExpress.XtraEditors.CheckEdit[]{fromPublicKeyFileCheckEdit, fromKeyFileCheckEdit, fromContainerCheckEdit}, new WelleNor.Actions.PublciKeyExtractionMode[]{WelleNor.Actions.PublciKeyExtractionMode.FromAssembly, WelleNor.Actions.PublciKeyExtractionMode.FromKeyFile, WelleNor.Actions.PublciKeyExtractionMode.FromContainer}, a.KeyExtractionMode);
-            CommonHelpers.SetValue(OutputPath, a.OutputPath);
+            CommonHelpers.SetValue(new DevExpress.XtraEditors.CheckEdit[]{fromPublicKeyFileCheckEdit, fromKeyFileCheckEdit, fromContainerCheckEdit}, new WelleNor.Actions.PublciKeyExtractionMode[]{WelleNor.Actions.PublciKeyExtractionMode.FromAssembly, WelleNor.Actions.PublciKeyExtractionMode.FromKeyFile, WelleNor.Actions.PublciKeyExtractionMode.FromContainer}, action.KeyExtractionMode);
+            CommonHelpers.SetValue(OutputPath, action.OutputPath);
         }
     }
 }

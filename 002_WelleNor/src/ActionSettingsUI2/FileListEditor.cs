@@ -252,11 +252,11 @@ namespace WelleNor.ActionSettingsUI2
 
 		private void ShowAutoComplete()
 		{
-			Point p = new Point();
+			Point caretPosition = new Point();
 			// Caret position is in the text editor's client coordinates; the result is not
 			// checked.
-			bool found = WinMmSoundNative.GetCaretPos(out p);
-			txtAutoCompleteList.Location = p;
+			bool found = WinMmSoundNative.GetCaretPos(out caretPosition);
+			txtAutoCompleteList.Location = caretPosition;
 			
 			bool focused = txtAutoCompleteList.Focus();
 			txtAutoCompleteList.Settings.ShowPopupShadow = true;
@@ -316,7 +316,7 @@ namespace WelleNor.ActionSettingsUI2
 				{
 					this.Text=UpText;
 					UpText = null;
-					bool t = textEditor.Focus();
+					bool focused = textEditor.Focus();
 				}
 			}
 		}

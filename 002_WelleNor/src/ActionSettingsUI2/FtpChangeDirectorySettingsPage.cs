@@ -21,18 +21,18 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a FTPChangeDirectory; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.FTPChangeDirectory a = ActionSettings as WelleNor.Actions.FTPChangeDirectory;
-			ftpConnectionIdEdit.SetValue(typeof(WelleNor.Actions.FTPDefineConnection), a.ftpConnectionId);
-			remoteDirectoryEdit.Text = a.remoteDirectory;
-			loggingEnabledEdit.Checked = a.loggingEnabled;
+			WelleNor.Actions.FTPChangeDirectory action = ActionSettings as WelleNor.Actions.FTPChangeDirectory;
+			ftpConnectionIdEdit.SetValue(typeof(WelleNor.Actions.FTPDefineConnection), action.ftpConnectionId);
+			remoteDirectoryEdit.Text = action.remoteDirectory;
+			loggingEnabledEdit.Checked = action.loggingEnabled;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.FTPChangeDirectory a = ActionSettings as WelleNor.Actions.FTPChangeDirectory;
-			a.ftpConnectionId = ftpConnectionIdEdit.GetValue();
-			a.remoteDirectory = remoteDirectoryEdit.Text;
-			a.loggingEnabled = loggingEnabledEdit.Checked;
+			WelleNor.Actions.FTPChangeDirectory action = ActionSettings as WelleNor.Actions.FTPChangeDirectory;
+			action.ftpConnectionId = ftpConnectionIdEdit.GetValue();
+			action.remoteDirectory = remoteDirectoryEdit.Text;
+			action.loggingEnabled = loggingEnabledEdit.Checked;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -18,14 +18,14 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a GetFileOrFolderDate; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.GetFileOrFolderDate a = ActionSettings as WelleNor.Actions.GetFileOrFolderDate;
-			fileOrFolderPathEdit.Text = a.FileOrFolderPath;
+			WelleNor.Actions.GetFileOrFolderDate action = ActionSettings as WelleNor.Actions.GetFileOrFolderDate;
+			fileOrFolderPathEdit.Text = action.FileOrFolderPath;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.GetFileOrFolderDate a = ActionSettings as WelleNor.Actions.GetFileOrFolderDate;
-			a.FileOrFolderPath = fileOrFolderPathEdit.Text;
+			WelleNor.Actions.GetFileOrFolderDate action = ActionSettings as WelleNor.Actions.GetFileOrFolderDate;
+			action.FileOrFolderPath = fileOrFolderPathEdit.Text;
 		}
 
 		protected override void Dispose(bool disposing)

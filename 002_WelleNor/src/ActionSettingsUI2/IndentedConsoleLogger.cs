@@ -53,25 +53,25 @@ namespace WelleNor.ActionSettingsUI2
         /// <summary>
         /// Prints a line made of the given character repeated the given number of times.
         /// </summary>
-        private void PrintLog(Char c, int length)
+        private void PrintLog(Char character, int length)
         {
-            Log(new String(c, length));
+            Log(new String(character, length));
         }
 
         /// <summary>
         /// Prefixes the string with the current indentation and writes it to the console.
         /// </summary>
-        private void Log(String s)
+        private void Log(String text)
         {
             // The indent is the current level in spaces, e.g. level 4 writes "    text".
-            s = new String(' ', indent) + s;
-            Console.WriteLine(s);
+            text = new String(' ', indent) + text;
+            Console.WriteLine(text);
         }
 
         /// <summary>
         /// Logs each line of the message.
         /// </summary>
-        void IBuildEventSink.LogMessage(Actions.Action sender, string message, LogMessageType e)
+        void IBuildEventSink.LogMessage(Actions.Action sender, string message, LogMessageType messageType)
         {
             // Each line is indented on its own; splitting on Environment.NewLine leaves a lone
             // "\n" inside a line.
@@ -86,7 +86,7 @@ namespace WelleNor.ActionSettingsUI2
         /// <summary>
         /// Logs the section heading and indents what follows.
         /// </summary>
-        void IBuildEventSink.LogMessage(Actions.Action sender, string message, SectionType sectionType, LogMessageType e)
+        void IBuildEventSink.LogMessage(Actions.Action sender, string message, SectionType sectionType, LogMessageType messageType)
         {
             Log(message);
             // The heading stays at the current level and everything after it moves one step

@@ -22,15 +22,15 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a ListIterator; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.ListIterator a = ActionSettings as WelleNor.Actions.ListIterator;
+			WelleNor.Actions.ListIterator action = ActionSettings as WelleNor.Actions.ListIterator;
 			List<string> lines = new List<string>();
 			int i = 0;
-			foreach (string name in a.GetVariables().GetNames())
+			foreach (string name in action.GetVariables().GetNames())
 			{
 				List<string> values = new List<string>();
-				if (i < a.columns.Count)
+				if (i < action.columns.Count)
 				{
-					foreach (object value in a.columns[i])
+					foreach (object value in action.columns[i])
 						values.Add(System.Convert.ToString(value));
 				}
 				lines.Add(name + "=" + string.Join(";", values.ToArray()));
@@ -46,12 +46,12 @@ namespace WelleNor.ActionSettingsUI2
 		/// </summary>
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.ListIterator a = ActionSettings as WelleNor.Actions.ListIterator;
+			WelleNor.Actions.ListIterator action = ActionSettings as WelleNor.Actions.ListIterator;
 			List<string> lines = new List<string>();
 			valuesEdit.ReadLines(lines);
-			BuildProjectHandle variables = a.GetVariables();
+			BuildProjectHandle variables = action.GetVariables();
 			List<VariableSetting> declared = new List<VariableSetting>();
-			a.columns.Clear();
+			action.columns.Clear();
 			foreach (string line in lines)
 			{
 				if (line.Trim().Length == 0)
@@ -67,11 +67,11 @@ namespace WelleNor.ActionSettingsUI2
 				}
 				VariableSetting variable = variables.Find(name);
 				declared.Add(variable != null ? variable : new ActionSettingProvider(name, null));
-				a.columns.Add(values);
+				action.columns.Add(values);
 			}
 			// Trailing variables without values need no column.
-			while (a.columns.Count > 0 && a.columns[a.columns.Count - 1].Count == 0)
-				a.columns.RemoveAt(a.columns.Count - 1);
+			while (action.columns.Count > 0 && action.columns[action.columns.Count - 1].Count == 0)
+				action.columns.RemoveAt(action.columns.Count - 1);
 			variables.Reset();
 			foreach (VariableSetting variable in declared)
 				variables.Add(variable);

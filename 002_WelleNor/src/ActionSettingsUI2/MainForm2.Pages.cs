@@ -48,7 +48,7 @@ namespace WelleNor.ActionSettingsUI2
                 {
                     mainTabs.SelectedTabPage = filetree.Item.Page;
                     CommonHelpers.SelectNode(filetree.Item.Tree, filetree.Node);
-                    int l = filetree.Item.Tree.GetVisibleIndexByNode(filetree.Node);
+                    int visibleIndex = filetree.Item.Tree.GetVisibleIndexByNode(filetree.Node);
 
                     if (selectNode)
                         filetree.Item.Activate();
@@ -185,14 +185,14 @@ namespace WelleNor.ActionSettingsUI2
 
                     TreeListNode root = fileTree.AppendNode(new object[] { StringTable.ReadString(4142) }, null, null);
 
-                    foreach (string f in Preferences.RecentNames)
-                        if (File.Exists(f))
+                    foreach (string recentFile in Preferences.RecentNames)
+                        if (File.Exists(recentFile))
                         {
                             // The current file is left out of the recent list, compared
                             // case-insensitively.
-                            if (!string.Equals(f, activeFile, StringComparison.CurrentCultureIgnoreCase))
+                            if (!string.Equals(recentFile, activeFile, StringComparison.CurrentCultureIgnoreCase))
                             {
-                                fileTree.AppendNode(new object[] { f }, root, f);
+                                fileTree.AppendNode(new object[] { recentFile }, root, recentFile);
                             }
                         }
 
@@ -201,10 +201,10 @@ namespace WelleNor.ActionSettingsUI2
                         fileTree.DeleteNode(root);
                     }
                     root = fileTree.AppendNode(new object[] { StringTable.ReadString(4173) }, null, null);
-                    foreach (string f in Directory.GetFiles(activeFile, StringTable.ReadString(4204)))
-                        if (File.Exists(f))
+                    foreach (string foundFile in Directory.GetFiles(activeFile, StringTable.ReadString(4204)))
+                        if (File.Exists(foundFile))
                         {
-                            fileTree.AppendNode(new object[] { f }, root, f);
+                            fileTree.AppendNode(new object[] { foundFile }, root, foundFile);
                         }
                     if (root.Nodes.Count <= 0)
                     {

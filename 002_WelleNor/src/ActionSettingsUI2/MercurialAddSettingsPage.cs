@@ -20,18 +20,18 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a MercurialAdd; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.MercurialAdd a = ActionSettings as WelleNor.Actions.MercurialAdd;
-			repositoryEdit.Text = a.Repository;
-			fileSpecEdit.LoadFromAction(a);
-			includeSubreposEdit.Checked = a.IncludeSubrepos;
+			WelleNor.Actions.MercurialAdd action = ActionSettings as WelleNor.Actions.MercurialAdd;
+			repositoryEdit.Text = action.Repository;
+			fileSpecEdit.LoadFromAction(action);
+			includeSubreposEdit.Checked = action.IncludeSubrepos;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.MercurialAdd a = ActionSettings as WelleNor.Actions.MercurialAdd;
-			a.Repository = repositoryEdit.Text;
-			fileSpecEdit.SaveToAction(a);
-			a.IncludeSubrepos = includeSubreposEdit.Checked;
+			WelleNor.Actions.MercurialAdd action = ActionSettings as WelleNor.Actions.MercurialAdd;
+			action.Repository = repositoryEdit.Text;
+			fileSpecEdit.SaveToAction(action);
+			action.IncludeSubrepos = includeSubreposEdit.Checked;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -18,9 +18,9 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateUIFromSettings()
         {
-            WelleNor.Actions.MercurialVerify a = this.ActionSettings as WelleNor.Actions.MercurialVerify;
+            WelleNor.Actions.MercurialVerify action = this.ActionSettings as WelleNor.Actions.MercurialVerify;
 
-            CommonHelpers.SetValue(this.tbExecutable, a.Repository);
+            CommonHelpers.SetValue(this.tbExecutable, action.Repository);
         }
 
         /// <summary>
@@ -28,9 +28,9 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         public override void UpdateSettingsFromUI()
         {
-            WelleNor.Actions.MercurialVerify a = this.ActionSettings as WelleNor.Actions.MercurialVerify;
+            WelleNor.Actions.MercurialVerify action = this.ActionSettings as WelleNor.Actions.MercurialVerify;
 
-            a.Repository = CommonHelpers.GetValue(this.tbExecutable);
+            action.Repository = CommonHelpers.GetValue(this.tbExecutable);
         }
     }
 }

@@ -116,10 +116,10 @@ namespace WelleNor.Actions {
 		/// Appends to the existing list instead of replacing it, and only non-empty entries are
 		/// added.
 		/// </summary>
-		internal override void CopyFrom (Action a) {
-			base.CopyFrom (a);
-			SubVersionMkDir d = a as SubVersionMkDir;
-			CommonHelpers.AddNonEmptyRange (DirectoryPaths, d.DirectoryPaths);
+		internal override void CopyFrom (Action source) {
+			base.CopyFrom (source);
+			SubVersionMkDir mkDirAction = source as SubVersionMkDir;
+			CommonHelpers.AddNonEmptyRange (DirectoryPaths, mkDirAction.DirectoryPaths);
 		}
 
 		internal override void LoadFromXml (XmlNode node) {

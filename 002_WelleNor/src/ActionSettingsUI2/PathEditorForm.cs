@@ -22,7 +22,7 @@ namespace WelleNor.ActionSettingsUI2 {
 			captionLabel.Text = EditState.variableName;
 		}
 		
-		private void pathButtonEdit_ButtonClick(object a, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs b) {
+		private void pathButtonEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) {
 			var file_browser_dialog_result = CommonHelpers.BrowseForFolder ();
 			// A cancelled or empty browse leaves the typed path as it was instead of clearing it.
 			if (!CommonHelpers.IsNullOrEmpty (file_browser_dialog_result)) {

@@ -23,20 +23,20 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a SFTPRemoteCopyFile; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.SFTPRemoteCopyFile a = ActionSettings as WelleNor.Actions.SFTPRemoteCopyFile;
-			sftpConnectionIdEdit.SetValue(typeof(WelleNor.Actions.SFTPDefineConnection), a.sftpConnectionId);
-			oldFilePathEdit.Text = a.oldFilePath;
-			newFilePathEdit.Text = a.newFilePath;
-			loggingEnabledEdit.Checked = a.loggingEnabled;
+			WelleNor.Actions.SFTPRemoteCopyFile action = ActionSettings as WelleNor.Actions.SFTPRemoteCopyFile;
+			sftpConnectionIdEdit.SetValue(typeof(WelleNor.Actions.SFTPDefineConnection), action.sftpConnectionId);
+			oldFilePathEdit.Text = action.oldFilePath;
+			newFilePathEdit.Text = action.newFilePath;
+			loggingEnabledEdit.Checked = action.loggingEnabled;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.SFTPRemoteCopyFile a = ActionSettings as WelleNor.Actions.SFTPRemoteCopyFile;
-			a.sftpConnectionId = sftpConnectionIdEdit.GetValue();
-			a.oldFilePath = oldFilePathEdit.Text;
-			a.newFilePath = newFilePathEdit.Text;
-			a.loggingEnabled = loggingEnabledEdit.Checked;
+			WelleNor.Actions.SFTPRemoteCopyFile action = ActionSettings as WelleNor.Actions.SFTPRemoteCopyFile;
+			action.sftpConnectionId = sftpConnectionIdEdit.GetValue();
+			action.oldFilePath = oldFilePathEdit.Text;
+			action.newFilePath = newFilePathEdit.Text;
+			action.loggingEnabled = loggingEnabledEdit.Checked;
 		}
 
 		protected override void Dispose(bool disposing)

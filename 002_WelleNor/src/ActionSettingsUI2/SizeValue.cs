@@ -14,18 +14,18 @@ namespace WelleNor.ActionSettingsUI2
             this.unit = sizeUnit;
         }
 
-        internal void SaveSettings(XmlNode node, string s)
+        internal void SaveSettings(XmlNode node, string prefix)
         {
-            // Attribute names are the prefix s joined with a fixed suffix, so several sizes can be
+            // Attribute names are the prefix joined with a fixed suffix, so several sizes can be
             // stored on one node.
-            XmlAttribute attribute = CommonHelpers.SetAttribute(node, ObjectToStringCaller.Apply(this.rawValue), SingletonHolder0842.Invoke(s, StringTable.ReadString(21002)));
-            XmlAttribute attribute2 = CommonHelpers.SetAttribute<SizeUnit>(node, this.unit, SingletonHolder0842.Invoke(s, StringTable.ReadString(101031)));
+            XmlAttribute attribute = CommonHelpers.SetAttribute(node, ObjectToStringCaller.Apply(this.rawValue), SingletonHolder0842.Invoke(prefix, StringTable.ReadString(21002)));
+            XmlAttribute attribute2 = CommonHelpers.SetAttribute<SizeUnit>(node, this.unit, SingletonHolder0842.Invoke(prefix, StringTable.ReadString(101031)));
         }
 
-        internal void LoadSettings(XmlNode node, string s)
+        internal void LoadSettings(XmlNode node, string prefix)
         {
-            this.rawValue = CommonHelpers.GetAttribute(node, StringTable.ReadString(19970), SingletonHolder0842.Invoke(s, StringTable.ReadString(21002)));
-            this.unit = CommonHelpers.GetAttribute<SizeUnit>(node, this.unit, SingletonHolder0842.Invoke(s, StringTable.ReadString(101031)));
+            this.rawValue = CommonHelpers.GetAttribute(node, StringTable.ReadString(19970), SingletonHolder0842.Invoke(prefix, StringTable.ReadString(21002)));
+            this.unit = CommonHelpers.GetAttribute<SizeUnit>(node, this.unit, SingletonHolder0842.Invoke(prefix, StringTable.ReadString(101031)));
         }
 
         /// <summary>

@@ -25,26 +25,26 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			// ActionSettings must be a TouchFileOrFolder; any other type makes
 			// the cast yield null and the next line throw.
-			WelleNor.Actions.TouchFileOrFolder a = ActionSettings as WelleNor.Actions.TouchFileOrFolder;
-			filesOrFoldersEdit.SetText(a.filesOrFolders);
-			useNowEdit.Checked = a.useNow;
-			dateTimeEdit.DateTime = a.dateTime;
-			touchDateModifiedEdit.Checked = a.touchDateModified;
-			touchDateAccessedEdit.Checked = a.touchDateAccessed;
-			touchDateCreatedEdit.Checked = a.touchDateCreated;
-			failIfNotExistEdit.Checked = a.failIfNotExist;
+			WelleNor.Actions.TouchFileOrFolder action = ActionSettings as WelleNor.Actions.TouchFileOrFolder;
+			filesOrFoldersEdit.SetText(action.filesOrFolders);
+			useNowEdit.Checked = action.useNow;
+			dateTimeEdit.DateTime = action.dateTime;
+			touchDateModifiedEdit.Checked = action.touchDateModified;
+			touchDateAccessedEdit.Checked = action.touchDateAccessed;
+			touchDateCreatedEdit.Checked = action.touchDateCreated;
+			failIfNotExistEdit.Checked = action.failIfNotExist;
 		}
 
 		public override void UpdateSettingsFromUI()
 		{
-			WelleNor.Actions.TouchFileOrFolder a = ActionSettings as WelleNor.Actions.TouchFileOrFolder;
-			filesOrFoldersEdit.ReadLines(a.filesOrFolders);
-			a.useNow = useNowEdit.Checked;
-			a.dateTime = dateTimeEdit.DateTime;
-			a.touchDateModified = touchDateModifiedEdit.Checked;
-			a.touchDateAccessed = touchDateAccessedEdit.Checked;
-			a.touchDateCreated = touchDateCreatedEdit.Checked;
-			a.failIfNotExist = failIfNotExistEdit.Checked;
+			WelleNor.Actions.TouchFileOrFolder action = ActionSettings as WelleNor.Actions.TouchFileOrFolder;
+			filesOrFoldersEdit.ReadLines(action.filesOrFolders);
+			action.useNow = useNowEdit.Checked;
+			action.dateTime = dateTimeEdit.DateTime;
+			action.touchDateModified = touchDateModifiedEdit.Checked;
+			action.touchDateAccessed = touchDateAccessedEdit.Checked;
+			action.touchDateCreated = touchDateCreatedEdit.Checked;
+			action.failIfNotExist = failIfNotExistEdit.Checked;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -28,13 +28,13 @@ namespace WelleNor.Actions
         {
             // Depth-first and pre-order: each action comes before its nested actions, then its
             // next sibling.
-            foreach (Action a in this)
+            foreach (Action action in this)
             {
-                yield return a;
-                ActionWithChildren w = a as ActionWithChildren;
-                if (w != null && w.Childs != null)
-                    foreach (Action c in w.Childs.EnumerateAllActions())
-                        yield return c;
+                yield return action;
+                ActionWithChildren container = action as ActionWithChildren;
+                if (container != null && container.Childs != null)
+                    foreach (Action nestedAction in container.Childs.EnumerateAllActions())
+                        yield return nestedAction;
             }
         }
 
@@ -84,8 +84,8 @@ namespace WelleNor.Actions
         /// </summary>
         internal virtual void CopyFrom(ActionListBase cActions, bool withActid) {
             Clear();
-            foreach (Action a in cActions)
-                Add(withActid ? a.CreateCopy(withActid) : a);
+            foreach (Action action in cActions)
+                Add(withActid ? action.CreateCopy(withActid) : action);
         }
 
         #region IList<Action> Members
@@ -137,15 +137,15 @@ namespace WelleNor.Actions
             item.Project = Project;
             if (this is ChildActionList)
             {
-                ChildActionList c = this as ChildActionList;
-                item.Project = c.ParentAction.Project;
-                item.ParentCollection = c.ParentAction.ParentCollection;
+                ChildActionList childList = this as ChildActionList;
+                item.Project = childList.ParentAction.Project;
+                item.ParentCollection = childList.ParentAction.ParentCollection;
             }
             else if (this is ConditionActionList)
             {
-                ConditionActionList c = this as ConditionActionList;
-                item.Project = c.parentAction.Project;
-                item.ParentCollection = c.parentAction.ParentCollection;
+                ConditionActionList conditionList = this as ConditionActionList;
+                item.Project = conditionList.parentAction.Project;
+                item.ParentCollection = conditionList.parentAction.ParentCollection;
             }
             else item.ParentCollection = this as ProjectActionList;
         }
@@ -206,7 +206,7 @@ namespace WelleNor.Actions
         /// <summary>
         /// Always copies the source through CreateCopy rather than sharing its actions.
         /// </summary>
-        void ISettingsPersistable.SetParent(ISettingsPersistable a) { CopyFrom(a as ActionListBase, true); }
+        void ISettingsPersistable.SetParent(ISettingsPersistable source) { CopyFrom(source as ActionListBase, true); }
         /// <summary>
         /// Always reports changes, so callers never skip this list as unchanged.
         /// </summary>
@@ -257,12 +257,12 @@ namespace WelleNor.Actions
             CommonHelpers.ReadObject(node, (ISettingsPersistable)ProjectSettings, EngineConsts.xmlNodeActionWithSettings);
         }
 
-        internal override void CopyFrom(ActionListBase a, bool withActid) {
+        internal override void CopyFrom(ActionListBase source, bool withActid) {
             // Only actions and project settings are copied. Name and ActionListID stay
             // unchanged.
-            base.CopyFrom(a, withActid);
-            ProjectActionList p = a as ProjectActionList;
-            ProjectSettings.OverwriteBy(p.ProjectSettings);
+            base.CopyFrom(source, withActid);
+            ProjectActionList sourceList = source as ProjectActionList;
+            ProjectSettings.OverwriteBy(sourceList.ProjectSettings);
         }
 
         #region IRecordSource Members

@@ -29,11 +29,11 @@ namespace WelleNor.Actions
 		/// </summary>
 		internal T GetChildAction<T>() where T : Action
 		{
-			foreach (Action a in Childs)
+			foreach (Action child in Childs)
 			{
-				T t = a as T;
-				if (t != null)
-					return t;
+				T match = child as T;
+				if (match != null)
+					return match;
 			}
 			return null;
 		}

@@ -53,8 +53,8 @@ namespace WelleNor.Actions {
 		/// </summary>
 		/// <returns></returns>
 		internal override string GetDescription() {
-			string s = "Sends a WM_CLOSE to the process with the id, name or filename \"{0}\"";
-			return CommonHelpers.Format(s, new object[] {ProcessIdentifier});
+			string format = "Sends a WM_CLOSE to the process with the id, name or filename \"{0}\"";
+			return CommonHelpers.Format(format, new object[] {ProcessIdentifier});
 		}
 
 		/// <summary>
@@ -107,34 +107,34 @@ namespace WelleNor.Actions {
 				Log("No errors" + expandedIdentifier);
 			}
 			// Find the process
-			Process p = null;
+			Process process = null;
 			foreach(Process processByIterator in Process.GetProcesses()) {
 				if(FindMode == WelleNor.Actions.ProcessFindMode.ByID) {
-					if(processByIterator.Id == ProcessId) {p = processByIterator; break;}
+					if(processByIterator.Id == ProcessId) {process = processByIterator; break;}
 				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByName) {
 					// Under Mono the name is read from the running process, so one that has ended
 					// since the list was taken throws; it is skipped.
 					try {
-						if(processByIterator.ProcessName == expandedIdentifier) {p = processByIterator; break;}
+						if(processByIterator.ProcessName == expandedIdentifier) {process = processByIterator; break;}
 					} catch (InvalidOperationException) {}
 				} else if(FindMode == WelleNor.Actions.ProcessFindMode.ByFileName) {
 					try {
-						if(processByIterator.MainModule.FileName.Contains(expandedIdentifier)) {p = processByIterator; break;}
+						if(processByIterator.MainModule.FileName.Contains(expandedIdentifier)) {process = processByIterator; break;}
 					} catch {}
 	
 				}
 			}
 
 			// Close the process
-			if(p != null) {
+			if(process != null) {
 				try {
-					Log(CommonHelpers.Format("Process {0} with id {1} exists and it's titled {2} and it's on the filename {3}", new object[] {Environment.NewLine, p.Id, p.ProcessName, p.MainModule.FileName}));
+					Log(CommonHelpers.Format("Process {0} with id {1} exists and it's titled {2} and it's on the filename {3}", new object[] {Environment.NewLine, process.Id, process.ProcessName, process.MainModule.FileName}));
 				} catch {}
 				Log("Closed process");
 				// This only asks the main window to close. It returns false for a process with no
 				// main window, and the result is not checked. Whether the process really ended is
 				// only found out by the wait below.
-				bool closeRequested = p.CloseMainWindow();
+				bool closeRequested = process.CloseMainWindow();
 				// Without Wait, the action reports success right after the request, whether or not
 				// the process exits.
 				if(this.Wait) {
@@ -149,10 +149,10 @@ namespace WelleNor.Actions {
 					// The timeout is in milliseconds; 5000 waits 5 seconds. The uint is cast to
 					// int, so 4294967295 becomes -1 (wait forever), and other values above
 					// int.MaxValue turn negative.
-					if(p.WaitForExit((int)waitUntil) == false) {
+					if(process.WaitForExit((int)waitUntil) == false) {
 						Log(CommonHelpers.Format("Timeout of process reached ({0}). Killing it instead of closing it!", new object[] {waitUntil}));
 						// Kill ends the process at once without giving it a chance to save.
-						p.Kill(); // kill instead, because we want the process to stop as well
+						process.Kill(); // kill instead, because we want the process to stop as well
 						Log("The process was killed");
 					} else
 						Log("The process closed nicely");
@@ -168,9 +168,9 @@ namespace WelleNor.Actions {
 		/// Collect all pages that's included in the vistaframe for the action
 		/// </summary>
 		/// <param name="list"></param>
-		/// <param name="x"></param>
-		internal override void AddSettingsPages(List<IActionSettingsPage>list, ref int x) {
-			base.AddSettingsPages(list, ref x);
+		/// <param name="activePageIndex"></param>
+		internal override void AddSettingsPages(List<IActionSettingsPage>list, ref int activePageIndex) {
+			base.AddSettingsPages(list, ref activePageIndex);
 			list.Add(new CloseProcessSettingsEditor());
 		}
 
@@ -199,12 +199,12 @@ namespace WelleNor.Actions {
 		}
 
 		/// <summary>
-		/// Copies the settings from a
+		/// Copies the settings from source
 		/// </summary>
-		/// <param name="a"></param>
-		internal override void CopyFrom(Action a) {
-			base.CopyFrom(a);
-			CloseProcess copy = a as CloseProcess;
+		/// <param name="source"></param>
+		internal override void CopyFrom(Action source) {
+			base.CopyFrom(source);
+			CloseProcess copy = source as CloseProcess;
 			 FindMode = copy.FindMode;
 			 ProcessIdentifier = copy.ProcessIdentifier;
 			 Wait = copy.Wait;

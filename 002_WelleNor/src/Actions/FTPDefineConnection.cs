@@ -63,11 +63,11 @@ namespace WelleNor.Actions
 		/// The argument must be an FTPDefineConnection, or the cast throws. The live client and the
 		/// log state are not copied, so the copy connects on its own.
 		/// </summary>
-		internal override void CopyFrom(Action a)
+		internal override void CopyFrom(Action source)
 		{
-			base.CopyFrom(a);
+			base.CopyFrom(source);
 
-			var actionx = (FTPDefineConnection)a;
+			var actionx = (FTPDefineConnection)source;
 			this.passive = actionx.passive;
 			this.serverName = actionx.serverName;
 			this.portNumber = actionx.portNumber;
@@ -90,54 +90,54 @@ namespace WelleNor.Actions
 		/// Each attribute falls back to the field's current value when it is absent, so older XML
 		/// without, for example, UseSSL keeps the defaults.
 		/// </summary>
-		internal override void LoadFromXml(XmlNode a)
+		internal override void LoadFromXml(XmlNode node)
 		{
-			base.LoadFromXml(a);
-			this.passive = CommonHelpers.GetAttribute(a, this.passive, "Passive");
-			this.serverName = CommonHelpers.GetAttribute(a, this.serverName, "Server");
-			this.portNumber = CommonHelpers.GetAttribute(a, this.portNumber, "Port");
-			this.userName = CommonHelpers.GetAttribute(a, this.userName, "Username");
-			this.passwordText = CommonHelpers.GetAttribute(a, this.passwordText, "Password");
-			this.useProxy = CommonHelpers.GetAttribute(a, this.useProxy, "UseProxy");
-			this.proxyServerName = CommonHelpers.GetAttribute(a, this.proxyServerName, "ProxyServer");
-			this.proxyPortNumber = CommonHelpers.GetAttribute(a, this.proxyPortNumber, "ProxyPort");
-			this.proxyUserName = CommonHelpers.GetAttribute(a, this.proxyUserName, "ProxyUsername");
-			this.proxyPasswordText = CommonHelpers.GetAttribute(a, this.proxyPasswordText, "ProxyPassword");
-			this.proxyType = CommonHelpers.GetAttribute<ProxyType>(a, this.proxyType, "ProxyType");
-			this.transferMode = CommonHelpers.GetAttribute<FtpTransferMode>(a, this.transferMode, "TransferMode");
-			this.loggingEnabled = CommonHelpers.GetAttribute(a, this.loggingEnabled, "LoggingEnabled");
-			this.useSsl = CommonHelpers.GetAttribute(a, this.useSsl, "UseSSL");
+			base.LoadFromXml(node);
+			this.passive = CommonHelpers.GetAttribute(node, this.passive, "Passive");
+			this.serverName = CommonHelpers.GetAttribute(node, this.serverName, "Server");
+			this.portNumber = CommonHelpers.GetAttribute(node, this.portNumber, "Port");
+			this.userName = CommonHelpers.GetAttribute(node, this.userName, "Username");
+			this.passwordText = CommonHelpers.GetAttribute(node, this.passwordText, "Password");
+			this.useProxy = CommonHelpers.GetAttribute(node, this.useProxy, "UseProxy");
+			this.proxyServerName = CommonHelpers.GetAttribute(node, this.proxyServerName, "ProxyServer");
+			this.proxyPortNumber = CommonHelpers.GetAttribute(node, this.proxyPortNumber, "ProxyPort");
+			this.proxyUserName = CommonHelpers.GetAttribute(node, this.proxyUserName, "ProxyUsername");
+			this.proxyPasswordText = CommonHelpers.GetAttribute(node, this.proxyPasswordText, "ProxyPassword");
+			this.proxyType = CommonHelpers.GetAttribute<ProxyType>(node, this.proxyType, "ProxyType");
+			this.transferMode = CommonHelpers.GetAttribute<FtpTransferMode>(node, this.transferMode, "TransferMode");
+			this.loggingEnabled = CommonHelpers.GetAttribute(node, this.loggingEnabled, "LoggingEnabled");
+			this.useSsl = CommonHelpers.GetAttribute(node, this.useSsl, "UseSSL");
 		}
 
-		internal override void SaveToXml(XmlNode a)
+		internal override void SaveToXml(XmlNode node)
 		{
-			base.SaveToXml(a);
-			XmlAttribute xmlAttribute = CommonHelpers.SetAttribute(a, this.passive, "Passive");
-			XmlAttribute xmlAttribute2 = CommonHelpers.SetAttribute(a, this.serverName, "Server");
-			XmlAttribute xmlAttribute3 = CommonHelpers.SetAttribute(a, this.portNumber, "Port");
-			XmlAttribute xmlAttribute4 = CommonHelpers.SetAttribute(a, this.userName, "Username");
-			XmlAttribute xmlAttribute5 = CommonHelpers.SetAttribute(a, this.passwordText, "Password");
-			XmlAttribute xmlAttribute6 = CommonHelpers.SetAttribute(a, this.proxyServerName, "ProxyServer");
-			XmlAttribute xmlAttribute7 = CommonHelpers.SetAttribute(a, this.proxyPortNumber, "ProxyPort");
-			XmlAttribute xmlAttribute8 = CommonHelpers.SetAttribute(a, this.proxyUserName, "ProxyUsername");
-			XmlAttribute xmlAttribute9 = CommonHelpers.SetAttribute(a, this.proxyPasswordText, "ProxyPassword");
-			XmlAttribute xmlAttribute10 = CommonHelpers.SetAttribute<ProxyType>(a, this.proxyType, "ProxyType");
-			XmlAttribute xmlAttribute11 = CommonHelpers.SetAttribute<FtpTransferMode>(a, this.transferMode, "TransferMode");
-			XmlAttribute xmlAttribute12 = CommonHelpers.SetAttribute(a, this.loggingEnabled, "LoggingEnabled");
-			XmlAttribute xmlAttribute13 = CommonHelpers.SetAttribute(a, this.useSsl, "UseSSL");
-			XmlAttribute xmlAttribute14 = CommonHelpers.SetAttribute(a, this.useProxy, "UseProxy");
+			base.SaveToXml(node);
+			XmlAttribute xmlAttribute = CommonHelpers.SetAttribute(node, this.passive, "Passive");
+			XmlAttribute xmlAttribute2 = CommonHelpers.SetAttribute(node, this.serverName, "Server");
+			XmlAttribute xmlAttribute3 = CommonHelpers.SetAttribute(node, this.portNumber, "Port");
+			XmlAttribute xmlAttribute4 = CommonHelpers.SetAttribute(node, this.userName, "Username");
+			XmlAttribute xmlAttribute5 = CommonHelpers.SetAttribute(node, this.passwordText, "Password");
+			XmlAttribute xmlAttribute6 = CommonHelpers.SetAttribute(node, this.proxyServerName, "ProxyServer");
+			XmlAttribute xmlAttribute7 = CommonHelpers.SetAttribute(node, this.proxyPortNumber, "ProxyPort");
+			XmlAttribute xmlAttribute8 = CommonHelpers.SetAttribute(node, this.proxyUserName, "ProxyUsername");
+			XmlAttribute xmlAttribute9 = CommonHelpers.SetAttribute(node, this.proxyPasswordText, "ProxyPassword");
+			XmlAttribute xmlAttribute10 = CommonHelpers.SetAttribute<ProxyType>(node, this.proxyType, "ProxyType");
+			XmlAttribute xmlAttribute11 = CommonHelpers.SetAttribute<FtpTransferMode>(node, this.transferMode, "TransferMode");
+			XmlAttribute xmlAttribute12 = CommonHelpers.SetAttribute(node, this.loggingEnabled, "LoggingEnabled");
+			XmlAttribute xmlAttribute13 = CommonHelpers.SetAttribute(node, this.useSsl, "UseSSL");
+			XmlAttribute xmlAttribute14 = CommonHelpers.SetAttribute(node, this.useProxy, "UseProxy");
 		}
 
-		internal override void AddSettingsPages(List<IActionSettingsPage> a, ref int b)
+		internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int activePageIndex)
 		{
-			base.AddSettingsPages(a, ref b);
+			base.AddSettingsPages(pages, ref activePageIndex);
 
-			SettingsPageAdder.Invoke(a, new FtpConnectionSettingsPanel());
-			// b is set to the index of the connection page just added, one less than the page
+			SettingsPageAdder.Invoke(pages, new FtpConnectionSettingsPanel());
+			// activePageIndex is set to the index of the connection page just added, one less than the page
 			// count after adding it, before the editor page is appended.
-			b = (SettingsPageCountGetter.Invoke(a) - 1);
+			activePageIndex = (SettingsPageCountGetter.Invoke(pages) - 1);
 
-			SettingsPageAdder.Invoke(a, new FtpConnectionEditor());
+			SettingsPageAdder.Invoke(pages, new FtpConnectionEditor());
 		}
 
 		//Properties
@@ -170,10 +170,10 @@ namespace WelleNor.Actions
 		/// Callers use this to choose whether commands and responses are logged and which action
 		/// receives the log lines and progress. After that it connects if needed.
 		/// </summary>
-		internal void Connect(bool a, Action b)
+		internal void Connect(bool enableLogging, Action target)
 		{
-			this.logEnabled = a;
-			this.logTarget = b;
+			this.logEnabled = enableLogging;
+			this.logTarget = target;
 			this.EnsureConnected();
 		}
 
@@ -257,28 +257,28 @@ namespace WelleNor.Actions
 		//  ------------------ -//
 		//      EVENTS        -//
 		// ------------------ -//
-		private void OnResponseRead(object a, FtpResponseReadEventArgs b)
+		private void OnResponseRead(object sender, FtpResponseReadEventArgs e)
 		{
 			if (this.logEnabled)
 			{
-				ActionTypedLogWriter.Invoke(this.logTarget, SingletonHolder0842.Create("[FTP] data=ReadResponse divider=||| message={0}", FtpResponseTextGetter.Invoke(b)), LogMessageType.Detail);
+				ActionTypedLogWriter.Invoke(this.logTarget, SingletonHolder0842.Create("[FTP] data=ReadResponse divider=||| message={0}", FtpResponseTextGetter.Invoke(e)), LogMessageType.Detail);
 			}
 		}
 
-		private void OnStateChanged(object a, FtpStateChangedEventArgs b)
+		private void OnStateChanged(object sender, FtpStateChangedEventArgs e)
 		{
 
 		}
 
-		private void OnCommandSent(object a, FtpCommandSentEventArgs b)
+		private void OnCommandSent(object sender, FtpCommandSentEventArgs e)
 		{
 			if (this.logEnabled)
 			{
-				ActionTypedLogWriter.Invoke(this.logTarget, SingletonHolder0842.Create("[FTP] data=SentCommand divider=||| message={0}", CommandArgsAccessor.Invoke(b)), LogMessageType.Detail);
+				ActionTypedLogWriter.Invoke(this.logTarget, SingletonHolder0842.Create("[FTP] data=SentCommand divider=||| message={0}", CommandArgsAccessor.Invoke(e)), LogMessageType.Detail);
 			}
 		}
 
-		private void OnTransferProgress(object a, FtpTransferProgressEventArgs b)
+		private void OnTransferProgress(object sender, FtpTransferProgressEventArgs e)
 		{
 			// Progress events come from the client while a transfer is running. Without a log
 			// target, neither the stop check nor progress reporting happens.
@@ -298,7 +298,7 @@ namespace WelleNor.Actions
 				}
 
 				// The progress value is cast to int before it is passed on.
-				ActionProgressReporter.Invoke(this.logTarget, (int)ProgressArgsAccessor.Invoke(b));
+				ActionProgressReporter.Invoke(this.logTarget, (int)ProgressArgsAccessor.Invoke(e));
 			}
 		}
 	}

@@ -46,9 +46,9 @@ namespace WelleNor.Actions {
 		/// The cast result is not checked, so the source must be an FTPDeleteFile; any other action
 		/// type makes fda null and the next line throws.
 		/// </summary>
-		internal override void CopyFrom (Action a) {
-			base.CopyFrom (a);
-			FTPDeleteFile fda = a as FTPDeleteFile;
+		internal override void CopyFrom (Action source) {
+			base.CopyFrom (source);
+			FTPDeleteFile fda = source as FTPDeleteFile;
 			FtpConnectionIdValue = fda.FtpConnectionIdValue;
 			RemoteFilePathValue = fda.RemoteFilePathValue;
 			LoggingEnabledValue = fda.LoggingEnabledValue;
@@ -67,11 +67,11 @@ namespace WelleNor.Actions {
 
 		internal override void SaveToXml (XmlNode node) {
 			base.SaveToXml (node);
-			XmlAttribute a;
-			a = CommonHelpers.SetAttribute (node, FtpConnectionIdValue, "ftpConnectionId");
-			a = CommonHelpers.SetAttribute (node, RemoteFilePathValue, "remoteFile");
-			a = CommonHelpers.SetAttribute (node, LoggingEnabledValue, "loggingEnabled");
-            a = CommonHelpers.SetAttribute(node, FailIfMissingValue, "failIfDoesNotExist");
+			XmlAttribute attribute;
+			attribute = CommonHelpers.SetAttribute (node, FtpConnectionIdValue, "ftpConnectionId");
+			attribute = CommonHelpers.SetAttribute (node, RemoteFilePathValue, "remoteFile");
+			attribute = CommonHelpers.SetAttribute (node, LoggingEnabledValue, "loggingEnabled");
+            attribute = CommonHelpers.SetAttribute(node, FailIfMissingValue, "failIfDoesNotExist");
 		}
 
 		internal override void AddSettingsPages (List<IActionSettingsPage> pages, ref int activePageIndex) {

@@ -40,12 +40,12 @@ namespace WelleNor.Actions
             return Resources.FTP;
         }
 
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
+            base.CopyFrom(source);
             // Assumes the caller passes another FTPDownloadFile; any other type gives a null cast
             // and the next line throws.
-            var action = a as FTPDownloadFile;
+            var action = source as FTPDownloadFile;
             this.ftpConnectionId = action.ftpConnectionId;
             this.localFile = action.localFile;
             this.remoteFile = action.remoteFile;

@@ -37,12 +37,12 @@ namespace WelleNor.Actions
             return "com.cyleto.files.fileset/basic";
         }
 
-        internal override void AddSettingsPages(List<IActionSettingsPage> p, ref int i)
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int activePageIndex)
         {
-            base.AddSettingsPages(p, ref i);
+            base.AddSettingsPages(pages, ref activePageIndex);
 
             //here's everything there is to know about the file and folder set definition
-            p.Add(new FileFolderSetSettingsPanel());
+            pages.Add(new FileFolderSetSettingsPanel());
         }
 
         public string FileFolderSetID
@@ -75,29 +75,29 @@ namespace WelleNor.Actions
             return true;
         }
 
-        internal override void SaveToXml(XmlNode x)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.SaveToXml(x);
-            CommonHelpers.SetAttribute(x, fileFolderSetId, "FFSID");
+            base.SaveToXml(node);
+            CommonHelpers.SetAttribute(node, fileFolderSetId, "FFSID");
         }
 
-        internal override void LoadFromXml(XmlNode x)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.LoadFromXml(x);
+            base.LoadFromXml(node);
             // The current id is passed as the default, so a missing attribute keeps whatever value
             // was already set.
-            fileFolderSetId = CommonHelpers.GetAttribute(x, fileFolderSetId, "FFSID");
+            fileFolderSetId = CommonHelpers.GetAttribute(node, fileFolderSetId, "FFSID");
         }
 
-        internal override void CopyFrom(Action o)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(o);
+            base.CopyFrom(source);
 
             // Assumes the source is the same action type; any other type makes the cast null and
             // the next line throws.
-            FileFolderSetRefresh a = o as FileFolderSetRefresh;
+            FileFolderSetRefresh action = source as FileFolderSetRefresh;
 
-            fileFolderSetId = a.fileFolderSetId;
+            fileFolderSetId = action.fileFolderSetId;
         }
     }
 }

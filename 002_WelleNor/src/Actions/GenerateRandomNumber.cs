@@ -154,9 +154,9 @@ namespace WelleNor.Actions
         #endregion
 
         #region Overrides
-        internal override void AddSettingsPages(List<IActionSettingsPage> settingsPages, ref int i)
+        internal override void AddSettingsPages(List<IActionSettingsPage> settingsPages, ref int activePageIndex)
         {
-            base.AddSettingsPages(settingsPages, ref i);
+            base.AddSettingsPages(settingsPages, ref activePageIndex);
             settingsPages.Add(new RandomNumberSettingsEditor());
         }
         #endregion
@@ -192,10 +192,10 @@ namespace WelleNor.Actions
             base.CopyFrom(action);
             // Generator and the last result are not copied; a copy fetches the shared generator
             // when it runs.
-            GenerateRandomNumber r = action as GenerateRandomNumber;
-            MinimumValue = r.MinimumValue;
-            MaximumValue = r.MaximumValue;
-            ModeValue = r.ModeValue;
+            GenerateRandomNumber source = action as GenerateRandomNumber;
+            MinimumValue = source.MinimumValue;
+            MaximumValue = source.MaximumValue;
+            ModeValue = source.ModeValue;
         }
         #endregion
     }

@@ -51,32 +51,32 @@ namespace WelleNor.Actions
             TargetPath = act.TargetPath;
         }
 
-        internal override void SaveToXml(XmlNode n)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.SaveToXml(n);
+            base.SaveToXml(node);
             // Each setting uses the same attribute name here and in LoadFromXml; renaming one side
             // would stop saved values from loading.
-            CommonHelpers.SetAttribute(n, SkipUpdate, StringTable.ReadString(136082));
-            CommonHelpers.SetAttribute(n, SourceUrl, StringTable.ReadString(136099));
-            CommonHelpers.SetAttribute(n, Branch, StringTable.ReadString(27001));
-            CommonHelpers.SetAttribute(n, Revision, StringTable.ReadString(29008));
-            CommonHelpers.SetAttribute(n, IncludeSubrepos, StringTable.ReadString(82962));
-            CommonHelpers.SetAttribute(n, IncludeTags, StringTable.ReadString(83150));
-            CommonHelpers.SetAttribute(n, TargetPath, StringTable.ReadString(78771));
+            CommonHelpers.SetAttribute(node, SkipUpdate, StringTable.ReadString(136082));
+            CommonHelpers.SetAttribute(node, SourceUrl, StringTable.ReadString(136099));
+            CommonHelpers.SetAttribute(node, Branch, StringTable.ReadString(27001));
+            CommonHelpers.SetAttribute(node, Revision, StringTable.ReadString(29008));
+            CommonHelpers.SetAttribute(node, IncludeSubrepos, StringTable.ReadString(82962));
+            CommonHelpers.SetAttribute(node, IncludeTags, StringTable.ReadString(83150));
+            CommonHelpers.SetAttribute(node, TargetPath, StringTable.ReadString(78771));
         }
 
-        internal override void LoadFromXml(XmlNode n)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.LoadFromXml(n);
+            base.LoadFromXml(node);
             // The current field value is passed as the default, so an attribute missing from the
             // XML leaves that setting unchanged.
-            SkipUpdate = CommonHelpers.GetAttribute(n, SkipUpdate, StringTable.ReadString(136082));
-            SourceUrl = CommonHelpers.GetAttribute(n, SourceUrl, StringTable.ReadString(136099));
-            Branch = CommonHelpers.GetAttribute(n, Branch, StringTable.ReadString(27001));
-            Revision = CommonHelpers.GetAttribute(n, Revision, StringTable.ReadString(29008));
-            IncludeSubrepos = CommonHelpers.GetAttribute(n, IncludeSubrepos, StringTable.ReadString(82962));
-            IncludeTags = CommonHelpers.GetAttribute(n, IncludeTags, StringTable.ReadString(83150));
-            TargetPath = CommonHelpers.GetAttribute(n, TargetPath, StringTable.ReadString(78771));
+            SkipUpdate = CommonHelpers.GetAttribute(node, SkipUpdate, StringTable.ReadString(136082));
+            SourceUrl = CommonHelpers.GetAttribute(node, SourceUrl, StringTable.ReadString(136099));
+            Branch = CommonHelpers.GetAttribute(node, Branch, StringTable.ReadString(27001));
+            Revision = CommonHelpers.GetAttribute(node, Revision, StringTable.ReadString(29008));
+            IncludeSubrepos = CommonHelpers.GetAttribute(node, IncludeSubrepos, StringTable.ReadString(82962));
+            IncludeTags = CommonHelpers.GetAttribute(node, IncludeTags, StringTable.ReadString(83150));
+            TargetPath = CommonHelpers.GetAttribute(node, TargetPath, StringTable.ReadString(78771));
         }
 
         internal override void Prepare()

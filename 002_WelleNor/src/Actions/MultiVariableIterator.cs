@@ -44,11 +44,11 @@ namespace WelleNor.Actions
 			// are empty (0).
 			int max = -1;
 
-			foreach (var v in columns)
+			foreach (var column in columns)
 			{
-				if (v.Count > max)
+				if (column.Count > max)
 				{
-					max = v.Count;
+					max = column.Count;
 				}
 			}
 
@@ -85,40 +85,40 @@ namespace WelleNor.Actions
 			return null;
 		}
 
-		internal void CopyValuesFrom(MultiVariableIterator o)
+		internal void CopyValuesFrom(MultiVariableIterator source)
 		{
 			this.columns.Clear();
 
-			foreach (var v in o.columns)
+			foreach (var column in source.columns)
 			{
-				List<object> c = new List<object>();
+				List<object> columnCopy = new List<object>();
 				// Copies only the list, not the value objects, though the new column list is no
 				// longer shared with the source.
-				c.AddRange(v);
+				columnCopy.AddRange(column);
 
 				//now nothing's refrencing the original values
-				this.columns.Add(c);
+				this.columns.Add(columnCopy);
 			}
 		}
 
 		/// <summary>
 		/// writes out the data for the datablock
 		/// </summary>
-		internal void SaveValuesToXml(XmlNode x)
+		internal void SaveValuesToXml(XmlNode node)
 		{
-			var dataBlockNode = CommonHelpers.SelectOrCreateChild(x, Action.ACTION_ITERATOR_BLOCK);
+			var dataBlockNode = CommonHelpers.SelectOrCreateChild(node, Action.ACTION_ITERATOR_BLOCK);
 
-			foreach (var v in columns)
+			foreach (var column in columns)
 			{
 				var dataBlockRowNode = CommonHelpers.SelectOrCreateChild(dataBlockNode, ACTION_ITERATOR_BLOCK_ROW);
 
 				// Values are cast to string here; loaded values are strings, so this holds for
 				// data from a file or XML.
-				foreach (string s in v)
+				foreach (string value in column)
 				{
 					var dataBlockValueNode = CommonHelpers.SelectOrCreateChild(dataBlockRowNode, ACTION_ITERATOR_BLOCK_VALUE);
 
-					CommonHelpers.SetAttribute(dataBlockValueNode, s, ACTION_ITERATOR_BLOCK_VALUE_NODE_ATTR);
+					CommonHelpers.SetAttribute(dataBlockValueNode, value, ACTION_ITERATOR_BLOCK_VALUE_NODE_ATTR);
 				}
 			}
 		}
@@ -126,13 +126,13 @@ namespace WelleNor.Actions
 		/// <summary>
 		/// reads in the datablock
 		/// </summary>
-		internal void LoadValuesFromXml(XmlNode x)
+		internal void LoadValuesFromXml(XmlNode node)
 		{
 			columns.Clear();
 
-			foreach (XmlNode r in x.SelectNodes(Action.ACTION_ITERATOR_BLOCK + "/" + ACTION_ITERATOR_BLOCK_ROW))
+			foreach (XmlNode rowNode in node.SelectNodes(Action.ACTION_ITERATOR_BLOCK + "/" + ACTION_ITERATOR_BLOCK_ROW))
 			{
-				IEnumerator enm = r.SelectNodes(Action.ACTION_ITERATOR_BLOCK_VALUE).GetEnumerator();
+				IEnumerator enm = rowNode.SelectNodes(Action.ACTION_ITERATOR_BLOCK_VALUE).GetEnumerator();
 				List<object> lst = new List<object>();
 
 				//read new data
@@ -173,9 +173,9 @@ namespace WelleNor.Actions
 					{
 						//get all of the words
 						var varnames = firstline.Split(new[] { delimitor }, StringSplitOptions.None);
-						foreach (var v in varnames)
+						foreach (var variableName in varnames)
 						{
-							GetVariables().Add(new ActionSettingProvider(v, null));
+							GetVariables().Add(new ActionSettingProvider(variableName, null));
 						}
 
 						//count 
@@ -250,29 +250,29 @@ namespace WelleNor.Actions
 				//for the largest variable count
 				for (int g = 0; g < m_iterationCount; g++)
 				{
-					int c = 0;
+					int columnIndex = 0;
 
-					foreach (VariableSetting v in GetVariables().GetVariables())
+					foreach (VariableSetting variable in GetVariables().GetVariables())
 					{
 						//we want the delimited block variable's value unless there's
 						//nothing there
-						object t = null;
+						object value = null;
 
 						// More declared variables than columns leaves the extra variables null on
 						// every iteration.
-						if (c < columns.Count)
+						if (columnIndex < columns.Count)
 						{
 							//true only if the global index (g) is valid for the current datablock line
-							if (g < columns[c].Count)
+							if (g < columns[columnIndex].Count)
 							{
-								t = columns[c][g];   //datablock value
+								value = columns[columnIndex][g];   //datablock value
 							}
 						}
 
-						t = RunningBuild.ResolveReference(t);
-						v.WriteValue(this, t, null);
+						value = RunningBuild.ResolveReference(value);
+						variable.WriteValue(this, value, null);
 
-						c++;
+						columnIndex++;
 					}
 
 					//continue for next block

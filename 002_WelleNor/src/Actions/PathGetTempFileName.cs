@@ -32,12 +32,12 @@ namespace WelleNor.Actions
 			return true;
 		}
 
-		internal override void AddSettingsPages(List<ActionSettingsUI.IActionSettingsPage> a, ref int index)
+		internal override void AddSettingsPages(List<ActionSettingsUI.IActionSettingsPage> pages, ref int index)
 		{
-			base.AddSettingsPages(a, ref index);
+			base.AddSettingsPages(pages, ref index);
 
 			// Drops the page the base added last, since this step takes no input path.
-			a.RemoveAt(a.Count - 1);
+			pages.RemoveAt(pages.Count - 1);
 		}
 	}
 }

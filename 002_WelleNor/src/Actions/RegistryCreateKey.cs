@@ -28,15 +28,15 @@ namespace WelleNor.Actions
 			if (CommonHelpers.IsNullOrEmpty(expandedSubKey))
 				return Error(StringTable.ReadString(66421));
 
-			RegistryKey k;
-			k = GetRegistryKey();
+			RegistryKey baseKey;
+			baseKey = GetRegistryKey();
 
 			// CreateSubKey opens the key if it already exists, so running twice still succeeds.
-			RegistryKey newKey = k.CreateSubKey(expandedSubKey);
+			RegistryKey newKey = baseKey.CreateSubKey(expandedSubKey);
 			try
 			{
 				if (newKey == null)
-					return Error(String.Format(StringTable.ReadString(66474), RegistryKeyHelper.BuildKeyPath(expandedSubKey, k)));
+					return Error(String.Format(StringTable.ReadString(66474), RegistryKeyHelper.BuildKeyPath(expandedSubKey, baseKey)));
 
 				Log(String.Format(StringTable.ReadString(123046), newKey.Name));
 			}
@@ -49,11 +49,11 @@ namespace WelleNor.Actions
 			return true;
 		}
 
-		internal override void AddSettingsPages(List<IActionSettingsPage> a, ref int index)
+		internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int index)
 		{
-			base.AddSettingsPages(a, ref index);
+			base.AddSettingsPages(pages, ref index);
 
-			a.Add(new RegistryActionPanel());
+			pages.Add(new RegistryActionPanel());
 		}
 
 		internal override string GetDescription()

@@ -59,9 +59,9 @@ namespace WelleNor.Actions
             base.SaveToXml(doc);
 
             //write reg key to file
-            XmlAttribute a = CommonHelpers.SetAttribute<RegistryHive>(doc, hive, "hive");
-            XmlAttribute b = CommonHelpers.SetAttribute<RegistryType>(doc, registryType, "registryType");
-            XmlAttribute c = CommonHelpers.SetAttribute(doc, subKeyPath, "subKeyPath");
+            XmlAttribute hiveAttribute = CommonHelpers.SetAttribute<RegistryHive>(doc, hive, "hive");
+            XmlAttribute registryTypeAttribute = CommonHelpers.SetAttribute<RegistryType>(doc, registryType, "registryType");
+            XmlAttribute subKeyPathAttribute = CommonHelpers.SetAttribute(doc, subKeyPath, "subKeyPath");
         }
 
         /// <summary>
@@ -79,12 +79,12 @@ namespace WelleNor.Actions
         }
 
 
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
+            base.CopyFrom(source);
 
             // A source of another type gives null and the following field reads throw.
-            RegistryCondition act = a as RegistryCondition;
+            RegistryCondition act = source as RegistryCondition;
 
             this.hive = act.hive;
             this.subKeyPath = act.subKeyPath;
@@ -163,7 +163,7 @@ namespace WelleNor.Actions
             base.SaveToXml(doc);
 
             //write reg key to file
-            XmlAttribute b = CommonHelpers.SetAttribute(doc, valueName, "valueName");
+            XmlAttribute valueNameAttribute = CommonHelpers.SetAttribute(doc, valueName, "valueName");
         }
 
 
@@ -174,11 +174,11 @@ namespace WelleNor.Actions
             this.valueName = CommonHelpers.GetAttribute(doc, this.valueName, "valueName");
         }
 
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
+            base.CopyFrom(source);
 
-            RegistryValueExists act = a as RegistryValueExists;
+            RegistryValueExists act = source as RegistryValueExists;
 
             this.valueName = act.valueName;
         }
@@ -195,11 +195,11 @@ namespace WelleNor.Actions
 
             // Opened read-only; unlike the iterator, an empty path is not rejected and opens the
             // hive root.
-            RegistryKey k = baseKey.OpenSubKey(expandedPath, false);
+            RegistryKey subKey = baseKey.OpenSubKey(expandedPath, false);
             try
             {
-                //if k is null then the key doesn't exist
-                if (k == null)
+                //if subKey is null then the key doesn't exist
+                if (subKey == null)
                     return Error(String.Format(InvalidDesignMessage + "cannot find registry key [{0}]", RegistryKeyHelper.BuildKeyPath(expandedPath, baseKey)));
 
                 // Expanded only after the key is found, into a local, so later runs expand the
@@ -207,16 +207,16 @@ namespace WelleNor.Actions
                 string expandedName = RunningBuild.ExpandVariables(this.valueName);
 
                 //get the value
-                object o = k.GetValue(expandedName, value);
+                object registryValue = subKey.GetValue(expandedName, value);
 
                 //check the value
-                if (o == value)                              
+                if (registryValue == value)                              
                     return false;               // if they are the same return false.                                
             }            
             finally
             {
-                if (k != null)
-                    Utility.CloseKey(k);
+                if (subKey != null)
+                    Utility.CloseKey(subKey);
                 
             }
             

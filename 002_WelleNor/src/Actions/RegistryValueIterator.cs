@@ -50,33 +50,33 @@ namespace WelleNor.Actions
         {
             // The key path is processed first, so a path that is empty after processing is
             // rejected before any key is opened.
-            string d =
+            string expandedSubKeyPath =
                 VariableExpander.Invoke(
                     ActionBuildManagerGetter.Invoke(this),
                     this.subKeyPath);
-            if (CommonHelpers.IsNullOrEmpty(d))
+            if (CommonHelpers.IsNullOrEmpty(expandedSubKeyPath))
             {
                 return
                     this.Error(
                         "No registry value name was specified.");
             }
 
-            Microsoft.Win32.RegistryKey a = this.OpenBaseKey();
+            Microsoft.Win32.RegistryKey baseKey = this.OpenBaseKey();
             // Opened read-only, because the loop only lists value names.
-            Microsoft.Win32.RegistryKey b =
-                a.OpenSubKey(d, false);
+            Microsoft.Win32.RegistryKey subKey =
+                baseKey.OpenSubKey(expandedSubKeyPath, false);
             try
             {
                 // The null check sits inside the outer try. The finally still runs on this early
                 // return, and its null guard keeps it from closing a key that never opened.
-                if (b == null)
+                if (subKey == null)
                 {
                     return
                         this.Error(
                             "Registry key does not exist: " +
                                 RegistryKeyHelper.BuildKeyPath(
-                                    d,
-                                    a));
+                                    expandedSubKeyPath,
+                                    baseKey));
                 }
 
                 try
@@ -84,9 +84,9 @@ namespace WelleNor.Actions
                     // The name list is read once before the children run, so values that children
                     // add or remove do not change this pass. A key with no values runs no children
                     // and still returns true.
-                    foreach (string c in b.GetValueNames())
+                    foreach (string valueName in subKey.GetValueNames())
                     {
-                        this.CurrentValue = c;
+                        this.CurrentValue = valueName;
                         this.ExecuteChildren(false);
                     }
                 }
@@ -99,19 +99,19 @@ namespace WelleNor.Actions
             }
             finally
             {
-                if (b != null)
+                if (subKey != null)
                 {
-                    b.Close();
+                    subKey.Close();
                 }
             }
 
             return true;
         }
 
-        internal override void AddSettingsPages(List<IActionSettingsPage> a, ref int b)
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int activePageIndex)
         {
-            base.AddSettingsPages(a, ref b);
-            a.Add(new RegistryIteratorSettingsControl());
+            base.AddSettingsPages(pages, ref activePageIndex);
+            pages.Add(new RegistryIteratorSettingsControl());
         }
 
         internal override string GetDescription()

@@ -50,14 +50,14 @@ namespace WelleNor.Actions
         /// Every setting has to be copied here as well as saved and loaded. A new field left out of
         /// any of these is lost.
         /// </summary>
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
-            SFTPCreateDirectory x = a as SFTPCreateDirectory;
-            sftpConnectionId = x.sftpConnectionId;
-           remoteDirectory = x.remoteDirectory;
-           loggingEnabled = x.loggingEnabled;
-           failIfDirectoryExists = x.failIfDirectoryExists;
+            base.CopyFrom(source);
+            SFTPCreateDirectory action = source as SFTPCreateDirectory;
+            sftpConnectionId = action.sftpConnectionId;
+           remoteDirectory = action.remoteDirectory;
+           loggingEnabled = action.loggingEnabled;
+           failIfDirectoryExists = action.failIfDirectoryExists;
         }
 
         internal override void LoadFromXml(XmlNode actionNode)

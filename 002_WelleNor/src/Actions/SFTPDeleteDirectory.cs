@@ -46,11 +46,11 @@ namespace WelleNor.Actions
 
         internal override string GetDescription()
         {
-            string b = "Delete directory \'{0}\' from the remote machine specifed by {1}.";
-            object[] a = new object[2];
-            a[0] = FormatHelper.GetSetting(this.SftpConnectionKey);
-            a[1] = this.RemoteDirectoryPath;
-            return string.Format(b, a);
+            string format = "Delete directory \'{0}\' from the remote machine specifed by {1}.";
+            object[] args = new object[2];
+            args[0] = FormatHelper.GetSetting(this.SftpConnectionKey);
+            args[1] = this.RemoteDirectoryPath;
+            return string.Format(format, args);
         }
 
         internal override System.Drawing.Image GetIcon()
@@ -62,45 +62,45 @@ namespace WelleNor.Actions
         /// The source must be an SFTPDeleteDirectory. Any other type makes the cast give null and
         /// the first field copy throws.
         /// </summary>
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
-            SFTPDeleteDirectory b = a as SFTPDeleteDirectory;
-            this.SftpConnectionKey = b.SftpConnectionKey;
-            this.RemoteDirectoryPath = b.RemoteDirectoryPath;
-            this.LoggingOn = b.LoggingOn;
-            this.RecursiveDelete = b.RecursiveDelete;
-            this.FailWhenMissing = b.FailWhenMissing;
+            base.CopyFrom(source);
+            SFTPDeleteDirectory action = source as SFTPDeleteDirectory;
+            this.SftpConnectionKey = action.SftpConnectionKey;
+            this.RemoteDirectoryPath = action.RemoteDirectoryPath;
+            this.LoggingOn = action.LoggingOn;
+            this.RecursiveDelete = action.RecursiveDelete;
+            this.FailWhenMissing = action.FailWhenMissing;
         }
 
         /// <summary>
         /// The attribute names here must match those in SaveToXml, since saved build files
         /// depend on them. Each current field value is passed along with its attribute name.
         /// </summary>
-        internal override void LoadFromXml(XmlNode a)
+        internal override void LoadFromXml(XmlNode node)
         {
-            base.LoadFromXml(a);
-            this.SftpConnectionKey = CommonHelpers.GetAttribute(a, this.SftpConnectionKey, "sftpConnectionID");
-            this.RemoteDirectoryPath = CommonHelpers.GetAttribute(a, this.RemoteDirectoryPath, "remoteDirectory");
-            this.LoggingOn = CommonHelpers.GetAttribute(a, this.LoggingOn, "loggingEnabled");
-            this.RecursiveDelete = CommonHelpers.GetAttribute(a, this.RecursiveDelete, "recursive");
-            this.FailWhenMissing = CommonHelpers.GetAttribute(a, this.FailWhenMissing, "failIfNotExists");
+            base.LoadFromXml(node);
+            this.SftpConnectionKey = CommonHelpers.GetAttribute(node, this.SftpConnectionKey, "sftpConnectionID");
+            this.RemoteDirectoryPath = CommonHelpers.GetAttribute(node, this.RemoteDirectoryPath, "remoteDirectory");
+            this.LoggingOn = CommonHelpers.GetAttribute(node, this.LoggingOn, "loggingEnabled");
+            this.RecursiveDelete = CommonHelpers.GetAttribute(node, this.RecursiveDelete, "recursive");
+            this.FailWhenMissing = CommonHelpers.GetAttribute(node, this.FailWhenMissing, "failIfNotExists");
         }
 
-        internal override void SaveToXml(XmlNode a)
+        internal override void SaveToXml(XmlNode node)
         {
-            base.SaveToXml(a);
-            System.Xml.XmlAttribute e = CommonHelpers.SetAttribute(a, this.SftpConnectionKey, "sftpConnectionID");
-            System.Xml.XmlAttribute i = CommonHelpers.SetAttribute(a, this.RemoteDirectoryPath, "remoteDirectory");
-            System.Xml.XmlAttribute m = CommonHelpers.SetAttribute(a, this.LoggingOn, "loggingEnabled");
-            System.Xml.XmlAttribute q = CommonHelpers.SetAttribute(a, this.RecursiveDelete, "recursive");
-            System.Xml.XmlAttribute u = CommonHelpers.SetAttribute(a, this.FailWhenMissing, "failIfNotExists");
+            base.SaveToXml(node);
+            System.Xml.XmlAttribute connectionIdAttribute = CommonHelpers.SetAttribute(node, this.SftpConnectionKey, "sftpConnectionID");
+            System.Xml.XmlAttribute remoteDirectoryAttribute = CommonHelpers.SetAttribute(node, this.RemoteDirectoryPath, "remoteDirectory");
+            System.Xml.XmlAttribute loggingEnabledAttribute = CommonHelpers.SetAttribute(node, this.LoggingOn, "loggingEnabled");
+            System.Xml.XmlAttribute recursiveAttribute = CommonHelpers.SetAttribute(node, this.RecursiveDelete, "recursive");
+            System.Xml.XmlAttribute failIfNotExistsAttribute = CommonHelpers.SetAttribute(node, this.FailWhenMissing, "failIfNotExists");
         }
 
-        internal override void AddSettingsPages(List<IActionSettingsPage> a, ref int b)
+        internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int activePageIndex)
         {
-            base.AddSettingsPages(a, ref b);
-            a.Add(new SftpDeleteDirectoryEditor());
+            base.AddSettingsPages(pages, ref activePageIndex);
+            pages.Add(new SftpDeleteDirectoryEditor());
         }
 
         public string SftpConnectionID
@@ -172,8 +172,8 @@ namespace WelleNor.Actions
         {
             // The lookup uses the raw ID as it is stored. A missing connection fails the step
             // before anything touches the server.
-            SFTPDefineConnection a = RunningBuild.Find<SFTPDefineConnection>(this.SftpConnectionKey);
-            if (a == null)
+            SFTPDefineConnection connection = RunningBuild.Find<SFTPDefineConnection>(this.SftpConnectionKey);
+            if (connection == null)
             {
                 return
                     this.Error(
@@ -182,29 +182,29 @@ namespace WelleNor.Actions
 
             // Locks the shared connection object so that other actions using the same connection
             // cannot interleave commands or callback wiring with this delete.
-            lock (a)
+            lock (connection)
             {
                 // The callback is attached inside the lock, so log output from the client is tied
                 // to this action for the length of the delete.
-                a.SetCallback(this.LoggingOn, this, true);
+                connection.SetCallback(this.LoggingOn, this, true);
                 // The stored path is processed into a local value before logging and the
                 // existence check, so both use the same path. Later runs start from the stored
                 // value.
-                string b = VariableExpander.Invoke(ActionBuildManagerGetter.Invoke(this), this.RemoteDirectoryPath);
-                ActionLogWriter.Invoke(this, "Delete directory " + b);
+                string expandedDirectory = VariableExpander.Invoke(ActionBuildManagerGetter.Invoke(this), this.RemoteDirectoryPath);
+                ActionLogWriter.Invoke(this, "Delete directory " + expandedDirectory);
                 // The existence check and the delete both run inside the lock. Another action on
                 // this connection cannot change the directory between the two.
-                if (a.sftpClient.DirectoryExists(b))
+                if (connection.sftpClient.DirectoryExists(expandedDirectory))
                 {
                     if (this.RecursiveDelete)
                     {
                         // A recursive delete goes through the helper. The non-recursive branch
                         // sends a single remove on the directory itself.
-                        FTPHelpers.DeleteDirectory(a.sftpClient, b);
+                        FTPHelpers.DeleteDirectory(connection.sftpClient, expandedDirectory);
                     }
                     else
                     {
-                        a.sftpClient.RemoveDirectory(b);
+                        connection.sftpClient.RemoveDirectory(expandedDirectory);
                     }
                 }
                 else

@@ -87,10 +87,10 @@ namespace WelleNor.Actions {
             VariableValueStore = CommonHelpers.GetAttribute(node, "", "variablevalue");
         }
 
-        internal override void CopyFrom(Action a) {
-            base.CopyFrom(a);
+        internal override void CopyFrom(Action source) {
+            base.CopyFrom(source);
 
-            SetVariable sv = a as SetVariable;
+            SetVariable sv = source as SetVariable;
 
             VariableNameStore = sv.VariableName;
             VariableValueStore = sv.VariableValue;

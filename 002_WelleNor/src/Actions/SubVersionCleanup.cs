@@ -32,15 +32,15 @@ namespace WelleNor.Actions
             return CommonHelpers.JoinWithConjunction(Paths, StringTable.ReadString(124370));
         }
 
-        internal override void CopyFrom(Action a)
+        internal override void CopyFrom(Action source)
         {
-            base.CopyFrom(a);
+            base.CopyFrom(source);
 
-            SubVersionCleanup z = a as SubVersionCleanup;
+            SubVersionCleanup cleanupAction = source as SubVersionCleanup;
 
             // Adds the source's non-empty paths onto the current list, so any paths already held
             // here are kept rather than replaced.
-            CommonHelpers.AddNonEmptyRange(Paths, z.Paths);
+            CommonHelpers.AddNonEmptyRange(Paths, cleanupAction.Paths);
         }
 
         internal override void SaveToXml(XmlNode node)

@@ -13,15 +13,15 @@ namespace WelleNor.Actions {
 		internal Action ExceptionAction;
 
 		internal override bool Execute() {
-			Finally f = GetChildAction<Finally>();
-			Catch c = GetChildAction<Catch>();
+			Finally finallyAction = GetChildAction<Finally>();
+			Catch catchAction = GetChildAction<Catch>();
 
 			try {
 				this.IsTry = true;
 				ExecuteChildren(true);
 
-				if (f != null) {
-					RunningBuild.Run(f, false);
+				if (finallyAction != null) {
+					RunningBuild.Run(finallyAction, false);
 				}
 			}
 			catch (TryException ex) {
@@ -31,17 +31,17 @@ namespace WelleNor.Actions {
                 // the failure.
                 Result = ActionResult.Running;
 
-                if (c != null) {
-                    RunningBuild.Run(c, false);
+                if (catchAction != null) {
+                    RunningBuild.Run(catchAction, false);
                 }
 
-                if (f != null) {
-                    RunningBuild.Run(f, false);
+                if (finallyAction != null) {
+                    RunningBuild.Run(finallyAction, false);
                 }
 
                 // The failure counts as handled only when a Catch section exists; otherwise the
                 // step reports failure.
-                return c != null;
+                return catchAction != null;
 			}
 
             return true;
