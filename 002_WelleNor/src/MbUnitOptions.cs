@@ -25,7 +25,7 @@ namespace WelleNor
 		
 		public override void SaveSettings (XmlNode node) {
 			base.SaveSettings (node);
-			XmlAttribute pathAttribute = CommonHelpers.SetAttribute (node, OutputFolderValue, "Path");
+			CommonHelpers.SetAttribute (node, OutputFolderValue, "Path");
 		}
 		/// <summary>
 		/// If the "Path" attribute is missing, the current value is kept.

@@ -52,12 +52,12 @@ namespace WelleNor
             base.SaveSettings(node);
             // Each attribute name here must match the one read in LoadSettings, or a saved value
             // will not come back.
-            XmlAttribute a0 = CommonHelpers.SetAttribute(node, ExecutablePath, StringTable.ReadString(24127));
-            XmlAttribute a1 = CommonHelpers.SetAttribute(node, Arguments, StringTable.ReadString(24140));
-            XmlAttribute a2 = CommonHelpers.SetAttribute(node, ShowOutput, StringTable.ReadString(24161));
-            XmlAttribute a3 = CommonHelpers.SetAttribute(node, FetchBeforeBuild, StringTable.ReadString(24172));
-            XmlAttribute a4 = CommonHelpers.SetAttribute(node, Revision, StringTable.ReadString(24187));
-            XmlAttribute a5 = CommonHelpers.SetAttribute(node, CleanBeforeBuild, StringTable.ReadString(24196));
+            CommonHelpers.SetAttribute(node, ExecutablePath, StringTable.ReadString(24127));
+            CommonHelpers.SetAttribute(node, Arguments, StringTable.ReadString(24140));
+            CommonHelpers.SetAttribute(node, ShowOutput, StringTable.ReadString(24161));
+            CommonHelpers.SetAttribute(node, FetchBeforeBuild, StringTable.ReadString(24172));
+            CommonHelpers.SetAttribute(node, Revision, StringTable.ReadString(24187));
+            CommonHelpers.SetAttribute(node, CleanBeforeBuild, StringTable.ReadString(24196));
             CommonHelpers.SetAttribute(node, Message, "Message");
             CommonHelpers.SetAttribute(node, Branch, "Branch");
         }

@@ -28,7 +28,7 @@ namespace WelleNor
 		{
             base.SaveSettings(node);
 
-            var xv527929cdafdd1428 = CommonHelpers.SetAttribute(node, ConsoleRunnerPath, StringTable.ReadString(107013));
+            CommonHelpers.SetAttribute(node, ConsoleRunnerPath, StringTable.ReadString(107013));
         }
 
         public override void LoadSettings(XmlNode node)

@@ -73,8 +73,8 @@ namespace WelleNor
 
 		internal void WriteXml(XmlNode node)
 		{
-			var scriptNode = CommonHelpers.SetCDataChild(node, "Script", Code);
-			var languageAttribute = CommonHelpers.SetAttribute<ScriptLanguage>(node, Language, "Language");
+			CommonHelpers.SetCDataChild(node, "Script", Code);
+			CommonHelpers.SetAttribute<ScriptLanguage>(node, Language, "Language");
 		}
 
 		#region ISettingsPersistable Members

@@ -46,20 +46,20 @@ namespace WelleNor
 			base.SaveSettings(node);
 			// Each attribute name here must match the one read in LoadSettings, or a saved value
 			// will not load back. The returned attributes are assigned but not used afterwards.
-			XmlAttribute Branch = ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionOne, ActionSettingsUI2.StringTable.ReadString(52704));
-			XmlAttribute Tag = ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionThree, ActionSettingsUI2.StringTable.ReadString(21547));
-			XmlAttribute Trunk = ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionTwo, ActionSettingsUI2.StringTable.ReadString(26984));
-			XmlAttribute LabelManually = ActionSettingsUI2.CommonHelpers.SetAttribute(node, FlagOptionOne, ActionSettingsUI2.StringTable.ReadString(24161));
-			XmlAttribute ApplyLabel = ActionSettingsUI2.CommonHelpers.SetAttribute(node, FlagOptionTwo, ActionSettingsUI2.StringTable.ReadString(24172));
-			XmlAttribute UpdateRevision = ActionSettingsUI2.CommonHelpers.SetAttribute(node, FlagOptionThree, ActionSettingsUI2.StringTable.ReadString(23631));
-			XmlAttribute UpdateRevisionLabel = ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionFour, ActionSettingsUI2.StringTable.ReadString(27018));
-			XmlAttribute RevertOnError = ActionSettingsUI2.CommonHelpers.SetAttribute(node, FlagOptionFour, ActionSettingsUI2.StringTable.ReadString(27037));
-			XmlAttribute CheckDependOnState = ActionSettingsUI2.CommonHelpers.SetAttribute(node, FlagOptionSix, ActionSettingsUI2.StringTable.ReadString(24196));
-			XmlAttribute CommitState = ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionFive, ActionSettingsUI2.StringTable.ReadString(27114));
-			XmlAttribute CommitMessage = ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionSix, ActionSettingsUI2.StringTable.ReadString(27129));
-			XmlAttribute Diff = ActionSettingsUI2.CommonHelpers.SetAttribute(node, FlagOptionFive, ActionSettingsUI2.StringTable.ReadString(27281));
-			XmlAttribute Repos = ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionSeven, ActionSettingsUI2.StringTable.ReadString(27327));
-			XmlAttribute RemoveCheckoutFolder = ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionEight, ActionSettingsUI2.StringTable.ReadString(27346));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionOne, ActionSettingsUI2.StringTable.ReadString(52704));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionThree, ActionSettingsUI2.StringTable.ReadString(21547));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionTwo, ActionSettingsUI2.StringTable.ReadString(26984));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, FlagOptionOne, ActionSettingsUI2.StringTable.ReadString(24161));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, FlagOptionTwo, ActionSettingsUI2.StringTable.ReadString(24172));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, FlagOptionThree, ActionSettingsUI2.StringTable.ReadString(23631));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionFour, ActionSettingsUI2.StringTable.ReadString(27018));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, FlagOptionFour, ActionSettingsUI2.StringTable.ReadString(27037));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, FlagOptionSix, ActionSettingsUI2.StringTable.ReadString(24196));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionFive, ActionSettingsUI2.StringTable.ReadString(27114));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionSix, ActionSettingsUI2.StringTable.ReadString(27129));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, FlagOptionFive, ActionSettingsUI2.StringTable.ReadString(27281));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionSeven, ActionSettingsUI2.StringTable.ReadString(27327));
+			ActionSettingsUI2.CommonHelpers.SetAttribute(node, TextOptionEight, ActionSettingsUI2.StringTable.ReadString(27346));
 		}
 
 		public override void LoadSettings (XmlNode node)

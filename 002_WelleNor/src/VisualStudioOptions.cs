@@ -125,13 +125,13 @@ namespace WelleNor
 
             // Each attribute name comes from the same string id that LoadSettings uses for that
             // version. Changing one side alone breaks the round trip.
-            var xvisualStudio2002Path = CommonHelpers.SetAttribute(node, Vs2002InstallPath, StringTable.ReadString(106634));
-            var xvisualStudio2003Path = CommonHelpers.SetAttribute(node, Vs2003InstallPath, StringTable.ReadString(106675));
-            var xvisualStudio2005Path = CommonHelpers.SetAttribute(node, Vs2005InstallPath, StringTable.ReadString(106716));
-            var xvisualStudio2008Path = CommonHelpers.SetAttribute(node, Vs2008InstallPath, StringTable.ReadString(106757));
-            var xvisualStudio2010Path = CommonHelpers.SetAttribute(node, Vs2010InstallPath, StringTable.ReadString(106798));
-            var xvisualStudio2012Path = CommonHelpers.SetAttribute(node, Vs2012InstallPath, StringTable.ReadString(106839));
-            var xvisualStudio2013Path = CommonHelpers.SetAttribute(node, Vs2013InstallPath, StringTable.ReadString(106880));
+            CommonHelpers.SetAttribute(node, Vs2002InstallPath, StringTable.ReadString(106634));
+            CommonHelpers.SetAttribute(node, Vs2003InstallPath, StringTable.ReadString(106675));
+            CommonHelpers.SetAttribute(node, Vs2005InstallPath, StringTable.ReadString(106716));
+            CommonHelpers.SetAttribute(node, Vs2008InstallPath, StringTable.ReadString(106757));
+            CommonHelpers.SetAttribute(node, Vs2010InstallPath, StringTable.ReadString(106798));
+            CommonHelpers.SetAttribute(node, Vs2012InstallPath, StringTable.ReadString(106839));
+            CommonHelpers.SetAttribute(node, Vs2013InstallPath, StringTable.ReadString(106880));
             CommonHelpers.SetAttribute(node, VSPath, "VSPath");
             CommonHelpers.SetAttribute(node, VSParam, "VSParam");
             CommonHelpers.SetAttribute(node, WindowsSdk71APath, "WindowsSdk71APath");

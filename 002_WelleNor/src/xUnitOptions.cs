@@ -25,7 +25,7 @@ namespace WelleNor
             BaseSettingsSaver.Invoke(this, node);
             // Base settings are written first, then the project path as an attribute on the same
             // node.
-            XmlAttribute ca = CommonHelpers.SetAttribute(node, this.projectPath, StringTable.ReadString(101040));
+            CommonHelpers.SetAttribute(node, this.projectPath, StringTable.ReadString(101040));
         }
 
         public override void LoadSettings(XmlNode node)

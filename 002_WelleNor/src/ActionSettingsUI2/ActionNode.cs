@@ -116,13 +116,13 @@ namespace WelleNor.ActionSettingsUI2
 		public override void SaveSettings(XmlNode node)
 		{
 			NodeSettingsWriter.Call(this, node);
-			XmlAttribute xmlAttribute = CommonHelpers.SetAttribute(node, Title, StringTable.ReadString(533));
-			XmlAttribute xmlAttribute2 = CommonHelpers.SetAttribute(node, ActionName, StringTable.ReadString(108928));
-			XmlAttribute xmlAttribute3 = CommonHelpers.SetAttribute(node, ActionKey, StringTable.ReadString(19704));
-			XmlAttribute xmlAttribute4 = CommonHelpers.SetAttribute(node, StartTime, StringTable.ReadString(108945));
-			XmlAttribute xmlAttribute5 = CommonHelpers.SetAttribute(node, EndTime, StringTable.ReadString(108964));
-			XmlAttribute xmlAttribute6 = CommonHelpers.SetAttribute(node, Result, StringTable.ReadString(12508));
-			XmlAttribute xmlAttribute7 = CommonHelpers.SetAttribute(node, Duration, StringTable.ReadString(108979));
+			CommonHelpers.SetAttribute(node, Title, StringTable.ReadString(533));
+			CommonHelpers.SetAttribute(node, ActionName, StringTable.ReadString(108928));
+			CommonHelpers.SetAttribute(node, ActionKey, StringTable.ReadString(19704));
+			CommonHelpers.SetAttribute(node, StartTime, StringTable.ReadString(108945));
+			CommonHelpers.SetAttribute(node, EndTime, StringTable.ReadString(108964));
+			CommonHelpers.SetAttribute(node, Result, StringTable.ReadString(12508));
+			CommonHelpers.SetAttribute(node, Duration, StringTable.ReadString(108979));
 		}
 
 		public override void LoadSettings(XmlNode node)

@@ -38,7 +38,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             base.SaveSettings(node);
             // The base value is written after the base settings, under its own attribute.
-            XmlAttribute baseValueAttribute = CommonHelpers.SetAttribute(node,
+            CommonHelpers.SetAttribute(node,
                 StringTable.ReadString(50581), R.BaseValue);
         }
     }

@@ -18,11 +18,11 @@ namespace WelleNor.ActionSettingsUI2
         {
             // The action is stored by its type name, so loading can recreate it without stored
             // state.
-            XmlAttribute xmlAttribute = CommonHelpers.SetAttribute(
+            CommonHelpers.SetAttribute(
                 node,
                 CommonHelpers.GetTypeName((ISettingsPersistable)this.TargetAction),
                 StringTable.ReadString(519));
-            XmlAttribute xmlAttribute2 = CommonHelpers.SetAttribute(
+            CommonHelpers.SetAttribute(
                 node,
                 this.SortOrder,
                 StringTable.ReadString(92623));

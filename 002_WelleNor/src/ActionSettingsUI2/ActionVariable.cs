@@ -64,10 +64,10 @@ namespace WelleNor.ActionSettingsUI2 {
         /// Writes four attributes; ReadXml must use the same attribute names for a round trip.
         /// </summary>
         internal void WriteXml(XmlNode node) {
-            XmlAttribute typeAttribute = CommonHelpers.SetAttribute<WelleNor.Actions.ValueType>(node, valueType, StringTable.ReadString(56636));
-            XmlAttribute nameAttribute = CommonHelpers.SetAttribute(node, variableName, StringTable.ReadString(105797));
-            XmlAttribute displayAttribute = CommonHelpers.SetAttribute(node, valueDisplay, StringTable.ReadString(128873));
-            XmlAttribute descriptionAttribute = CommonHelpers.SetAttribute(node, description, StringTable.ReadString(128898));
+            CommonHelpers.SetAttribute<WelleNor.Actions.ValueType>(node, valueType, StringTable.ReadString(56636));
+            CommonHelpers.SetAttribute(node, variableName, StringTable.ReadString(105797));
+            CommonHelpers.SetAttribute(node, valueDisplay, StringTable.ReadString(128873));
+            CommonHelpers.SetAttribute(node, description, StringTable.ReadString(128898));
         }
 
         /// <summary>

@@ -340,9 +340,9 @@ namespace WelleNor.Actions {
         
         internal override void SaveToXml(XmlNode node) {
             base.SaveToXml(node);
-            XmlAttribute deleteSubFoldersAttribute = CommonHelpers.SetAttribute(node, this.deleteSubFolders, StringTable.ReadString(0x1ACCF));
-            XmlAttribute recursiveAttribute = CommonHelpers.SetAttribute(node, this.recursive, StringTable.ReadString(0x6A4B));
-            XmlAttribute failIfNotExistAttribute = CommonHelpers.SetAttribute(node, this.failIfNotExist, StringTable.ReadString(0x104C9));
+            CommonHelpers.SetAttribute(node, this.deleteSubFolders, StringTable.ReadString(0x1ACCF));
+            CommonHelpers.SetAttribute(node, this.recursive, StringTable.ReadString(0x6A4B));
+            CommonHelpers.SetAttribute(node, this.failIfNotExist, StringTable.ReadString(0x104C9));
             CommonHelpers.SetXmlAttributes(node, this.folders, StringTable.ReadString(0xD1D7), StringTable.ReadString(0xBE76));
         }
         

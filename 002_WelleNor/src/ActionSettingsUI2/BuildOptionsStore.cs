@@ -34,7 +34,7 @@ namespace WelleNor.ActionSettingsUI2
             {
                 XmlDocument doc = new XmlDocument();
                 XmlNode historyNode = doc.CreateElement("History");
-                XmlNode rootNode = doc.AppendChild(historyNode);
+                doc.AppendChild(historyNode);
 
                 foreach (BuildOptions bo in options)
                 {

@@ -119,8 +119,8 @@ namespace WelleNor.ActionSettingsUI2
                     // and the value in attribute "v", matching what ReadAttributeEntries reads
                     // back.
                     XmlNode itemNode = stableNode.SelectOrCreateChild(item);
-                    XmlAttribute aKey = itemNode.SetAttribute(pair.Key, "k");
-                    XmlAttribute aValue = itemNode.SetAttribute(pair.Value, "v");
+                    itemNode.SetAttribute(pair.Key, "k");
+                    itemNode.SetAttribute(pair.Value, "v");
                 }
             }
         }
@@ -199,7 +199,7 @@ namespace WelleNor.ActionSettingsUI2
                 attribute.Value = value;
                 // Appending an attribute whose name is already on the node replaces the old one,
                 // so repeated calls overwrite.
-                XmlAttribute attributeOut = xmlNode.Attributes.Append(attribute);
+                xmlNode.Attributes.Append(attribute);
             }
             return attribute;
         }

@@ -504,7 +504,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             if (!Directory.Exists(target))
             {
-                DirectoryInfo dummy = Directory.CreateDirectory(target);
+                Directory.CreateDirectory(target);
             }
 
             foreach (string file in Directory.GetFiles(source))

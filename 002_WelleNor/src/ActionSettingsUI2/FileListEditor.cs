@@ -255,7 +255,7 @@ namespace WelleNor.ActionSettingsUI2
 			Point caretPosition = new Point();
 			// Caret position is in the text editor's client coordinates; the result is not
 			// checked.
-			bool found = WinMmSoundNative.GetCaretPos(out caretPosition);
+			WinMmSoundNative.GetCaretPos(out caretPosition);
 			txtAutoCompleteList.Location = caretPosition;
 			
 			bool focused = txtAutoCompleteList.Focus();

@@ -21,7 +21,7 @@ namespace WelleNor.ActionSettingsUI2
 		{
 			base.SaveSettings(node);
 			// Runs after the base save, so this settingFilter write follows the Caption-based one.
-			XmlAttribute xsettingFilter = CommonHelpers.SetAttribute(node, "settingFilter", StringTable.ReadString(19704));
+			CommonHelpers.SetAttribute(node, "settingFilter", StringTable.ReadString(19704));
 		}
 	}
 }

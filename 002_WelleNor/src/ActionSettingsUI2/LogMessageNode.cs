@@ -29,11 +29,11 @@ namespace WelleNor.ActionSettingsUI2
 		public override void SaveSettings(XmlNode node)
 		{
 			NodeSettingsWriter.Call(this, node);
-			XmlAttribute xmlAttribute = CommonHelpers.SetAttribute(node, Message, StringTable.ReadString(109002));
+			CommonHelpers.SetAttribute(node, Message, StringTable.ReadString(109002));
 			// The default level is left out of the XML to keep the saved log small.
 			if (Level != LogMessageType.Normal)
 			{
-				XmlAttribute xmlAttribute2 = CommonHelpers.SetAttribute(node, Level, StringTable.ReadString(56636));
+				CommonHelpers.SetAttribute(node, Level, StringTable.ReadString(56636));
 			}
 		}
 

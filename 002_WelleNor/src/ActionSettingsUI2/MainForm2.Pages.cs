@@ -48,7 +48,7 @@ namespace WelleNor.ActionSettingsUI2
                 {
                     mainTabs.SelectedTabPage = filetree.Item.Page;
                     CommonHelpers.SelectNode(filetree.Item.Tree, filetree.Node);
-                    int visibleIndex = filetree.Item.Tree.GetVisibleIndexByNode(filetree.Node);
+                    filetree.Item.Tree.GetVisibleIndexByNode(filetree.Node);
 
                     if (selectNode)
                         filetree.Item.Activate();

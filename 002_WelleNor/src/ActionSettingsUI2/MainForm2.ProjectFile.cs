@@ -89,7 +89,7 @@ namespace WelleNor.ActionSettingsUI2
                     {
                         // User settings are written only after the project file write succeeds;
                         // their result is not checked before the dirty flag is cleared.
-                        var settingsWritten = BuildProject.WriteUserSettings();
+                        BuildProject.WriteUserSettings();
                         // The dirty flag is cleared before the title update so the dirty marker
                         // drops out of the title.
                         IsDirty = false;
@@ -384,9 +384,9 @@ namespace WelleNor.ActionSettingsUI2
             // Only Return starts a search; the text is read at that moment, not as the user types.
             if (e.KeyCode == Keys.Return)
             {
-                var posted = PostEditorCaller.Call(ActiveEditItemLinkGetter.Call(toolbarHost));
+                PostEditorCaller.Call(ActiveEditItemLinkGetter.Call(toolbarHost));
                 pendingText = searchEdit.EditValue as string;
-                var found = FindNext(FocusedNodeGetter.Call(ActionTree));
+                FindNext(FocusedNodeGetter.Call(ActionTree));
             }
         }
     }

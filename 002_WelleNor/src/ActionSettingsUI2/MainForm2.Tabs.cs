@@ -398,7 +398,7 @@ namespace WelleNor.ActionSettingsUI2
 					// refused and the current name is kept.
 					if (Project.GetActionListFromName(candidateName) != null)
 					{
-						DialogResult result = MessageBox.Show(StringTable.ReadString(3420), StringTable.ReadString(438), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(StringTable.ReadString(3420), StringTable.ReadString(438), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return;
 					}
 

@@ -142,7 +142,7 @@ namespace WelleNor.Actions {
 		/// ones.
 		/// </summary>
 		internal override void Prepare () {
-			string sub = ExpandValue (StringTable.ReadString (110335));
+			ExpandValue (StringTable.ReadString (110335));
 			base.Prepare ();
 			for (int cnt = 0; cnt < DirectoryPaths.Count; cnt++)
 				ExpandAndLog (DirectoryPaths[cnt]);

@@ -205,7 +205,7 @@ namespace WelleNor.ActionSettingsUI2 {
 				byte[] bytes = StoredData.ToArray();
 				String text = Convert.ToBase64String(bytes);
 				
-				var valueAttribute=CommonHelpers.SetAttribute(dataNode, text, "Value");
+				CommonHelpers.SetAttribute(dataNode, text, "Value");
 			} }catch{}
 		}
 
@@ -214,24 +214,24 @@ namespace WelleNor.ActionSettingsUI2 {
 			 
 			// The attribute names here must match those read in LoadSettings one for one, or
 			// values reset to defaults on the next load.
-			System.Xml.XmlAttribute ba=CommonHelpers.SetAttribute(node, ShowName, /*ValueName*/"DetailedLog");
-			System.Xml.XmlAttribute bd=CommonHelpers.SetAttribute(node, ShowDescription, /*ValueName*/"ConsoleColorSyntax");
-			System.Xml.XmlAttribute bg=CommonHelpers.SetAttribute(node, KeepOpen, /*ValueName*/"SkipUnchanged");
-			System.Xml.XmlAttribute bj=CommonHelpers.SetAttribute(node, Priority, /*ValueName*/"PipelineSize");
-			System.Xml.XmlAttribute bl=CommonHelpers.SetAttribute(node, Enabled, /*ValueName*/"DetailedStats");
-			System.Xml.XmlAttribute bo=CommonHelpers.SetAttribute(node, ConfirmOnRun, /*ValueName*/"UpdateProject");
-			System.Xml.XmlAttribute br=CommonHelpers.SetAttribute(node, AutoStart, /*ValueName*/"IgnoreFileTimes");
-			System.Xml.XmlAttribute bu=CommonHelpers.SetAttribute<StringMatchMode>(node, MatchMode, /*ValueName*/"ProcessIgnoreMode");
-			System.Xml.XmlAttribute bx=CommonHelpers.SetAttribute(node, ShowStatus, /*ValueName*/"ProcessIgnoreOfficeTemp");
-			System.Xml.XmlAttribute ca=CommonHelpers.SetAttribute(node, RunInBackground, /*ValueName*/"ProcessIgnoreVCS");
-			System.Xml.XmlAttribute cc=CommonHelpers.SetAttribute(node, LogErrors, /*ValueName*/"ProcessIgnoreHidden");
-			System.Xml.XmlAttribute ce=CommonHelpers.SetAttribute(node, ShowIcons, /*ValueName*/"llProcessIgnoreBinaryFiles");
-			System.Xml.XmlAttribute cg=CommonHelpers.SetAttribute<SearchScope>(node, Scope, /*ValueName*/"HashMode");
+			CommonHelpers.SetAttribute(node, ShowName, /*ValueName*/"DetailedLog");
+			CommonHelpers.SetAttribute(node, ShowDescription, /*ValueName*/"ConsoleColorSyntax");
+			CommonHelpers.SetAttribute(node, KeepOpen, /*ValueName*/"SkipUnchanged");
+			CommonHelpers.SetAttribute(node, Priority, /*ValueName*/"PipelineSize");
+			CommonHelpers.SetAttribute(node, Enabled, /*ValueName*/"DetailedStats");
+			CommonHelpers.SetAttribute(node, ConfirmOnRun, /*ValueName*/"UpdateProject");
+			CommonHelpers.SetAttribute(node, AutoStart, /*ValueName*/"IgnoreFileTimes");
+			CommonHelpers.SetAttribute<StringMatchMode>(node, MatchMode, /*ValueName*/"ProcessIgnoreMode");
+			CommonHelpers.SetAttribute(node, ShowStatus, /*ValueName*/"ProcessIgnoreOfficeTemp");
+			CommonHelpers.SetAttribute(node, RunInBackground, /*ValueName*/"ProcessIgnoreVCS");
+			CommonHelpers.SetAttribute(node, LogErrors, /*ValueName*/"ProcessIgnoreHidden");
+			CommonHelpers.SetAttribute(node, ShowIcons, /*ValueName*/"llProcessIgnoreBinaryFiles");
+			CommonHelpers.SetAttribute<SearchScope>(node, Scope, /*ValueName*/"HashMode");
 			CommonHelpers.SetAttribute(node, WordWrap, "WordWrap");
 			CommonHelpers.SetAttribute(node, AutoRefresh, "AutoRefresh");
 			CommonHelpers.SetAttribute(node, HideItems, "HideItems");
 			CommonHelpers.SetAttribute(node, OpenLastProject, "OpenLastProject");
-			System.Xml.XmlAttribute cj=CommonHelpers.SetAttribute(node, MaxRecentCount, /*ValueName*/"FilesizeCountLimit");
+			CommonHelpers.SetAttribute(node, MaxRecentCount, /*ValueName*/"FilesizeCountLimit");
 			
 			CommonHelpers.SetXmlAttributes(node, RecentNames, "FilesizeCountEntries", "FilesizeCountEntry", "Filename");
 			

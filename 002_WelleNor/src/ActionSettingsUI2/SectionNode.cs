@@ -34,13 +34,13 @@ namespace WelleNor.ActionSettingsUI2
 		public override void SaveSettings(XmlNode node)
 		{
 			NodeSettingsWriter.Call(this, node);
-			XmlAttribute xmlAttribute = CommonHelpers.SetAttribute(node, SectionName, StringTable.ReadString(524));
-			XmlAttribute xmlAttribute2 = CommonHelpers.SetAttribute(node, Kind, StringTable.ReadString(109009));
+			CommonHelpers.SetAttribute(node, SectionName, StringTable.ReadString(524));
+			CommonHelpers.SetAttribute(node, Kind, StringTable.ReadString(109009));
 			// As for messages, the level is written only when it is not Normal, and a load without
 			// the attribute keeps the Normal default.
 			if (Level != LogMessageType.Normal)
 			{
-				XmlAttribute xmlAttribute3 = CommonHelpers.SetAttribute(node, Level, StringTable.ReadString(56636));
+				CommonHelpers.SetAttribute(node, Level, StringTable.ReadString(56636));
 			}
 		}
 

@@ -18,8 +18,8 @@ namespace WelleNor.ActionSettingsUI2
         {
             // Attribute names are the prefix joined with a fixed suffix, so several sizes can be
             // stored on one node.
-            XmlAttribute attribute = CommonHelpers.SetAttribute(node, ObjectToStringCaller.Apply(this.rawValue), SingletonHolder0842.Invoke(prefix, StringTable.ReadString(21002)));
-            XmlAttribute attribute2 = CommonHelpers.SetAttribute<SizeUnit>(node, this.unit, SingletonHolder0842.Invoke(prefix, StringTable.ReadString(101031)));
+            CommonHelpers.SetAttribute(node, ObjectToStringCaller.Apply(this.rawValue), SingletonHolder0842.Invoke(prefix, StringTable.ReadString(21002)));
+            CommonHelpers.SetAttribute<SizeUnit>(node, this.unit, SingletonHolder0842.Invoke(prefix, StringTable.ReadString(101031)));
         }
 
         internal void LoadSettings(XmlNode node, string prefix)

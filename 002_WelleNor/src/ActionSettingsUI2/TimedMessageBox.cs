@@ -152,7 +152,7 @@ namespace WelleNor.ActionSettingsUI2
       {
         Int32 captionLen = GetWindowTextLength(evt.Hwnd);
         StringBuilder title = new StringBuilder(captionLen + 1);
-        Int32 count = GetWindowText(evt.Hwnd, title, title.Capacity);
+        GetWindowText(evt.Hwnd, title, title.Capacity);
 
         // Only the dialog whose title matches the caption gets the timer; other dialogs
         // initialised on this thread are left alone.
@@ -160,7 +160,7 @@ namespace WelleNor.ActionSettingsUI2
         {
           // Clearing the caption stops the block from running again before the hook is removed.
           m_caption = null;
-          UIntPtr res = SetTimer(evt.Hwnd, (UIntPtr)TIMER_ID, m_timeout, m_timerProc);
+          SetTimer(evt.Hwnd, (UIntPtr)TIMER_ID, m_timeout, m_timerProc);
           Int32 ret = UnhookWindowsHookEx(m_hHook);
           m_hHook = IntPtr.Zero;
         }

@@ -51,10 +51,10 @@ namespace WelleNor.ActionSettingsUI2
 
 		internal virtual void SaveSettings(System.Xml.XmlNode node)
 		{
-			XmlAttribute xname = CommonHelpers.SetAttribute(node, Name, "name");
-			XmlAttribute xpassSetting = CommonHelpers.SetAttribute(node, Category, "passSetting");
-			XmlAttribute xsettingFilter = CommonHelpers.SetAttribute(node, Caption, "settingFilter");
-			XmlAttribute xvariableType = CommonHelpers.SetAttribute<VariableType>(node, ValueType, "variableType");
+			CommonHelpers.SetAttribute(node, Name, "name");
+			CommonHelpers.SetAttribute(node, Category, "passSetting");
+			CommonHelpers.SetAttribute(node, Caption, "settingFilter");
+			CommonHelpers.SetAttribute<VariableType>(node, ValueType, "variableType");
 
 			// The value is written with its ValueType so ReadFromXml can restore the matching
 			// variableType attribute alongside it.

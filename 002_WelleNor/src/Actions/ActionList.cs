@@ -240,8 +240,8 @@ namespace WelleNor.Actions
         internal override void SaveSettings(XmlNode node) {
             base.SaveSettings(node);
             CommonHelpers.SaveChildren(node, this);
-            XmlAttribute attrbName = CommonHelpers.SetAttribute(node, Name, EngineConsts.xmlAttributeName);
-            XmlAttribute attrbId = CommonHelpers.SetAttribute(node, ActionListID, EngineConsts.xmlAttributeGuid);
+            CommonHelpers.SetAttribute(node, Name, EngineConsts.xmlAttributeName);
+            CommonHelpers.SetAttribute(node, ActionListID, EngineConsts.xmlAttributeGuid);
             CommonHelpers.WriteObject(node, ProjectSettings, EngineConsts.xmlNodeActionWithSettings);
         }
 

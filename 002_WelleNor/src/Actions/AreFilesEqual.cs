@@ -186,9 +186,9 @@ namespace WelleNor.Actions
             base.SaveToXml(node);
             // The "file1", "file2" and "options" attribute names must match those read in
             // LoadFromXml.
-            XmlAttribute f1 = CommonHelpers.SetAttribute(node, File1Path, "file1");
-            XmlAttribute f2 = CommonHelpers.SetAttribute(node, File2Path, "file2");
-            XmlAttribute optionsAttribute = CommonHelpers.SetAttribute<FileComparisonOptions>(node, ComparisonOptions, "options");
+            CommonHelpers.SetAttribute(node, File1Path, "file1");
+            CommonHelpers.SetAttribute(node, File2Path, "file2");
+            CommonHelpers.SetAttribute<FileComparisonOptions>(node, ComparisonOptions, "options");
         } 
 
         internal override void LoadFromXml(XmlNode node)

@@ -124,7 +124,7 @@ namespace WelleNor.Actions
             ExpandValue(fileName);
             // The expanded action text is computed from the enum's description but not stored, so
             // the action field keeps its enum value.
-            string actn = ExpandValue(CommonHelpers.GetDescription(action));
+            ExpandValue(CommonHelpers.GetDescription(action));
             ExpandValue(configurationName);
             // Project name and project configuration are only added when a project is set.
             if (!CommonHelpers.IsNullOrEmpty(projectName))
@@ -143,12 +143,12 @@ namespace WelleNor.Actions
             // The base class writes its own attributes first; LoadFromXml mirrors this order.
             base.SaveToXml(node);
 
-            XmlAttribute ___file = CommonHelpers.SetAttribute(node, fileName, "File");
-            XmlAttribute ___action = CommonHelpers.SetAttribute<VisualStudioAction>(node, action, "Action");
-            XmlAttribute ___configuration = CommonHelpers.SetAttribute(node, configurationName, "Configuration");
-            XmlAttribute ___vsversion = CommonHelpers.SetAttribute<VisualStudioVersion>(node, vsVersion, "VsVersion");
-            XmlAttribute ___project = CommonHelpers.SetAttribute(node, projectName, "Project");
-            XmlAttribute ___projectconfiguration = CommonHelpers.SetAttribute(node, projectConfigurationName, "ProjectConfiguration");
+            CommonHelpers.SetAttribute(node, fileName, "File");
+            CommonHelpers.SetAttribute<VisualStudioAction>(node, action, "Action");
+            CommonHelpers.SetAttribute(node, configurationName, "Configuration");
+            CommonHelpers.SetAttribute<VisualStudioVersion>(node, vsVersion, "VsVersion");
+            CommonHelpers.SetAttribute(node, projectName, "Project");
+            CommonHelpers.SetAttribute(node, projectConfigurationName, "ProjectConfiguration");
         }
 
         internal override void LoadFromXml(XmlNode node)

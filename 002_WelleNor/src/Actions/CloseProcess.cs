@@ -134,7 +134,7 @@ namespace WelleNor.Actions {
 				// This only asks the main window to close. It returns false for a process with no
 				// main window, and the result is not checked. Whether the process really ended is
 				// only found out by the wait below.
-				bool closeRequested = process.CloseMainWindow();
+				process.CloseMainWindow();
 				// Without Wait, the action reports success right after the request, whether or not
 				// the process exits.
 				if(this.Wait) {
@@ -180,8 +180,8 @@ namespace WelleNor.Actions {
 		/// <param name="node"></param>
 		internal override void SaveToXml(XmlNode node) {
 			base.SaveToXml(node);
-			XmlAttribute pi = CommonHelpers.SetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");
-			XmlAttribute pm = CommonHelpers.SetAttribute<ProcessFindMode>(node, FindMode, "ProcessFindMode");
+			CommonHelpers.SetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");
+			CommonHelpers.SetAttribute<ProcessFindMode>(node, FindMode, "ProcessFindMode");
 			CommonHelpers.SetAttribute(node, Wait, "Wait");
 			CommonHelpers.SetAttribute(node, WaitTime, "WaitTime");
 		}

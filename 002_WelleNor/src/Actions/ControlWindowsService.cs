@@ -122,8 +122,8 @@ namespace WelleNor.Actions
         internal override void SaveToXml(XmlNode node)
         {
             base.SaveToXml(node);
-            XmlAttribute servicename = CommonHelpers.SetAttribute(node, ServiceNameValue, StringTable.ReadString(129586));
-            XmlAttribute computer1 = CommonHelpers.SetAttribute(node, ComputerNameValue, StringTable.ReadString(129609));
+            CommonHelpers.SetAttribute(node, ServiceNameValue, StringTable.ReadString(129586));
+            CommonHelpers.SetAttribute(node, ComputerNameValue, StringTable.ReadString(129609));
             XmlAttribute action = CommonHelpers.SetAttribute<WindowsServiceAction>(node, ActionValue, StringTable.ReadString(5406));
         }
 

@@ -127,11 +127,11 @@ namespace WelleNor.Actions
 		{
 			base.SaveToXml(actionNode);
 
-			XmlAttribute sourceAttrib						= CommonHelpers.SetAttribute(actionNode, sourcePath,					Resources._Attribute_Source);
-			XmlAttribute destinationAttrib					= CommonHelpers.SetAttribute(actionNode, destinationPath,				Resources._Attribute_Destination);
-			XmlAttribute forceDestinationDirectoriesAttrib	= CommonHelpers.SetAttribute(actionNode, forceDestinationDirectories,	Resources._Attribute_ForceDestinationDirectories);
-			XmlAttribute existingFileHandlingModeAttrib		= CommonHelpers.SetAttribute<ExistingFileHandlingMode>(actionNode, existingFileHandlingMode,		Resources._Attribute_ExistingFileHandlingMode);
-			XmlAttribute copyAttrib							= CommonHelpers.SetAttribute(actionNode, copy,							Resources._Attribute_Copy);
+			CommonHelpers.SetAttribute(actionNode, sourcePath,					Resources._Attribute_Source);
+			CommonHelpers.SetAttribute(actionNode, destinationPath,				Resources._Attribute_Destination);
+			CommonHelpers.SetAttribute(actionNode, forceDestinationDirectories,	Resources._Attribute_ForceDestinationDirectories);
+			CommonHelpers.SetAttribute<ExistingFileHandlingMode>(actionNode, existingFileHandlingMode,		Resources._Attribute_ExistingFileHandlingMode);
+			CommonHelpers.SetAttribute(actionNode, copy,							Resources._Attribute_Copy);
 		}
 
 		#endregion Persister functions
@@ -186,7 +186,7 @@ namespace WelleNor.Actions
 				if (forceDestinationDirectories)
 				{
 					Log(string.Format(CultureInfo.CurrentCulture, Resources.Action_CopyFile_CreateDestinationDirectory, destinationDirectory), LogMessageType.Detail);
-					DirectoryInfo newDirInfo = Directory.CreateDirectory(destinationDirectory);
+					Directory.CreateDirectory(destinationDirectory);
 					Log(Resources.Action_LogElaborator_DirectoryCreated, LogMessageType.Detail);
 				}
 				else

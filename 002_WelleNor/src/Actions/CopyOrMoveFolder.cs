@@ -229,10 +229,10 @@ namespace WelleNor.Actions
 
             // Attribute names here must match those read in LoadFromXml, including the capitalized
             // "Copy".
-            XmlAttribute sourceAtt = CommonHelpers.SetAttribute(node, sourceFolder, "source");
-            XmlAttribute destinationAtt = CommonHelpers.SetAttribute(node, destinationFolder, "destination");
-            XmlAttribute copyAtt = CommonHelpers.SetAttribute(node, copy, "Copy");
-            XmlAttribute existingFileHandlingModeAtt = CommonHelpers.SetAttribute<ExistingFileHandlingMode>(node, existingFileHandlingMode, "existing_file_handling_mode");
+            CommonHelpers.SetAttribute(node, sourceFolder, "source");
+            CommonHelpers.SetAttribute(node, destinationFolder, "destination");
+            CommonHelpers.SetAttribute(node, copy, "Copy");
+            CommonHelpers.SetAttribute<ExistingFileHandlingMode>(node, existingFileHandlingMode, "existing_file_handling_mode");
         }
         internal override void LoadFromXml(XmlNode node)
         {

@@ -117,11 +117,11 @@ namespace WelleNor.Actions
         internal override void SaveToXml(XmlNode actionNode)
         {
             base.SaveToXml(actionNode);
-            XmlAttribute fileAttribute = CommonHelpers.SetAttribute(actionNode, filePath, StringTable.ReadString(4240));
-            XmlAttribute contentsAttribute = CommonHelpers.SetAttribute(actionNode, fileContents, StringTable.ReadString(95033));
-            XmlAttribute folderAttribute = CommonHelpers.SetAttribute(actionNode, createFolderIfRequired, StringTable.ReadString(95050));
-            XmlAttribute modeAttribute = CommonHelpers.SetAttribute(actionNode, overwriteMode, StringTable.ReadString(65350));
-            XmlAttribute encodingAttribute = CommonHelpers.SetAttribute(actionNode, encoding, StringTable.ReadString(27346));
+            CommonHelpers.SetAttribute(actionNode, filePath, StringTable.ReadString(4240));
+            CommonHelpers.SetAttribute(actionNode, fileContents, StringTable.ReadString(95033));
+            CommonHelpers.SetAttribute(actionNode, createFolderIfRequired, StringTable.ReadString(95050));
+            CommonHelpers.SetAttribute(actionNode, overwriteMode, StringTable.ReadString(65350));
+            CommonHelpers.SetAttribute(actionNode, encoding, StringTable.ReadString(27346));
         }
 
         internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int treeLevel)
@@ -168,7 +168,7 @@ namespace WelleNor.Actions
                     if (createFolderIfRequired)
                     {
                         Log(String.Format(Strings.CreateTextFile_Msg_CreatingFolder, folder));
-                        DirectoryInfo dir = Directory.CreateDirectory(folder);
+                        Directory.CreateDirectory(folder);
                         Log(Strings.CreateTextFile_Msg_Created);
                     }
                     else

@@ -227,14 +227,14 @@ namespace WelleNor.Actions
             CommonHelpers.SetXmlAttributes(currentNode, FileOrFolderList);
             CommonHelpers.SetXmlAttributes(currentNode, ExcludedList, StringTable.ReadString(54066), StringTable.ReadString(54093));
             CommonHelpers.SetXmlAttributes(currentNode, NoCompressList, StringTable.ReadString(133582), StringTable.ReadString(133613));
-            XmlAttribute storepaths = CommonHelpers.SetAttribute(currentNode, StorePathsEnabled, StringTable.ReadString(133642));
-            XmlAttribute storerelativepaths = CommonHelpers.SetAttribute(currentNode, RelativePathsEnabled, StringTable.ReadString(133663));
-            XmlAttribute basefolder = CommonHelpers.SetAttribute(currentNode, BaseFolderPath, StringTable.ReadString(54045));
-            XmlAttribute includedirectoryentries = CommonHelpers.SetAttribute(currentNode, DirectoryEntriesEnabled, StringTable.ReadString(133700));
-            XmlAttribute outputfile = CommonHelpers.SetAttribute(currentNode, OutputFilePath, StringTable.ReadString(53443));
-            XmlAttribute failonmissingfile = CommonHelpers.SetAttribute(currentNode, FailOnMissingFile, StringTable.ReadString(133747));
-            XmlAttribute compressionlevel = CommonHelpers.SetAttribute<CompressionLevel>(currentNode, CompressionLevelValue, StringTable.ReadString(133790));
-            XmlAttribute encryption = CommonHelpers.SetAttribute<ZipFileEncryptionType>(currentNode, EncryptionMode, StringTable.ReadString(133823));
+            CommonHelpers.SetAttribute(currentNode, StorePathsEnabled, StringTable.ReadString(133642));
+            CommonHelpers.SetAttribute(currentNode, RelativePathsEnabled, StringTable.ReadString(133663));
+            CommonHelpers.SetAttribute(currentNode, BaseFolderPath, StringTable.ReadString(54045));
+            CommonHelpers.SetAttribute(currentNode, DirectoryEntriesEnabled, StringTable.ReadString(133700));
+            CommonHelpers.SetAttribute(currentNode, OutputFilePath, StringTable.ReadString(53443));
+            CommonHelpers.SetAttribute(currentNode, FailOnMissingFile, StringTable.ReadString(133747));
+            CommonHelpers.SetAttribute<CompressionLevel>(currentNode, CompressionLevelValue, StringTable.ReadString(133790));
+            CommonHelpers.SetAttribute<ZipFileEncryptionType>(currentNode, EncryptionMode, StringTable.ReadString(133823));
             XmlAttribute password = CommonHelpers.SetAttribute(currentNode, PasswordValue, StringTable.ReadString(21547));
             CommonHelpers.WriteObject(currentNode, ExcludedItems, StringTable.ReadString(54118));
         }

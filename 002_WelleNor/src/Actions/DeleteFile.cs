@@ -90,7 +90,7 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(action);
 
-            var attrFailIfNotExist = action.SetAttribute(failIfNotExist, "FailIfNotExist");
+            action.SetAttribute(failIfNotExist, "FailIfNotExist");
             // Each file is written under the "Settings" element as a "File" item, which is the
             // same layout that LoadFromXml collects from.
             action.SetXmlAttributes(this.files, "File", "Settings");

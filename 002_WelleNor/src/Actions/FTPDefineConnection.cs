@@ -112,20 +112,20 @@ namespace WelleNor.Actions
 		internal override void SaveToXml(XmlNode node)
 		{
 			base.SaveToXml(node);
-			XmlAttribute xmlAttribute = CommonHelpers.SetAttribute(node, this.passive, "Passive");
-			XmlAttribute xmlAttribute2 = CommonHelpers.SetAttribute(node, this.serverName, "Server");
-			XmlAttribute xmlAttribute3 = CommonHelpers.SetAttribute(node, this.portNumber, "Port");
-			XmlAttribute xmlAttribute4 = CommonHelpers.SetAttribute(node, this.userName, "Username");
-			XmlAttribute xmlAttribute5 = CommonHelpers.SetAttribute(node, this.passwordText, "Password");
-			XmlAttribute xmlAttribute6 = CommonHelpers.SetAttribute(node, this.proxyServerName, "ProxyServer");
-			XmlAttribute xmlAttribute7 = CommonHelpers.SetAttribute(node, this.proxyPortNumber, "ProxyPort");
-			XmlAttribute xmlAttribute8 = CommonHelpers.SetAttribute(node, this.proxyUserName, "ProxyUsername");
-			XmlAttribute xmlAttribute9 = CommonHelpers.SetAttribute(node, this.proxyPasswordText, "ProxyPassword");
-			XmlAttribute xmlAttribute10 = CommonHelpers.SetAttribute<ProxyType>(node, this.proxyType, "ProxyType");
-			XmlAttribute xmlAttribute11 = CommonHelpers.SetAttribute<FtpTransferMode>(node, this.transferMode, "TransferMode");
-			XmlAttribute xmlAttribute12 = CommonHelpers.SetAttribute(node, this.loggingEnabled, "LoggingEnabled");
-			XmlAttribute xmlAttribute13 = CommonHelpers.SetAttribute(node, this.useSsl, "UseSSL");
-			XmlAttribute xmlAttribute14 = CommonHelpers.SetAttribute(node, this.useProxy, "UseProxy");
+			CommonHelpers.SetAttribute(node, this.passive, "Passive");
+			CommonHelpers.SetAttribute(node, this.serverName, "Server");
+			CommonHelpers.SetAttribute(node, this.portNumber, "Port");
+			CommonHelpers.SetAttribute(node, this.userName, "Username");
+			CommonHelpers.SetAttribute(node, this.passwordText, "Password");
+			CommonHelpers.SetAttribute(node, this.proxyServerName, "ProxyServer");
+			CommonHelpers.SetAttribute(node, this.proxyPortNumber, "ProxyPort");
+			CommonHelpers.SetAttribute(node, this.proxyUserName, "ProxyUsername");
+			CommonHelpers.SetAttribute(node, this.proxyPasswordText, "ProxyPassword");
+			CommonHelpers.SetAttribute<ProxyType>(node, this.proxyType, "ProxyType");
+			CommonHelpers.SetAttribute<FtpTransferMode>(node, this.transferMode, "TransferMode");
+			CommonHelpers.SetAttribute(node, this.loggingEnabled, "LoggingEnabled");
+			CommonHelpers.SetAttribute(node, this.useSsl, "UseSSL");
+			CommonHelpers.SetAttribute(node, this.useProxy, "UseProxy");
 		}
 
 		internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int activePageIndex)
@@ -234,10 +234,10 @@ namespace WelleNor.Actions
 				}
 				else
 				{
-					var ftpResponse2 = FtpPlainConnector.Invoke(this.ftpClient, expandedServer, this.portNumber);
+					FtpPlainConnector.Invoke(this.ftpClient, expandedServer, this.portNumber);
 				}
 
-				var ftpResponse3 = LoginSetter.Invoke(this.ftpClient, expandedUser, expandedPassword);
+				LoginSetter.Invoke(this.ftpClient, expandedUser, expandedPassword);
 			}
 		}
 

@@ -104,10 +104,10 @@ namespace WelleNor.Actions
 
             // Attribute names here must match those in LoadFromXml, or saved settings will not load
             // back.
-            XmlAttribute at_FtpConnectionID = CommonHelpers.SetAttribute( node, connectionKey, "FtpConnectionID" );
-            XmlAttribute at_RemoteDirectory = CommonHelpers.SetAttribute( node, targetPath, "RemoteDirectory" );
-            XmlAttribute at_LoggingEnabled = CommonHelpers.SetAttribute( node, loggingOn, "LoggingEnabled" );
-            XmlAttribute at_Recursive = CommonHelpers.SetAttribute( node, recurseFolders, "Recursive" );
+            CommonHelpers.SetAttribute( node, connectionKey, "FtpConnectionID" );
+            CommonHelpers.SetAttribute( node, targetPath, "RemoteDirectory" );
+            CommonHelpers.SetAttribute( node, loggingOn, "LoggingEnabled" );
+            CommonHelpers.SetAttribute( node, recurseFolders, "Recursive" );
         }
 
         internal override void AddSettingsPages( List<IActionSettingsPage> pages, ref Int32 count )

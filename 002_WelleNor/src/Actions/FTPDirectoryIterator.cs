@@ -117,11 +117,11 @@ namespace WelleNor.Actions
         {
             base.SaveToXml( node );
 
-            XmlAttribute at_FtpConnectionID = CommonHelpers.SetAttribute( node, connectionKey, "FtpConnectionID" );
-            XmlAttribute at_RemoteDirectory = CommonHelpers.SetAttribute( node, targetPath, "RemoteDirectory" );
-            XmlAttribute at_LoggingEnabled = CommonHelpers.SetAttribute( node, loggingOn, "LoggingEnabled" );
-            XmlAttribute at_IncludeFiles = CommonHelpers.SetAttribute( node, wantFiles, "IncludeFiles" );
-            XmlAttribute at_IncludeFolders = CommonHelpers.SetAttribute( node, wantFolders, "IncludeFolders" );
+            CommonHelpers.SetAttribute( node, connectionKey, "FtpConnectionID" );
+            CommonHelpers.SetAttribute( node, targetPath, "RemoteDirectory" );
+            CommonHelpers.SetAttribute( node, loggingOn, "LoggingEnabled" );
+            CommonHelpers.SetAttribute( node, wantFiles, "IncludeFiles" );
+            CommonHelpers.SetAttribute( node, wantFolders, "IncludeFolders" );
         }
 
         internal override void AddSettingsPages( List<IActionSettingsPage> pages, ref Int32 count )

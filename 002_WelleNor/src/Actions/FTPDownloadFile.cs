@@ -68,11 +68,11 @@ namespace WelleNor.Actions
         internal override void SaveToXml(XmlNode Parent)
         {
             base.SaveToXml(Parent);
-            XmlAttribute connectionID = CommonHelpers.SetAttribute(Parent, this.ftpConnectionId, "FtpConnectionID");
-            XmlAttribute localFileAttribute = CommonHelpers.SetAttribute(Parent, this.localFile, "LocalFile");
-            XmlAttribute remoteFileAttribute = CommonHelpers.SetAttribute(Parent, this.remoteFile, "RemoteFile");
-            XmlAttribute loggingEnabledAttribute = CommonHelpers.SetAttribute(Parent, this.loggingEnabled, "LoggingEnabled");
-            XmlAttribute overwriteModeAttribute = CommonHelpers.SetAttribute<ExistingFileHandlingMode>(Parent, this.overwriteMode, "OverwriteMode");
+            CommonHelpers.SetAttribute(Parent, this.ftpConnectionId, "FtpConnectionID");
+            CommonHelpers.SetAttribute(Parent, this.localFile, "LocalFile");
+            CommonHelpers.SetAttribute(Parent, this.remoteFile, "RemoteFile");
+            CommonHelpers.SetAttribute(Parent, this.loggingEnabled, "LoggingEnabled");
+            CommonHelpers.SetAttribute<ExistingFileHandlingMode>(Parent, this.overwriteMode, "OverwriteMode");
         }
 
         internal override void AddSettingsPages(List<IActionSettingsPage> ActionSettingsPages, ref int order)

@@ -113,9 +113,9 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            XmlAttribute nodeSFTPConnectionID = CommonHelpers.SetAttribute(node, this.FtpConnectionName, "FTP_FtpConnectionID");
-            XmlAttribute nodeRemoteFile = CommonHelpers.SetAttribute(node, this.RemoteFilePath, "RemoteFile");
-            XmlAttribute nodeEnableLogging = CommonHelpers.SetAttribute(node, this.LogEnabled, "LoggingEnabled");
+            CommonHelpers.SetAttribute(node, this.FtpConnectionName, "FTP_FtpConnectionID");
+            CommonHelpers.SetAttribute(node, this.RemoteFilePath, "RemoteFile");
+            CommonHelpers.SetAttribute(node, this.LogEnabled, "LoggingEnabled");
         }
 
         internal override void AddSettingsPages(List<IActionSettingsPage> settingsPages, ref int tabindex)

@@ -149,8 +149,8 @@ namespace WelleNor.Actions
 		{
 			base.SaveToXml(actionNode);
 
-            XmlAttribute connectionIdAttrib =	CommonHelpers.SetAttribute(	actionNode, ftpConnectionId,	StringTable.ReadString(67379));
-            XmlAttribute loggingAttrib = CommonHelpers.SetAttribute(actionNode, loggingEnabled, Resources._Attribute_Logging);
+            CommonHelpers.SetAttribute(	actionNode, ftpConnectionId,	StringTable.ReadString(67379));
+            CommonHelpers.SetAttribute(actionNode, loggingEnabled, Resources._Attribute_Logging);
 		}
 		#endregion Persister functions
 

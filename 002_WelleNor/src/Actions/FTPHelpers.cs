@@ -133,7 +133,7 @@ namespace WelleNor.Actions
                 // does not exist yet.
                 if (response.Group == 5)
                 {
-                    var resp = ftp.CreateDirectory(directory);
+                    ftp.CreateDirectory(directory);
                 }
                 // Builds the path one segment at a time, e.g. "/a", then "/a/b".
                 directory = directory + "/";

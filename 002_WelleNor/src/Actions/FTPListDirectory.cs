@@ -70,9 +70,9 @@ namespace WelleNor.Actions
         internal override void SaveToXml(XmlNode node)
         {
             base.SaveToXml(node);
-            XmlAttribute _this = CommonHelpers.SetAttribute(node, this.ftpConnectionId, StringTable.ReadString(67379));
-            XmlAttribute _attribute = CommonHelpers.SetAttribute(node, this.remoteDirectory, StringTable.ReadString(67581));
-            XmlAttribute _attribute2 = CommonHelpers.SetAttribute(node, this.loggingEnabled, StringTable.ReadString(21679));
+            CommonHelpers.SetAttribute(node, this.ftpConnectionId, StringTable.ReadString(67379));
+            CommonHelpers.SetAttribute(node, this.remoteDirectory, StringTable.ReadString(67581));
+            CommonHelpers.SetAttribute(node, this.loggingEnabled, StringTable.ReadString(21679));
         }
 
         internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int selectedPage)

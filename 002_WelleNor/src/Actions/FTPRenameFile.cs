@@ -173,16 +173,16 @@ namespace WelleNor.Actions
             base.SaveToXml(parentNode);
 
             //Store FTP connection ID
-            XmlAttribute FTPConnectionID = CommonHelpers.SetAttribute(parentNode, this.ftpConnectionId, StringTable.ReadString(67379));
+            CommonHelpers.SetAttribute(parentNode, this.ftpConnectionId, StringTable.ReadString(67379));
 
             //Store old file path
-            XmlAttribute OldFileName = CommonHelpers.SetAttribute(parentNode, this.oldFilePath, StringTable.ReadString(93773));
+            CommonHelpers.SetAttribute(parentNode, this.oldFilePath, StringTable.ReadString(93773));
 
             //Store logging option
             XmlAttribute LoggingEnabled = CommonHelpers.SetAttribute(parentNode, this.loggingEnabled, StringTable.ReadString(21679));
 
             //Store new file path
-            XmlAttribute NewFileName = CommonHelpers.SetAttribute(parentNode, this.newFilePath, StringTable.ReadString(93796));
+            CommonHelpers.SetAttribute(parentNode, this.newFilePath, StringTable.ReadString(93796));
         }
 
         internal override void CopyFrom(Action action)

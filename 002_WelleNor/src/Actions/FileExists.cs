@@ -64,7 +64,7 @@ namespace WelleNor.Actions
             base.SaveToXml(actionNode);
             // The attribute named by string 4240 is the one also read in LoadFromXml, so both must
             // use the same key.
-            XmlAttribute attr = CommonHelpers.SetAttribute(actionNode, FilePath, StringTable.ReadString(4240));
+            CommonHelpers.SetAttribute(actionNode, FilePath, StringTable.ReadString(4240));
         }
 
         /// <summary>

@@ -76,7 +76,7 @@ namespace WelleNor.Actions {
 
 		internal override void SaveToXml (XmlNode node) {
 			base.SaveToXml (node);
-			XmlAttribute attribute = CommonHelpers.SetAttribute (node, FileFolderSetIdValue, "fileFolderSetID");
+			CommonHelpers.SetAttribute (node, FileFolderSetIdValue, "fileFolderSetID");
 		}
 
 		internal override void LoadFromXml (XmlNode node) {

@@ -181,12 +181,12 @@ namespace WelleNor.Actions
             base.SaveToXml(node);
              // The attribute keys must match the ones LoadFromXml uses, or saved settings will not
              // load back.
-             XmlAttribute nodemode = CommonHelpers.SetAttribute(node, fileFolderSetId, StringTable.ReadString(41475));
-             XmlAttribute nodemode1 = CommonHelpers.SetAttribute<ExistingFileHandlingMode>(node, existingFileHandling, StringTable.ReadString(78806));
-             XmlAttribute nodemode2 = CommonHelpers.SetAttribute(node, recreateFolderHierarchy, StringTable.ReadString(135256));
-             XmlAttribute nodemode3 = CommonHelpers.SetAttribute(node, destinationFolder, StringTable.ReadString(78771));
-             XmlAttribute nodemode4 = CommonHelpers.SetAttribute(node, copyFiles, StringTable.ReadString(77995));
-             XmlAttribute nodemode5 = CommonHelpers.SetAttribute(node, createDestinationFolder, StringTable.ReadString(135305));
+             CommonHelpers.SetAttribute(node, fileFolderSetId, StringTable.ReadString(41475));
+             CommonHelpers.SetAttribute<ExistingFileHandlingMode>(node, existingFileHandling, StringTable.ReadString(78806));
+             CommonHelpers.SetAttribute(node, recreateFolderHierarchy, StringTable.ReadString(135256));
+             CommonHelpers.SetAttribute(node, destinationFolder, StringTable.ReadString(78771));
+             CommonHelpers.SetAttribute(node, copyFiles, StringTable.ReadString(77995));
+             CommonHelpers.SetAttribute(node, createDestinationFolder, StringTable.ReadString(135305));
         }
         internal override void LoadFromXml(XmlNode node)
         {

@@ -111,9 +111,9 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            XmlAttribute _keySize    = CommonHelpers.SetAttribute(node, keySize, "keySize");
-            XmlAttribute _quiet      = CommonHelpers.SetAttribute(node, quiet, "quiet");
-            XmlAttribute _keyfile    = CommonHelpers.SetAttribute(node, keyfile, "keyfile");
+            CommonHelpers.SetAttribute(node, keySize, "keySize");
+            CommonHelpers.SetAttribute(node, quiet, "quiet");
+            CommonHelpers.SetAttribute(node, keyfile, "keyfile");
         }
 
         /// <summary>

@@ -123,7 +123,7 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            var xtfileOrFolder = CommonHelpers.SetAttribute(node, FileOrFolderPath, StringTable.ReadString(106609));
+            CommonHelpers.SetAttribute(node, FileOrFolderPath, StringTable.ReadString(106609));
         }
 
         internal override void LoadFromXml(XmlNode node)

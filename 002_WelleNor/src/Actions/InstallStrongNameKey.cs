@@ -110,9 +110,9 @@ namespace WelleNor.Actions
             base.SaveToXml(node);
             // The attribute names must stay the same as those read in LoadFromXml, or saved steps
             // will reload with their previous values.
-            XmlAttribute _this = CommonHelpers.SetAttribute(node, this.containerName, StringTable.ReadString(67741));
-            XmlAttribute _attribute = CommonHelpers.SetAttribute(node, this.quiet, StringTable.ReadString(24161));
-            XmlAttribute _attribute2 = CommonHelpers.SetAttribute(node, this.keyFile, StringTable.ReadString(67768));
+            CommonHelpers.SetAttribute(node, this.containerName, StringTable.ReadString(67741));
+            CommonHelpers.SetAttribute(node, this.quiet, StringTable.ReadString(24161));
+            CommonHelpers.SetAttribute(node, this.keyFile, StringTable.ReadString(67768));
         }
 
         internal override void LoadFromXml(XmlNode node)

@@ -106,7 +106,7 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            XmlAttribute _folder = CommonHelpers.SetAttribute(node, folderPath, "folder");
+            CommonHelpers.SetAttribute(node, folderPath, "folder");
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace WelleNor.Actions {
             if (CommonHelpers.IsNullOrEmpty(ExePath))
                 throw new Exception(CommonHelpers.Format(StringTable.ReadString(23399), new object[] { DotNetToolAction.GacUtilFilename }));
  
-			string arg = ExpandValue(StringTable.ReadString(110152));
+			ExpandValue(StringTable.ReadString(110152));
 			base.Prepare ();
 		}
 		#endregion // behaviour

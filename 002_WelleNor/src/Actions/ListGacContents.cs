@@ -68,7 +68,7 @@ namespace WelleNor.Actions
                 throw new Exception(String.Format(Strings.ListGacContents_Err_NotFound, DotNetToolAction.GacUtilFilename));
             // Reference-count mode and plain listing are alternative switches; exactly one is
             // passed, chosen by showReferenceCounts.
-            string args = ExpandValue(showReferenceCounts ? Strings.ListGacContents_Arg_ShowRefs : Strings.ListGacContents_Arg_Listing);
+            ExpandValue(showReferenceCounts ? Strings.ListGacContents_Arg_ShowRefs : Strings.ListGacContents_Arg_Listing);
 
             // The quoted name is only appended; assemblyName keeps its stored text for a later
             // save or copy. An empty name yields a listing of the whole cache.
@@ -92,7 +92,7 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(actionNode);
             XmlAttribute name = CommonHelpers.SetAttribute(actionNode, assemblyName, StringTable.ReadString(95513));
-            XmlAttribute refs = CommonHelpers.SetAttribute(actionNode, showReferenceCounts, StringTable.ReadString(95538));
+            CommonHelpers.SetAttribute(actionNode, showReferenceCounts, StringTable.ReadString(95538));
         }
 
         internal override void LoadFromXml(XmlNode actionNode)

@@ -86,7 +86,7 @@ namespace WelleNor.Actions
 
             ExePath = "net.exe";
 
-            string argumentsPrefix = ExpandValue("use");
+            ExpandValue("use");
             if (mapToNextAvailableDrive)
             {
                 // The found letter overwrites the stored drive field, so after Prepare the field
@@ -113,7 +113,7 @@ namespace WelleNor.Actions
             ExpandAndLog(password);
             AppendPath("/USER", username);
 
-            string userCommand = ExpandValue(persistent ? "/PERSISTENT:YES" : "/PERSISTENT:NO");
+            ExpandValue(persistent ? "/PERSISTENT:YES" : "/PERSISTENT:NO");
 
         }
 
@@ -145,12 +145,12 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            System.Xml.XmlAttribute driveToSave = CommonHelpers.SetAttribute(node, drive, "Drive");
-            System.Xml.XmlAttribute pathToSave = CommonHelpers.SetAttribute(node, path, "Path");
-            System.Xml.XmlAttribute mapToNextAvailableDriveToSave = CommonHelpers.SetAttribute(node, mapToNextAvailableDrive, "MapToNextAvailableDrive");
-            System.Xml.XmlAttribute usernameToSave = CommonHelpers.SetAttribute(node, username, "Username");
-            System.Xml.XmlAttribute passwordToSave = CommonHelpers.SetAttribute(node, password, "Password");
-            System.Xml.XmlAttribute persistentToSave = CommonHelpers.SetAttribute(node, persistent, "Persistent");
+            CommonHelpers.SetAttribute(node, drive, "Drive");
+            CommonHelpers.SetAttribute(node, path, "Path");
+            CommonHelpers.SetAttribute(node, mapToNextAvailableDrive, "MapToNextAvailableDrive");
+            CommonHelpers.SetAttribute(node, username, "Username");
+            CommonHelpers.SetAttribute(node, password, "Password");
+            CommonHelpers.SetAttribute(node, persistent, "Persistent");
 
         }
 

@@ -92,21 +92,21 @@ namespace WelleNor.Actions
             CommonHelpers.SetXmlAttributes(node, Includes, StringTable.ReadString(26216), StringTable.ReadString(20991));
             // Every field written here is read back under the same key in LoadFromXml; changing
             // one key without the other loses that setting on reload.
-            XmlAttribute assemblyPathAttrib = CommonHelpers.SetAttribute(node, assemblyPath, StringTable.ReadString(26227));
-            XmlAttribute reportPathAttrib = CommonHelpers.SetAttribute(node, reportPath, StringTable.ReadString(26248));
-            XmlAttribute outputPathAttrib = CommonHelpers.SetAttribute(node, outputPath, StringTable.ReadString(26275));
-            XmlAttribute categoryFilterAttrib = CommonHelpers.SetAttribute(node, categoryFilter, StringTable.ReadString(26306));
-            XmlAttribute includeFilterAttrib = CommonHelpers.SetAttribute(node, includeFilter, StringTable.ReadString(26339));
-            XmlAttribute showDetailsAttrib = CommonHelpers.SetAttribute(node, showDetails, StringTable.ReadString(26372));
-            XmlAttribute runnerNameAttrib = CommonHelpers.SetAttribute(node, runnerName, StringTable.ReadString(26393));
-            XmlAttribute excludeFilterAttrib = CommonHelpers.SetAttribute(node, excludeFilter, StringTable.ReadString(26422));
-            XmlAttribute timeoutAttrib = CommonHelpers.SetAttribute(node, timeout, StringTable.ReadString(26453));
-            XmlAttribute stopOnFailureAttrib = CommonHelpers.SetAttribute(node, stopOnFailure, StringTable.ReadString(26486));
-            XmlAttribute configPathAttrib = CommonHelpers.SetAttribute(node, configPath, StringTable.ReadString(26513));
-            XmlAttribute runParallelAttrib = CommonHelpers.SetAttribute(node, runParallel, StringTable.ReadString(26532));
-            XmlAttribute useXmlAttrib = CommonHelpers.SetAttribute(node, useXml, StringTable.ReadString(26545));
-            XmlAttribute extraOptionsAttrib = CommonHelpers.SetAttribute(node, extraOptions, StringTable.ReadString(26560));
-            XmlAttribute keepTempFilesAttrib = CommonHelpers.SetAttribute(node, keepTempFiles, StringTable.ReadString(26585));
+            CommonHelpers.SetAttribute(node, assemblyPath, StringTable.ReadString(26227));
+            CommonHelpers.SetAttribute(node, reportPath, StringTable.ReadString(26248));
+            CommonHelpers.SetAttribute(node, outputPath, StringTable.ReadString(26275));
+            CommonHelpers.SetAttribute(node, categoryFilter, StringTable.ReadString(26306));
+            CommonHelpers.SetAttribute(node, includeFilter, StringTable.ReadString(26339));
+            CommonHelpers.SetAttribute(node, showDetails, StringTable.ReadString(26372));
+            CommonHelpers.SetAttribute(node, runnerName, StringTable.ReadString(26393));
+            CommonHelpers.SetAttribute(node, excludeFilter, StringTable.ReadString(26422));
+            CommonHelpers.SetAttribute(node, timeout, StringTable.ReadString(26453));
+            CommonHelpers.SetAttribute(node, stopOnFailure, StringTable.ReadString(26486));
+            CommonHelpers.SetAttribute(node, configPath, StringTable.ReadString(26513));
+            CommonHelpers.SetAttribute(node, runParallel, StringTable.ReadString(26532));
+            CommonHelpers.SetAttribute(node, useXml, StringTable.ReadString(26545));
+            CommonHelpers.SetAttribute(node, extraOptions, StringTable.ReadString(26560));
+            CommonHelpers.SetAttribute(node, keepTempFiles, StringTable.ReadString(26585));
         }
 
         internal override void LoadFromXml(System.Xml.XmlNode node)

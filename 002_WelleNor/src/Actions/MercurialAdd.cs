@@ -58,8 +58,7 @@ namespace WelleNor.Actions
         internal override void SaveToXml(XmlNode node)
         {
             base.SaveToXml(node);
-            XmlAttribute
-                recurseAttr = CommonHelpers.SetAttribute(node, IncludeSubrepos, "Recurse");
+            CommonHelpers.SetAttribute(node, IncludeSubrepos, "Recurse");
         }
         
         internal override void Prepare()

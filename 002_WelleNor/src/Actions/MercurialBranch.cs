@@ -77,7 +77,7 @@ namespace WelleNor.Actions
             // logged.
             this.ExpandAll();
 
-            string options = this.ExpandValue(StringTable.ReadString(88425));
+            this.ExpandValue(StringTable.ReadString(88425));
 
             this.AppendLog("force", ForceMode);
             this.AppendLog("close", CloseBranch);

@@ -126,17 +126,17 @@ namespace WelleNor.Actions
 
             // The returned attributes are not used; only the side effect of writing them to the
             // node matters.
-            System.Xml.XmlAttribute forceAttr = CommonHelpers.SetAttribute(actionNode, Force, StringTable.ReadString(23631));
-            System.Xml.XmlAttribute noCommitAttr = CommonHelpers.SetAttribute(actionNode, NoCommit, StringTable.ReadString(136260));
-            System.Xml.XmlAttribute verifyAttr = CommonHelpers.SetAttribute(actionNode, Verify, StringTable.ReadString(89921));
-            System.Xml.XmlAttribute quietAttr = CommonHelpers.SetAttribute(actionNode, Quiet, StringTable.ReadString(89968));
-            System.Xml.XmlAttribute overwriteAttr = CommonHelpers.SetAttribute(actionNode, Overwrite, StringTable.ReadString(136277));
-            System.Xml.XmlAttribute sourceAttr = CommonHelpers.SetAttribute(actionNode, SourcePath, StringTable.ReadString(27146));
-            System.Xml.XmlAttribute importDirAttr = CommonHelpers.SetAttribute(actionNode, ImportDirectory, StringTable.ReadString(80569));
-            System.Xml.XmlAttribute targetAttr = CommonHelpers.SetAttribute(actionNode, TargetPath, StringTable.ReadString(12361));
-            System.Xml.XmlAttribute branchAttr = CommonHelpers.SetAttribute(actionNode, Branch, StringTable.ReadString(24187));
-            System.Xml.XmlAttribute msgAttr = CommonHelpers.SetAttribute(actionNode, Message, StringTable.ReadString(136302));
-            System.Xml.XmlAttribute remoteAttr = CommonHelpers.SetAttribute(actionNode, Remote, StringTable.ReadString(136323));
+            CommonHelpers.SetAttribute(actionNode, Force, StringTable.ReadString(23631));
+            CommonHelpers.SetAttribute(actionNode, NoCommit, StringTable.ReadString(136260));
+            CommonHelpers.SetAttribute(actionNode, Verify, StringTable.ReadString(89921));
+            CommonHelpers.SetAttribute(actionNode, Quiet, StringTable.ReadString(89968));
+            CommonHelpers.SetAttribute(actionNode, Overwrite, StringTable.ReadString(136277));
+            CommonHelpers.SetAttribute(actionNode, SourcePath, StringTable.ReadString(27146));
+            CommonHelpers.SetAttribute(actionNode, ImportDirectory, StringTable.ReadString(80569));
+            CommonHelpers.SetAttribute(actionNode, TargetPath, StringTable.ReadString(12361));
+            CommonHelpers.SetAttribute(actionNode, Branch, StringTable.ReadString(24187));
+            CommonHelpers.SetAttribute(actionNode, Message, StringTable.ReadString(136302));
+            CommonHelpers.SetAttribute(actionNode, Remote, StringTable.ReadString(136323));
         }
 
         #endregion

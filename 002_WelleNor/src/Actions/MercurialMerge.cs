@@ -63,10 +63,10 @@ namespace WelleNor.Actions
 
 			// These attribute names must match the ones LoadFromXml uses, or saved settings will not
 			// load back.
-			XmlAttribute attrib = CommonHelpers.SetAttribute(xmlNode, ForceMerge, StringTable.ReadString(23631));
-			XmlAttribute attrib1 = CommonHelpers.SetAttribute(xmlNode, MergeBranch, StringTable.ReadString(27001));
-			XmlAttribute attrib2 = CommonHelpers.SetAttribute(xmlNode, CloseBranch, StringTable.ReadString(97189));
-			XmlAttribute attrib3 = CommonHelpers.SetAttribute(xmlNode, MergeTool, StringTable.ReadString(110377));
+			CommonHelpers.SetAttribute(xmlNode, ForceMerge, StringTable.ReadString(23631));
+			CommonHelpers.SetAttribute(xmlNode, MergeBranch, StringTable.ReadString(27001));
+			CommonHelpers.SetAttribute(xmlNode, CloseBranch, StringTable.ReadString(97189));
+			CommonHelpers.SetAttribute(xmlNode, MergeTool, StringTable.ReadString(110377));
 		}
 
 		internal override void Prepare()
@@ -75,7 +75,7 @@ namespace WelleNor.Actions
 
 			// Arguments are cleared first so running Initialize again does not repeat options.
 			ExpandAll();
-			string command = ExpandValue(StringTable.ReadString(110396));
+			ExpandValue(StringTable.ReadString(110396));
 			AppendLog(StringTable.ReadString(29062), ForceMerge);
 			AppendLog(StringTable.ReadString(110407), CloseBranch);
 			// The branch and tool options are added only when their text is not empty.

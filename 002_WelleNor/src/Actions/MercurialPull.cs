@@ -73,16 +73,16 @@ namespace WelleNor.Actions
 
 			// The destination is verified before any option is appended.
 			ExpandAll();
-			string cDestination = ExpandValue("fDestination");
+			ExpandValue("fDestination");
 
 			AppendLog("fForce", force);
-			string cUri = AppendExpanded("fUri", source);
+			AppendExpanded("fUri", source);
 			AppendLog("fUpdate", updateWorkingCopy);
 			// Options follow the same shifted pairing as the XML: branch feeds "fRevision" and
 			// revision feeds "fSshCommand".
-			string cRevision = AppendExpanded("fRevision", branch);
-			string cSshCommand = AppendExpanded("fSshCommand", revision);
-			string cRemoteCommand = ExpandValue(sshCommand);
+			AppendExpanded("fRevision", branch);
+			AppendExpanded("fSshCommand", revision);
+			ExpandValue(sshCommand);
 		}
 
 		internal override void AddSettingsPages(List<WelleNor.ActionSettingsUI.IActionSettingsPage> pages, ref int index)

@@ -87,10 +87,10 @@ namespace WelleNor.Actions
 		{
 			base.SaveToXml(actionNode);
 
-			System.Xml.XmlAttribute revisionAttr = CommonHelpers.SetAttribute(actionNode, Revision, StringTable.ReadString(27001));
-			System.Xml.XmlAttribute cleanAttr = CommonHelpers.SetAttribute(actionNode, Clean, StringTable.ReadString(101998));
-			System.Xml.XmlAttribute mergeAttr = CommonHelpers.SetAttribute(actionNode, Merge, StringTable.ReadString(136453));
-			System.Xml.XmlAttribute targetAttr = CommonHelpers.SetAttribute(actionNode, TargetPath, StringTable.ReadString(12361));
+			CommonHelpers.SetAttribute(actionNode, Revision, StringTable.ReadString(27001));
+			CommonHelpers.SetAttribute(actionNode, Clean, StringTable.ReadString(101998));
+			CommonHelpers.SetAttribute(actionNode, Merge, StringTable.ReadString(136453));
+			CommonHelpers.SetAttribute(actionNode, TargetPath, StringTable.ReadString(12361));
 		}
 
 		#endregion

@@ -139,15 +139,15 @@ namespace WelleNor.Actions
 			AppendLog("fNoLogo", noLogo);
 
 			// verbosity
-			string cVerbosity = ExpandValue(CommonHelpers.GetDescription(verbosity));
+			ExpandValue(CommonHelpers.GetDescription(verbosity));
 
 			// targetFramework
-			string cTargetFramework = AppendPath("fTargetFramework", targetFramework);
+			AppendPath("fTargetFramework", targetFramework);
 
 			// indentLevel
 			if (indentLevel >= 0)
 			{
-				string cIndentLevel = AppendCommand("fIndentLevel", Convert.ToString(indentLevel));
+				AppendCommand("fIndentLevel", Convert.ToString(indentLevel));
 			}
 
 			// logFile
@@ -156,7 +156,7 @@ namespace WelleNor.Actions
 			// properties
 			foreach (KeyValuePair<string, string> item in properties)
 			{
-				string cProperty = AppendCommand("fProperty", String.Format("{0}={1}", item.Key, item.Value));
+				AppendCommand("fProperty", String.Format("{0}={1}", item.Key, item.Value));
 			}
 
 			// targets

@@ -135,8 +135,8 @@ namespace WelleNor.Actions {
 			base.SaveToXml(node);
 			// These attribute names are the saved format. Renaming them stops older project files
 			// from loading these settings.
-			XmlAttribute pi = CommonHelpers.SetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");
-			XmlAttribute pm = CommonHelpers.SetAttribute<ProcessFindMode>(node, FindMode, "ProcessFindMode");
+			CommonHelpers.SetAttribute(node, ProcessIdentifier, "ProcessIdOrNameOrFile");
+			CommonHelpers.SetAttribute<ProcessFindMode>(node, FindMode, "ProcessFindMode");
 		}
 
 		/// <summary>

@@ -145,19 +145,19 @@ namespace WelleNor.Actions
         {
             // The base attributes are written first, mirroring the order in LoadFromXml.
             base.SaveToXml( node );
-            XmlAttribute codebase_att = CommonHelpers.SetAttribute( node, CodebaseValue, "codebase");
-            XmlAttribute onlyRegistered_att = CommonHelpers.SetAttribute( node, OnlyRegisteredValue, "onlyRegistered");
-            XmlAttribute noLogo_att = CommonHelpers.SetAttribute( node, NoLogoValue, "noLogo");
-            XmlAttribute generateRegFile_att = CommonHelpers.SetAttribute( node, GenerateRegFileValue, "generateRegFile");
-            XmlAttribute regFile_att = CommonHelpers.SetAttribute( node, RegFileValue, "regFile");
-            XmlAttribute generateTypeLib_att = CommonHelpers.SetAttribute( node, GenerateTypeLibValue, "generateTypeLib");
-            XmlAttribute typeLibFile_att = CommonHelpers.SetAttribute( node, TypeLibFileValue, "typeLibFile");
-            XmlAttribute silent_att = CommonHelpers.SetAttribute( node, SilentValue, "silent");
+            CommonHelpers.SetAttribute( node, CodebaseValue, "codebase");
+            CommonHelpers.SetAttribute( node, OnlyRegisteredValue, "onlyRegistered");
+            CommonHelpers.SetAttribute( node, NoLogoValue, "noLogo");
+            CommonHelpers.SetAttribute( node, GenerateRegFileValue, "generateRegFile");
+            CommonHelpers.SetAttribute( node, RegFileValue, "regFile");
+            CommonHelpers.SetAttribute( node, GenerateTypeLibValue, "generateTypeLib");
+            CommonHelpers.SetAttribute( node, TypeLibFileValue, "typeLibFile");
+            CommonHelpers.SetAttribute( node, SilentValue, "silent");
             // This stores expandPaths, not VerboseValue; VerboseValue has its own "verbose"
             // attribute below.
-            XmlAttribute verboseLogging_att = CommonHelpers.SetAttribute( node, expandPaths, "verboseLogging");
-            XmlAttribute verbose_att = CommonHelpers.SetAttribute( node, VerboseValue, "verbose");
-            XmlAttribute assemblyFile_att = CommonHelpers.SetAttribute( node, AssemblyFileValue, "assemblyFile");
+            CommonHelpers.SetAttribute( node, expandPaths, "verboseLogging");
+            CommonHelpers.SetAttribute( node, VerboseValue, "verbose");
+            CommonHelpers.SetAttribute( node, AssemblyFileValue, "assemblyFile");
         }
 
         internal override void LoadFromXml( XmlNode node )

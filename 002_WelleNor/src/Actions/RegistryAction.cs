@@ -79,9 +79,9 @@ namespace WelleNor.Actions {
 			base.SaveToXml(node);
 			// The Hive, RegistryType and SubKeyPath attribute names are the saved format and must
 			// stay the same as the names LoadFromXml reads.
-			XmlAttribute hiveAttribute = CommonHelpers.SetAttribute<RegistryHive>(node, HiveKey, "Hive");
-			XmlAttribute rt = CommonHelpers.SetAttribute<RegistryType>(node, ValueType, "RegistryType");
-			XmlAttribute subKeyAttribute = CommonHelpers.SetAttribute(node, SubKey, "SubKeyPath");
+			CommonHelpers.SetAttribute<RegistryHive>(node, HiveKey, "Hive");
+			CommonHelpers.SetAttribute<RegistryType>(node, ValueType, "RegistryType");
+			CommonHelpers.SetAttribute(node, SubKey, "SubKeyPath");
 		}
 
 		/// <summary>

@@ -63,8 +63,8 @@ namespace WelleNor.Actions
 		{
 			base.SaveToXml(actionNode);
 
-			XmlAttribute failIfMissingAttrib			= CommonHelpers.SetAttribute(actionNode, failIfMissing, Resources._Attribute_FailIfNotExists);
-			XmlAttribute recursiveAttrib				= CommonHelpers.SetAttribute(actionNode, recursive, Resources._Attribute_Recursive); 
+			CommonHelpers.SetAttribute(actionNode, failIfMissing, Resources._Attribute_FailIfNotExists);
+			CommonHelpers.SetAttribute(actionNode, recursive, Resources._Attribute_Recursive); 
 		}
 
 		/// <summary>

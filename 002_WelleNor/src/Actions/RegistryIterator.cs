@@ -98,9 +98,9 @@ namespace WelleNor.Actions
         internal override void SaveToXml(XmlNode doc)
         {
             base.SaveToXml(doc);
-            XmlAttribute hiveAttribute = CommonHelpers.SetAttribute<RegistryHive>(doc, hive, "hive");
-            XmlAttribute subKeyPathAttribute = CommonHelpers.SetAttribute(doc, subKeyPath, "subKeyPath");
-            XmlAttribute registryTypeAttribute = CommonHelpers.SetAttribute<RegistryType>(doc, registryType, "registryType");
+            CommonHelpers.SetAttribute<RegistryHive>(doc, hive, "hive");
+            CommonHelpers.SetAttribute(doc, subKeyPath, "subKeyPath");
+            CommonHelpers.SetAttribute<RegistryType>(doc, registryType, "registryType");
         }
 
         /// <summary>

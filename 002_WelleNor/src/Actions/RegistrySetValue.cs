@@ -70,12 +70,12 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(xmlAction);
 
-            var attrValueName = xmlAction.SetAttribute(valueName, "ValueName");
+            xmlAction.SetAttribute(valueName, "ValueName");
             // Only the string form of the value is written, so a value of any other type comes
             // back from LoadFromXml as a string.
-            var attrValue = xmlAction.SetAttribute(value.ToString(), "Value");
-            var attrValueKind = xmlAction.SetAttribute<RegistryValueKind>(valueKind, "ValueKind");
-            var attrCreateRegistryKey = xmlAction.SetAttribute(createRegistryKey, "CreateRegistryKey");
+            xmlAction.SetAttribute(value.ToString(), "Value");
+            xmlAction.SetAttribute<RegistryValueKind>(valueKind, "ValueKind");
+            xmlAction.SetAttribute(createRegistryKey, "CreateRegistryKey");
         }
 
         internal override void LoadFromXml(XmlNode xmlAction)

@@ -59,9 +59,9 @@ namespace WelleNor.Actions
             base.SaveToXml(doc);
 
             //write reg key to file
-            XmlAttribute hiveAttribute = CommonHelpers.SetAttribute<RegistryHive>(doc, hive, "hive");
-            XmlAttribute registryTypeAttribute = CommonHelpers.SetAttribute<RegistryType>(doc, registryType, "registryType");
-            XmlAttribute subKeyPathAttribute = CommonHelpers.SetAttribute(doc, subKeyPath, "subKeyPath");
+            CommonHelpers.SetAttribute<RegistryHive>(doc, hive, "hive");
+            CommonHelpers.SetAttribute<RegistryType>(doc, registryType, "registryType");
+            CommonHelpers.SetAttribute(doc, subKeyPath, "subKeyPath");
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace WelleNor.Actions
             base.SaveToXml(doc);
 
             //write reg key to file
-            XmlAttribute valueNameAttribute = CommonHelpers.SetAttribute(doc, valueName, "valueName");
+            CommonHelpers.SetAttribute(doc, valueName, "valueName");
         }
 
 

@@ -138,13 +138,13 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            System.Xml.XmlAttribute assemblyToSave = CommonHelpers.SetAttribute(node, assembly, "Assembly");
-            System.Xml.XmlAttribute quietToSave = CommonHelpers.SetAttribute(node, quiet, "Quiet");
-            System.Xml.XmlAttribute keyFileOrContainerToSave = CommonHelpers.SetAttribute(node, keyFileOrContainer, "KeyFileOrContainer");
-            System.Xml.XmlAttribute recomputeHashesToSave = CommonHelpers.SetAttribute(node, recomputeHashes, "RecomputeHashes"); 
+            CommonHelpers.SetAttribute(node, assembly, "Assembly");
+            CommonHelpers.SetAttribute(node, quiet, "Quiet");
+            CommonHelpers.SetAttribute(node, keyFileOrContainer, "KeyFileOrContainer");
+            CommonHelpers.SetAttribute(node, recomputeHashes, "RecomputeHashes"); 
             // KeySource is saved through the generic overload, so it is written as an enum value,
             // not as a string field.
-            System.Xml.XmlAttribute keySourceToSave = CommonHelpers.SetAttribute<KeySource>(node, keySource, "KeySource");
+            CommonHelpers.SetAttribute<KeySource>(node, keySource, "KeySource");
 
         }
         /// <summary>

@@ -755,14 +755,14 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            XmlAttribute attrExecutablePath = CommonHelpers.SetAttribute(node, ExePath, ActionSR.AttrExecutablePath);
-            XmlAttribute attrCommandLine = CommonHelpers.SetAttribute(node, CmdLineArgs, ActionSR.AttrCommandLine);
-            XmlAttribute attrWorkingDirectory = CommonHelpers.SetAttribute(node, WorkDirectory, ActionSR.AttrWorkingDir);
-            XmlAttribute attrIgnoreExitCode = CommonHelpers.SetAttribute(node, IgnoreExitFlag, ActionSR.AttrIgnoreExitCode);
-            XmlAttribute attrSuccessExitCodes = CommonHelpers.SetAttribute(node, SuccessCodeList, ActionSR.AttrSuccessExitCodes);
-            XmlAttribute attrWaitForCompletion = CommonHelpers.SetAttribute(node, WaitForExitEnabled, ActionSR.AttrWaitForCompletion);
-            XmlAttribute attrLogOutput = CommonHelpers.SetAttribute(node, LogOutputEnabled, ActionSR.AttrLogOutput);
-            XmlAttribute attrVerb = CommonHelpers.SetAttribute(node, ArgumentsText, ActionSR.AttrVerb);
+            CommonHelpers.SetAttribute(node, ExePath, ActionSR.AttrExecutablePath);
+            CommonHelpers.SetAttribute(node, CmdLineArgs, ActionSR.AttrCommandLine);
+            CommonHelpers.SetAttribute(node, WorkDirectory, ActionSR.AttrWorkingDir);
+            CommonHelpers.SetAttribute(node, IgnoreExitFlag, ActionSR.AttrIgnoreExitCode);
+            CommonHelpers.SetAttribute(node, SuccessCodeList, ActionSR.AttrSuccessExitCodes);
+            CommonHelpers.SetAttribute(node, WaitForExitEnabled, ActionSR.AttrWaitForCompletion);
+            CommonHelpers.SetAttribute(node, LogOutputEnabled, ActionSR.AttrLogOutput);
+            CommonHelpers.SetAttribute(node, ArgumentsText, ActionSR.AttrVerb);
             XmlAttribute attrPriority;
             attrPriority = CommonHelpers.SetAttribute<ProcessPriorityClass>(node, PriorityValue, ActionSR.AttrPriority);
             CommonHelpers.SetAttribute(node, Timeout, "Timeout");

@@ -75,10 +75,10 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(actionNode);
             // These attribute names must stay identical to the ones read in LoadFromXml.
-            XmlAttribute sFTPConnectionAttrib = CommonHelpers.SetAttribute(actionNode, sftpConnectionId, "SFtpConnectionID");
-            XmlAttribute remoteDirectoryAttrib = CommonHelpers.SetAttribute(actionNode, remoteDirectory, "RemoteDirectory");
-            XmlAttribute loggingEnabledAttrib = CommonHelpers.SetAttribute(actionNode, loggingEnabled, "LoggingEnabled");
-            XmlAttribute failIfDirExistsAttrib = CommonHelpers.SetAttribute(actionNode, failIfDirectoryExists, "FailIfDirectoryExists");
+            CommonHelpers.SetAttribute(actionNode, sftpConnectionId, "SFtpConnectionID");
+            CommonHelpers.SetAttribute(actionNode, remoteDirectory, "RemoteDirectory");
+            CommonHelpers.SetAttribute(actionNode, loggingEnabled, "LoggingEnabled");
+            CommonHelpers.SetAttribute(actionNode, failIfDirectoryExists, "FailIfDirectoryExists");
         }
 
 

@@ -205,8 +205,8 @@ namespace WelleNor.Actions
 			XmlAttribute uprx = CommonHelpers.SetAttribute (
 				node, useProxyFlag, "UseProxy"
 			);
-			XmlAttribute tmo = CommonHelpers.SetAttribute (node, System.Convert.ToString (timeout), "Timeout");
-			XmlAttribute utmo = CommonHelpers.SetAttribute (node, useTimeout, "UseTimeout");
+			CommonHelpers.SetAttribute (node, System.Convert.ToString (timeout), "Timeout");
+			CommonHelpers.SetAttribute (node, useTimeout, "UseTimeout");
 		}
 
 		internal override void AddSettingsPages (List<IActionSettingsPage> pages, ref int activePageIndex)

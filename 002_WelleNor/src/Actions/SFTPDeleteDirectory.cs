@@ -90,11 +90,11 @@ namespace WelleNor.Actions
         internal override void SaveToXml(XmlNode node)
         {
             base.SaveToXml(node);
-            System.Xml.XmlAttribute connectionIdAttribute = CommonHelpers.SetAttribute(node, this.SftpConnectionKey, "sftpConnectionID");
-            System.Xml.XmlAttribute remoteDirectoryAttribute = CommonHelpers.SetAttribute(node, this.RemoteDirectoryPath, "remoteDirectory");
-            System.Xml.XmlAttribute loggingEnabledAttribute = CommonHelpers.SetAttribute(node, this.LoggingOn, "loggingEnabled");
-            System.Xml.XmlAttribute recursiveAttribute = CommonHelpers.SetAttribute(node, this.RecursiveDelete, "recursive");
-            System.Xml.XmlAttribute failIfNotExistsAttribute = CommonHelpers.SetAttribute(node, this.FailWhenMissing, "failIfNotExists");
+            CommonHelpers.SetAttribute(node, this.SftpConnectionKey, "sftpConnectionID");
+            CommonHelpers.SetAttribute(node, this.RemoteDirectoryPath, "remoteDirectory");
+            CommonHelpers.SetAttribute(node, this.LoggingOn, "loggingEnabled");
+            CommonHelpers.SetAttribute(node, this.RecursiveDelete, "recursive");
+            CommonHelpers.SetAttribute(node, this.FailWhenMissing, "failIfNotExists");
         }
 
         internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int activePageIndex)

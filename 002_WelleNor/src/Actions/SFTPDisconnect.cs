@@ -59,7 +59,7 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            XmlAttribute sftpConnectionID_ = CommonHelpers.SetAttribute(node, sftpConnectionId, "sftpConnectionID");
+            CommonHelpers.SetAttribute(node, sftpConnectionId, "sftpConnectionID");
         }
 
         public string SftpConnectionID

@@ -73,13 +73,13 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(element);
 
-            XmlAttribute _sftpConnectionID = CommonHelpers.SetAttribute(element, sftpConnectionId, "SftpConnectionID");
-            XmlAttribute _localFile = CommonHelpers.SetAttribute(element, localFile, "LocalFile");
-            XmlAttribute _remoteFile = CommonHelpers.SetAttribute(element, remoteFile, "RemoteFile");
+            CommonHelpers.SetAttribute(element, sftpConnectionId, "SftpConnectionID");
+            CommonHelpers.SetAttribute(element, localFile, "LocalFile");
+            CommonHelpers.SetAttribute(element, remoteFile, "RemoteFile");
 
-            XmlAttribute _loggingEnabled = CommonHelpers.SetAttribute(element, loggingEnabled, "LoggingEnabled");
+            CommonHelpers.SetAttribute(element, loggingEnabled, "LoggingEnabled");
             // The attribute names must match the ones LoadFromXml reads.
-            XmlAttribute _overwriteMode = CommonHelpers.SetAttribute<ExistingFileHandlingMode>(element, overwriteMode, "OverwriteMode");
+            CommonHelpers.SetAttribute<ExistingFileHandlingMode>(element, overwriteMode, "OverwriteMode");
         }
 
 

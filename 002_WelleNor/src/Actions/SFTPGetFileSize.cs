@@ -77,9 +77,9 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            XmlAttribute nodeSFTPConnectionID = CommonHelpers.SetAttribute(node, this.SftpConnectionName, "SFTPDefineConnectionID");
-            XmlAttribute nodeRemoteFile = CommonHelpers.SetAttribute(node, this.RemoteFilePath, "RemoteFile");
-            XmlAttribute nodeEnableLogging = CommonHelpers.SetAttribute(node, this.LogEnabled, "LoggingEnabled");
+            CommonHelpers.SetAttribute(node, this.SftpConnectionName, "SFTPDefineConnectionID");
+            CommonHelpers.SetAttribute(node, this.RemoteFilePath, "RemoteFile");
+            CommonHelpers.SetAttribute(node, this.LogEnabled, "LoggingEnabled");
         }
 
         internal override void AddSettingsPages(List<IActionSettingsPage> settingsPages, ref int tabindex)

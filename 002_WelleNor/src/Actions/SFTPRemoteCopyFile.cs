@@ -164,10 +164,10 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(doc);
 
-            XmlAttribute connectionIdAttribute = CommonHelpers.SetAttribute(doc, this.sftpConnectionId, "sshConnectionID");
-            XmlAttribute oldPathAttribute = CommonHelpers.SetAttribute(doc, this.oldFilePath, "oldFilePath");
-            XmlAttribute loggingAttribute = CommonHelpers.SetAttribute(doc, this.loggingEnabled, "enableLogging");
-            XmlAttribute newPathAttribute = CommonHelpers.SetAttribute(doc, this.newFilePath, "newFilePath");
+            CommonHelpers.SetAttribute(doc, this.sftpConnectionId, "sshConnectionID");
+            CommonHelpers.SetAttribute(doc, this.oldFilePath, "oldFilePath");
+            CommonHelpers.SetAttribute(doc, this.loggingEnabled, "enableLogging");
+            CommonHelpers.SetAttribute(doc, this.newFilePath, "newFilePath");
         }
 
         internal override bool Execute()

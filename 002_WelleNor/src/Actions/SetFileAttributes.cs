@@ -105,12 +105,12 @@ namespace WelleNor.Actions
         internal override void SaveToXml(XmlNode node)
         {
             base.SaveToXml(node);
-            XmlAttribute action_private_failIfNotExist = CommonHelpers.SetAttribute(node, failIfNotExist, "FailIfNotExist");
+            CommonHelpers.SetAttribute(node, failIfNotExist, "FailIfNotExist");
             CommonHelpers.SetXmlAttributes(node, files, "Files", "File", "File");
 
-            XmlAttribute attributesMask_ = CommonHelpers.SetAttribute<FileAttributes>(node, attributesMask, "attrMask");
+            CommonHelpers.SetAttribute<FileAttributes>(node, attributesMask, "attrMask");
 
-            XmlAttribute attributesValue_ = CommonHelpers.SetAttribute<FileAttributes>(node, attributesValue, "attrValue");
+            CommonHelpers.SetAttribute<FileAttributes>(node, attributesValue, "attrValue");
 
         }
         internal override void LoadFromXml(XmlNode node)

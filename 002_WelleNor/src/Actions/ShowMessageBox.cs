@@ -168,12 +168,12 @@ public sealed class ShowMessageBox : Action
     internal override void SaveToXml(XmlNode actionNode)
     {
         base.SaveToXml(actionNode);
-        XmlAttribute xmlAttributetext = CommonHelpers.SetAttribute(actionNode, messageText, "Text");
-        XmlAttribute xmlAttributecaption = CommonHelpers.SetAttribute(actionNode, messageCaption, "Caption");
-        XmlAttribute xmlAttributebutton = CommonHelpers.SetAttribute<MessageBoxButtons>(actionNode, messageButtons, "Button");
-        XmlAttribute xmlAttributeicon = CommonHelpers.SetAttribute<MessageBoxIcon>(actionNode, messageIcon, "Icon");
-        XmlAttribute xmlAttributedefaultButton = CommonHelpers.SetAttribute<MessageBoxDefaultButton>(actionNode, messageDefaultButton, "DefaultButton");
-        XmlAttribute xmlAttributeoptions = CommonHelpers.SetAttribute<MessageBoxOptions>(actionNode, messageOptions, "Options");
+        CommonHelpers.SetAttribute(actionNode, messageText, "Text");
+        CommonHelpers.SetAttribute(actionNode, messageCaption, "Caption");
+        CommonHelpers.SetAttribute<MessageBoxButtons>(actionNode, messageButtons, "Button");
+        CommonHelpers.SetAttribute<MessageBoxIcon>(actionNode, messageIcon, "Icon");
+        CommonHelpers.SetAttribute<MessageBoxDefaultButton>(actionNode, messageDefaultButton, "DefaultButton");
+        CommonHelpers.SetAttribute<MessageBoxOptions>(actionNode, messageOptions, "Options");
         CommonHelpers.SetAttribute(actionNode, WaitBeforeDisplaying, "CloseAfterDelay");
         CommonHelpers.SetAttribute(actionNode, Convert.ToString(customWaitOrDelayValue), "Delay");
     }

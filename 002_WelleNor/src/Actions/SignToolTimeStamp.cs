@@ -124,11 +124,11 @@ namespace WelleNor.Actions
             base.SaveToXml(pNode);
             // These attribute names must stay the same as those read in LoadFromXml, or saved
             // settings will not load back.
-            XmlAttribute attrFile = CommonHelpers.SetAttribute(pNode, fileName, StringTable.ReadString(4240));
-            XmlAttribute attrTimestampURL = CommonHelpers.SetAttribute(pNode, timestampUrl, StringTable.ReadString(87592));
+            CommonHelpers.SetAttribute(pNode, fileName, StringTable.ReadString(4240));
+            CommonHelpers.SetAttribute(pNode, timestampUrl, StringTable.ReadString(87592));
 
-            XmlAttribute attrQuiet = CommonHelpers.SetAttribute(pNode, isQuiet, StringTable.ReadString(24161));
-            XmlAttribute attrVerbose = CommonHelpers.SetAttribute(pNode, isVerbose, StringTable.ReadString(24172));
+            CommonHelpers.SetAttribute(pNode, isQuiet, StringTable.ReadString(24161));
+            CommonHelpers.SetAttribute(pNode, isVerbose, StringTable.ReadString(24172));
         }
 
         internal override void LoadFromXml(XmlNode node)

@@ -289,7 +289,7 @@ namespace WelleNor.Actions
             // Reuses the executable path set up for the signing step, so verify and sign always
             // run the same tool.
             ExePath = SignToolSign.DefaultOptions.SignToolPath;
-            string process_failure_target = ExpandValue(StringTable.ReadString(54672));
+            ExpandValue(StringTable.ReadString(54672));
 
             AppendLog(StringTable.ReadString(54685), useAllMethods);
             AppendLog(StringTable.ReadString(54690), useDefaultCatalogDatabase);

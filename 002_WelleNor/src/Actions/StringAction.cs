@@ -73,7 +73,7 @@ namespace WelleNor.Actions {
 			base.SaveToXml(node);
 			// The input is stored as a CDATA child rather than an attribute, so multi-line text
 			// and markup characters survive a save and load.
-			XmlNode inpNode = CommonHelpers.SetCDataChild(node, "Input", InputText);
+			CommonHelpers.SetCDataChild(node, "Input", InputText);
 		}
 
 		/// <summary>

@@ -83,8 +83,8 @@ namespace WelleNor.Actions
     internal override void SaveToXml(XmlNode actionNode)
     {
       base.SaveToXml(actionNode);
-      XmlAttribute xinsertIndex = CommonHelpers.SetAttribute(actionNode, this.insertAt, "InsertIndex");
-      XmlNode insertString = CommonHelpers.SetCDataChild(actionNode, "StringToInsert", this.insertText);
+      CommonHelpers.SetAttribute(actionNode, this.insertAt, "InsertIndex");
+      CommonHelpers.SetCDataChild(actionNode, "StringToInsert", this.insertText);
     }
     internal override void LoadFromXml(XmlNode actionNode)
     {

@@ -93,9 +93,9 @@ namespace WelleNor.Actions
     internal override void SaveToXml(XmlNode actionNode)
     {
       base.SaveToXml(actionNode);
-      XmlAttribute xpadChar = CommonHelpers.SetAttribute<Char>(actionNode, this.padCharacter, "PaddingChar");
-      XmlAttribute xreqLegth = CommonHelpers.SetAttribute(actionNode, this.targetLength, "RequiredLength");
-      XmlAttribute xpadding = CommonHelpers.SetAttribute<StringPaddingMode>(actionNode, this.paddingMode, "Padding");
+      CommonHelpers.SetAttribute<Char>(actionNode, this.padCharacter, "PaddingChar");
+      CommonHelpers.SetAttribute(actionNode, this.targetLength, "RequiredLength");
+      CommonHelpers.SetAttribute<StringPaddingMode>(actionNode, this.paddingMode, "Padding");
     }
     internal override void LoadFromXml(XmlNode actionNode)
     {

@@ -91,9 +91,9 @@ namespace WelleNor.Actions
         {
             base.SaveToXml(node);
 
-            XmlAttribute trimStart_ = CommonHelpers.SetAttribute(node, trimStart, "TrimStart");
-            XmlAttribute trimEnd_ = CommonHelpers.SetAttribute(node, trimEnd, "TrimEnd");
-            XmlAttribute trimChars_ = CommonHelpers.SetAttribute(node, trimChars, "TrimChars");
+            CommonHelpers.SetAttribute(node, trimStart, "TrimStart");
+            CommonHelpers.SetAttribute(node, trimEnd, "TrimEnd");
+            CommonHelpers.SetAttribute(node, trimChars, "TrimChars");
         }
 
         internal override void LoadFromXml(XmlNode node)

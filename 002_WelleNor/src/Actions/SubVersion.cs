@@ -81,16 +81,16 @@ namespace WelleNor.Actions
             // The returned attributes are not used; each call is kept for its effect of writing
             // the value onto n. Attribute names must match those read in LoadFromXml or saved
             // values are lost on reload.
-            XmlAttribute rev = Xml.WriteAttribute( n, SvnRevision, "SvnRevision" );
+            Xml.WriteAttribute( n, SvnRevision, "SvnRevision" );
             XmlAttribute from = Xml.WriteAttribute( n, SvnFrom, "SvnFrom" );
-            XmlAttribute to = Xml.WriteAttribute( n, SvnTo, "SvnTo" );
-            XmlAttribute url = Xml.WriteAttribute( n, SvnUrl, "SvnUrl" );
-            XmlAttribute revert = Xml.WriteAttribute( n, SvnRevertPath, "SvnRevertPath" );
-            XmlAttribute rec_revert = Xml.WriteAttribute( n, SvnRevertPathRecursive, "SvnRevertPathRecursive" );
-            XmlAttribute reset_all = Xml.WriteAttribute( n, SvnResetAll, "SvnResetAll" );
-            XmlAttribute result_path = Xml.WriteAttribute( n, ResultFilePath, "ResultFilePath" );
-            XmlAttribute include_subm = Xml.WriteAttribute( n, IncludeSubmoduleCommits, "IncludeSubmoduleCommits" );
-            XmlAttribute download_withsubprojects = Xml.WriteAttribute( n, DownloadWithSubproject, "DownloadWithSubproject" );
+            Xml.WriteAttribute( n, SvnTo, "SvnTo" );
+            Xml.WriteAttribute( n, SvnUrl, "SvnUrl" );
+            Xml.WriteAttribute( n, SvnRevertPath, "SvnRevertPath" );
+            Xml.WriteAttribute( n, SvnRevertPathRecursive, "SvnRevertPathRecursive" );
+            Xml.WriteAttribute( n, SvnResetAll, "SvnResetAll" );
+            Xml.WriteAttribute( n, ResultFilePath, "ResultFilePath" );
+            Xml.WriteAttribute( n, IncludeSubmoduleCommits, "IncludeSubmoduleCommits" );
+            Xml.WriteAttribute( n, DownloadWithSubproject, "DownloadWithSubproject" );
         }
 
         internal override void AddSettingsPages( List<IActionSettingsPage> pages, ref int tab )

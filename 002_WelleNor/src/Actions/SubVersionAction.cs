@@ -230,36 +230,36 @@ namespace WelleNor.Actions
             base.SaveToXml(name);
             // Attribute names must match those in LoadFromXml exactly, or saved values will not be
             // found on reload and the fallback will be used instead.
-            XmlAttribute attr = CommonHelpers.SetAttribute(name, RepositoryUrl, StringTable.ReadString(26984));
-            XmlAttribute attr_2 = CommonHelpers.SetAttribute(name, WorkingCopyPath, StringTable.ReadString(21547));
-            XmlAttribute attr_3 = CommonHelpers.SetAttribute(name, ExportTargetPath, StringTable.ReadString(27001));
-            XmlAttribute attr_4 = CommonHelpers.SetAttribute(name, IgnoreExternals, StringTable.ReadString(24161));
-            XmlAttribute attr_5 = CommonHelpers.SetAttribute(name, Recursive, StringTable.ReadString(24172));
-            XmlAttribute attr_6 = CommonHelpers.SetAttribute(name, Quiet, StringTable.ReadString(23631));
-            XmlAttribute attr_7 = CommonHelpers.SetAttribute(name, Revision, StringTable.ReadString(27018));
-            XmlAttribute attr_8 = CommonHelpers.SetAttribute(name, ForceOverwrite, StringTable.ReadString(27037));
-            XmlAttribute attr_9 = CommonHelpers.SetAttribute(name, IsEnabled, StringTable.ReadString(24196));
-            XmlAttribute attr_10 = CommonHelpers.SetAttribute(name, CleanupFirst, StringTable.ReadString(27060));
-            XmlAttribute attr_11 = CommonHelpers.SetAttribute(name, UseLocalCopy, StringTable.ReadString(27091));
-            XmlAttribute attr_12 = CommonHelpers.SetAttribute(name, UserName, StringTable.ReadString(27114));
+            CommonHelpers.SetAttribute(name, RepositoryUrl, StringTable.ReadString(26984));
+            CommonHelpers.SetAttribute(name, WorkingCopyPath, StringTable.ReadString(21547));
+            CommonHelpers.SetAttribute(name, ExportTargetPath, StringTable.ReadString(27001));
+            CommonHelpers.SetAttribute(name, IgnoreExternals, StringTable.ReadString(24161));
+            CommonHelpers.SetAttribute(name, Recursive, StringTable.ReadString(24172));
+            CommonHelpers.SetAttribute(name, Quiet, StringTable.ReadString(23631));
+            CommonHelpers.SetAttribute(name, Revision, StringTable.ReadString(27018));
+            CommonHelpers.SetAttribute(name, ForceOverwrite, StringTable.ReadString(27037));
+            CommonHelpers.SetAttribute(name, IsEnabled, StringTable.ReadString(24196));
+            CommonHelpers.SetAttribute(name, CleanupFirst, StringTable.ReadString(27060));
+            CommonHelpers.SetAttribute(name, UseLocalCopy, StringTable.ReadString(27091));
+            CommonHelpers.SetAttribute(name, UserName, StringTable.ReadString(27114));
             // The password is written into the project XML alongside the other settings, so it is
             // stored wherever the project file goes.
-            XmlAttribute attr_13 = CommonHelpers.SetAttribute(name, Password, StringTable.ReadString(27129));
-            XmlAttribute attr_14 = CommonHelpers.SetAttribute(name, ConfigDirectory, StringTable.ReadString(27146));
-            XmlAttribute attr_15 = CommonHelpers.SetAttribute(name, TrustServerCertificate, StringTable.ReadString(27173));
-            XmlAttribute attr_16 = CommonHelpers.SetAttribute(name, NonInteractive, StringTable.ReadString(27186));
-            XmlAttribute attr_17 = CommonHelpers.SetAttribute(name, IgnoreKeywords, StringTable.ReadString(27211));
-            XmlAttribute attr_18 = CommonHelpers.SetAttribute(name, ShowDiff, StringTable.ReadString(27230));
-            XmlAttribute attr_19 = CommonHelpers.SetAttribute(name, AllowMixedRevisions, StringTable.ReadString(27253));
-            XmlAttribute attr_20 = CommonHelpers.SetAttribute(name, KeepLocalChanges, StringTable.ReadString(27274));
-            XmlAttribute attr_21 = CommonHelpers.SetAttribute(name, PreserveTimestamps, StringTable.ReadString(27281));
-            XmlAttribute attr_22 = CommonHelpers.SetAttribute(name, ProxyEnabled, StringTable.ReadString(27298));
-            XmlAttribute attr_23 = CommonHelpers.SetAttribute(name, ProxyHost, StringTable.ReadString(27327));
-            XmlAttribute attr_24 = CommonHelpers.SetAttribute(name, ProxyUser, StringTable.ReadString(27346));
-            XmlAttribute attr_25 = CommonHelpers.SetAttribute(name, PreserveEol, StringTable.ReadString(27363));
-            XmlAttribute attr_26 = CommonHelpers.SetAttribute(name, StripWhitespace, StringTable.ReadString(27386));
-            XmlAttribute attr_27 = CommonHelpers.SetAttribute(name, UseCredentials, StringTable.ReadString(27413));
-            XmlAttribute attr_28 = CommonHelpers.SetAttribute(name, ExportOnly, StringTable.ReadString(27430));
+            CommonHelpers.SetAttribute(name, Password, StringTable.ReadString(27129));
+            CommonHelpers.SetAttribute(name, ConfigDirectory, StringTable.ReadString(27146));
+            CommonHelpers.SetAttribute(name, TrustServerCertificate, StringTable.ReadString(27173));
+            CommonHelpers.SetAttribute(name, NonInteractive, StringTable.ReadString(27186));
+            CommonHelpers.SetAttribute(name, IgnoreKeywords, StringTable.ReadString(27211));
+            CommonHelpers.SetAttribute(name, ShowDiff, StringTable.ReadString(27230));
+            CommonHelpers.SetAttribute(name, AllowMixedRevisions, StringTable.ReadString(27253));
+            CommonHelpers.SetAttribute(name, KeepLocalChanges, StringTable.ReadString(27274));
+            CommonHelpers.SetAttribute(name, PreserveTimestamps, StringTable.ReadString(27281));
+            CommonHelpers.SetAttribute(name, ProxyEnabled, StringTable.ReadString(27298));
+            CommonHelpers.SetAttribute(name, ProxyHost, StringTable.ReadString(27327));
+            CommonHelpers.SetAttribute(name, ProxyUser, StringTable.ReadString(27346));
+            CommonHelpers.SetAttribute(name, PreserveEol, StringTable.ReadString(27363));
+            CommonHelpers.SetAttribute(name, StripWhitespace, StringTable.ReadString(27386));
+            CommonHelpers.SetAttribute(name, UseCredentials, StringTable.ReadString(27413));
+            CommonHelpers.SetAttribute(name, ExportOnly, StringTable.ReadString(27430));
         }
 
         /// <summary>

@@ -79,7 +79,7 @@ namespace WelleNor.Actions
 
         internal override void Prepare()
         {
-            string optionsStr = this.ExpandValue("Subversion checkout options");
+            this.ExpandValue("Subversion checkout options");
 
             base.Prepare();
 

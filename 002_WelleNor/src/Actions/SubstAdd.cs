@@ -94,9 +94,9 @@ namespace WelleNor.Actions {
 		// save
 		internal override void SaveToXml(XmlNode node) {
 			base.SaveToXml(node);
-			XmlAttribute attrDrive = CommonHelpers.SetAttribute(node, driveValue, "drive");
-			XmlAttribute attrPath = CommonHelpers.SetAttribute(node, pathValue, "path");
-			XmlAttribute attrMapToNextAvailableDrive = CommonHelpers.SetAttribute(node, mapToNextAvailableDriveValue, "mapToNextAvailableDrive");
+			CommonHelpers.SetAttribute(node, driveValue, "drive");
+			CommonHelpers.SetAttribute(node, pathValue, "path");
+			CommonHelpers.SetAttribute(node, mapToNextAvailableDriveValue, "mapToNextAvailableDrive");
 		}
 
 		// load

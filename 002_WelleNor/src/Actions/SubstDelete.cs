@@ -28,8 +28,8 @@ namespace WelleNor.Actions
             // resolved value may still end in one.
             string resolvedDrive = VariableExpander.Resolve(ActionBuildManagerGetter.GetContext(this), drive);
             resolvedDrive = CommonHelpers.EnsureNoTrailingBackslash(resolvedDrive);
-            string workingFolder = ExpandValue(resolvedDrive);
-            string toolDiskSourceFolder = ExpandValue(StringTable.ReadString(95894));
+            ExpandValue(resolvedDrive);
+            ExpandValue(StringTable.ReadString(95894));
         }
         internal override void AddSettingsPages(List<IActionSettingsPage> pages, ref int pageIndex) {
             base.AddSettingsPages(pages, ref pageIndex);

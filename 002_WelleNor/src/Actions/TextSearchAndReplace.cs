@@ -187,19 +187,19 @@ namespace WelleNor.Actions
         internal override void SaveToXml(XmlNode node)
         {
             base.SaveToXml(node);
-            XmlAttribute P_InputVariableOrFile = CommonHelpers.SetAttribute(node, InputValue, StringTable.ReadString(53404));
-            XmlAttribute P_OutputFile = CommonHelpers.SetAttribute(node, OutputFilePath, StringTable.ReadString(53443));
-            XmlAttribute P_TextSource = CommonHelpers.SetAttribute<TextSource>(node, SourceKind, StringTable.ReadString(53464));
-            XmlAttribute P_SaveToFile = CommonHelpers.SetAttribute(node, SaveFlag, StringTable.ReadString(53485));
-            XmlAttribute P_SearchString = CommonHelpers.SetAttribute(node, SearchText, StringTable.ReadString(53506));
-            XmlAttribute P_Replacement = CommonHelpers.SetAttribute(node, ReplacementText, StringTable.ReadString(53531));
-            XmlAttribute P_SearchMode = CommonHelpers.SetAttribute<StringMatchMode>(node, MatchMode, StringTable.ReadString(53554));
-            XmlAttribute P_IgnoreCase = CommonHelpers.SetAttribute(node, IgnoreCaseFlag, StringTable.ReadString(53575));
+            CommonHelpers.SetAttribute(node, InputValue, StringTable.ReadString(53404));
+            CommonHelpers.SetAttribute(node, OutputFilePath, StringTable.ReadString(53443));
+            CommonHelpers.SetAttribute<TextSource>(node, SourceKind, StringTable.ReadString(53464));
+            CommonHelpers.SetAttribute(node, SaveFlag, StringTable.ReadString(53485));
+            CommonHelpers.SetAttribute(node, SearchText, StringTable.ReadString(53506));
+            CommonHelpers.SetAttribute(node, ReplacementText, StringTable.ReadString(53531));
+            CommonHelpers.SetAttribute<StringMatchMode>(node, MatchMode, StringTable.ReadString(53554));
+            CommonHelpers.SetAttribute(node, IgnoreCaseFlag, StringTable.ReadString(53575));
 
             // The script's settings are saved between IgnoreCase and RegexOptions; LoadFromXml
             // and CopyFrom keep the same order.
             CommonHelpers.WriteObject(node, ScriptInstance, ScriptInstance.FilePath);
-            XmlAttribute P_RegexOptions = CommonHelpers.SetAttribute<RegexOptions>(node, RegexFlags, StringTable.ReadString(53596));
+            CommonHelpers.SetAttribute<RegexOptions>(node, RegexFlags, StringTable.ReadString(53596));
         }
 
         internal override void LoadFromXml(XmlNode node)

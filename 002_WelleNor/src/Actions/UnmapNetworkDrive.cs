@@ -133,7 +133,7 @@ namespace WelleNor.Actions
             XmlAttribute drive = CommonHelpers.SetAttribute(parentNode, driveLetter, StringTable.ReadString(22893));
 
             //Store unmap all
-            XmlAttribute unmapall = CommonHelpers.SetAttribute(parentNode, unmapAllEnabled, StringTable.ReadString(134483));
+            CommonHelpers.SetAttribute(parentNode, unmapAllEnabled, StringTable.ReadString(134483));
 
             //Store force
             XmlAttribute force = CommonHelpers.SetAttribute(parentNode, forceUnmap, StringTable.ReadString(23631));

@@ -334,10 +334,10 @@ public sealed class VariableComparison : ConditionAction
         base.SaveToXml(actionNode);
         // The attribute "CaseSensitive" holds the ignoreCase value. LoadFromXml must read back the
         // same attribute names.
-        XmlAttribute xmlAttributevariableName = CommonHelpers.SetAttribute(actionNode, variableName, "VariableName");
-        XmlAttribute xmlAttributecompareValue = CommonHelpers.SetAttribute(actionNode, compareValue, "ValueToCompare");
-        XmlAttribute xmlAttributeignoreCase = CommonHelpers.SetAttribute(actionNode, ignoreCase, "CaseSensitive");
-        XmlAttribute xmlAttributecomparisonOperator = CommonHelpers.SetAttribute<ComparisonOperator>(actionNode, comparisonOperator, "Operation");
+        CommonHelpers.SetAttribute(actionNode, variableName, "VariableName");
+        CommonHelpers.SetAttribute(actionNode, compareValue, "ValueToCompare");
+        CommonHelpers.SetAttribute(actionNode, ignoreCase, "CaseSensitive");
+        CommonHelpers.SetAttribute<ComparisonOperator>(actionNode, comparisonOperator, "Operation");
     }
 
     /// <summary>

@@ -156,8 +156,8 @@ namespace WelleNor.Actions
             base.SaveToXml(xmlNode);
 
             // ToString keeps the unresolved text, so variables survive a save and reload.
-            System.Xml.XmlAttribute aPollingInterval = CommonHelpers.SetAttribute(xmlNode, pollingInterval.ToString(), StringTable.ReadString(39412));
-            System.Xml.XmlAttribute aFailOnTimeout = CommonHelpers.SetAttribute(xmlNode, failOnTimeout, StringTable.ReadString(39443));
+            CommonHelpers.SetAttribute(xmlNode, pollingInterval.ToString(), StringTable.ReadString(39412));
+            CommonHelpers.SetAttribute(xmlNode, failOnTimeout, StringTable.ReadString(39443));
             CommonHelpers.SetAttribute(xmlNode, _useTimeOut, "UseTimeOut");
             CommonHelpers.SetAttribute(xmlNode, _timeOut.ToString(), "TimeOut");
             CommonHelpers.WriteObject(xmlNode, this.Conditions, StringTable.ReadString(39470));

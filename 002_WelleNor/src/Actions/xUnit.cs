@@ -92,9 +92,9 @@ At least one ""Assembly"" must be specified.";
       AppendLog( StringTable.ReadString(23484), StopOnFail );
       AppendLog( StringTable.ReadString(107283), NoBuild );
       AppendLog( StringTable.ReadString(107302), ShowOutput );
-      string frameworkArg = AppendExpanded( StringTable.ReadString(107321), Framework );
-      string categoryArg = AppendExpanded( StringTable.ReadString(107330), Category );
-      string exclusionsArg = AppendExpanded( StringTable.ReadString(107341), Exclusions );
+      AppendExpanded( StringTable.ReadString(107321), Framework );
+      AppendExpanded( StringTable.ReadString(107330), Category );
+      AppendExpanded( StringTable.ReadString(107341), Exclusions );
 
       ExpandAllWith( IncludeFilters, StringTable.ReadString(107354) );
       ExpandAllWith( ExcludeFilters, StringTable.ReadString(107367) );
@@ -109,14 +109,14 @@ At least one ""Assembly"" must be specified.";
       // loading reads them back under the same pairs of keys; change both sides together.
       CommonHelpers.SetXmlAttributes( parentNode, IncludeFilters, StringTable.ReadString(107382), StringTable.ReadString(20991));
       CommonHelpers.SetXmlAttributes( parentNode, ExcludeFilters, StringTable.ReadString(107409), StringTable.ReadString(20991) );
-      XmlAttribute assemblyPath = CommonHelpers.SetAttribute(parentNode, this.AssemblyPath, StringTable.ReadString(107436));
-      XmlAttribute reportPath = CommonHelpers.SetAttribute( parentNode, this.ReportPath, StringTable.ReadString(107479) );
-      XmlAttribute stopOnFail = CommonHelpers.SetAttribute( parentNode, this.StopOnFail, StringTable.ReadString(23701) );
-      XmlAttribute noBuild = CommonHelpers.SetAttribute( parentNode, this.NoBuild, StringTable.ReadString(107500) );
-      XmlAttribute showOutput = CommonHelpers.SetAttribute( parentNode, this.ShowOutput, StringTable.ReadString(107517) );
-      XmlAttribute framework = CommonHelpers.SetAttribute( parentNode, this.Framework, StringTable.ReadString(107534) );
-      XmlAttribute category = CommonHelpers.SetAttribute( parentNode, this.Category, StringTable.ReadString(107561) );
-      XmlAttribute exclusions = CommonHelpers.SetAttribute( parentNode, this.Exclusions, StringTable.ReadString(107590) );
+      CommonHelpers.SetAttribute(parentNode, this.AssemblyPath, StringTable.ReadString(107436));
+      CommonHelpers.SetAttribute( parentNode, this.ReportPath, StringTable.ReadString(107479) );
+      CommonHelpers.SetAttribute( parentNode, this.StopOnFail, StringTable.ReadString(23701) );
+      CommonHelpers.SetAttribute( parentNode, this.NoBuild, StringTable.ReadString(107500) );
+      CommonHelpers.SetAttribute( parentNode, this.ShowOutput, StringTable.ReadString(107517) );
+      CommonHelpers.SetAttribute( parentNode, this.Framework, StringTable.ReadString(107534) );
+      CommonHelpers.SetAttribute( parentNode, this.Category, StringTable.ReadString(107561) );
+      CommonHelpers.SetAttribute( parentNode, this.Exclusions, StringTable.ReadString(107590) );
     }
 
     /// <summary>
