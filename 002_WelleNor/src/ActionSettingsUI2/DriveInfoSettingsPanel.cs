@@ -73,7 +73,7 @@ namespace WelleNor.ActionSettingsUI2
         {
             WelleNor.Actions.GetDriveInfo action = this.ActionSettings as WelleNor.Actions.GetDriveInfo;
             // The drive text is stored as entered, with no check that it names a drive.
-            action.drive = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)driveEditor);
+            action.drive = CommonHelpers.GetValue(driveEditor);
         }
 
         public override void UpdateUIFromSettings()
@@ -81,7 +81,7 @@ namespace WelleNor.ActionSettingsUI2
             // The "as" cast yields null for any other action type, and the next line would then
             // throw.
             WelleNor.Actions.GetDriveInfo action = this.ActionSettings as WelleNor.Actions.GetDriveInfo;
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)driveEditor, action.drive);
+            CommonHelpers.SetValue(driveEditor, action.drive);
         }
     }
 }

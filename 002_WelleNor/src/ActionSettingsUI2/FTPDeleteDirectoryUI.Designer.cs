@@ -129,7 +129,7 @@ namespace WelleNor.ActionSettingsUI2
 
             this.connectionSelector.SetValue(typeof(WelleNor.Actions.FTPDefineConnection), LAction.connectionKey);
 
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.pathEdit, LAction.targetPath);
+            CommonHelpers.SetValue(this.pathEdit, LAction.targetPath);
             CommonHelpers.SetValue(this.checkIncludeSubfolders, LAction.loggingOn);
             CommonHelpers.SetValue(this.checkIgnoreMissingDirectory, LAction.recurseFolders);
         }
@@ -139,7 +139,7 @@ namespace WelleNor.ActionSettingsUI2
             WelleNor.Actions.FTPDeleteDirectory LAction = this.ActionSettings as WelleNor.Actions.FTPDeleteDirectory;
 
             LAction.connectionKey = this.connectionSelector.GetValue();
-            LAction.targetPath = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)this.pathEdit);
+            LAction.targetPath = CommonHelpers.GetValue(this.pathEdit);
             LAction.loggingOn = CommonHelpers.GetValue(this.checkIncludeSubfolders);
             LAction.recurseFolders = CommonHelpers.GetValue(this.checkIgnoreMissingDirectory);
         }

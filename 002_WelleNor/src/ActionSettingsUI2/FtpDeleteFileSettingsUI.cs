@@ -36,7 +36,7 @@ namespace WelleNor.ActionSettingsUI2
 
             // The cast to TextEdit picks the TextEdit overload of CommonHelpers.SetValue for the
             // path editor.
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)localPathEdit, deleteFileAction.RemoteFilePathValue);
+            CommonHelpers.SetValue(localPathEdit, deleteFileAction.RemoteFilePathValue);
             // Each check box pairs with the same setting as in UpdateSettingsFromUI, so loading
             // and then saving keeps every value.
             CommonHelpers.SetValue(checkIncludeSubfolders, deleteFileAction.LoggingEnabledValue);
@@ -54,7 +54,7 @@ namespace WelleNor.ActionSettingsUI2
 
             // Update WelleNor.Actions.FTPDeleteFile settings
             deleteFileAction.FtpConnectionIdValue = connectionSelector.GetValue();
-            deleteFileAction.RemoteFilePathValue = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)localPathEdit);
+            deleteFileAction.RemoteFilePathValue = CommonHelpers.GetValue(localPathEdit);
             // Keep these pairings identical to UpdateUIFromSettings so each check box saves to the
             // setting it was loaded from.
             deleteFileAction.LoggingEnabledValue = CommonHelpers.GetValue(checkIncludeSubfolders);

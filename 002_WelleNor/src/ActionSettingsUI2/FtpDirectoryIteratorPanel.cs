@@ -38,7 +38,7 @@ namespace WelleNor.ActionSettingsUI2 {
             WelleNor.Actions.FTPDirectoryIterator iterator = this.ActionSettings as WelleNor.Actions.FTPDirectoryIterator;
             
             this.connectionSelector.SetValue(typeof(WelleNor.Actions.FTPDefineConnection), iterator.connectionKey);
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.pathEdit, iterator.targetPath);
+            CommonHelpers.SetValue(this.pathEdit, iterator.targetPath);
             // The check boxes are not paired with settings by name. checkFollowLinks holds
             // wantFolders, checkIncludeSubfolders holds loggingOn, and checkSkipHidden holds
             // wantFiles. UpdateSettingsFromUI must keep this same pairing, or saving will move
@@ -56,7 +56,7 @@ namespace WelleNor.ActionSettingsUI2 {
             // assignment throws.
             WelleNor.Actions.FTPDirectoryIterator iterator = this.ActionSettings as WelleNor.Actions.FTPDirectoryIterator;
             iterator.connectionKey = this.connectionSelector.GetValue();
-            iterator.targetPath = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)this.pathEdit);
+            iterator.targetPath = CommonHelpers.GetValue(this.pathEdit);
             // Writes use the pairing that UpdateUIFromSettings reads, so a load followed by a save
             // leaves each setting unchanged.
             iterator.wantFolders = CommonHelpers.GetValue(this.checkFollowLinks);

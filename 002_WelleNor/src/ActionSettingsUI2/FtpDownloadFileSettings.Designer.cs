@@ -179,8 +179,8 @@ namespace WelleNor.ActionSettingsUI2
 		{
             WelleNor.Actions.FTPDownloadFile action = ActionSettings as WelleNor.Actions.FTPDownloadFile;
             this.connectionSelector.SetValue(typeof(WelleNor.Actions.FTPDefineConnection), action.ftpConnectionId);
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.remotePathEdit, action.remoteFile);
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.localPathEdit, action.localFile);
+            CommonHelpers.SetValue(this.remotePathEdit, action.remoteFile);
+            CommonHelpers.SetValue(this.localPathEdit, action.localFile);
             CommonHelpers.SetValue(this.checkIncludeSubfolders, action.loggingEnabled);
             WelleNor.Actions.ExistingFileHandlingMode[] modes = new WelleNor.Actions.ExistingFileHandlingMode[] { WelleNor.Actions.ExistingFileHandlingMode.OverwriteIfNewer, WelleNor.Actions.ExistingFileHandlingMode.OverwriteIfOlder };
             this.fileHandlingModeSelector.SetValue<WelleNor.Actions.ExistingFileHandlingMode>(action.overwriteMode, modes);
@@ -190,8 +190,8 @@ namespace WelleNor.ActionSettingsUI2
 		{
             WelleNor.Actions.FTPDownloadFile action = ActionSettings as WelleNor.Actions.FTPDownloadFile;
             action.ftpConnectionId = connectionSelector.GetValue();
-            action.remoteFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)remotePathEdit);
-            action.localFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)localPathEdit);
+            action.remoteFile = CommonHelpers.GetValue(remotePathEdit);
+            action.localFile = CommonHelpers.GetValue(localPathEdit);
             action.loggingEnabled = CommonHelpers.GetValue(checkIncludeSubfolders);
             action.overwriteMode = fileHandlingModeSelector.GetValue<WelleNor.Actions.ExistingFileHandlingMode>();
 		}

@@ -18,7 +18,7 @@ namespace WelleNor.ActionSettingsUI2 {
             connectionSelector.SetValue(typeof(WelleNor.Actions.FTPDefineConnection), set.ftpConnectionId);
             // The cast to TextEdit selects the CommonHelpers overload for text editors, so the
             // remote path round-trips as plain text.
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)pathEdit, set.remoteDirectory);
+            CommonHelpers.SetValue(pathEdit, set.remoteDirectory);
             CommonHelpers.SetValue(checkIncludeSubfolders, set.loggingEnabled);
         }
         /// <summary>
@@ -28,7 +28,7 @@ namespace WelleNor.ActionSettingsUI2 {
         public override void UpdateSettingsFromUI() {
             var set = ActionSettings as WelleNor.Actions.FTPListDirectory;
             set.ftpConnectionId = connectionSelector.GetValue();
-            set.remoteDirectory = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)pathEdit);
+            set.remoteDirectory = CommonHelpers.GetValue(pathEdit);
             set.loggingEnabled = CommonHelpers.GetValue(checkIncludeSubfolders);
         }
         protected override void Dispose(bool disposing) {

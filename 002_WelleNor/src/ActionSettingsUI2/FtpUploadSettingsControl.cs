@@ -24,8 +24,8 @@ namespace WelleNor.ActionSettingsUI2 {
             // The selector lists only connections defined by FTPDefineConnection actions, and the
             // stored id is matched against them.
             connectionSelector.SetValue(TypeHandleResolver.Execute(typeof(WelleNor.Actions.FTPDefineConnection).TypeHandle), action.ftpConnectionId);
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)remotePathEdit, action.localFile);
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)localPathEdit, action.remoteFile);
+            CommonHelpers.SetValue(remotePathEdit, action.localFile);
+            CommonHelpers.SetValue(localPathEdit, action.remoteFile);
             // The checkIncludeSubfolders box holds the loggingEnabled flag.
             CommonHelpers.SetValue(checkIncludeSubfolders, action.loggingEnabled);
             CommonHelpers.SetValue(checkUseTempFile, action.useTempFile);
@@ -34,8 +34,8 @@ namespace WelleNor.ActionSettingsUI2 {
         public override void UpdateSettingsFromUI() {
             WelleNor.Actions.FTPUploadFile action = (object)ActionSettings as WelleNor.Actions.FTPUploadFile;
             action.ftpConnectionId = connectionSelector.GetValue();
-            action.localFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)remotePathEdit);
-            action.remoteFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)localPathEdit);
+            action.localFile = CommonHelpers.GetValue(remotePathEdit);
+            action.remoteFile = CommonHelpers.GetValue(localPathEdit);
             action.loggingEnabled = CommonHelpers.GetValue(checkIncludeSubfolders);
             action.useTempFile = CommonHelpers.GetValue(checkUseTempFile);
             action.verifyFileSize = CommonHelpers.GetValue(checkVerifyFileSize);

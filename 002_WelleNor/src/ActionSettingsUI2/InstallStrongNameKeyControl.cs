@@ -131,8 +131,8 @@ namespace WelleNor.ActionSettingsUI2
 		public override void UpdateSettingsFromUI()
 		{
 			var action = this.ActionSettings as InstallStrongNameKey;
-			action.keyFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)keyFile);
-			action.containerName = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)containerName);
+			action.keyFile = CommonHelpers.GetValue(keyFile);
+			action.containerName = CommonHelpers.GetValue(containerName);
 			action.quiet = CommonHelpers.GetValue(quiet);
 		}
 
@@ -143,8 +143,8 @@ namespace WelleNor.ActionSettingsUI2
 		public override void UpdateUIFromSettings()
 		{
 			var action = this.ActionSettings as InstallStrongNameKey;
-			CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)keyFile, action.keyFile);
-			CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)containerName, action.containerName);
+			CommonHelpers.SetValue(keyFile, action.keyFile);
+			CommonHelpers.SetValue(containerName, action.containerName);
 			CommonHelpers.SetValue(quiet, action.quiet);
 		}
 

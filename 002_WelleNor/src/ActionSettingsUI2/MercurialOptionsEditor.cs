@@ -39,7 +39,7 @@ namespace WelleNor.ActionSettingsUI2
 			options.ShowOutput = CommonHelpers.GetValue(showOutputCheckEdit);
 			options.FetchBeforeBuild = CommonHelpers.GetValue(fetchBeforeBuildCheckEdit);
 			// The cast picks the TextEdit overload of GetValue for the path popup editor.
-			options.Arguments = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)argumentsEditor);
+			options.Arguments = CommonHelpers.GetValue(argumentsEditor);
 			options.CleanBeforeBuild = CommonHelpers.GetValue(cleanBeforeBuildCheckEdit);
 			options.Revision = CommonHelpers.GetValue(revisionTextEdit);
 		}
@@ -53,7 +53,7 @@ namespace WelleNor.ActionSettingsUI2
 			CommonHelpers.SetValue(executablePathTextEdit, options.ExecutablePath);
 			CommonHelpers.SetValue(showOutputCheckEdit, options.ShowOutput);
 			CommonHelpers.SetValue(fetchBeforeBuildCheckEdit, options.FetchBeforeBuild);
-			CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)argumentsEditor, options.Arguments);
+			CommonHelpers.SetValue(argumentsEditor, options.Arguments);
 			CommonHelpers.SetValue(cleanBeforeBuildCheckEdit, options.CleanBeforeBuild);
 			CommonHelpers.SetValue(revisionTextEdit, options.Revision);
 		}

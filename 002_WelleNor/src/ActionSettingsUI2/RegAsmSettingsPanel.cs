@@ -275,9 +275,9 @@ namespace WelleNor.ActionSettingsUI2 {
       regAsm.OnlyRegisteredValue = CommonHelpers.GetValue(this.checkOnlyRegistered);
       regAsm.NoLogoValue = CommonHelpers.GetValue(this.checkNoLogo);
       regAsm.GenerateRegFileValue = CommonHelpers.GetValue(this.checkGenerateRegFile);
-      regAsm.RegFileValue = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)this.regFileEdit);
+      regAsm.RegFileValue = CommonHelpers.GetValue(this.regFileEdit);
       regAsm.GenerateTypeLibValue = CommonHelpers.GetValue(this.checkGenerateTypeLib);
-      regAsm.TypeLibFileValue = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)this.typeLibFileEdit);
+      regAsm.TypeLibFileValue = CommonHelpers.GetValue(this.typeLibFileEdit);
       // The step's silent flag is saved from checkRequireStrongName, and it is loaded back from
       // the same control, so the pairing must stay matched in both methods.
       regAsm.SilentValue = CommonHelpers.GetValue(this.checkRequireStrongName);
@@ -285,7 +285,7 @@ namespace WelleNor.ActionSettingsUI2 {
       // again on load.
       regAsm.SetExpandPaths(CommonHelpers.GetValue(this.checkRegister));
       regAsm.VerboseValue = CommonHelpers.GetValue(this.checkVerbose);
-      regAsm.AssemblyFileValue = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)this.assemblyFileEdit);
+      regAsm.AssemblyFileValue = CommonHelpers.GetValue(this.assemblyFileEdit);
     }
 
     public override void UpdateUIFromSettings() {
@@ -294,16 +294,16 @@ namespace WelleNor.ActionSettingsUI2 {
       CommonHelpers.SetValue(this.checkOnlyRegistered, regAsm.OnlyRegisteredValue);
       CommonHelpers.SetValue(this.checkNoLogo, regAsm.NoLogoValue);
       CommonHelpers.SetValue(this.checkGenerateRegFile, regAsm.GenerateRegFileValue);
-      CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.regFileEdit, regAsm.RegFileValue);
+      CommonHelpers.SetValue(this.regFileEdit, regAsm.RegFileValue);
       CommonHelpers.SetValue(this.checkGenerateTypeLib, regAsm.GenerateTypeLibValue);
-      CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.typeLibFileEdit, regAsm.TypeLibFileValue);
+      CommonHelpers.SetValue(this.typeLibFileEdit, regAsm.TypeLibFileValue);
       CommonHelpers.SetValue(this.checkRequireStrongName, regAsm.SilentValue);
       CommonHelpers.SetValue(this.checkRegister, regAsm.GetExpandPaths());
       // Register and unregister are shown as opposite states of one stored flag, so exactly one is
       // checked after loading.
       CommonHelpers.SetValue(this.checkUnregister, !regAsm.GetExpandPaths());
       CommonHelpers.SetValue(this.checkVerbose, regAsm.VerboseValue);
-      CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.assemblyFileEdit, regAsm.AssemblyFileValue);
+      CommonHelpers.SetValue(this.assemblyFileEdit, regAsm.AssemblyFileValue);
       // Loading sets checks directly, so enablement is refreshed at the end once every value is in
       // place.
       this.UpdateEnabledState();

@@ -33,7 +33,7 @@ namespace WelleNor.ActionSettingsUI2
 			// The connection list is filtered to SFTPDefineConnection steps, so only SFTP
 			// connections can be picked.
 			connectionSelector2.SetValue(typeof(SFTPDefineConnection), settings.Connection);
-			CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)localPathEdit, settings.FilePath);
+			CommonHelpers.SetValue(localPathEdit, settings.FilePath);
 			CommonHelpers.SetValue(checkIncludeSubfolders, settings.IncludeSubfolders);
 			CommonHelpers.SetValue(recursiveCheck, settings.Recursive);
 		}
@@ -42,7 +42,7 @@ namespace WelleNor.ActionSettingsUI2
 			SFTPDeleteFile settings;
 			settings = ActionSettings as SFTPDeleteFile;
 			settings.Connection = connectionSelector2.GetValue();
-			settings.FilePath = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)localPathEdit);
+			settings.FilePath = CommonHelpers.GetValue(localPathEdit);
 			settings.IncludeSubfolders = CommonHelpers.GetValue(checkIncludeSubfolders);
 			settings.Recursive = CommonHelpers.GetValue(recursiveCheck);
 		}

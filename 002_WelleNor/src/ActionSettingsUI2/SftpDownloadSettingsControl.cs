@@ -25,8 +25,8 @@ namespace WelleNor.ActionSettingsUI2
             connectionSelector2.SetValue(typeof(WelleNor.Actions.SFTPDefineConnection), obj.sftpConnectionId);
             // remotePathEdit holds remoteFile and localPathEdit holds localFile;
             // UpdateSettingsFromUI uses the same pairing, so values round-trip unchanged.
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.remotePathEdit, obj.remoteFile);
-            CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)this.localPathEdit, obj.localFile);
+            CommonHelpers.SetValue(this.remotePathEdit, obj.remoteFile);
+            CommonHelpers.SetValue(this.localPathEdit, obj.localFile);
             // The checkbox is bound to loggingEnabled, matching the read in UpdateSettingsFromUI.
             CommonHelpers.SetValue(this.checkIncludeSubfolders, obj.loggingEnabled);
             this.fileHandlingModeSelector.SetValue(obj.overwriteMode, new ExistingFileHandlingMode[] { ExistingFileHandlingMode.OverwriteIfNewer, ExistingFileHandlingMode.OverwriteIfOlder });
@@ -39,8 +39,8 @@ namespace WelleNor.ActionSettingsUI2
             obj.sftpConnectionId = this.connectionSelector2.GetValue();
             // Keep this pairing identical to UpdateUIFromSettings, or the two paths swap on every
             // load and save.
-            obj.remoteFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)remotePathEdit);
-            obj.localFile = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)localPathEdit);
+            obj.remoteFile = CommonHelpers.GetValue(remotePathEdit);
+            obj.localFile = CommonHelpers.GetValue(localPathEdit);
             obj.loggingEnabled = CommonHelpers.GetValue(checkIncludeSubfolders);
             obj.overwriteMode = this.fileHandlingModeSelector.GetValue<ExistingFileHandlingMode>();
 

@@ -30,14 +30,14 @@ namespace WelleNor.ActionSettingsUI2
       options.FlagOptionThree = CommonHelpers.GetValue(checkRequireVersion);
       // The path editors are cast to TextEdit so their text goes through the same helper overloads
       // as the plain text boxes.
-      options.TextOptionFour = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)cmdRepoUpdate);
+      options.TextOptionFour = CommonHelpers.GetValue(cmdRepoUpdate);
       options.FlagOptionFour = CommonHelpers.GetValue(chkAddForceOptionInstead);
       options.FlagOptionSix = CommonHelpers.GetValue(chkLogInToServerBeforeOperation);
-      options.TextOptionFive = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)cmdCheckoutFolder);
-      options.TextOptionSix = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)cmdUpdateFolder);
+      options.TextOptionFive = CommonHelpers.GetValue(cmdCheckoutFolder);
+      options.TextOptionSix = CommonHelpers.GetValue(cmdUpdateFolder);
       options.FlagOptionFive = CommonHelpers.GetValue(chkAddIgnoreExternalsOption);
-      options.TextOptionSeven = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)cmdRepoBrowse);
-      options.TextOptionEight = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)cmdLogin);
+      options.TextOptionSeven = CommonHelpers.GetValue(cmdRepoBrowse);
+      options.TextOptionEight = CommonHelpers.GetValue(cmdLogin);
     }
 
 		public override void Reset()
@@ -52,14 +52,14 @@ namespace WelleNor.ActionSettingsUI2
       CommonHelpers.SetValue(chkUsePreviousLoginCredentialsFromCache, options.FlagOptionOne);
       CommonHelpers.SetValue(chkCheckoutWithHead, options.FlagOptionTwo);
       CommonHelpers.SetValue(checkRequireVersion, options.FlagOptionThree);
-      CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)cmdRepoUpdate, options.TextOptionFour);
+      CommonHelpers.SetValue(cmdRepoUpdate, options.TextOptionFour);
       CommonHelpers.SetValue(chkAddForceOptionInstead, options.FlagOptionFour);
       CommonHelpers.SetValue(chkLogInToServerBeforeOperation, options.FlagOptionSix);
-      CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)cmdCheckoutFolder, options.TextOptionFive);
-      CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)cmdUpdateFolder, options.TextOptionSix);
+      CommonHelpers.SetValue(cmdCheckoutFolder, options.TextOptionFive);
+      CommonHelpers.SetValue(cmdUpdateFolder, options.TextOptionSix);
       CommonHelpers.SetValue(chkAddIgnoreExternalsOption, options.FlagOptionFive);
-      CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)cmdRepoBrowse, options.TextOptionSeven);
-      CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)cmdLogin, options.TextOptionEight);
+      CommonHelpers.SetValue(cmdRepoBrowse, options.TextOptionSeven);
+      CommonHelpers.SetValue(cmdLogin, options.TextOptionEight);
 		}
 	}
 }

@@ -178,18 +178,18 @@ namespace WelleNor.ActionSettingsUI2
 			if (action.SourceKind == WelleNor.Actions.TextSource.File)
 			{
 				chkFromFile.Checked = true;
-				CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)ftbInFile, action.InputValue);
+				CommonHelpers.SetValue(ftbInFile, action.InputValue);
 			}
 			else
 			{
 				chkFromVariable.Checked = true;
-				CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)txtInVariable, action.InputValue);
+				CommonHelpers.SetValue(txtInVariable, action.InputValue);
 			}
 			// SaveFlag is applied before the output path, and EnableOutFileControl runs after
 			// both, so the path box ends up enabled only when the flag is set, whatever the
 			// checkbox event did on the way.
 			CommonHelpers.SetValue(chkSaveToFile, action.SaveFlag);
-			CommonHelpers.SetValue((DevExpress.XtraEditors.TextEdit)ftbOutFile, action.OutputFilePath);
+			CommonHelpers.SetValue(ftbOutFile, action.OutputFilePath);
 			EnableOutFileControl();
 		}
 		
@@ -201,17 +201,17 @@ namespace WelleNor.ActionSettingsUI2
 			if (chkFromFile.Checked)
 			{
 				action.SourceKind = WelleNor.Actions.TextSource.File;
-				action.InputValue = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)ftbInFile);
+				action.InputValue = CommonHelpers.GetValue(ftbInFile);
 			}
 			else
 			{
 				action.SourceKind = WelleNor.Actions.TextSource.Variable;
-				action.InputValue = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)txtInVariable);
+				action.InputValue = CommonHelpers.GetValue(txtInVariable);
 			}
 			action.SaveFlag = CommonHelpers.GetValue(chkSaveToFile);
 			// The output path is saved even when saving is off, so it comes back if the box is
 			// ticked again.
-			action.OutputFilePath = CommonHelpers.GetValue((DevExpress.XtraEditors.TextEdit)ftbOutFile);
+			action.OutputFilePath = CommonHelpers.GetValue(ftbOutFile);
 		}
 		
 		/// <summary>
