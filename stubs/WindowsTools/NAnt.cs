@@ -1,10 +1,8 @@
 // Stand-in for NAnt (NAnt.exe): reads NAnt's command line
 //   NAnt [-buildfile:file|-f:file] [-D:name=value] [-logfile:file|-l:file] [-nologo] [-q|-quiet] [-v|-verbose]
 //        [-debug] [-t:framework|-targetframework:framework] [-indent:n] [target ...]
-// (options may also start with "/"; the NAnt step passes them as fFile:, fLogFile:, fNoLogo, fTargetFramework:,
-// fIndentLevel: and fProperty:, which are read as -buildfile:, -logfile:, -nologo, -t:, -indent: and -D:), loads
-// the build file (without -buildfile: the one *.build file in the current folder) and runs the targets (else the
-// project's default), each after the targets it depends on.
+// (options may also start with "/"), loads the build file (without -buildfile: the one *.build file in the
+// current folder) and runs the targets (else the project's default), each after the targets it depends on.
 // Tasks: <property name value>, <echo message [file] [append]> (or text inside), <mkdir dir>,
 // <copy file tofile|todir>, <delete file|dir>, <fail message>; ${name} is replaced by the property's value.
 // Output goes to the console and, with -logfile:, to the log file. Exit code 0 "BUILD SUCCEEDED", 1 "BUILD FAILED".
@@ -30,33 +28,16 @@ namespace WelleNor.Stubs.WindowsTools
 		private static XmlElement project;
 		private static string baseFolder;
 
-		/// <summary>
-		/// The option names of the NAnt step, and the switches they stand for.
-		/// </summary>
-		private static readonly string[,] StepOptions =
-		{
-			{ "fFile:", "-buildfile:" }, { "fLogFile:", "-logfile:" }, { "fNoLogo", "-nologo" },
-			{ "fTargetFramework:", "-t:" }, { "fIndentLevel:", "-indent:" }, { "fProperty:", "-D:" },
-		};
-
 		internal static int Run(string[] args)
 		{
 			string buildFile = null, logFile = null;
 			bool nologo = false;
 			List<string> targets = new List<string>();
-			foreach (string given in args)
+			foreach (string arg in args)
 			{
-				string arg = given;
 				if (arg.Length == 0)
 				{
 					continue;
-				}
-				for (int i = 0; i < StepOptions.GetLength(0); i++)
-				{
-					if (arg.StartsWith(StepOptions[i, 0], StringComparison.Ordinal))
-					{
-						arg = StepOptions[i, 1] + arg.Substring(StepOptions[i, 0].Length);
-					}
 				}
 				if (Program.IsSwitch(arg))
 				{

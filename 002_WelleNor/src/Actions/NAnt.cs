@@ -133,30 +133,30 @@ namespace WelleNor.Actions
 			}
 
 			// fileName
-			AppendPath("fFile", fileName);
+			AppendPath("-buildfile", fileName);
 
 			// noLogo
-			AppendLog("fNoLogo", noLogo);
+			AppendLog("-nologo", noLogo);
 
 			// verbosity
 			ExpandValue(CommonHelpers.GetDescription(verbosity));
 
 			// targetFramework
-			AppendPath("fTargetFramework", targetFramework);
+			AppendPath("-targetframework", targetFramework);
 
 			// indentLevel
 			if (indentLevel >= 0)
 			{
-				AppendCommand("fIndentLevel", Convert.ToString(indentLevel));
+				AppendCommand("-indent", Convert.ToString(indentLevel));
 			}
 
 			// logFile
-			AppendPath("fLogFile", logFile);
+			AppendPath("-logfile", logFile);
 
 			// properties
 			foreach (KeyValuePair<string, string> item in properties)
 			{
-				AppendCommand("fProperty", String.Format("{0}={1}", item.Key, item.Value));
+				AppendCommand("-D", String.Format("{0}={1}", item.Key, item.Value));
 			}
 
 			// targets
