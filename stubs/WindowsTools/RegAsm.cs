@@ -3,8 +3,7 @@
 // with /codebase) -- per user, under HKEY_CURRENT_USER\Software\Classes, which Windows merges into
 // HKEY_CLASSES_ROOT -- or writes them to a .reg file (/regfile), or removes them (/unregister, /u).
 // Options are regasm's: /codebase /regfile[:file] /tlb[:file] /unregister /u /registered /verbose /silent /s
-// /nologo (/registered only concerns type libraries, which are not exported here). After the assembly, the
-// names the RegAsm step passes without a slash (ca, or, regfile:, typelib:, v, s, nologo) are read as these options.
+// /nologo (/registered only concerns type libraries, which are not exported here).
 // Exit codes are regasm's: 0 done, 100 error.
 using System;
 using System.Collections.Generic;
@@ -26,23 +25,13 @@ namespace WelleNor.Stubs.WindowsTools
 			internal string Value;
 		}
 
-		/// <summary>
-		/// The option names of the RegAsm step, which it passes without a slash.
-		/// </summary>
-		private static readonly HashSet<string> StepOptions = new HashSet<string> { "ca", "or", "regfile", "typelib", "v", "s", "nologo" };
-
 		internal static int Run(string[] args)
 		{
 			string assemblyFile = null;
 			string regFile = null;
 			bool codebase = false, unregister = false, silent = false, nologo = false, verbose = false;
-			foreach (string given in args)
+			foreach (string arg in args)
 			{
-				string arg = given;
-				if (assemblyFile != null && StepOptions.Contains(arg.Split(':')[0].ToLowerInvariant()))
-				{
-					arg = "/" + arg;
-				}
 				if (Program.IsSwitch(arg))
 				{
 					string option = arg.Substring(1);
@@ -55,14 +44,14 @@ namespace WelleNor.Stubs.WindowsTools
 					}
 					switch (option.ToLowerInvariant())
 					{
-						case "codebase": case "ca": codebase = true; break;
+						case "codebase": codebase = true; break;
 						case "regfile": regFile = value ?? ""; break;
 						case "unregister": case "u": unregister = true; break;
-						case "registered": case "or": break;
-						case "verbose": case "v": verbose = true; break;
+						case "registered": break;
+						case "verbose": verbose = true; break;
 						case "silent": case "s": silent = true; break;
 						case "nologo": nologo = true; break;
-						case "tlb": case "typelib":
+						case "tlb":
 							return Fail("Type library export is not available in this stand-in.");
 						default:
 							return Fail("Invalid command line switch: '" + arg + "'.");

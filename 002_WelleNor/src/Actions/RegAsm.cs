@@ -117,24 +117,24 @@ namespace WelleNor.Actions
             // takes their place.
             if ( expandPaths )
             {
-                AppendLog("ca", Codebase );
-                AppendLog("or", OnlyRegistered );
+                AppendLog("/codebase", Codebase );
+                AppendLog("/registered", OnlyRegistered );
                 // RegFile is only used when GenerateRegFile is set. Otherwise a stored file name
                 // has no effect on the command.
                 if (GenerateRegFile)
-                    AppendCommand( "regfile", RegFile );
+                    AppendCommand( "/regfile", RegFile );
                 // TypeLibFile follows the same rule as RegFile, gated by GenerateTypeLib.
                 if (GenerateTypeLib)
-                    AppendCommand( "typelib", TypeLibFile );
+                    AppendCommand( "/tlb", TypeLibFile );
             }
             else
                 ExpandValue( StringTable.ReadString(23567) );
 
             // The verbose, silent and nologo switches are appended in both branches, after the
             // branch-specific arguments.
-            AppendLog("v", Verbose);
-            AppendLog("s", Silent );
-            AppendLog("nologo", NoLogo );
+            AppendLog("/verbose", Verbose);
+            AppendLog("/silent", Silent );
+            AppendLog("/nologo", NoLogo );
 
             // The base class runs only after all arguments have been appended, so it sees the
             // complete list.
