@@ -70,12 +70,24 @@ namespace WelleNor.Tests
 				install.RequireStrongName = true;
 				install.RequireVersion = true;
 				install.AllowOverwrite = true;
+				// The public key is extracted from the key file and from the signed assembly.
+				ExtractPublicKey fromKey = q.Add(new ExtractPublicKey());
+				fromKey.KeyExtractionMode = PublciKeyExtractionMode.FromKeyFile;
+				fromKey.KeyFileOrContainer = p.RealPath("key.snk");
+				fromKey.OutputPath = p.RealPath("key.pub");
+				fromKey.QuietMode = true;
+				ExtractPublicKey fromAssembly = q.Add(new ExtractPublicKey());
+				fromAssembly.KeyExtractionMode = PublciKeyExtractionMode.FromAssembly;
+				fromAssembly.KeyFileOrContainer = assembly;
+				fromAssembly.OutputPath = p.RealPath("assembly.pub");
 				ListGacContents list = q.Add(new ListGacContents());
 				list.AssemblyName = name;
 				try
 				{
 					ToolTestSupport.RunsWith(ActionResult.Success, q);
 					Assert.True(q.Logged(verify, LogMessageType.Normal, "is strongnamed"));
+					Assert.Equal(160, new FileInfo(p.RealPath("key.pub")).Length);
+					Assert.Equal(File.ReadAllBytes(p.RealPath("key.pub")), File.ReadAllBytes(p.RealPath("assembly.pub")));
 					Assert.True(q.Logged(list, LogMessageType.Normal, name + ", Version=1.2.3.4, Culture=neutral, PublicKeyToken="));
 				}
 				finally

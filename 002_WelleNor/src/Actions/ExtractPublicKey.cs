@@ -95,21 +95,21 @@ namespace WelleNor.Actions
                 throw new CustomActionVerificationException(string.Format("Unable to locate assembly '{0}' in the Global Assembly Cache. Install the missing assembly or specify path explicitly.", ToolName));
             }
 
-            AppendLog("Quiet", Quiet);
+            AppendLog("-q", Quiet);
 
-            // All three modes append the same source field with its macros resolved; a mode
-            // outside these three leaves it out.
+            // Each mode appends the source field, with its macros resolved, after its own sn
+            // switch; a mode outside these three leaves it out.
             if (KeyExtractionMode == PublciKeyExtractionMode.FromAssembly)
             {
-                AppendValue("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
+                AppendValue("-e", AssemblyOrContainerNameOrKeyFile);
             }
             else if (KeyExtractionMode == PublciKeyExtractionMode.FromContainer)
             {
-                AppendValue("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
+                AppendValue("-pc", AssemblyOrContainerNameOrKeyFile);
             }
             else if (KeyExtractionMode == PublciKeyExtractionMode.FromKeyFile)
             {
-                AppendValue("Assembly Or Container Name Or Key File", AssemblyOrContainerNameOrKeyFile);
+                AppendValue("-p", AssemblyOrContainerNameOrKeyFile);
             }
 
             // The output path is resolved after the source and before the base preparation runs.
