@@ -115,7 +115,7 @@ namespace WelleNor.ActionSettingsUI2
 		/// </summary>
 		public override void SaveSettings(XmlNode node)
 		{
-			NodeSettingsWriter.Call(this, node);
+			BaseSettingsSaver.Call(this, node);
 			CommonHelpers.SetAttribute(node, Title, StringTable.ReadString(533));
 			CommonHelpers.SetAttribute(node, ActionName, StringTable.ReadString(108928));
 			CommonHelpers.SetAttribute(node, ActionKey, StringTable.ReadString(19704));

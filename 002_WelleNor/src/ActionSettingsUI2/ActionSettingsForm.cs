@@ -63,7 +63,7 @@ namespace WelleNor.ActionSettingsUI2
             // dialog has closed keeps its designer size.
             if (!SizeIsEmptyReader.Invoke(ref lastSize))
             {
-                ControlClientSizeSetter.Invoke(this, lastSize);
+                ClientSizeSetter.Invoke(this, lastSize);
             }
         }
 
@@ -102,7 +102,7 @@ namespace WelleNor.ActionSettingsUI2
             }
 
             ControlTextSetter.Apply(this, SingletonHolder0842.Invoke(
-                ActionTitleReader.Apply(action),
+                ActionDisplayNameGetter.Apply(action),
                 StringTable.ReadString(100928)));
 
             // Order of precedence for the starting tab: a tab remembered for this action wins,
@@ -332,7 +332,7 @@ namespace WelleNor.ActionSettingsUI2
             ControlAdder.Apply(ControlCollectionGetter.Invoke(this), cancelButton);
             ControlAdder.Apply(ControlCollectionGetter.Invoke(this), okButton);
             ControlAdder.Apply(ControlCollectionGetter.Invoke(this), pageTabs);
-            MarginSetter.Invoke(this, new System.Windows.Forms.Padding(3, 2, 3, 2));
+            ControlMarginSetter.Invoke(this, new System.Windows.Forms.Padding(3, 2, 3, 2));
             MaximizeBoxSetter.Invoke(this, false);
             MinimizeBoxSetter.Invoke(this, false);
             ControlNameSetter.Invoke(this, StringTable.ReadString(100994));
@@ -343,7 +343,7 @@ namespace WelleNor.ActionSettingsUI2
             LoadBinder.Invoke(this, new System.EventHandler(ActionSettingsForm_Load));
             KeyDownBinder.Invoke(this, new System.Windows.Forms.KeyEventHandler(ActionSettingsForm_KeyDown));
             EndInitCaller.Apply(pageTabs);
-            LayoutResumer.Invoke(this, false);
+            ResumeLayoutCaller.Invoke(this, false);
         }
 
         #endregion

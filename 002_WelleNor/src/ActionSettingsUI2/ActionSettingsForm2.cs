@@ -135,7 +135,7 @@ Apply(generalPage);EndInitCaller.Apply(MemoEditPropertiesGetter.Apply(descriptio
 TextEditPropertiesGetter.Apply(nameTextEdit));ResumeLayoutCaller.Apply(pathsPage,false);PerformLayoutCaller.Apply(
 pathsPage);ResumeLayoutCaller.Apply(scriptPage,false);ResumeLayoutCaller.Apply(historyPage,false);PerformLayoutCaller.Apply(
 historyPage);EndInitCaller.Apply(SpinEditPropertiesGetter.Apply(recentHistoryLimitEdit))
-;LayoutResumer.Invoke(this,false);}private void LoadFromProject(){ControlTextSetter.Apply(nameTextEdit,project.ProjectName);
+;ResumeLayoutCaller.Invoke(this,false);}private void LoadFromProject(){ControlTextSetter.Apply(nameTextEdit,project.ProjectName);
 ControlTextSetter.Apply(descriptionMemo,project.ProjectDescription);referencePathsEditor.SetText(project.ReferencePaths);
 excludedPathsEditor.SetText(project.ExcludedPaths);scriptEditor.LoadScript(
 project.ProjectScript,null);CommonHelpers.SetValue(recentHistoryLimitEdit,

@@ -77,9 +77,9 @@ namespace WelleNor.ActionSettingsUI2
             ShowInTaskbarSetter.Call(this, false);
             StartPositionSetter.Call(this, System.Windows.Forms.FormStartPosition.CenterParent);
             ControlTextSetter.Invoke(this, StringTable.ReadString(125814));
-            FormLoadBinder.Call(this, new System.EventHandler(this.OnDialogLoad));
+            LoadBinder.Call(this, new System.EventHandler(this.OnDialogLoad));
             EndInitCaller.Invoke(TextEditPropertiesGetter.Invoke(this.valueEdit));
-            LayoutResumer.Call(this, false);
+            ResumeLayoutCaller.Call(this, false);
         }
 
         internal static string ShowInput(string caption, string value)

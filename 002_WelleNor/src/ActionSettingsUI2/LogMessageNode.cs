@@ -28,7 +28,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override void SaveSettings(XmlNode node)
 		{
-			NodeSettingsWriter.Call(this, node);
+			BaseSettingsSaver.Call(this, node);
 			CommonHelpers.SetAttribute(node, Message, StringTable.ReadString(109002));
 			// The default level is left out of the XML to keep the saved log small.
 			if (Level != LogMessageType.Normal)

@@ -33,7 +33,7 @@ namespace WelleNor.ActionSettingsUI2
 
 		public override void SaveSettings(XmlNode node)
 		{
-			NodeSettingsWriter.Call(this, node);
+			BaseSettingsSaver.Call(this, node);
 			CommonHelpers.SetAttribute(node, SectionName, StringTable.ReadString(524));
 			CommonHelpers.SetAttribute(node, Kind, StringTable.ReadString(109009));
 			// As for messages, the level is written only when it is not Normal, and a load without

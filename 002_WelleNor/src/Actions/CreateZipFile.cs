@@ -558,7 +558,7 @@ namespace WelleNor.Actions
             {
                 // EntriesSaved counts finished entries, so adding 1 shows the entry currently
                 // being written as 1-based, for example "3 of 10".
-                MessageReporter.Invoke(this, String.Format(StringTable.ReadString(65620), e.EntriesSaved + 1, e.EntriesTotal));
+                ActionLogWriter.Invoke(this, String.Format(StringTable.ReadString(65620), e.EntriesSaved + 1, e.EntriesTotal));
             }
         }
 		

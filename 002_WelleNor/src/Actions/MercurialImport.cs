@@ -63,7 +63,7 @@ namespace WelleNor.Actions
         {
             // Branch is set after the shared defaults so the Mercurial default branch always wins
             // over whatever ApplyDefaults assigned.
-            DefaultsHelper.ApplyDefaults(this);
+            BaseDefaultsInitializer.ApplyDefaults(this);
             
             Branch = MercurialAction.SharedOptions.Branch;
         }

@@ -36,7 +36,7 @@ namespace WelleNor.Actions
 
         public override void InitDefaults()
         {
-            DefaultsHelper.Call(this);
+            BaseDefaultsInitializer.Call(this);
             // The message default is taken from the shared Mercurial options after the other
             // defaults are set, so it overrides any message those set.
             Message = MercurialAction.SharedOptions.Message;

@@ -242,9 +242,14 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Subscribes to <see cref="Form.Load"/>.
 	/// </summary>
-	internal static class FormLoadBinder
+	internal static class LoadBinder
 	{
 		internal static void Call(Form form, EventHandler handler)
+		{
+			form.Load += handler;
+		}
+
+		internal static void Invoke(Form form, EventHandler handler)
 		{
 			form.Load += handler;
 		}
@@ -459,7 +464,7 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Calls <see cref="Control.ResumeLayout(bool)"/>.
 	/// </summary>
-	internal static class LayoutResumer
+	internal static class ResumeLayoutCaller
 	{
 		internal static void Invoke(Control control, bool performLayout)
 		{
@@ -467,6 +472,16 @@ namespace WelleNor.ActionSettingsUI2
 		}
 
 		internal static void Call(Control control, bool performLayout)
+		{
+			control.ResumeLayout(performLayout);
+		}
+
+		internal static void Apply(Control control, bool performLayout)
+		{
+			control.ResumeLayout(performLayout);
+		}
+
+		internal static void Execute(Control control, bool performLayout)
 		{
 			control.ResumeLayout(performLayout);
 		}
@@ -485,17 +500,6 @@ namespace WelleNor.ActionSettingsUI2
 		internal static string Apply(Control control)
 		{
 			return control.Text;
-		}
-	}
-
-	/// <summary>
-	/// Subscribes to <see cref="Form.Load"/>.
-	/// </summary>
-	internal static class LoadBinder
-	{
-		internal static void Invoke(Form form, EventHandler handler)
-		{
-			form.Load += handler;
 		}
 	}
 
@@ -534,9 +538,24 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Sets <see cref="Control.Margin"/>.
 	/// </summary>
-	internal static class MarginSetter
+	internal static class ControlMarginSetter
 	{
 		internal static void Invoke(Control control, Padding margin)
+		{
+			control.Margin = margin;
+		}
+
+		internal static void Apply(Control control, Padding margin)
+		{
+			control.Margin = margin;
+		}
+
+		internal static void Call(Control control, Padding margin)
+		{
+			control.Margin = margin;
+		}
+
+		internal static void Execute(Control control, Padding margin)
 		{
 			control.Margin = margin;
 		}
@@ -690,17 +709,6 @@ namespace WelleNor.ActionSettingsUI2
 	}
 
 	/// <summary>
-	/// Sets <see cref="Control.ClientSize"/>.
-	/// </summary>
-	internal static class ControlClientSizeSetter
-	{
-		internal static void Invoke(Control control, Size size)
-		{
-			control.ClientSize = size;
-		}
-	}
-
-	/// <summary>
 	/// Calls <see cref="Control.PerformLayout()"/>.
 	/// </summary>
 	internal static class PerformLayoutCaller
@@ -765,32 +773,6 @@ namespace WelleNor.ActionSettingsUI2
 	}
 
 	/// <summary>
-	/// Calls <see cref="Control.ResumeLayout(bool)"/>.
-	/// </summary>
-	internal static class ResumeLayoutCaller
-	{
-		internal static void Apply(Control control, bool performLayout)
-		{
-			control.ResumeLayout(performLayout);
-		}
-
-		internal static void Call(Control control, bool performLayout)
-		{
-			control.ResumeLayout(performLayout);
-		}
-
-		internal static void Execute(Control control, bool performLayout)
-		{
-			control.ResumeLayout(performLayout);
-		}
-
-		internal static void Invoke(Control control, bool performLayout)
-		{
-			control.ResumeLayout(performLayout);
-		}
-	}
-
-	/// <summary>
 	/// Sets <see cref="Control.Text"/>.
 	/// </summary>
 	internal static class ControlTextSetter
@@ -825,32 +807,6 @@ namespace WelleNor.ActionSettingsUI2
 		internal static void Invoke(Control control, bool enabled)
 		{
 			control.Enabled = enabled;
-		}
-	}
-
-	/// <summary>
-	/// Sets <see cref="Control.Margin"/>.
-	/// </summary>
-	internal static class ControlMarginSetter
-	{
-		internal static void Apply(Control control, Padding margin)
-		{
-			control.Margin = margin;
-		}
-
-		internal static void Invoke(Control control, Padding margin)
-		{
-			control.Margin = margin;
-		}
-
-		internal static void Call(Control control, Padding margin)
-		{
-			control.Margin = margin;
-		}
-
-		internal static void Execute(Control control, Padding margin)
-		{
-			control.Margin = margin;
 		}
 	}
 

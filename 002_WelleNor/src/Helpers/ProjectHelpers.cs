@@ -19,6 +19,11 @@ namespace WelleNor
 		{
 			BaseMethod.Get<System.Action<object, XmlNode>>(typeof(T), "SaveSettings")(options, xml);
 		}
+
+		internal static void Call<T>(T node, XmlNode xml) where T : class
+		{
+			BaseMethod.Get<System.Action<object, XmlNode>>(typeof(T), "SaveSettings")(node, xml);
+		}
 	}
 
 	/// <summary>
@@ -72,9 +77,14 @@ namespace WelleNor.ActionSettingsUI2
 	/// <summary>
 	/// Gets the action's display name (<c>GetDisplayName</c>).
 	/// </summary>
-	internal static class ActionTitleReader
+	internal static class ActionDisplayNameGetter
 	{
 		internal static string Apply(WelleNor.Actions.Action action)
+		{
+			return action.GetDisplayName();
+		}
+
+		internal static string Invoke(WelleNor.Actions.Action action)
 		{
 			return action.GetDisplayName();
 		}
@@ -142,17 +152,6 @@ namespace WelleNor.ActionSettingsUI2
 		internal static Control Apply(IActionSettingsPage page)
 		{
 			return page.GetUI();
-		}
-	}
-
-	/// <summary>
-	/// Gets the action's display name (<c>GetDisplayName</c>).
-	/// </summary>
-	internal static class ActionDisplayNameGetter
-	{
-		internal static string Invoke(WelleNor.Actions.Action action)
-		{
-			return action.GetDisplayName();
 		}
 	}
 
@@ -252,17 +251,6 @@ namespace WelleNor.ActionSettingsUI2
 		internal static void Execute<T>(T page) where T : class
 		{
 			BaseMethod.Get<System.Action<object>>(typeof(T), "UpdateUIFromSettings")(page);
-		}
-	}
-
-	/// <summary>
-	/// <c>base.SaveSettings(xml)</c> for the caller, whose own type is <typeparamref name="T"/>.
-	/// </summary>
-	internal static class NodeSettingsWriter
-	{
-		internal static void Call<T>(T node, XmlNode xml) where T : class
-		{
-			BaseMethod.Get<System.Action<object, XmlNode>>(typeof(T), "SaveSettings")(node, xml);
 		}
 	}
 
@@ -473,7 +461,7 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// <c>base.InitDefaults()</c> for the caller, whose own type is <typeparamref name="T"/>.
 	/// </summary>
-	internal static class DefaultsHelper
+	internal static class BaseDefaultsInitializer
 	{
 		internal static void Call<T>(T action) where T : WelleNor.Actions.Action
 		{
@@ -481,6 +469,11 @@ namespace WelleNor.Actions
 		}
 
 		internal static void ApplyDefaults<T>(T action) where T : WelleNor.Actions.Action
+		{
+			BaseMethod.Get<System.Action<object>>(typeof(T), "InitDefaults")(action);
+		}
+
+		internal static void Invoke<T>(T action) where T : WelleNor.Actions.Action
 		{
 			BaseMethod.Get<System.Action<object>>(typeof(T), "InitDefaults")(action);
 		}
@@ -552,9 +545,24 @@ namespace WelleNor.Actions
 	/// <summary>
 	/// Writes a line to the action's log (<c>Log</c>).
 	/// </summary>
-	internal static class MessageReporter
+	internal static class ActionLogWriter
 	{
 		internal static void Invoke(WelleNor.Actions.Action action, string message)
+		{
+			action.Log(message);
+		}
+
+		internal static void Log(WelleNor.Actions.Action action, string message)
+		{
+			action.Log(message);
+		}
+
+		internal static void Apply(WelleNor.Actions.Action action, string message)
+		{
+			action.Log(message);
+		}
+
+		internal static void Call(WelleNor.Actions.Action action, string message)
 		{
 			action.Log(message);
 		}
@@ -638,17 +646,6 @@ namespace WelleNor.Actions
 	}
 
 	/// <summary>
-	/// <c>base.InitDefaults()</c> for the caller, whose own type is <typeparamref name="T"/>.
-	/// </summary>
-	internal static class BaseDefaultsInitializer
-	{
-		internal static void Invoke<T>(T action) where T : WelleNor.Actions.Action
-		{
-			BaseMethod.Get<System.Action<object>>(typeof(T), "InitDefaults")(action);
-		}
-	}
-
-	/// <summary>
 	/// Writes a line of a given type to the action's log (<c>Log</c>).
 	/// </summary>
 	internal static class ActionTypedLogWriter
@@ -672,32 +669,6 @@ namespace WelleNor.Actions
 		internal static void Invoke(WelleNor.Actions.Action action, int percent)
 		{
 			BuildManager.ForThread.Action_SetCurrentActionProgress(action, percent);
-		}
-	}
-
-	/// <summary>
-	/// Writes a line to the action's log (<c>Log</c>).
-	/// </summary>
-	internal static class ActionLogWriter
-	{
-		internal static void Invoke(WelleNor.Actions.Action action, string message)
-		{
-			action.Log(message);
-		}
-
-		internal static void Log(WelleNor.Actions.Action action, string message)
-		{
-			action.Log(message);
-		}
-
-		internal static void Apply(WelleNor.Actions.Action action, string message)
-		{
-			action.Log(message);
-		}
-
-		internal static void Call(WelleNor.Actions.Action action, string message)
-		{
-			action.Log(message);
 		}
 	}
 
