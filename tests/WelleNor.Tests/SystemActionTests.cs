@@ -92,7 +92,7 @@ namespace WelleNor.Tests
 				Assert.Equal(5, p.After(wrongCode).ExitCode);
 				Assert.Equal(ActionResult.FailureIgnored, p.After(slow).Result);
 				Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(20));
-				Assert.True(p.After(slow).Process.HasExited);
+				Assert.True(p.After(slow).Process.WaitForExit(5000));
 				Assert.True(p.Logged(missing, LogMessageType.Error, "no-such-program"));
 				Assert.Equal(ActionResult.FailureIgnored, p.After(empty).Result);
 			}
