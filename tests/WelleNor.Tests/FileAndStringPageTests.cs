@@ -129,6 +129,47 @@ namespace WelleNor.Tests
 		}
 
 		/// <summary>
+		/// The date filter of the zip step shows the timestamp it tests on the box of that name,
+		/// and writes back the timestamp of the box that is ticked.
+		/// </summary>
+		[Fact]
+		public void DateFilterBoxesStandForTheirOwnTimestamps()
+		{
+			RunOnStaThread(() =>
+			{
+				CreateZipFile zip = new CreateZipFile();
+				zip.ExcludedItems.Matchers.Add(new FileDateSettings { CompareDateType = WelleNor.ActionSettingsUI.FileDateType.DateAccessed });
+				bool accessedShown = false;
+				using (ActionSettingsForm form = new ActionSettingsForm(zip))
+				{
+					form.Shown += (sender, e) =>
+					{
+						accessedShown = Box(form, "Date accessed").Checked;
+						Box(form, "Date created").Checked = true;
+						form.AcceptButton.PerformClick();
+					};
+					Assert.Equal(DialogResult.OK, form.ShowDialog());
+				}
+				Assert.True(accessedShown);
+				Assert.Equal(WelleNor.ActionSettingsUI.FileDateType.DateCreated, ((FileDateSettings)zip.ExcludedItems.Matchers[0]).CompareDateType);
+			});
+		}
+
+		private static DevExpress.XtraEditors.CheckEdit Box(Control parent, string caption)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				DevExpress.XtraEditors.CheckEdit box = child as DevExpress.XtraEditors.CheckEdit;
+				if (box != null && box.Properties.Caption == caption)
+					return box;
+				box = Box(child, caption);
+				if (box != null)
+					return box;
+			}
+			return null;
+		}
+
+		/// <summary>
 		/// Windows Forms needs a single-threaded apartment; a failure on that thread is rethrown
 		/// here.
 		/// </summary>

@@ -43,9 +43,9 @@ namespace WelleNor.ActionSettingsUI2
 			if (checkDateModified.Checked)
 				cond.CompareDateType = FileDateType.DateModified;
 			else if (checkDateAccessed.Checked)
-				cond.CompareDateType = FileDateType.DateCreated;
-			else if (checkDateCreated.Checked)
 				cond.CompareDateType = FileDateType.DateAccessed;
+			else if (checkDateCreated.Checked)
+				cond.CompareDateType = FileDateType.DateCreated;
 
 			cond.Comparison = dropdown.GetValue<Actions.ComparisonOperator>();
 			// Stored as the displayed text, so it follows the edit mask rather than a fixed date
@@ -64,10 +64,10 @@ namespace WelleNor.ActionSettingsUI2
 					checkDateModified.Checked = true;
 					break;
 				case FileDateType.DateCreated:
-					checkDateAccessed.Checked = true;
+					checkDateCreated.Checked = true;
 					break;
 				case FileDateType.DateAccessed:
-					checkDateCreated.Checked = true;
+					checkDateAccessed.Checked = true;
 					break;
 			}
 
