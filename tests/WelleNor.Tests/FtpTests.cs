@@ -41,7 +41,9 @@ namespace WelleNor.Tests
 				// Made twice: the second time every part of the path is there already.
 				test.Add(new FTPCreateDirectory { ftpConnectionId = id, remoteDirectory = "/pub/x/y" });
 				test.Add(new FTPCreateDirectory { ftpConnectionId = id, remoteDirectory = "/pub/x/y" });
-				test.Add(new FTPCreateDirectory { ftpConnectionId = id, remoteDirectory = "/pub/gone/inner" });
+				test.Add(new FTPCreateDirectory { ftpConnectionId = id, remoteDirectory = "/pub/gone/inner/deep" });
+				// A path of two parts relative to /pub, then the rest from the root.
+				test.Add(new FTPDeleteDirectory { connectionKey = id, targetPath = "gone/inner", recurseFolders = true });
 				test.Add(new FTPDeleteDirectory { connectionKey = id, targetPath = "/pub/gone", recurseFolders = true });
 				test.Add(new FTPDeleteFile { FtpConnectionIdValue = id, RemoteFilePathValue = "missing.txt" });
 				FTPDirectoryIterator iterator = test.Add(new FTPDirectoryIterator { connectionKey = id, targetPath = "/pub", wantFolders = false });

@@ -47,6 +47,7 @@ namespace WelleNor.Actions
 
             // Works relative to the current directory: entry names from GetList are bare names, so
             // the recursion depends on having changed into path first.
+            string parent = ftp.GetCurrentDirectory();
             ftp.ChangeDirectory(path);
 
             FtpList list = ftp.GetList();
@@ -68,9 +69,9 @@ namespace WelleNor.Actions
                 }
             }
 
-            // Steps back to the parent before removing path, since a directory cannot be removed
-            // while it is current; this also restores the caller's directory after recursion.
-            ftp.ChangeDirectory("..");
+            // Steps back to the directory it started in before removing path, since a directory
+            // cannot be removed while it is current and a relative path is taken from there.
+            ftp.ChangeDirectory(parent);
             ftp.RemoveDirectory(path);
         }
 
@@ -80,6 +81,7 @@ namespace WelleNor.Actions
 
             // Same order as the FTP version: enter, delete files, recurse into subfolders, leave,
             // then remove.
+            string parent = ftp.GetCurrentDirectory();
             ftp.ChangeDirectory(path);
 
             var list = ftp.GetList();
@@ -100,7 +102,7 @@ namespace WelleNor.Actions
                 }
             }
 
-            ftp.ChangeDirectory("..");
+            ftp.ChangeDirectory(parent);
             ftp.RemoveDirectory(path);
         }
 

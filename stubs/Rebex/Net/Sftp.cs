@@ -117,6 +117,11 @@ namespace Rebex.Net
 			Run("cd " + remotePath, () => client.ChangeDirectory(remotePath));
 		}
 
+		public string GetCurrentDirectory()
+		{
+			return client.WorkingDirectory;
+		}
+
 		public void CreateDirectory(string remotePath)
 		{
 			Run("mkdir " + remotePath, () => client.CreateDirectory(remotePath));
