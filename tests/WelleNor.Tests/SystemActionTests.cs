@@ -54,7 +54,9 @@ namespace WelleNor.Tests
 
 				RunExternalProgram run = p.Add(new RunExternalProgram());
 				run.ExecutablePath = "/bin/sh";
-				run.CommandLine = "-c \"echo out-%who%; echo trouble 1>&2; exit 3\"";
+				// cat reads its input to the end before the rest runs.
+				run.CommandLine = "-c \"cat; echo out-%who%; echo trouble 1>&2; exit 3\"";
+				run.Timeout = "10";
 				run.SuccessExitCodes = "0;3";
 				LogMessage exitCode = Echo(p, null, "exit=%" + run.ActionID + ".ExitCode%");
 

@@ -333,6 +333,11 @@ namespace WelleNor.Actions
                 // case nothing is waited for and the action succeeds.
                 if (StartedProcess != null)
                 {
+                    // Nothing is written to a redirected input, so it is closed: a program that
+                    // reads it sees its end instead of waiting for ever.
+                    if (processStartInfo.RedirectStandardInput)
+                        StartedProcess.StandardInput.Close();
+
                     // Reading these process details can throw, for instance when the process has
                     // already exited or when its main module cannot be read; each is wrapped alone
                     // so one failure does not stop the others or the run.
