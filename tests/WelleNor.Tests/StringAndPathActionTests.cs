@@ -112,6 +112,7 @@ namespace WelleNor.Tests
 				eachName.Message = "name %" + each.ActionID + ".OutputString%";
 				PathGetDirectoryName directory = String<PathGetDirectoryName>(p, "/d/s/f.txt");
 				PathGetDirectoryName noDirectory = String<PathGetDirectoryName>(p, "f.txt");
+				PathGetDirectoryName noInput = String<PathGetDirectoryName>(p, "");
 				PathGetFullPath full = String<PathGetFullPath>(p, p.Folder + "/a/../b.txt");
 				PathGetFullPath relative = String<PathGetFullPath>(p, "x.txt");
 				PathGetPathRoot root = String<PathGetPathRoot>(p, "/d/f");
@@ -144,6 +145,7 @@ namespace WelleNor.Tests
 				Assert.Equal("/d/%i%.txt", p.After(each).InputText);
 				Assert.Equal(s + "d" + s + "s", p.After(directory).OutputString);
 				Assert.Equal("", p.After(noDirectory).OutputString);
+				Assert.Null(p.After(noInput).OutputString);
 				Assert.Equal(Path.Combine(p.Folder, "b.txt"), p.After(full).OutputString);
 				Assert.Equal(Path.Combine(Environment.CurrentDirectory, "x.txt"), p.After(relative).OutputString);
 				Assert.Equal(s.ToString(), p.After(root).OutputString);

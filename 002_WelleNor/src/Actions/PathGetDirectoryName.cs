@@ -33,10 +33,10 @@ namespace WelleNor.Actions
 
 			OutputString = expandedInput;
 
-			// Null becomes empty before the call; .NET Framework's Path.GetDirectoryName throws on
-			// an empty string.
-			if (expandedInput == null)
-				expandedInput = "";
+			// Empty becomes null before the call; Path.GetDirectoryName throws on an empty string
+			// and gives null for null.
+			if (expandedInput == "")
+				expandedInput = null;
 			// Example: "C:\a\b.txt" gives "C:\a"; a root such as "C:\" gives null.
 			OutputString = Path.GetDirectoryName(expandedInput);
 
