@@ -50,7 +50,7 @@ namespace WelleNor.ActionSettingsUI2 {
 			this.checkIncludeSubfolders.Location = new System.Drawing.Point(17, 112);
 			this.checkIncludeSubfolders.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
 			this.checkIncludeSubfolders.Name = "checkIncludeSubfolders";
-			this.checkIncludeSubfolders.Properties.Caption = "Apply to subfolders";
+			this.checkIncludeSubfolders.Properties.Caption = "Enable logging";
 			this.checkIncludeSubfolders.Size = new System.Drawing.Size(237, 19);
 			this.checkIncludeSubfolders.TabIndex = 4;
 			// 

@@ -87,7 +87,7 @@ namespace WelleNor.ActionSettingsUI2
 			// 
 			this.chkShowOutput.Location = new System.Drawing.Point(12, 151);
 			this.chkShowOutput.Name = "chkShowOutput";
-			this.chkShowOutput.Properties.Caption = "Show output.";
+			this.chkShowOutput.Properties.Caption = "Close branch.";
 			this.chkShowOutput.Size = new System.Drawing.Size(168, 19);
 			this.chkShowOutput.TabIndex = 5;
 			// 
