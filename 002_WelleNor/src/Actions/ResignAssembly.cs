@@ -109,7 +109,7 @@ namespace WelleNor.Actions
             // An empty string when recompute is off, so joining it with other options adds
             // nothing.
             string recomputeHashesOption = recomputeHashes ? "/recompute:yes" : "";
-            string keySourceOption = recomputeHashes ? "/keysource:FILE" : "/keysource:CONTAINER";
+            string keySourceOption = keySource == KeySource.File ? "/keysource:FILE" : "/keysource:CONTAINER";
             // The File branch passes only the recompute option, and the container branch appends
             // the keysource option after it.
             if (keySource == KeySource.File)
