@@ -65,11 +65,14 @@ namespace WelleNor.Actions
 
             #endregion
 
+            // A lone drive letter such as "C" gets its colon, as "C\" would have no root.
+            if (expandedDrive.Length == 1 && Char.IsLetter(expandedDrive[0]))
+                expandedDrive += ":";
+
             // If the drive doesn't end in a backslash, add one.
             expandedDrive = CommonHelpers.EnsureTrailingBackslash(CommonHelpers.NormalizePath(expandedDrive));
 
-            // DriveInfo accepts a drive letter or a root such as "C:\"; the trailing backslash
-            // added above gives it a root path in either form.
+            // DriveInfo is given a root such as "C:\".
             System.IO.DriveInfo driveInfo = new DriveInfo(expandedDrive);
 
             #region Check For Errors
