@@ -60,8 +60,9 @@ namespace WelleNor.ActionSettingsUI2
         /// </summary>
         internal new int WaitOne()
         {
-            // Waits only 1 millisecond, so this works as a poll rather than a blocking wait.
-            return WaitOne(1);
+            // -1 is INFINITE once cast to the native wait's unsigned time-out: it blocks until the
+            // event is set.
+            return WaitOne(-1);
         }
 
         /// <summary>

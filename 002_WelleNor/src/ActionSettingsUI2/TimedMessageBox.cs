@@ -79,6 +79,8 @@ namespace WelleNor.ActionSettingsUI2
       //Start the timeout only if there is a timeout...
       if(timeout > 0)
       {
+        // The box gets the same empty title that the timeouts look for, not the system's default.
+        caption = caption != null ? caption : "";
         // The hook and timer below are Windows calls; elsewhere a WinForms timer of this thread
         // ends the box the same way, with its default button.
         if(Environment.OSVersion.Platform == PlatformID.Win32NT)
