@@ -268,6 +268,19 @@ namespace WelleNor.Tests
 				FileSetCopyMoveFiles copy = p.Add(new FileSetCopyMoveFiles());
 				copy.fileFolderSetId = define.ActionID;
 				copy.destinationFolder = p.WinPath("copy");
+				// A target newer than its file is kept, and the files after it are still copied;
+				// where only older files are replaced, a missing target is written.
+				Write(p, "newer/a.txt");
+				File.WriteAllText(p.RealPath("newer/a.txt"), "kept");
+				File.SetLastWriteTime(p.RealPath("newer/a.txt"), DateTime.Now.AddHours(1));
+				FileSetCopyMoveFiles ifNewer = p.Add(new FileSetCopyMoveFiles());
+				ifNewer.fileFolderSetId = define.ActionID;
+				ifNewer.destinationFolder = p.WinPath("newer");
+				ifNewer.existingFileHandling = ExistingFileHandlingMode.OverwriteIfNewer;
+				FileSetCopyMoveFiles ifOlder = p.Add(new FileSetCopyMoveFiles());
+				ifOlder.fileFolderSetId = define.ActionID;
+				ifOlder.destinationFolder = p.WinPath("older");
+				ifOlder.existingFileHandling = ExistingFileHandlingMode.OverwriteIfOlder;
 				FileFolderSetRefresh refresh = p.Add(new FileFolderSetRefresh());
 				refresh.fileFolderSetId = folders.ActionID;
 				FileFolderSetDelete delete = p.Add(new FileFolderSetDelete());
@@ -288,6 +301,9 @@ namespace WelleNor.Tests
 					Assert.True(p.Logged(name, LogMessageType.Normal, "name " + n));
 				Assert.Equal("a.txt", File.ReadAllText(p.RealPath("copy/a.txt")));
 				Assert.Equal("d.txt", File.ReadAllText(p.RealPath("copy/sub/deep/d.txt")));
+				Assert.Equal("kept", File.ReadAllText(p.RealPath("newer/a.txt")));
+				Assert.True(File.Exists(p.RealPath("newer/sub/deep/d.txt")));
+				Assert.True(File.Exists(p.RealPath("older/sub/deep/d.txt")));
 				Assert.True(p.Logged(refresh, LogMessageType.Normal, "1"));
 				// The folder of the set was emptied, and the file beside it stays.
 				Assert.True(Directory.Exists(p.RealPath("victim/x")));

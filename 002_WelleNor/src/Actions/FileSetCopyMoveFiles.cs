@@ -136,17 +136,23 @@ namespace WelleNor.Actions
                         case ExistingFileHandlingMode.OverwriteIfNewer:
                             {
                                 // GetLastWriteTime returns a 1601 timestamp for a missing file, so
-                                // a source with no existing target always counts as newer. A
-                                // warning return ends the whole action, and later files are not
-                                // processed.
+                                // a source with no existing target always counts as newer. Only
+                                // this file is skipped, as in the Skip mode.
                                 if (File.GetLastWriteTime(root) <= File.GetLastWriteTime(folder))
-                                    return Skip(StringTable.ReadString(135020), folder);
+                                {
+                                    Log(string.Format(StringTable.ReadString(135020), folder));
+                                    continue;
+                                }
                                 break;
                             }
                         case ExistingFileHandlingMode.OverwriteIfOlder:
                             {
-                                if (File.GetLastWriteTime(root) > File.GetLastWriteTime(folder))
-                                    return Skip(StringTable.ReadString(135095), folder);
+                                // A missing target is written, as no existing file is replaced.
+                                if (File.Exists(folder) && File.GetLastWriteTime(root) > File.GetLastWriteTime(folder))
+                                {
+                                    Log(string.Format(StringTable.ReadString(135095), folder));
+                                    continue;
+                                }
                                 break;
                             }
                     }
