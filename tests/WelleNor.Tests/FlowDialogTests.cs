@@ -194,7 +194,7 @@ namespace WelleNor.Tests
 				password.ValidateInput = true;
 				test.Add(Message("%name% %flag% %" + box.ActionID + ".DialogResult% %" + password.ActionID + ".Password%"));
 
-				// A second password prompt, cancelled: it needs a password, so the step fails.
+				// A second password prompt, typed in and then cancelled: the step fails.
 				PromptForPassword cancelled = test.Add(new PromptForPassword());
 				cancelled.CaptionText = "Cancel me";
 				cancelled.IgnoreError = true;
@@ -241,6 +241,7 @@ namespace WelleNor.Tests
 				Assert.Equal(new[] { "after False No secret" }, Messages(test));
 				Assert.Equal(ActionResult.FailureIgnored, test.After(cancelled).Result);
 				Assert.True(test.Logged(cancelled, LogMessageType.Error, "Operation cancelled by user"));
+				Assert.Null(test.After(cancelled).Password);
 				Assert.True(test.Logged(title, LogMessageType.Normal, "Setting build title to Build of after"));
 			}
 		}
@@ -267,6 +268,7 @@ namespace WelleNor.Tests
 			PasswordPromptForm password = form as PasswordPromptForm;
 			if (password != null && password.Text == "Cancel me")
 			{
+				password.passwordTextBox.Text = "typed";
 				password.CancelButton.PerformClick();
 			}
 			else if (password != null)

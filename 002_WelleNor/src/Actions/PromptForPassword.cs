@@ -138,14 +138,19 @@ namespace WelleNor.Actions
 
                 //Show dialog
                 BuildManager bm = RunningBuild;
+                DialogResult answer = DialogResult.None;
                 // The dialog has to be created and shown on the UI thread, so it is marshalled
                 // through the build; this call waits until the dialog closes.
                 bm.Invoke((MethodInvoker)(() =>
                                     {
-                                        passwordForm.ShowDialog(ActionRegistry.Registrar);
+                                        answer = passwordForm.ShowDialog(ActionRegistry.Registrar);
                                     }), null);
 
                 //Check user's response
+                if (answer != DialogResult.OK)
+                {
+                    return Error("Operation cancelled by user");
+                }
                 if (RequireWindow == true)
                 {
                     // An empty password only counts as a cancel when this flag is set; with it
