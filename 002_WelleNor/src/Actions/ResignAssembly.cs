@@ -118,7 +118,7 @@ namespace WelleNor.Actions
             }
             else
             {
-                string commandLineOptions = ExpandValue(recomputeHashesOption + keySourceOption);
+                string commandLineOptions = ExpandValue(recomputeHashesOption) + ExpandValue(keySourceOption);
             }
 
             // Only the expanded values are appended; the stored settings keep what the user
