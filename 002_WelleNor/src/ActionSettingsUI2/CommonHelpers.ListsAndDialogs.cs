@@ -21,10 +21,10 @@ namespace WelleNor.ActionSettingsUI2
 
             var builder = new global::System.Text.StringBuilder ((pattern.Length + 8));
 
-            // The brackets wrap the whole converted text, so what they enclose is the regex form,
+            // The parentheses group the whole converted text, so what they enclose is the regex form,
             // not the raw pattern.
             if (useBrackets)
-                builder.Append ('[');
+                builder.Append ('(');
 
             for (int i=0; i < pattern.Length; i++) {
                 char ch = pattern[i];
@@ -56,7 +56,7 @@ namespace WelleNor.ActionSettingsUI2
             }
 
             if (useBrackets)
-                builder.Append (']');
+                builder.Append (')');
 
             return builder.ToString ();
         }
@@ -77,7 +77,7 @@ namespace WelleNor.ActionSettingsUI2
             var builder = new global::System.Text.StringBuilder (pattern.Length + 8);
 
             if (useBrackets)
-                builder.Append ('[');
+                builder.Append ('(');
 
             for (int i=0; i < pattern.Length; i++) {
                 char ch = pattern [i];
@@ -101,7 +101,7 @@ namespace WelleNor.ActionSettingsUI2
             }
 
             if (useBrackets)
-                builder.Append (']');
+                builder.Append (')');
 
             return builder.ToString ();
         }
