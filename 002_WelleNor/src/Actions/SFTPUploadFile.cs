@@ -301,6 +301,12 @@ namespace WelleNor.Actions
 					// upload the local file to the remote file
 					long uploadedSize = conn.sftpClient.PutFile(localPath, remotePath);
 				}
+
+				// if we have been asked to, check that the whole file arrived
+				if (VerifyFileSize2 && conn.sftpClient.GetFileLength(remotePath) != new System.IO.FileInfo(localPath).Length)
+				{
+					return Error("Remote file size is not the same as the local file size");
+				}
 			}
 
 			// indicate success
