@@ -96,6 +96,32 @@ namespace WelleNor.Tests
 			Assert.Equal("Second", selected);
 		}
 
+		[Fact]
+		public void BuildWithNoListShownDoesNothing()
+		{
+			BuildProject project = new BuildProject();
+			project.SetCurrentActionList(project.CreateActionList("Main"));
+
+			Exception failure = null;
+			RunWindow(project, form =>
+			{
+				// The only list's page is closed, as deleting the list does, and Build is pressed.
+				XtraTabControl tabs = Field<XtraTabControl>(form, "mainTabs");
+				tabs.TabPages.Remove(tabs.SelectedTabPage);
+				try
+				{
+					Invoke(form, "OnBuildClick", null, null);
+				}
+				catch (TargetInvocationException e)
+				{
+					failure = e.InnerException;
+				}
+				return true;
+			});
+
+			Assert.Null(failure);
+		}
+
 		/// <summary>
 		/// Saves the project and opens it in the main window with a fresh trial, choosing "Continue
 		/// evaluation" when the licence gate asks; once the project is open, step is called on

@@ -185,6 +185,10 @@ namespace WelleNor.ActionSettingsUI2
             else
             {
                 document = FindSelectedPage();
+                if (document == null)
+                {
+                    return;
+                }
             }
             mainTabs.SelectedTabPage = document.Page;
 
