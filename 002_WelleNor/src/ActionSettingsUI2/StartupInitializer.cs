@@ -112,11 +112,13 @@ namespace WelleNor.ActionSettingsUI2
 		}
 
 		/// <summary>
-		/// Shows the message of the exception to the user.
+		/// Shows the message of the exception to the user, after the caller's own message when one
+		/// was attached to it.
 		/// </summary>
 		internal static void ShowForm(Exception exception)
 		{
-			Show(exception.Message);
+			string context = exception.GetContext();
+			Show(CommonHelpers.IsNullOrEmpty(context) ? exception.Message : context + Environment.NewLine + exception.Message);
 		}
 
 		/// <summary>
