@@ -192,6 +192,7 @@ namespace WelleNor.Tests
 
 				PromptForPassword password = test.Add(new PromptForPassword());
 				password.ValidateInput = true;
+				password.CaptionText = "Password for %name%";
 				test.Add(Message("%name% %flag% %" + box.ActionID + ".DialogResult% %" + password.ActionID + ".Password%"));
 
 				// A second password prompt, typed in and then cancelled: the step fails.
@@ -237,7 +238,8 @@ namespace WelleNor.Tests
 				}
 
 				Assert.Equal(ActionResult.Success, result);
-				Assert.Equal(new[] { "Question", "Values for before", "Password:", "Cancel me" }, titles);
+				Assert.Equal(new[] { "Question", "Values for before", "Password for after", "Cancel me" }, titles);
+				Assert.Equal("Password for %name%", test.After(password).CaptionText);
 				Assert.Equal(new[] { "after False No secret" }, Messages(test));
 				Assert.Equal(ActionResult.FailureIgnored, test.After(cancelled).Result);
 				Assert.True(test.Logged(cancelled, LogMessageType.Error, "Operation cancelled by user"));

@@ -129,10 +129,11 @@ namespace WelleNor.Actions
         internal override bool Execute()
         {
             // The form reads its settings from this action, so the captions are expanded before it
-            // is shown.
+            // is shown, and put back as typed once it closes.
             using (PasswordPromptForm passwordForm = new PasswordPromptForm(this))
             {
                 //Prepare variables
+                string caption = CaptionText, message = Message;
                 CaptionText = RunningBuild.ExpandVariables(CaptionText);
                 Message = RunningBuild.ExpandVariables(Message);
 
@@ -145,6 +146,8 @@ namespace WelleNor.Actions
                                     {
                                         answer = passwordForm.ShowDialog(ActionRegistry.Registrar);
                                     }), null);
+                CaptionText = caption;
+                Message = message;
 
                 //Check user's response
                 if (answer != DialogResult.OK)
