@@ -106,8 +106,7 @@ namespace WelleNor.Actions
 
             AppendLog("/quiet:", quiet);
 
-            // An empty string when recompute is off, so joining it with other options adds
-            // nothing.
+            // An empty string when recompute is off, so it adds no option.
             string recomputeHashesOption = recomputeHashes ? "/recompute:yes" : "";
             string keySourceOption = keySource == KeySource.File ? "/keysource:FILE" : "/keysource:CONTAINER";
             // The File branch passes only the recompute option, and the container branch appends
